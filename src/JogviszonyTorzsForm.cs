@@ -1,0 +1,591 @@
+using System.Windows.Forms;
+using Ber.TableManager;
+using Ber.Class;
+using Ber.CustomControls;
+using FormManager;
+using Drarito;
+using Drarito.Entitások;
+
+namespace Ber
+{
+    public partial class JogviszonyTorzsForm : OsForm
+    {
+        /// <summary>
+        /// Together with the two flags below, this starts as false because no previous row has been
+        /// saved yet when the form opens.
+        /// </summary>
+        private bool ElozoMunkakorMentett;
+        private bool ElozoBerMentett;
+        private bool ElozoMunkaIdoMentett;
+
+        /// <summary>
+        /// This stays null until a simplified record has been found. Code that reads it must handle
+        /// the null.
+        /// </summary>
+        private JOGVISZONY utolsoEgyszerusitettJogviszony = null;
+
+        JOGVISZONY jogviszony;
+        SZEMELY szemely;
+        /// <summary>
+        /// Field initializers run before the constructor body, so this reads the database's current
+        /// company once, when the form is created. A later change to Adatbazis.DB.vallalat is not
+        /// picked up by an open form.
+        /// </summary>
+        VALLAL vallalt = Adatbazis.DB.vallalat;
+
+        /// <summary>
+        /// The previous-value fields start empty, so the first value chosen always counts as a
+        /// change from the last one seen.
+        /// </summary>
+        private string ElozoFoglJelleg = "";
+        private string ElozoFoglMod = "";
+        private string elzozoeltMunkrnTextBox = "";
+
+        /// <summary>
+        /// Set only in the constructor here. It stays fixed for the life of the form, even after a
+        /// new record is saved.
+        /// </summary>
+        private bool UjJogviszony { get; set; }
+
+        public event JogviszonyTorzsBezarEventHandler JogviszonyTorzsBezarEvent;
+
+        #region Levonasok
+        /// <summary>
+        /// Like the other row indices below, this starts at the first grid row. A grid with no rows
+        /// has no row 0, so any use of the index needs a row count check.
+        /// </summary>
+        private int LevUtolsoAktivSorIndex = 0;
+        LevonasokForm levonasokForm = null;
+
+        /// <summary>
+        /// This is unsigned and defaults to 0, so it can never hold a negative "no row" marker.
+        /// </summary>
+        uint LevAktualisSor;
+
+        JogviszonyTorzsLevonForm levonasEgyeb = null;
+        #endregion
+        #region TB ellátások
+        int TBEllUtolsoAktivSorIndex = 0;
+        TBellatasokForm tBellatasokForm = null;
+        #endregion
+        #region Egyéb juttatások
+        int EgyebJutUtolsoAktivSorIndex = 0;
+        EgyebJuttatasokForm egyebJuttatasokForm = null;
+        #endregion
+        #region Bérpótlékok
+        BerpotlekokForm berpotlekokForm = null;
+        int PotlekAktivSorIndex = 0;
+        #endregion
+
+        #region Vezérlők
+        private System.ComponentModel.IContainer components;
+        private ListaUserControl foglModListaControl;
+        private ListaUserControl foglJellListaControl;
+        private Label label2;
+        private Label FoglalkoztatasModjaLabel;
+        private Label labelFH90;
+        private Button ElozoButton;
+        private Button KovetkezoButton;
+        private Button MegseButton;
+        private Label nevLabel;
+        private Button OKButton;
+        private TabControl DummyTabControl;
+        private TabPage tabPage1;
+        private TabPage tabPage2;
+        private TextBox DummyTextBox;
+        private TabControl tabControl;
+        private TabPage munkaKorTabPage;
+        private ChooseBox eltMunkrnTextBox;
+        private CalcBox eltKeretTextBox;
+        private CalcBox kifNapTextBox;
+        private CalcBox oraBerTextBox;
+        private CalcBox hetiMunkaidoTextBox;
+        private CalcBox haviberTextBox;
+        private TextBox munkaKorTextBox;
+        private ListaUserControl kltsHelyListaControl;
+        private Label KoltseghelyLabel;
+        private MaskedTextBox belepDatumTextBox;
+        private Label eltKeretLabel;
+        private Label eltMunkrnTextBoxLabel;
+        private Label label5;
+        private Label label16;
+        private ListaUserControl berFormListaControl;
+        private Label label13;
+        private MaskedTextBox mIdoVegTextBox;
+        private Label szamlaszamLabel;
+        private MaskedTextBox mIdoKezdTextBox;
+        private ListaUserControl berfizListaControl;
+        private Label label10;
+        private Label label8;
+        private Label label64;
+        private Label hetiMunkaidoLabel;
+        private ListaUserControl munkaidoListaControl;
+        private Label label4;
+        private Label oraBerLabel;
+        private Label label48;
+        private ListaUserControl kilepOkListaControl;
+        private MaskedTextBox utolsoMnapTextBox;
+        private MaskedTextBox kilepDatumTextBox;
+        private Label haviberLabel;
+        private Label UtolsoMunkanapLabel;
+        private Label label6;
+        private Label KilepesOkaLabel;
+        private TabPage vallJarTabPage;
+        private ChooseBox fogyatKedvTextBox;
+        private ChooseBox masholTagTextBox;
+        private ChooseBox mas36TextBox;
+        private TextBox masikVallNevTextBox;
+        private Label fogyKedvKezdLabel;
+        private Label fogyatKedvLabel;
+        private Label fogyKedvVegLabel;
+        private MaskedTextBox fogyKedvVegTextBox;
+        private MaskedTextBox fogyKedvKezdTextBox;
+        private ListaUserControl szakmTanJarFizModListaControl;
+        private Label label157;
+        private Label label43;
+        private Label mas36Label;
+        private ListaUserControl egyeniSZJAListaControl;
+        private Label masikVallAdoLabel;
+        private Label masikVallNevLabel;
+        private Label egyeniSZJALabel;
+        private MaskedTextBox masikVallAdoTextBox;
+        private Label label18;
+        private Label label17;
+        private TabPage feladasTabPage;
+        private ListaUserControl regiFEORListaControl;
+        private ListaUserControl fEORListaControl;
+        private Label label132;
+        private ListaUserControl jogcimListaControl;
+        private MaskedTextBox jogcDatumTextBox;
+        private Label jogcDatumLabel;
+        private ListaUserControl nyenyiListaControl;
+        private Label label40;
+        private Label label38;
+        private Label label11;
+        private Label regiFEORLabel;
+        private ListaUserControl kltsElszNyilatUserControl;
+        private TabPage szabadsagPage;
+        private CalcBox szabElozoTextBox;
+        private ChooseBox szabAlapaSzerkTextBox;
+        private CalcBox szabIdoAranyBox;
+        private CalcBox szabEgyebTextBox;
+        private CalcBox szabTanTextBox;
+        private CalcBox szabGyerTextBox;
+        private CalcBox szabAlapTextBox;
+        private CalcBox tavdijEgyOraTextBox;
+        private Label label37;
+        private Label label90;
+        private Label label36;
+        private Label label35;
+        private Label label33;
+        private Label label32;
+        private Label label89;
+        private GroupBoxControl TavolletiDijKeziGroupBox;
+        private Label label81;
+        private Label label80;
+        private CalcBox tavdijEgyNapTextBox;
+        private Label label31;
+        private TabPage potlekokPage;
+        private GroupBoxControl EgyebJutGroupBox;
+        private Button EgyJutTorlesButton;
+        public GridViewControl EgyebJutDataGridView;
+        private GroupBoxControl BerpotlekGroupBox;
+        private Button BerpotlekTorlesButton;
+        public GridViewControl BerpotlekDataGridView;
+        private TabPage levonasokPage;
+        private GroupBoxControl LevonasGroupBox;
+        private Button LevonasEgyebButton;
+        private Button LevonasTorlesButton;
+        private GroupBoxControl TBEllatasGroupBox;
+        private Button TBEllatasTorlesButton;
+        public GridViewControl TBEllatasDataGridView;
+        private TabPage elozmenyekTabPage;
+        private GroupBoxControl ElozoMunkIdoGroupBox;
+        private Button ElozoMunkIdoTorlesButton;
+        private GridViewControl ElozoMunkIdoDataGridView;
+        private GroupBoxControl ElozoMunkKorGroupBox;
+        private Button ElozoMunkKorTorlesButton;
+        private GridViewControl ElozoMunkKorDataGridView;
+        private GroupBoxControl ElozoHaviBerGroupBox;
+        private Button ElozoHaviBerTorlesButton;
+        private GridViewControl ElozoHaviBerDataGridView;
+        private MaskedTextBox MunkKeretKezdetTextBox;
+        private Label MunkKeretKezdetLabel;
+        private TabPage specialisPage;
+        private ChooseBox egyebOsztDijTextBox;
+        private ChooseBox egyebKulfTextBox;
+        private ChooseBox egyebIskSzovTextBox;
+        private ChooseBox egyebEgyhaziSzemlTextBox;
+        private MaskedTextBox egyebKulfIgTextBox;
+        private MaskedTextBox egyebKulfTolTextBox;
+        private Label egyebKulfigLabel;
+        private Label egyebKulfTolLabel;
+        private Label egyebIskSzovLabel;
+        private Label egyebOsztDijLabel;
+        private Label egyebKulfLabel;
+        private Label egyebEgyhaziSzemlLabel;
+        private Button LeButton;
+        private Button FelButton;
+        private Button munkakorPageNextButton;
+        private Button jarulekPageNextButton;
+        private Button feladasPageNextButton;
+        private Button sepcialisPageNextButton;
+        private Button szabadsagPageNextButton;
+        private Button potPageNextButton;
+        private Button TBPageNextButton;
+        private TabForwardTextBox tabForwardTextBox2;
+        private TabForwardTextBox tabForwardTextBox3;
+        private TabForwardTextBox tabForwardTextBox8;
+        private TabForwardTextBox tabForwardTextBox9;
+        private TabForwardTextBox tabForwardTextBox10;
+        private TabForwardTextBox tabForwardTextBox13;
+        private TabForwardTextBox tabForwardTextBox19;
+        private ListaUserControl minJarAlapTextBoxListaUserControl;
+        private ListaUserControl tavDijVaneListaUserControl;
+        private TextBox ostermMegjTextBox;
+        private Label label83;
+        private TabForwardTextBox tabForwardTextBox12;
+        private ChooseBox magJarAlapTextBox;
+        private ChooseBox elozo8millTextBox;
+        private CalcBox ostermHavJarAlapTextBox;
+        private Label label54;
+        private Label label51;
+        private Label ostermHavJarAlapLabel;
+        private MaskedTextBox ostermAdoTextBox;
+        private Label NEBIHTevekenysegAzonLabel;
+        private MaskedTextBox ostermCsalGazdSzamTextBox;
+        private Label ostermCsalGazdSzamTextBoxLabel;
+        private MaskedTextBox NEBIHTevekenysegAzonTextBox;
+        private Label ostermAdoTextBoxLabel;
+        private Label SzocHoKedvLabel;
+        public GridViewControl LevGridView;
+        private CalcBox MunkakepessegCsokkenesCalcBox;
+        private Label label12;
+        private CalcBox nemEKHOSzerintAdozoCalcBox;
+        private Label nemEKHOSzerintAdozoLabel;
+        private ChooseBox EKHOValasztasaChBox;
+        private Label label3;
+        private TabForwardTextBox tabForwardTextBox14;
+        private ListaUserControl szakmTanKepzesiIdoListaControl;
+        private Label szakmTanKepzesiIdoLabel;
+        private TabForwardTextBox tabForwardTextBox20;
+        private ChooseBox masikTagallBiztChooseBox;
+        private Label masikTagallBiztLabel;
+        private GroupBoxControl TavolletBox;
+        private Label InformacioLabel;
+        private TableLayoutPanel tableLayoutPanel1;
+        private GroupBox groupBoxspecElvalaszt;
+        private TableLayoutPanel tableLayoutPanel2;
+        private TableLayoutPanel tableLayoutPanel3;
+        private TableLayoutPanel szochoKIVAKEdvezmenyekLayoutPanel;
+        private TabForwardTextBox tabForwardTextBoxSpecial;
+        private Button levPageNextButton;
+        private Button jutPageNextButton;
+        private DataGridViewTextBoxColumn PKOD;
+        private DataGridViewComboBoxColumn PNEV;
+        private DataGridViewTextBoxColumn MERTEK;
+        private DataGridViewTextBoxColumn HETIMIDO;
+        private DataGridViewComboBoxColumn MUNKATR;
+        private DataGridViewTextBoxColumn IDOMEDDIG;
+        private Label label9;
+        private ChooseBox hallgatoiMunkTextBox;
+        private DataGridViewTextBoxColumn ELLAZON;
+        private DataGridViewComboBoxColumn ELLNEV;
+        private DataGridViewComboBoxColumn ELTARTOTTNEV;
+        private DataGridViewTextBoxColumn ELLATAS;
+        private Label szocSzovTolLabel;
+        private MaskedTextBox szocSzovTolTextBox;
+        private ChooseBox szocSzovTextBox;
+        private Label label22;
+        private ChooseBox BeosztasNelkOrakKezeleseChBox;
+        private Label BeosztasNelkOrakKezeleseLabel;
+        private ChooseBox EKHOsKozteherTeljTextBox;
+        private Label EKHOsKozteherTeljTextBoxLabel;
+        private ChooseBox GYEDMelletiMunkavegzesTextBox;
+        private Label label20;
+        private TabForwardTextBox tabForwardTextBox15;
+        private Label GYESMelletiMunkavegzesDatumIgLabel;
+        private MaskedTextBox GYESMelletiMunkavegzesDatumIgTextBox;
+        private MaskedTextBox GYESMelletiMunkavegzesDatumTolTextBox;
+        private Label GYESMelletiMunkavegzesDatumTolLabel;
+        private ChooseBox GYESMelletiMunkavegzesTextBox;
+        private Label label34;
+        private TabForwardTextBox tabForwardTextBox11;
+        private Label GYEDMelletiMunkavegzesDatumIgLabel;
+        private MaskedTextBox GYEDMelletiMunkavegzesDatumIgTextBox;
+        private MaskedTextBox GYEDMelletiMunkavegzesDatumTolTextBox;
+        private Label GYEDMelletiMunkavegzesDatumTolLabel;
+        private DataGridViewTextBoxColumn KOD;
+        private DataGridViewComboBoxColumn NEV;
+        private DataGridViewTextBoxColumn LEVFT;
+        private DataGridViewTextBoxColumn LEVSZAZ;
+        private DataGridViewTextBoxColumn LEVSZMIN;
+        private DataGridViewTextBoxColumn SZAZMAX;
+        private DataGridViewTextBoxColumn LEVMAX;
+        private DataGridViewTextBoxColumn LEVTILTMER;
+        private ChooseBox TartosMegbizasiJogviszonyChBox;
+        private Label label26;
+        private CalcBox hazasOsszegKedvTextBox;
+        private ChooseBox hazasKedvTextBox;
+        private Label hazasKedvKezdLabel;
+        private Label hazasKedvLabel;
+        private Label hazasKedvVegLabel;
+        private MaskedTextBox hazasKedvVegTextBox;
+        private MaskedTextBox hazasKedvKezdTextBox;
+        private TableLayoutPanel tableLayoutPanel5;
+        private Label FEOREletkortiltasLabel;
+        private ChooseBox FEOREletkortiltasChBox;
+        private ListaUserControl KotelezoenFizBerLista;
+        private Label label1;
+        private GridViewControl HTavolGridView;
+        private Button hTavolletTorlesButton;
+        private Label label7;
+        private DataGridViewTextBoxColumn HTAVOLLETTOL;
+        private DataGridViewTextBoxColumn HTAVOLLETIG;
+        private DataGridViewComboBoxColumn TAVOLLETOKA;
+        private ChooseBox NincsSzochoJarulekChBox;
+        private Label label28;
+        private Label label29;
+        private ListaUserControl minJarAlapTagSzochoLista;
+        private TextBox KozlemenyTextBox;
+        private Label KozlemenyLabel;
+        private TabPage eltartottTabPage;
+        private Button eltartottPageNextButton;
+        private EltarottPanel eltarottPanel;
+        private DataGridViewTextBoxColumn EBER;
+        private DataGridViewTextBoxColumn DATUM;
+        private Label OstermMagasabbLabel;
+        private ListaUserControl OstermMagasabbLista;
+        private DataGridViewTextBoxColumn MUNKAKOR;
+        private DataGridViewTextBoxColumn FEORSZAM;
+        private DataGridViewComboBoxColumn FEORNEV;
+        private DataGridViewTextBoxColumn MEDDIG;
+        private ChooseBox FejlesztoFoglChBox;
+        private Label FejlesztoFoglLabel;
+        private Label NyugdijasSzovLabel;
+        private ChooseBox NyugdijasSzovChBox;
+        private ChooseBox AdoLevonChBox;
+        private ChooseBox EKHO36OrasChBox;
+        private Label EKHO36OrasLabel;
+        private Label MegvaltozottMunkakepessegLabel;
+        private Label MegvaltozottMunkakepessegIGLabel;
+        private Label MegvaltozottMunkakepessegTOLLabel;
+        private MaskedTextBox MegvaltozottMunkakepessegIGTextBox;
+        private ChooseBox MegvaltozottMunkakepessegChBox;
+        private MaskedTextBox MegvaltozottMunkakepessegTolTextBox;
+        private Label egyebKozcFoglLabel;
+        private ChooseBox egyebKozcFoglTextBox;
+        private Label MunkaeroPiacraIgLabel;
+        private Label label23;
+        private ChooseBox MunkaeroPiacraChBox;
+        private MaskedTextBox MunkaeroPiacraTolTextBox;
+        private Label MunkaeroPiacraTolLabel;
+        private MaskedTextBox MunkaeroPiacraIgTextBox;
+        private Label MunkaeroPiacra3GyerIgLabel;
+        private MaskedTextBox MunkaeroPiacra3GyerIgTextBox;
+        private Label MunkaeroPiacra3GyerTolLabel;
+        private MaskedTextBox MunkaeroPiacra3GyerTolTextBox;
+        private ChooseBox MunkaeroPiacra3GyerChBox;
+        private Label label39;
+        private Label VedettKoruLabel;
+        private Label doktorjeloltekUtaniKedvMDateLabel;
+        private MaskedTextBox VedettKoruMTextBox;
+        private MaskedTextBox doktorjeloltekUtaniKedvMDateTextBox;
+        private ChooseBox VedettKoruChBox;
+        private ChooseBox doktorjeloltekUtaniKedvTextBox;
+        private Label VedettKoruSzovegLabel;
+        private Label doktorjeloltekUtaniKedvLabel;
+        private Label KutatoKedvSzovegLabel;
+        private ChooseBox KutatoKedvChBox;
+        private MaskedTextBox KutatoKedvMTextBox;
+        private Label KutatoKedvLabel;
+        private CalcBox maxTuloraCalcBox;
+        private Label label14;
+        private ChooseBox MgostNemJarulekkotChBox;
+        private Label label19;
+        private ChooseBox AdokedvKerelemChBox;
+        private Label AdokedvKerelemLabel;
+        private ChooseBox TbjSzerintNemBiztositottChBox;
+        private TabForwardTextBox tabForwardTextBox1;
+        private ListaUserControl munkaszerzodesTipusaLista;
+        private Label label24;
+        private ChooseBox AnyaGyermekChBox;
+        private Label AnyaGyermekKezdLabel;
+        private Label AnyaGyermekLabel;
+        private MaskedTextBox AnyaGyermekVegTextBox;
+        private MaskedTextBox AnyaGyermekKezdTextBox;
+        private TextBox TorzsSzamTextBox;
+        private Label label25;
+        private TabForwardTextBox tabForwardTextBox6;
+        private Label OrokdijMelletiMunkavegzesDatumIgLabel;
+        private MaskedTextBox OrokdijMelletiMunkavegzesDatumIgTextBox;
+        private MaskedTextBox OrokdijMelletiMunkavegzesDatumTolTextBox;
+        private Label OrokdijMelletiMunkavegzesDatumTolLabel;
+        private ChooseBox OrokdijMelletiMunkavegzesTextBox;
+        private Label label45;
+        private ChooseBox SzakkepzesiSzerzChBox;
+        private Label SzakkepzesiSzerzLabel;
+        private TabForwardTextBox tabForwardTextBox16;
+        private Label JarFizAlsoHatarNemDatumIgLabel;
+        private MaskedTextBox JarFizAlsoHatarNemDatumIgTextBox;
+        private MaskedTextBox JarFizAlsoHatarNemDatumTolTextBox;
+        private Label JarFizAlsoHatarNemDatumTolLabel;
+        private Label label46;
+        private ListaUserControl JarFizAlsoHatarNemAlkOkLista;
+        private MaskedTextBox AdokedvKerelemDatumTextBox;
+        private MaskedTextBox ostermFELIRTextBox;
+        private Label ostermFELIRLabel;
+        private Label label44;
+        private ListaUserControl MegvaltozottMunkakepessegTipusLista;
+        private Label MegvaltozottMunkakepessegTipusDatumIgLabel;
+        private MaskedTextBox MegvaltozottMunkakepessegTipusDatumIgTextBox;
+        private MaskedTextBox MegvaltozottMunkakepessegTipusDatumTolTextBox;
+        private Label MegvaltozottMunkakepessegTipusDatumTolLabel;
+        private TabForwardTextBox tabForwardTextBox4;
+        private ChooseBox FiatalKedvezmenyChBox;
+        private Label FiatalKedvezmenyKezdLabel;
+        private Label FiatalKedvezmenyLabel;
+        private MaskedTextBox FiatalKedvezmenyVegTextBox;
+        private MaskedTextBox FiatalKedvezmenyKezdTextBox;
+        private CalcBox FiatalKedvezmenyOsszegTextBox;
+        private Label FiatalKedvezmenyVegOsszegLabel;
+        private ListaUserControl SzochoCsokkentettLista;
+        private Label label42;
+        private Label Art1Label;
+        private ChooseBox Art1ChBox;
+        private ChooseBox SzakkepzesiSzerzNemDualChBox;
+        private Label SzakkepzesiSzerzNemDualLabel;
+        private Label SzakkepzesiSzerzMtBereLabel;
+        private ChooseBox SzakkepzesiSzerzMtChBox;
+        private CalcBox SzakkepzesiSzerzMtBereCalcBox;
+        private Label SzakkepzesiSzerzMtLabel;
+        private CalcBox onTevKltsgTextBox;
+        private Label label49;
+        private CalcBox szabSzuloiiTextBox;
+        private Label label52;
+        private CalcBox szabApasagiTextBox;
+        private Label label50;
+        private TableLayoutPanel adokLayoutPanel;
+        private Panel panel23;
+        private Panel panel20;
+        private Panel panel19;
+        private Panel panel18;
+        private Panel panel17;
+        private Panel panel16;
+        private Panel panel15;
+        private Panel panel14;
+        private Panel panel13;
+        private Panel panel12;
+        private Panel panel11;
+        private Panel panel9;
+        private Panel panel8;
+        private Panel panel7;
+        private Panel panel6;
+        private Panel panel5;
+        private Panel panel3;
+        private Panel panel2;
+        private ChooseBox Anya30KedvChBox;
+        private Label Anya30KedvLabel;
+        private MaskedTextBox Anya30KedvKezdTextBox;
+        private Label Anya30KedvKezdLabel;
+        private MaskedTextBox Anya30KedvVegTextBox;
+        private Label Anya30KedvVegLabel;
+        private Label SzakkepzesiSzerzMtSzochoMentesLabel;
+        private ChooseBox SzakkepzesiSzerzMtSzochoMentesChBox;
+        private ChooseBox SzakkepzesiSzerzTipuslChBox;
+        private Label SzakkepzesiSzerzTipuslLabel;
+        private Label SzamlaszamSzamLabel;
+        private Label label21;
+        private ChooseBox pedagogusTextBox;
+        private DataGridViewTextBoxColumn EKOD;
+        private DataGridViewComboBoxColumn ENEV;
+        private DataGridViewTextBoxColumn OSSZEG;
+        private DataGridViewComboBoxColumn MOD;
+        private DataGridViewTextBoxColumn JUTBANKSZ;
+        private ChooseBox EKHOAtvallalasChBox;
+        private Label EKHOAtvalallasLabel;
+        private TabForwardTextBox tabForwardTextBox5;
+        private Label CSEDMelletiMunkavegzesDatumIgLabel;
+        private MaskedTextBox CSEDMelletiMunkavegzesDatumIgTextBox;
+        private MaskedTextBox CSEDMelletiMunkavegzesDatumTolTextBox;
+        private Label CSEDMelletiMunkavegzesDatumTolLabel;
+        private ChooseBox CSEDMelletiMunkavegzesTextBox;
+        private Label label30;
+        private ChooseBox egyszNapiBerChBox;
+        private ListaUserControl AnyakGyemKedvTipusListaControl;
+        private MaskedTextBox AnyaGyermekValtasTextBox;
+        private Label AnyaGyermekTipusLabel;
+        private Label AnyaGyermekVegLabel;
+        private TabForwardTextBox tabForwardTextBox7;
+        private TabForwardTextBox tabForwardTextBox18;
+        private MaskedTextBox jogvSorszamTextBox;
+        private Label jogvSorszamLabel;
+        private TabForwardTextBox tabForwardTextBox17;
+        private ChooseBox SzakOktChBox;
+        private Label label15;
+        private ListaUserControl SzakOktSzakmaKodLista;
+        private Label SzakOktSzakmaKodLabel;
+        private TabForwardTextBox tabForwardTextBox21;
+        private ListaUserControl SzakOktStatuszLista;
+        private Label SzakOktStatuszLabel;
+        private CalcBox SzakOktSzakmaSzorzoCalcBox;
+        private Label SzakOktSzakmaSzorzoLabel;
+        private CalcBox SzakOktEvfolyamSzorzoCalcBox;
+        private Label SzakOktEvfolyamSzorzoLabel;
+        private CalcBox SzakOktKepzTerSzorzoCalcBox;
+        private Label SzakOktKepzTerSzorzoLabel;
+        private ErrorProvider errorProviderCsillag;
+        #endregion
+
+        public JogviszonyTorzsForm(JOGVISZONY Jogviszony, SZEMELY Szemely)
+        {
+            // This must run first, because every line below touches controls that
+            // InitializeComponent creates.
+            InitializeComponent();
+
+            // This turns on the base form's keyboard handling. The three assignments below tell it
+            // which button Ctrl+Enter and Esc press, and which tab control it steps through.
+            BillentyukezelesOsFormon = true;
+            // Ctrl+Enter acts like the OK button, so the keyboard path and the mouse path go
+            // through the same handler.
+            CtrlEnterGomb = OKButton;
+            // Esc acts like the Cancel button, so it leaves the form the same way a Cancel click
+            // does.
+            EscGomb = MegseButton;
+            FoTabControl = tabControl;
+
+            // Falls back to the record's own person only when no person is passed in. For a new
+            // record Jogviszony is null, so the caller must pass Szemely. If both are null, the
+            // fallback dereference throws.
+            szemely = Szemely ?? Jogviszony.SZEMELY;
+            jogviszony = Jogviszony;
+            // The form is in new-record mode exactly when no record was passed in. The flag keeps
+            // that decision, because jogviszony itself may be assigned later.
+            UjJogviszony = Jogviszony == null;
+
+            ListakBeallitasa();
+            AltalanosEventekBeallitasa(this);
+
+            // ErrorProvider
+            LevGridView.errorProvider = errorProviderAll;
+            // Every grid gets the same provider instance, so clearing that provider removes the
+            // error marks from all grids at once.
+            TBEllatasDataGridView.errorProvider = errorProviderAll;
+            EgyebJutDataGridView.errorProvider = errorProviderAll;
+            BerpotlekDataGridView.errorProvider = errorProviderAll;
+            ElozoHaviBerDataGridView.errorProvider = errorProviderAll;
+            ElozoMunkKorDataGridView.errorProvider = errorProviderAll;
+            ElozoMunkIdoDataGridView.errorProvider = errorProviderAll;
+            HTavolGridView.errorProvider = errorProviderAll;
+
+            // This fills the combo column of the leave grid once, when the form is built. Values
+            // added to the source afterwards do not appear until the form is opened again.
+            HTavolGridComboBetoltese();
+
+            // The dependants panel reports to the same provider as the grids above. All validation
+            // marks on this form therefore come from one ErrorProvider, not from
+            // errorProviderCsillag.
+            eltarottPanel.errorProvider = errorProviderAll;
+        }
+    }
+}
