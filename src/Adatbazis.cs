@@ -1,3 +1,4 @@
+using Ber.Konstans;
 using ClassExtensions;
 using Ionic.Zip;
 using log4net;

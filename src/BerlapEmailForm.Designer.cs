@@ -36,8 +36,8 @@ namespace Ber
 			this.megseButton = new System.Windows.Forms.Button();
 			this.OKButton = new System.Windows.Forms.Button();
 			this.label1 = new System.Windows.Forms.Label();
-			this.groupBoxControl1 = new Ber.CustomControls.GroupBoxControl();
-			this.GridView = new Ber.CustomControls.GridViewControl();
+			this.groupBoxControl1 = new Ber.GroupBoxControl();
+			this.GridView = new Ber.GridViewControl();
 			this.KIVALASZT = new System.Windows.Forms.DataGridViewCheckBoxColumn();
 			this.ELKULDVE = new System.Windows.Forms.DataGridViewTextBoxColumn();
 			this.NEV = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -120,7 +120,7 @@ namespace Ber
 			this.groupBoxControl1.HeaderColor = System.Drawing.Color.Black;
 			this.groupBoxControl1.HeaderFont = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
 			this.groupBoxControl1.HeaderMargin = new System.Drawing.Size(0, 0);
-			this.groupBoxControl1.HeaderPosition = Ber.CustomControls.GroupBoxControl.HeaderPositioning.Left;
+			this.groupBoxControl1.HeaderPosition = Ber.GroupBoxControl.HeaderPositioning.Left;
 			this.groupBoxControl1.HeaderText = "Válassza ki azokat a bérlapokat, amelyeket el szeretne küldeni";
 			this.groupBoxControl1.Image = null;
 			this.groupBoxControl1.ImageLocation = new System.Drawing.Point(4, 4);
@@ -347,8 +347,8 @@ namespace Ber
 		private System.Windows.Forms.Button megseButton;
 		private System.Windows.Forms.Button OKButton;
 		private System.Windows.Forms.Label label1;
-		private CustomControls.GroupBoxControl groupBoxControl1;
-		private CustomControls.GridViewControl GridView;
+		private GroupBoxControl groupBoxControl1;
+		private GridViewControl GridView;
 		private System.Windows.Forms.Label label2;
 		private System.Windows.Forms.DataGridViewCheckBoxColumn KIVALASZT;
 		private System.Windows.Forms.DataGridViewTextBoxColumn ELKULDVE;

@@ -3,9 +3,7 @@ using System.Data.Entity;
 using System.Windows.Forms;
 using static Ber.Segedeszkoz;
 using ClassExtensions;
-using static Ber.TranslateHunToENG;
 using System.ServiceModel;
-using Ber.ServiceReference2;
 
 
 namespace Ber

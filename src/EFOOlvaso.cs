@@ -1,3 +1,4 @@
+using Ber.Konstans;
 using ClassExtensions;
 using System;
 using System.Collections.Generic;

@@ -9,8 +9,6 @@ using System.Windows.Forms;
 using System.Reflection;
 using Ber.CustomControls;
 using static Ber.Allando;
-using static Ber.RegiAdatok;
-using static Ber.SzotariElem;
 using ClassExtensions;
 using static Ber.Segedeszkoz;
 

@@ -78,6 +78,8 @@ namespace Ber
         private readonly StringBuilder _charBuf = new StringBuilder(4);
         private readonly byte[] _keyboardState = new byte[256];
 
+        private static readonly bool user32Billentyuzet = Environment.OSVersion.Platform == PlatformID.Win32NT;
+
         [DllImport("user32.dll")]
         private static extern int ToUnicode(
             uint virtualKey,
@@ -191,8 +193,10 @@ namespace Ber
         /// </summary>
         private void UjKereses(string szoveg)
         {
-            // Mentjük az aktuális sor tartalmát (ha van)
+            // Mentjük az aktuális sor tartalmát (ha van); az értékeket a Rows.Clear előtt, mert a
+            // kivett sor cellái nem minden platformon olvashatók.
             DataGridViewRow aktualisSor = (this.CurrentRow != null && !this.CurrentRow.IsNewRow) ? this.CurrentRow : null;
+            object[] aktualisErtekek = aktualisSor?.Cells.Cast<DataGridViewCell>().Select(c => c.Value).ToArray();
 
             // Grid frissítése
             this.SuspendLayout();
@@ -232,7 +236,7 @@ namespace Ber
                     // row wins, so among duplicate rows the selection goes to the first one.
                     for (int i = 0; i < ujSor.Cells.Count; i++)
                     {
-                        object regiErtek = aktualisSor.Cells[i].Value;
+                        object regiErtek = aktualisErtekek[i];
                         object ujErtek = ujSor.Cells[i].Value;
 
                         if (!object.Equals(regiErtek, ujErtek))
@@ -426,6 +430,17 @@ namespace Ber
                             }
                             return true;
                         default:
+                            // Without user32 (Mono outside Windows) the focused search box types
+                            // the character itself, with the keyboard layout of the system.
+                            if (!user32Billentyuzet)
+                            {
+                                if (KeresesTextBox.Focused)
+                                {
+                                    return base.ProcessCmdKey(ref msg, keyData);
+                                }
+                                KeresesTextBox.Focus();
+                                return true;
+                            }
                             bool shift = (keyData & Keys.Shift) == Keys.Shift;
 
                             string txt = GetCharsFromKeys(KeyCode, shift);
@@ -1184,8 +1199,7 @@ namespace Ber
 
                 if (sorokUjlenyomataKivalasztas.ContainsKey(seged))
                 {
-                    // Written back as 1 or 0 rather than as a bool value.
-                    dgr.Cells[0].Value = sorokUjlenyomataKivalasztas[seged] == true ? 1 : 0;
+                    dgr.Cells[0].Value = sorokUjlenyomataKivalasztas[seged];
                 }
 
             }

@@ -1,4 +1,3 @@
-using System.Data.Entity.Validation;
 using System.Linq;
 using System.Windows.Forms;
 

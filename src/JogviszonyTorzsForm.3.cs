@@ -1,11 +1,10 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using Adatbazis;
+using static Ber.Adatbazis;
 using System.Diagnostics.CodeAnalysis;
 using ClassExtensions;
 using static Ber.Allando;
-using ClassObjectCompare;
 
 namespace Ber
 {

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using ClassExtensions;
 using log4net;
 using System.Data.Entity;
-using System.Data.Entity.Core.Objects;
 
 namespace Ber
 {

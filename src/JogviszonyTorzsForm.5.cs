@@ -294,12 +294,6 @@ namespace Ber
             elzozoeltMunkrnTextBox = eltMunkrnTextBox.Text;
         }
 
-        /// <summary>
-        /// Holds the work-time frame field's value as of its last validation; null until the first
-        /// one.
-        /// </summary>
-        private string elzozoeltMunkrnTextBox;
-
         private void haviberTextBox_Validating(object sender, CancelEventArgs e)
         {
             if (!KellEMutatni(haviberTextBox, false))

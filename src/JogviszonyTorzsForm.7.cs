@@ -1,6 +1,5 @@
 #nullable disable
-using Ber.ClassExtensions;
-using Ber.Forms;
+using ClassExtensions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

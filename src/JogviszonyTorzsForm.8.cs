@@ -1,16 +1,11 @@
-using Ber.Kozos;
-using Ber.Szerszamok;
-using Ber.Uzenetek;
 using Newtonsoft.Json;
 using System;
 using System.Linq;
 using System.Windows.Forms;
 using System.ComponentModel;
-using static Ber.Konstans;
+using Ber.Konstans;
 using ClassExtensions;
 using static ClassExtensions.MyExtensions;
-using Ber.Methods;
-using Ber.ADONet;
 
 
 namespace Ber

@@ -1,10 +1,5 @@
 using System.Windows.Forms;
-using Ber.TableManager;
-using Ber.Class;
 using Ber.CustomControls;
-using FormManager;
-using Drarito;
-using Drarito.Entitások;
 
 namespace Ber
 {

@@ -1,5 +1,3 @@
-using CsoBusiness.Cim;
-using CsoBusiness.Common;
 using System;
 using System.ComponentModel;
 using System.Data;

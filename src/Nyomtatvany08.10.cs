@@ -1,10 +1,11 @@
 using ClassExtensions;
 using System;
+using Ber.Model.Nyomtatvanyok;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using static Allando;
+using static Ber.Allando;
 using static Ber.MgOStermelokAtvetele;
 using static Ber.NyomtatvanyAlap;
 

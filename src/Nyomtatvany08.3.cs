@@ -1,6 +1,7 @@
 using Ber.Konstans;
 using ClassExtensions;
 using System;
+using Ber.Model.Nyomtatvanyok;
 using System.Linq;
 using System.Windows.Forms;
 

@@ -1,5 +1,5 @@
 using ClassExtensions;
-using MgOStermelokAtvetele;
+using static Ber.MgOStermelokAtvetele;
 using System.Collections.Generic;
 using System.Linq;
 

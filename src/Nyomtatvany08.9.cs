@@ -6,14 +6,8 @@ using System.Data.SqlClient;
 
 namespace Ber
 {
-    class Nyomtatvany08 : NyomtatvanyAlap
+    partial class Nyomtatvany08 : NyomtatvanyAlap
     {
-
-        private VALLAL vallalat;
-
-        SZEMELY aktualisSzemely;
-
-        List<SZAMFEJT> haviOsszesSzamfejtesCache;
 
         /// <summary>
         /// Fills one employee page 11 entry from a payroll record. The date bounds are clipped to

@@ -1,12 +1,11 @@
 using System;
+using Ber.Model.Nyomtatvanyok;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using ClassExtensions;
-using TXTextControl;
 using Ionic.Zip;
-using NyomtatvanyVerzioKezelo;
 using static Ber.NyomtatvanyAlap;
 using static System.Linq.Enumerable;
 using System.Data.Entity;

@@ -1,9 +1,9 @@
-using Ber.ClassExtensions;
+using ClassExtensions;
 using Microsoft.Reporting.WinForms;
 using System;
+using Ber.Model.Nyomtatvanyok;
 using System.Collections.Generic;
 using System.Linq;
-using TERI;
 
 namespace Ber
 {

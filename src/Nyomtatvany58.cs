@@ -1,5 +1,7 @@
+using Ber.Konstans;
 using Ber;
 using System;
+using Ber.Model.Nyomtatvanyok;
 using System.Collections.Generic;
 using System.Linq;
 

@@ -637,104 +637,6 @@ namespace Ber
 
         private decimal _ElozoekbolFelhasnzaltSzemelyiKedv;
 
-        private decimal _SzemelyiKedvIgenybeNemVettErteke;
-
-        private decimal _ElozolegIgenybeNemVettSzemelyiKedv;
-
-        private decimal _NemFizTavOrakAmiMunkanapSzemelyesNaptarban;
-
-        private decimal _FelmentesiIdoreEsoUnnepnapOrakOraberesnek;
-
-        private System.Nullable<System.DateTime> _MunkaeroPiacraGyerKedvKerelemDatum;
-
-        private System.Nullable<bool> _KoronaAlkalmazottNovEgyenilegNemErvenyesit;
-
-        private decimal _SzochjBerenKivuliAlap;
-
-        private decimal _SzochjNEMBerenKivuliAlap;
-
-        private System.Nullable<decimal> _MIdo08Arany1;
-
-        private System.Nullable<decimal> _MIdo08Arany2;
-
-        private System.Nullable<decimal> _MIdo08Arany3;
-
-        private decimal _FiatalKedvezmenySZJAKedvOsszeg;
-
-        private bool _FiatalKedvezmenyEnged;
-
-        private System.Nullable<System.DateTime> _FiatalKedvezmenyKezdete;
-
-        private System.Nullable<System.DateTime> _FiatalKedvezmenyVege;
-
-        private decimal _FiatalKedvezmenyMaxOsszeg;
-
-        private decimal _EgyebOsztalekElolegAlapja;
-
-        private decimal _AtalanyadozoTargyhaviAdomentesAlap;
-
-        private string _SzochoTvCsokkKedv;
-
-        private System.Nullable<bool> _SzakkepzesiSzerzodesMtSzerint;
-
-        private System.Nullable<decimal> _SzakkepzesiSzerzodesMtSzerintBere;
-
-        private System.Nullable<bool> _SzakkepzesiSzerzodesMtSzerintBereKezi;
-
-        private System.Nullable<bool> _SzakkepzesiSzerzodesNemDualis;
-
-        private decimal _Anya30KedvezmenySZJAKedvOsszeg;
-
-        private bool _Anya30KedvezmenyEnged;
-
-        private System.Nullable<System.DateTime> _Anya30KedvezmenyKezdete;
-
-        private System.Nullable<System.DateTime> _Anya30KedvezmenyVege;
-
-        private decimal _KedvezBetegEltartottakSzama;
-
-        private System.Nullable<bool> _SzakkepzesiSzerzodesMtSzerintSzochomentes;
-
-        private System.Nullable<decimal> _VallSZJAOsszegEloleg;
-
-        private System.Nullable<decimal> _VallSzocHoOsszegEloleg;
-
-        private System.Nullable<decimal> _VallTbJarulekOsszegEloleg;
-
-        private System.Nullable<bool> _VallAdoElolegHavonta;
-
-        private System.Nullable<bool> _SzakkepzesiSzerzodesTipus;
-
-        private System.Nullable<decimal> _AtalanyadozoGonygyolitettJarulekAlap;
-
-        private decimal _SZJAMunkaltatoNemBerenkivuliHatarFelett;
-
-        private decimal _KIVAMunkaltatoNEMBerenKivuliHatarFelettOsszeg;
-
-        private decimal _SzochjNEMBerenKivuliHatarFelettAlap;
-
-        private decimal _SzochjMunkaltatoNEMBerenKivuliHatarFelettOsszeg;
-
-        private System.Nullable<bool> _Pedagogus;
-
-        private System.Nullable<bool> _EKHOMaganszemlyAtvallalas;
-
-        private System.Nullable<decimal> _CSEDGYEDSZJAKedvErteke;
-
-        private string _AnyaGyermekKedvTipus;
-
-        private System.Nullable<System.DateTime> _AnyaGyermek34ValtasDatum;
-
-        private System.Nullable<bool> _EgyebTartosMegbizasiJogviszony;
-
-        private string _SzakOktStatusz;
-
-        private string _SzakOktSzakmaKod;
-
-        private System.Nullable<decimal> _SzakOktSzakmaSzorzo;
-
-        private System.Nullable<decimal> _SzakOktEvfolyamiSzorzo;
-
         private System.Nullable<decimal> _SzakOktKepzTerSulySzorzo;
 
         private System.Nullable<bool> _SzakOkSzochoKedv;
@@ -759,9 +661,3945 @@ namespace Ber
 
         private System.Nullable<bool> _MunkPiacKIVAKedvKerdes18Honapig;
 
+        #region Primitive Properties
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int SZAMFAZON
+        {
+            get { return _SZAMFAZON; }
+            set
+            {
+                if (_SZAMFAZON != value)
+                {
+                    ReportPropertyChanging("SZAMFAZON");
+                    _SZAMFAZON = value;
+                    ReportPropertyChanged("SZAMFAZON");
+                }
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int JOGAZON
+        {
+            get { return _JOGAZON; }
+            set
+            {
+                ReportPropertyChanging("JOGAZON");
+                _JOGAZON = value;
+                ReportPropertyChanged("JOGAZON");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool AKTUALIS
+        {
+            get { return _AKTUALIS; }
+            set
+            {
+                ReportPropertyChanging("AKTUALIS");
+                _AKTUALIS = value;
+                ReportPropertyChanged("AKTUALIS");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool ONELL
+        {
+            get { return _ONELL; }
+            set
+            {
+                ReportPropertyChanging("ONELL");
+                _ONELL = value;
+                ReportPropertyChanged("ONELL");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> ONELLSZAMF
+        {
+            get { return _ONELLSZAMF; }
+            set
+            {
+                ReportPropertyChanging("ONELLSZAMF");
+                _ONELLSZAMF = value;
+                ReportPropertyChanged("ONELLSZAMF");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool HOKOZI
+        {
+            get { return _HOKOZI; }
+            set
+            {
+                ReportPropertyChanging("HOKOZI");
+                _HOKOZI = value;
+                ReportPropertyChanged("HOKOZI");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string NAPTAR
+        {
+            get { return _NAPTAR; }
+            set
+            {
+                ReportPropertyChanging("NAPTAR");
+                _NAPTAR = value;
+                ReportPropertyChanged("NAPTAR");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> KIFNAP
+        {
+            get { return _KIFNAP; }
+            set
+            {
+                ReportPropertyChanging("KIFNAP");
+                _KIFNAP = value;
+                ReportPropertyChanged("KIFNAP");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal HETIMIDO
+        {
+            get { return _HETIMIDO; }
+            set
+            {
+                ReportPropertyChanging("HETIMIDO");
+                _HETIMIDO = value;
+                ReportPropertyChanged("HETIMIDO");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> ELTEROMUNK
+        {
+            get { return _ELTEROMUNK; }
+            set
+            {
+                ReportPropertyChanging("ELTEROMUNK");
+                _ELTEROMUNK = value;
+                ReportPropertyChanged("ELTEROMUNK");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<short> KERETHO
+        {
+            get { return _KERETHO; }
+            set
+            {
+                ReportPropertyChanging("KERETHO");
+                _KERETHO = value;
+                ReportPropertyChanged("KERETHO");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string FOGMOD
+        {
+            get { return _FOGMOD; }
+            set
+            {
+                ReportPropertyChanging("FOGMOD");
+                _FOGMOD = value;
+                ReportPropertyChanged("FOGMOD");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string BERFIZMOD
+        {
+            get { return _BERFIZMOD; }
+            set
+            {
+                ReportPropertyChanging("BERFIZMOD");
+                _BERFIZMOD = value;
+                ReportPropertyChanged("BERFIZMOD");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> MODDATE
+        {
+            get { return _MODDATE; }
+            set
+            {
+                ReportPropertyChanging("MODDATE");
+                _MODDATE = value;
+                ReportPropertyChanged("MODDATE");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string MODNEV
+        {
+            get { return _MODNEV; }
+            set
+            {
+                ReportPropertyChanging("MODNEV");
+                _MODNEV = value;
+                ReportPropertyChanged("MODNEV");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> TBEllEBLevontSZJA
+        {
+            get { return _TBEllEBLevontSZJA; }
+            set
+            {
+                ReportPropertyChanging("TBEllEBLevontSZJA");
+                _TBEllEBLevontSZJA = value;
+                ReportPropertyChanged("TBEllEBLevontSZJA");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> TBEllEBLevontNyugdijJar
+        {
+            get { return _TBEllEBLevontNyugdijJar; }
+            set
+            {
+                ReportPropertyChanging("TBEllEBLevontNyugdijJar");
+                _TBEllEBLevontNyugdijJar = value;
+                ReportPropertyChanged("TBEllEBLevontNyugdijJar");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> TBEllEBLevontTagdij
+        {
+            get { return _TBEllEBLevontTagdij; }
+            set
+            {
+                ReportPropertyChanging("TBEllEBLevontTagdij");
+                _TBEllEBLevontTagdij = value;
+                ReportPropertyChanged("TBEllEBLevontTagdij");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string BerezesiForma
+        {
+            get { return _BerezesiForma; }
+            set
+            {
+                ReportPropertyChanging("BerezesiForma");
+                _BerezesiForma = value;
+                ReportPropertyChanged("BerezesiForma");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string NevTitulus
+        {
+            get { return _NevTitulus; }
+            set
+            {
+                ReportPropertyChanging("NevTitulus");
+                _NevTitulus = value;
+                ReportPropertyChanged("NevTitulus");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string NevVezeteknev
+        {
+            get { return _NevVezeteknev; }
+            set
+            {
+                ReportPropertyChanging("NevVezeteknev");
+                _NevVezeteknev = value;
+                ReportPropertyChanged("NevVezeteknev");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string NevUtonev
+        {
+            get { return _NevUtonev; }
+            set
+            {
+                ReportPropertyChanging("NevUtonev");
+                _NevUtonev = value;
+                ReportPropertyChanged("NevUtonev");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string Adoazonosito
+        {
+            get { return _Adoazonosito; }
+            set
+            {
+                ReportPropertyChanging("Adoazonosito");
+                _Adoazonosito = value;
+                ReportPropertyChanged("Adoazonosito");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public DateTime Belepes
+        {
+            get { return _Belepes; }
+            set
+            {
+                ReportPropertyChanging("Belepes");
+                _Belepes = value;
+                ReportPropertyChanged("Belepes");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> Kilepes
+        {
+            get { return _Kilepes; }
+            set
+            {
+                ReportPropertyChanging("Kilepes");
+                _Kilepes = value;
+                ReportPropertyChanged("Kilepes");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> UtolsoMunkanap
+        {
+            get { return _UtolsoMunkanap; }
+            set
+            {
+                ReportPropertyChanging("UtolsoMunkanap");
+                _UtolsoMunkanap = value;
+                ReportPropertyChanged("UtolsoMunkanap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string KifizetesNapjaString
+        {
+            get { return _KifizetesNapjaString; }
+            set
+            {
+                ReportPropertyChanging("KifizetesNapjaString");
+                _KifizetesNapjaString = value;
+                ReportPropertyChanged("KifizetesNapjaString");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal HaviBer
+        {
+            get { return _HaviBer; }
+            set
+            {
+                ReportPropertyChanging("HaviBer");
+                _HaviBer = value;
+                ReportPropertyChanged("HaviBer");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal OraBer
+        {
+            get { return _OraBer; }
+            set
+            {
+                ReportPropertyChanging("OraBer");
+                _OraBer = value;
+                ReportPropertyChanged("OraBer");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal BetegszabadsagSzorzo
+        {
+            get { return _BetegszabadsagSzorzo; }
+            set
+            {
+                ReportPropertyChanging("BetegszabadsagSzorzo");
+                _BetegszabadsagSzorzo = value;
+                ReportPropertyChanged("BetegszabadsagSzorzo");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal BetegszabadsagKorrekcioPenz
+        {
+            get { return _BetegszabadsagKorrekcioPenz; }
+            set
+            {
+                ReportPropertyChanging("BetegszabadsagKorrekcioPenz");
+                _BetegszabadsagKorrekcioPenz = value;
+                ReportPropertyChanged("BetegszabadsagKorrekcioPenz");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int BetegszabadsagKorrekcioNap
+        {
+            get { return _BetegszabadsagKorrekcioNap; }
+            set
+            {
+                ReportPropertyChanging("BetegszabadsagKorrekcioNap");
+                _BetegszabadsagKorrekcioNap = value;
+                ReportPropertyChanged("BetegszabadsagKorrekcioNap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal TeljesitmenySzazalek
+        {
+            get { return _TeljesitmenySzazalek; }
+            set
+            {
+                ReportPropertyChanging("TeljesitmenySzazalek");
+                _TeljesitmenySzazalek = value;
+                ReportPropertyChanged("TeljesitmenySzazalek");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal TeljesitmenyBer
+        {
+            get { return _TeljesitmenyBer; }
+            set
+            {
+                ReportPropertyChanging("TeljesitmenyBer");
+                _TeljesitmenyBer = value;
+                ReportPropertyChanged("TeljesitmenyBer");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal NemFizTavolletNapokSzama
+        {
+            get { return _NemFizTavolletNapokSzama; }
+            set
+            {
+                ReportPropertyChanging("NemFizTavolletNapokSzama");
+                _NemFizTavolletNapokSzama = value;
+                ReportPropertyChanged("NemFizTavolletNapokSzama");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal FizTavolletNapokSzama
+        {
+            get { return _FizTavolletNapokSzama; }
+            set
+            {
+                ReportPropertyChanging("FizTavolletNapokSzama");
+                _FizTavolletNapokSzama = value;
+                ReportPropertyChanged("FizTavolletNapokSzama");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal FizTavolletBere
+        {
+            get { return _FizTavolletBere; }
+            set
+            {
+                ReportPropertyChanging("FizTavolletBere");
+                _FizTavolletBere = value;
+                ReportPropertyChanged("FizTavolletBere");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal BetegSzabEllatasDija
+        {
+            get { return _BetegSzabEllatasDija; }
+            set
+            {
+                ReportPropertyChanging("BetegSzabEllatasDija");
+                _BetegSzabEllatasDija = value;
+                ReportPropertyChanged("BetegSzabEllatasDija");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal LedolgozottNapokSzama
+        {
+            get { return _LedolgozottNapokSzama; }
+            set
+            {
+                ReportPropertyChanging("LedolgozottNapokSzama");
+                _LedolgozottNapokSzama = value;
+                ReportPropertyChanged("LedolgozottNapokSzama");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal LedolgozottOrakSzama
+        {
+            get { return _LedolgozottOrakSzama; }
+            set
+            {
+                ReportPropertyChanging("LedolgozottOrakSzama");
+                _LedolgozottOrakSzama = value;
+                ReportPropertyChanged("LedolgozottOrakSzama");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal BerpotlekokBere
+        {
+            get { return _BerpotlekokBere; }
+            set
+            {
+                ReportPropertyChanging("BerpotlekokBere");
+                _BerpotlekokBere = value;
+                ReportPropertyChanged("BerpotlekokBere");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal OsszesBer
+        {
+            get { return _OsszesBer; }
+            set
+            {
+                ReportPropertyChanging("OsszesBer");
+                _OsszesBer = value;
+                ReportPropertyChanged("OsszesBer");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KeziLedolgozottNapokSzama
+        {
+            get { return _KeziLedolgozottNapokSzama; }
+            set
+            {
+                ReportPropertyChanging("KeziLedolgozottNapokSzama");
+                _KeziLedolgozottNapokSzama = value;
+                ReportPropertyChanged("KeziLedolgozottNapokSzama");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KeziLedolgozottOrakSzama
+        {
+            get { return _KeziLedolgozottOrakSzama; }
+            set
+            {
+                ReportPropertyChanging("KeziLedolgozottOrakSzama");
+                _KeziLedolgozottOrakSzama = value;
+                ReportPropertyChanged("KeziLedolgozottOrakSzama");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KifizetedoOsszeg
+        {
+            get { return _KifizetedoOsszeg; }
+            set
+            {
+                ReportPropertyChanging("KifizetedoOsszeg");
+                _KifizetedoOsszeg = value;
+                ReportPropertyChanged("KifizetedoOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> Jovedelem
+        {
+            get { return _Jovedelem; }
+            set
+            {
+                ReportPropertyChanging("Jovedelem");
+                _Jovedelem = value;
+                ReportPropertyChanged("Jovedelem");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal EgyebJuttatasokDijaAdoAlap
+        {
+            get { return _EgyebJuttatasokDijaAdoAlap; }
+            set
+            {
+                ReportPropertyChanging("EgyebJuttatasokDijaAdoAlap");
+                _EgyebJuttatasokDijaAdoAlap = value;
+                ReportPropertyChanged("EgyebJuttatasokDijaAdoAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal EgyebJuttatasokDijaNemAdoAlap
+        {
+            get { return _EgyebJuttatasokDijaNemAdoAlap; }
+            set
+            {
+                ReportPropertyChanging("EgyebJuttatasokDijaNemAdoAlap");
+                _EgyebJuttatasokDijaNemAdoAlap = value;
+                ReportPropertyChanged("EgyebJuttatasokDijaNemAdoAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal NemRendszeresJovedelemDija
+        {
+            get { return _NemRendszeresJovedelemDija; }
+            set
+            {
+                ReportPropertyChanging("NemRendszeresJovedelemDija");
+                _NemRendszeresJovedelemDija = value;
+                ReportPropertyChanged("NemRendszeresJovedelemDija");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal LevonasokDijaAdoAlap
+        {
+            get { return _LevonasokDijaAdoAlap; }
+            set
+            {
+                ReportPropertyChanging("LevonasokDijaAdoAlap");
+                _LevonasokDijaAdoAlap = value;
+                ReportPropertyChanged("LevonasokDijaAdoAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal LevonasokDijaNemAdoAlap
+        {
+            get { return _LevonasokDijaNemAdoAlap; }
+            set
+            {
+                ReportPropertyChanging("LevonasokDijaNemAdoAlap");
+                _LevonasokDijaNemAdoAlap = value;
+                ReportPropertyChanged("LevonasokDijaNemAdoAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal OsszevontAdoAlap
+        {
+            get { return _OsszevontAdoAlap; }
+            set
+            {
+                ReportPropertyChanging("OsszevontAdoAlap");
+                _OsszevontAdoAlap = value;
+                ReportPropertyChanged("OsszevontAdoAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int EltartottakSzama
+        {
+            get { return _EltartottakSzama; }
+            set
+            {
+                ReportPropertyChanging("EltartottakSzama");
+                _EltartottakSzama = value;
+                ReportPropertyChanged("EltartottakSzama");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal KedvezEltartottakSzama
+        {
+            get { return _KedvezEltartottakSzama; }
+            set
+            {
+                ReportPropertyChanging("KedvezEltartottakSzama");
+                _KedvezEltartottakSzama = value;
+                ReportPropertyChanged("KedvezEltartottakSzama");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string EltartottKedvMegosztasMod
+        {
+            get { return _EltartottKedvMegosztasMod; }
+            set
+            {
+                ReportPropertyChanging("EltartottKedvMegosztasMod");
+                _EltartottKedvMegosztasMod = value;
+                ReportPropertyChanged("EltartottKedvMegosztasMod");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> EltartottKedvMegosztasErteke
+        {
+            get { return _EltartottKedvMegosztasErteke; }
+            set
+            {
+                ReportPropertyChanging("EltartottKedvMegosztasErteke");
+                _EltartottKedvMegosztasErteke = value;
+                ReportPropertyChanged("EltartottKedvMegosztasErteke");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal EltartottKedvIgenybeNemVettErteke
+        {
+            get { return _EltartottKedvIgenybeNemVettErteke; }
+            set
+            {
+                ReportPropertyChanging("EltartottKedvIgenybeNemVettErteke");
+                _EltartottKedvIgenybeNemVettErteke = value;
+                ReportPropertyChanged("EltartottKedvIgenybeNemVettErteke");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool JarSzemelyiKedv
+        {
+            get { return _JarSzemelyiKedv; }
+            set
+            {
+                ReportPropertyChanging("JarSzemelyiKedv");
+                _JarSzemelyiKedv = value;
+                ReportPropertyChanged("JarSzemelyiKedv");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> SzemelyiKedvKezdete
+        {
+            get { return _SzemelyiKedvKezdete; }
+            set
+            {
+                ReportPropertyChanging("SzemelyiKedvKezdete");
+                _SzemelyiKedvKezdete = value;
+                ReportPropertyChanged("SzemelyiKedvKezdete");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> SzemelyiKedvVege
+        {
+            get { return _SzemelyiKedvVege; }
+            set
+            {
+                ReportPropertyChanging("SzemelyiKedvVege");
+                _SzemelyiKedvVege = value;
+                ReportPropertyChanged("SzemelyiKedvVege");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal EltartottKedvezmenyErteke
+        {
+            get { return _EltartottKedvezmenyErteke; }
+            set
+            {
+                ReportPropertyChanging("EltartottKedvezmenyErteke");
+                _EltartottKedvezmenyErteke = value;
+                ReportPropertyChanged("EltartottKedvezmenyErteke");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SZJAMerteke
+        {
+            get { return _SZJAMerteke; }
+            set
+            {
+                ReportPropertyChanging("SZJAMerteke");
+                _SZJAMerteke = value;
+                ReportPropertyChanged("SZJAMerteke");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool EltartottKedvOEPErvenyesiti
+        {
+            get { return _EltartottKedvOEPErvenyesiti; }
+            set
+            {
+                ReportPropertyChanging("EltartottKedvOEPErvenyesiti");
+                _EltartottKedvOEPErvenyesiti = value;
+                ReportPropertyChanged("EltartottKedvOEPErvenyesiti");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal ElozolegKivettBetegszabadsagNapok
+        {
+            get { return _ElozolegKivettBetegszabadsagNapok; }
+            set
+            {
+                ReportPropertyChanging("ElozolegKivettBetegszabadsagNapok");
+                _ElozolegKivettBetegszabadsagNapok = value;
+                ReportPropertyChanged("ElozolegKivettBetegszabadsagNapok");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal ElozolegKivetBetegszabadsagKorrNapok
+        {
+            get { return _ElozolegKivetBetegszabadsagKorrNapok; }
+            set
+            {
+                ReportPropertyChanging("ElozolegKivetBetegszabadsagKorrNapok");
+                _ElozolegKivetBetegszabadsagKorrNapok = value;
+                ReportPropertyChanged("ElozolegKivetBetegszabadsagKorrNapok");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal OsszesLehetsegesSzabadsag
+        {
+            get { return _OsszesLehetsegesSzabadsag; }
+            set
+            {
+                ReportPropertyChanging("OsszesLehetsegesSzabadsag");
+                _OsszesLehetsegesSzabadsag = value;
+                ReportPropertyChanged("OsszesLehetsegesSzabadsag");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal ElozolegKivettSzabadsagNapok
+        {
+            get { return _ElozolegKivettSzabadsagNapok; }
+            set
+            {
+                ReportPropertyChanging("ElozolegKivettSzabadsagNapok");
+                _ElozolegKivettSzabadsagNapok = value;
+                ReportPropertyChanged("ElozolegKivettSzabadsagNapok");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal ElozolegTulvettSzabadsagNapok
+        {
+            get { return _ElozolegTulvettSzabadsagNapok; }
+            set
+            {
+                ReportPropertyChanging("ElozolegTulvettSzabadsagNapok");
+                _ElozolegTulvettSzabadsagNapok = value;
+                ReportPropertyChanged("ElozolegTulvettSzabadsagNapok");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal ElozolegMegvaltottSzabadsagNapok
+        {
+            get { return _ElozolegMegvaltottSzabadsagNapok; }
+            set
+            {
+                ReportPropertyChanging("ElozolegMegvaltottSzabadsagNapok");
+                _ElozolegMegvaltottSzabadsagNapok = value;
+                ReportPropertyChanged("ElozolegMegvaltottSzabadsagNapok");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal ElozolegIgenybeNemVettEltartottKedv
+        {
+            get { return _ElozolegIgenybeNemVettEltartottKedv; }
+            set
+            {
+                ReportPropertyChanging("ElozolegIgenybeNemVettEltartottKedv");
+                _ElozolegIgenybeNemVettEltartottKedv = value;
+                ReportPropertyChanged("ElozolegIgenybeNemVettEltartottKedv");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> MunkKeretKezdete
+        {
+            get { return _MunkKeretKezdete; }
+            set
+            {
+                ReportPropertyChanging("MunkKeretKezdete");
+                _MunkKeretKezdete = value;
+                ReportPropertyChanged("MunkKeretKezdete");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int MunkaEsUnnepnapokSzamaSzemelyes
+        {
+            get { return _MunkaEsUnnepnapokSzamaSzemelyes; }
+            set
+            {
+                ReportPropertyChanging("MunkaEsUnnepnapokSzamaSzemelyes");
+                _MunkaEsUnnepnapokSzamaSzemelyes = value;
+                ReportPropertyChanged("MunkaEsUnnepnapokSzamaSzemelyes");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal KeziTavolletiDijOrara
+        {
+            get { return _KeziTavolletiDijOrara; }
+            set
+            {
+                ReportPropertyChanging("KeziTavolletiDijOrara");
+                _KeziTavolletiDijOrara = value;
+                ReportPropertyChanged("KeziTavolletiDijOrara");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal KeziTavolletiDijNapra
+        {
+            get { return _KeziTavolletiDijNapra; }
+            set
+            {
+                ReportPropertyChanging("KeziTavolletiDijNapra");
+                _KeziTavolletiDijNapra = value;
+                ReportPropertyChanged("KeziTavolletiDijNapra");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string TavolletiDijSzamitasiMod
+        {
+            get { return _TavolletiDijSzamitasiMod; }
+            set
+            {
+                ReportPropertyChanging("TavolletiDijSzamitasiMod");
+                _TavolletiDijSzamitasiMod = value;
+                ReportPropertyChanged("TavolletiDijSzamitasiMod");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal EgyebJuttatasokDijaAdoAlapEgyeniJarulekKoteles
+        {
+            get { return _EgyebJuttatasokDijaAdoAlapEgyeniJarulekKoteles; }
+            set
+            {
+                ReportPropertyChanging("EgyebJuttatasokDijaAdoAlapEgyeniJarulekKoteles");
+                _EgyebJuttatasokDijaAdoAlapEgyeniJarulekKoteles = value;
+                ReportPropertyChanged("EgyebJuttatasokDijaAdoAlapEgyeniJarulekKoteles");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal NyugdijJarulekAlap
+        {
+            get { return _NyugdijJarulekAlap; }
+            set
+            {
+                ReportPropertyChanging("NyugdijJarulekAlap");
+                _NyugdijJarulekAlap = value;
+                ReportPropertyChanged("NyugdijJarulekAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal NyugdijjJarulekOsszeg
+        {
+            get { return _NyugdijjJarulekOsszeg; }
+            set
+            {
+                ReportPropertyChanging("NyugdijjJarulekOsszeg");
+                _NyugdijjJarulekOsszeg = value;
+                ReportPropertyChanged("NyugdijjJarulekOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal TermEgeszsegBiztJarulekAlap
+        {
+            get { return _TermEgeszsegBiztJarulekAlap; }
+            set
+            {
+                ReportPropertyChanging("TermEgeszsegBiztJarulekAlap");
+                _TermEgeszsegBiztJarulekAlap = value;
+                ReportPropertyChanged("TermEgeszsegBiztJarulekAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal TermEgeszsegBiztJarulekOsszeg
+        {
+            get { return _TermEgeszsegBiztJarulekOsszeg; }
+            set
+            {
+                ReportPropertyChanging("TermEgeszsegBiztJarulekOsszeg");
+                _TermEgeszsegBiztJarulekOsszeg = value;
+                ReportPropertyChanged("TermEgeszsegBiztJarulekOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal PenzbeliEgeszsegBiztJarulekAlap
+        {
+            get { return _PenzbeliEgeszsegBiztJarulekAlap; }
+            set
+            {
+                ReportPropertyChanging("PenzbeliEgeszsegBiztJarulekAlap");
+                _PenzbeliEgeszsegBiztJarulekAlap = value;
+                ReportPropertyChanged("PenzbeliEgeszsegBiztJarulekAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal PenzbeliEgeszsegBiztJarulekOsszeg
+        {
+            get { return _PenzbeliEgeszsegBiztJarulekOsszeg; }
+            set
+            {
+                ReportPropertyChanging("PenzbeliEgeszsegBiztJarulekOsszeg");
+                _PenzbeliEgeszsegBiztJarulekOsszeg = value;
+                ReportPropertyChanged("PenzbeliEgeszsegBiztJarulekOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal MunkaeroPiaciJarulekAlap
+        {
+            get { return _MunkaeroPiaciJarulekAlap; }
+            set
+            {
+                ReportPropertyChanging("MunkaeroPiaciJarulekAlap");
+                _MunkaeroPiaciJarulekAlap = value;
+                ReportPropertyChanged("MunkaeroPiaciJarulekAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal MunkaeroPiaciJarulekOsszeg
+        {
+            get { return _MunkaeroPiaciJarulekOsszeg; }
+            set
+            {
+                ReportPropertyChanging("MunkaeroPiaciJarulekOsszeg");
+                _MunkaeroPiaciJarulekOsszeg = value;
+                ReportPropertyChanged("MunkaeroPiaciJarulekOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal NemRendszeresJovedelemDijaNyugdijJarKoteles
+        {
+            get { return _NemRendszeresJovedelemDijaNyugdijJarKoteles; }
+            set
+            {
+                ReportPropertyChanging("NemRendszeresJovedelemDijaNyugdijJarKoteles");
+                _NemRendszeresJovedelemDijaNyugdijJarKoteles = value;
+                ReportPropertyChanged("NemRendszeresJovedelemDijaNyugdijJarKoteles");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal NemRendszeresJovedelemDijaNyugdijJarKotelesJutalom
+        {
+            get { return _NemRendszeresJovedelemDijaNyugdijJarKotelesJutalom; }
+            set
+            {
+                ReportPropertyChanging("NemRendszeresJovedelemDijaNyugdijJarKotelesJutalom");
+                _NemRendszeresJovedelemDijaNyugdijJarKotelesJutalom = value;
+                ReportPropertyChanged("NemRendszeresJovedelemDijaNyugdijJarKotelesJutalom");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal TeljesitemenyBeresOra
+        {
+            get { return _TeljesitemenyBeresOra; }
+            set
+            {
+                ReportPropertyChanging("TeljesitemenyBeresOra");
+                _TeljesitemenyBeresOra = value;
+                ReportPropertyChanged("TeljesitemenyBeresOra");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SzocHoAdoAlap
+        {
+            get { return _SzocHoAdoAlap; }
+            set
+            {
+                ReportPropertyChanging("SzocHoAdoAlap");
+                _SzocHoAdoAlap = value;
+                ReportPropertyChanged("SzocHoAdoAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SzocHoAdoBruttoAlap
+        {
+            get { return _SzocHoAdoBruttoAlap; }
+            set
+            {
+                ReportPropertyChanging("SzocHoAdoBruttoAlap");
+                _SzocHoAdoBruttoAlap = value;
+                ReportPropertyChanged("SzocHoAdoBruttoAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SzocHoOsszeg
+        {
+            get { return _SzocHoOsszeg; }
+            set
+            {
+                ReportPropertyChanging("SzocHoOsszeg");
+                _SzocHoOsszeg = value;
+                ReportPropertyChanged("SzocHoOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> SzakkepzettsegetNemIgenyloMunkakor
+        {
+            get { return _SzakkepzettsegetNemIgenyloMunkakor; }
+            set
+            {
+                ReportPropertyChanging("SzakkepzettsegetNemIgenyloMunkakor");
+                _SzakkepzettsegetNemIgenyloMunkakor = value;
+                ReportPropertyChanged("SzakkepzettsegetNemIgenyloMunkakor");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool KutatokUtaniKedv
+        {
+            get { return _KutatokUtaniKedv; }
+            set
+            {
+                ReportPropertyChanging("KutatokUtaniKedv");
+                _KutatokUtaniKedv = value;
+                ReportPropertyChanged("KutatokUtaniKedv");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> KutatokUtaniKedvDatumtol
+        {
+            get { return _KutatokUtaniKedvDatumtol; }
+            set
+            {
+                ReportPropertyChanging("KutatokUtaniKedvDatumtol");
+                _KutatokUtaniKedvDatumtol = value;
+                ReportPropertyChanged("KutatokUtaniKedvDatumtol");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public DateTime SzuletesiIdo
+        {
+            get { return _SzuletesiIdo; }
+            set
+            {
+                ReportPropertyChanging("SzuletesiIdo");
+                _SzuletesiIdo = value;
+                ReportPropertyChanged("SzuletesiIdo");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> SzakkepzNemIgenyloMunkKedvOsszeg
+        {
+            get { return _SzakkepzNemIgenyloMunkKedvOsszeg; }
+            set
+            {
+                ReportPropertyChanging("SzakkepzNemIgenyloMunkKedvOsszeg");
+                _SzakkepzNemIgenyloMunkKedvOsszeg = value;
+                ReportPropertyChanged("SzakkepzNemIgenyloMunkKedvOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KutatokUtaniKedvOsszeg
+        {
+            get { return _KutatokUtaniKedvOsszeg; }
+            set
+            {
+                ReportPropertyChanging("KutatokUtaniKedvOsszeg");
+                _KutatokUtaniKedvOsszeg = value;
+                ReportPropertyChanged("KutatokUtaniKedvOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> SzochoKedvDatumtol
+        {
+            get { return _SzochoKedvDatumtol; }
+            set
+            {
+                ReportPropertyChanging("SzochoKedvDatumtol");
+                _SzochoKedvDatumtol = value;
+                ReportPropertyChanged("SzochoKedvDatumtol");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> SzochoKedvDatumig
+        {
+            get { return _SzochoKedvDatumig; }
+            set
+            {
+                ReportPropertyChanging("SzochoKedvDatumig");
+                _SzochoKedvDatumig = value;
+                ReportPropertyChanged("SzochoKedvDatumig");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string AlkMinNyugdijKod
+        {
+            get { return _AlkMinNyugdijKod; }
+            set
+            {
+                ReportPropertyChanging("AlkMinNyugdijKod");
+                _AlkMinNyugdijKod = value;
+                ReportPropertyChanged("AlkMinNyugdijKod");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string AlkMinAzonosito
+        {
+            get { return _AlkMinAzonosito; }
+            set
+            {
+                ReportPropertyChanging("AlkMinAzonosito");
+                _AlkMinAzonosito = value;
+                ReportPropertyChanged("AlkMinAzonosito");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal EgyebJuttatasokDijaKifizetendobenMegj
+        {
+            get { return _EgyebJuttatasokDijaKifizetendobenMegj; }
+            set
+            {
+                ReportPropertyChanging("EgyebJuttatasokDijaKifizetendobenMegj");
+                _EgyebJuttatasokDijaKifizetendobenMegj = value;
+                ReportPropertyChanged("EgyebJuttatasokDijaKifizetendobenMegj");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SZJAMunkaltatoBerenKivuli
+        {
+            get { return _SZJAMunkaltatoBerenKivuli; }
+            set
+            {
+                ReportPropertyChanging("SZJAMunkaltatoBerenKivuli");
+                _SZJAMunkaltatoBerenKivuli = value;
+                ReportPropertyChanged("SZJAMunkaltatoBerenKivuli");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SZJAMunkaltatoNemBerenKivuli
+        {
+            get { return _SZJAMunkaltatoNemBerenKivuli; }
+            set
+            {
+                ReportPropertyChanging("SZJAMunkaltatoNemBerenKivuli");
+                _SZJAMunkaltatoNemBerenKivuli = value;
+                ReportPropertyChanged("SZJAMunkaltatoNemBerenKivuli");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> NemEKHOSzerintAdozoOsszeg
+        {
+            get { return _NemEKHOSzerintAdozoOsszeg; }
+            set
+            {
+                ReportPropertyChanging("NemEKHOSzerintAdozoOsszeg");
+                _NemEKHOSzerintAdozoOsszeg = value;
+                ReportPropertyChanged("NemEKHOSzerintAdozoOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> EKHOFelsoHatara
+        {
+            get { return _EKHOFelsoHatara; }
+            set
+            {
+                ReportPropertyChanging("EKHOFelsoHatara");
+                _EKHOFelsoHatara = value;
+                ReportPropertyChanged("EKHOFelsoHatara");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> NyugdijasIdoszakKezdet
+        {
+            get { return _NyugdijasIdoszakKezdet; }
+            set
+            {
+                ReportPropertyChanging("NyugdijasIdoszakKezdet");
+                _NyugdijasIdoszakKezdet = value;
+                ReportPropertyChanged("NyugdijasIdoszakKezdet");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> NyugdijasIdoszakVeg
+        {
+            get { return _NyugdijasIdoszakVeg; }
+            set
+            {
+                ReportPropertyChanging("NyugdijasIdoszakVeg");
+                _NyugdijasIdoszakVeg = value;
+                ReportPropertyChanged("NyugdijasIdoszakVeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool NyugdijasIdoszakSzuneteltetes
+        {
+            get { return _NyugdijasIdoszakSzuneteltetes; }
+            set
+            {
+                ReportPropertyChanging("NyugdijasIdoszakSzuneteltetes");
+                _NyugdijasIdoszakSzuneteltetes = value;
+                ReportPropertyChanged("NyugdijasIdoszakSzuneteltetes");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> NyugdijasIdoszakSzunetKezdet
+        {
+            get { return _NyugdijasIdoszakSzunetKezdet; }
+            set
+            {
+                ReportPropertyChanging("NyugdijasIdoszakSzunetKezdet");
+                _NyugdijasIdoszakSzunetKezdet = value;
+                ReportPropertyChanged("NyugdijasIdoszakSzunetKezdet");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> NyugdijasIdoszakSzunetVeg
+        {
+            get { return _NyugdijasIdoszakSzunetVeg; }
+            set
+            {
+                ReportPropertyChanging("NyugdijasIdoszakSzunetVeg");
+                _NyugdijasIdoszakSzunetVeg = value;
+                ReportPropertyChanged("NyugdijasIdoszakSzunetVeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool EGTTag
+        {
+            get { return _EGTTag; }
+            set
+            {
+                ReportPropertyChanging("EGTTag");
+                _EGTTag = value;
+                ReportPropertyChanged("EGTTag");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal EKHOEGTOsszeg
+        {
+            get { return _EKHOEGTOsszeg; }
+            set
+            {
+                ReportPropertyChanging("EKHOEGTOsszeg");
+                _EKHOEGTOsszeg = value;
+                ReportPropertyChanged("EKHOEGTOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal EKHONyugdijasOssszeg
+        {
+            get { return _EKHONyugdijasOssszeg; }
+            set
+            {
+                ReportPropertyChanging("EKHONyugdijasOssszeg");
+                _EKHONyugdijasOssszeg = value;
+                ReportPropertyChanged("EKHONyugdijasOssszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal EKHOSZJAMaganszemelyOszeg
+        {
+            get { return _EKHOSZJAMaganszemelyOszeg; }
+            set
+            {
+                ReportPropertyChanging("EKHOSZJAMaganszemelyOszeg");
+                _EKHOSZJAMaganszemelyOszeg = value;
+                ReportPropertyChanged("EKHOSZJAMaganszemelyOszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal EKHOsJovedelem
+        {
+            get { return _EKHOsJovedelem; }
+            set
+            {
+                ReportPropertyChanging("EKHOsJovedelem");
+                _EKHOsJovedelem = value;
+                ReportPropertyChanged("EKHOsJovedelem");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool IskolaszovetkezetiTag
+        {
+            get { return _IskolaszovetkezetiTag; }
+            set
+            {
+                ReportPropertyChanging("IskolaszovetkezetiTag");
+                _IskolaszovetkezetiTag = value;
+                ReportPropertyChanged("IskolaszovetkezetiTag");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool OsztonDijas
+        {
+            get { return _OsztonDijas; }
+            set
+            {
+                ReportPropertyChanging("OsztonDijas");
+                _OsztonDijas = value;
+                ReportPropertyChanged("OsztonDijas");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool EgyhaziSzemely
+        {
+            get { return _EgyhaziSzemely; }
+            set
+            {
+                ReportPropertyChanging("EgyhaziSzemely");
+                _EgyhaziSzemely = value;
+                ReportPropertyChanged("EgyhaziSzemely");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool KulfoldonDolgozik
+        {
+            get { return _KulfoldonDolgozik; }
+            set
+            {
+                ReportPropertyChanging("KulfoldonDolgozik");
+                _KulfoldonDolgozik = value;
+                ReportPropertyChanged("KulfoldonDolgozik");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> KulfoldonDolgozikKezdet
+        {
+            get { return _KulfoldonDolgozikKezdet; }
+            set
+            {
+                ReportPropertyChanging("KulfoldonDolgozikKezdet");
+                _KulfoldonDolgozikKezdet = value;
+                ReportPropertyChanged("KulfoldonDolgozikKezdet");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> KulfoldonDolgozikVeg
+        {
+            get { return _KulfoldonDolgozikVeg; }
+            set
+            {
+                ReportPropertyChanging("KulfoldonDolgozikVeg");
+                _KulfoldonDolgozikVeg = value;
+                ReportPropertyChanged("KulfoldonDolgozikVeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal OsztondijasAdomentesOsszeg
+        {
+            get { return _OsztondijasAdomentesOsszeg; }
+            set
+            {
+                ReportPropertyChanging("OsztondijasAdomentesOsszeg");
+                _OsztondijasAdomentesOsszeg = value;
+                ReportPropertyChanged("OsztondijasAdomentesOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KulfoldonDolgozikAdomentesOsszeg
+        {
+            get { return _KulfoldonDolgozikAdomentesOsszeg; }
+            set
+            {
+                ReportPropertyChanging("KulfoldonDolgozikAdomentesOsszeg");
+                _KulfoldonDolgozikAdomentesOsszeg = value;
+                ReportPropertyChanged("KulfoldonDolgozikAdomentesOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KulfoldonDolgozikAdokotelesOsszeg
+        {
+            get { return _KulfoldonDolgozikAdokotelesOsszeg; }
+            set
+            {
+                ReportPropertyChanging("KulfoldonDolgozikAdokotelesOsszeg");
+                _KulfoldonDolgozikAdokotelesOsszeg = value;
+                ReportPropertyChanged("KulfoldonDolgozikAdokotelesOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SZJALenemvonhatoOsszeg
+        {
+            get { return _SZJALenemvonhatoOsszeg; }
+            set
+            {
+                ReportPropertyChanging("SZJALenemvonhatoOsszeg");
+                _SZJALenemvonhatoOsszeg = value;
+                ReportPropertyChanged("SZJALenemvonhatoOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string EgyebJogviszonyMegnevezese
+        {
+            get { return _EgyebJogviszonyMegnevezese; }
+            set
+            {
+                ReportPropertyChanging("EgyebJogviszonyMegnevezese");
+                _EgyebJogviszonyMegnevezese = value;
+                ReportPropertyChanged("EgyebJogviszonyMegnevezese");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> EgyebSzerzodesTipusa
+        {
+            get { return _EgyebSzerzodesTipusa; }
+            set
+            {
+                ReportPropertyChanging("EgyebSzerzodesTipusa");
+                _EgyebSzerzodesTipusa = value;
+                ReportPropertyChanged("EgyebSzerzodesTipusa");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> FelhasznalioSzerzodesDatum
+        {
+            get { return _FelhasznalioSzerzodesDatum; }
+            set
+            {
+                ReportPropertyChanging("FelhasznalioSzerzodesDatum");
+                _FelhasznalioSzerzodesDatum = value;
+                ReportPropertyChanged("FelhasznalioSzerzodesDatum");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal FelhasznalioSzerzodesDijarany
+        {
+            get { return _FelhasznalioSzerzodesDijarany; }
+            set
+            {
+                ReportPropertyChanging("FelhasznalioSzerzodesDijarany");
+                _FelhasznalioSzerzodesDijarany = value;
+                ReportPropertyChanged("FelhasznalioSzerzodesDijarany");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string FelhasznalioSzerzodesTevekenyseg
+        {
+            get { return _FelhasznalioSzerzodesTevekenyseg; }
+            set
+            {
+                ReportPropertyChanging("FelhasznalioSzerzodesTevekenyseg");
+                _FelhasznalioSzerzodesTevekenyseg = value;
+                ReportPropertyChanged("FelhasznalioSzerzodesTevekenyseg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal EgyebOsztalekElolegAdoja
+        {
+            get { return _EgyebOsztalekElolegAdoja; }
+            set
+            {
+                ReportPropertyChanging("EgyebOsztalekElolegAdoja");
+                _EgyebOsztalekElolegAdoja = value;
+                ReportPropertyChanged("EgyebOsztalekElolegAdoja");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> EgyebLeszeMasJovedelmeKerdes
+        {
+            get { return _EgyebLeszeMasJovedelmeKerdes; }
+            set
+            {
+                ReportPropertyChanging("EgyebLeszeMasJovedelmeKerdes");
+                _EgyebLeszeMasJovedelmeKerdes = value;
+                ReportPropertyChanged("EgyebLeszeMasJovedelmeKerdes");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal OnalloTevKoltseghanyad
+        {
+            get { return _OnalloTevKoltseghanyad; }
+            set
+            {
+                ReportPropertyChanging("OnalloTevKoltseghanyad");
+                _OnalloTevKoltseghanyad = value;
+                ReportPropertyChanged("OnalloTevKoltseghanyad");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal NemOsszevonandoAdoalap
+        {
+            get { return _NemOsszevonandoAdoalap; }
+            set
+            {
+                ReportPropertyChanging("NemOsszevonandoAdoalap");
+                _NemOsszevonandoAdoalap = value;
+                ReportPropertyChanged("NemOsszevonandoAdoalap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal NemOsszevonandoSZJA_
+        {
+            get { return _NemOsszevonandoSZJA_; }
+            set
+            {
+                ReportPropertyChanging("NemOsszevonandoSZJA_");
+                _NemOsszevonandoSZJA_ = value;
+                ReportPropertyChanged("NemOsszevonandoSZJA_");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal NemOsszevonandoOsztalekElolegOsszeg
+        {
+            get { return _NemOsszevonandoOsztalekElolegOsszeg; }
+            set
+            {
+                ReportPropertyChanging("NemOsszevonandoOsztalekElolegOsszeg");
+                _NemOsszevonandoOsztalekElolegOsszeg = value;
+                ReportPropertyChanged("NemOsszevonandoOsztalekElolegOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal NemOsszevonandoOsztalekElolegSZJA
+        {
+            get { return _NemOsszevonandoOsztalekElolegSZJA; }
+            set
+            {
+                ReportPropertyChanging("NemOsszevonandoOsztalekElolegSZJA");
+                _NemOsszevonandoOsztalekElolegSZJA = value;
+                ReportPropertyChanged("NemOsszevonandoOsztalekElolegSZJA");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal AltalanyAdoHalmozottArbevetel
+        {
+            get { return _AltalanyAdoHalmozottArbevetel; }
+            set
+            {
+                ReportPropertyChanging("AltalanyAdoHalmozottArbevetel");
+                _AltalanyAdoHalmozottArbevetel = value;
+                ReportPropertyChanged("AltalanyAdoHalmozottArbevetel");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal AltalanyAdoKoltseghanyad
+        {
+            get { return _AltalanyAdoKoltseghanyad; }
+            set
+            {
+                ReportPropertyChanging("AltalanyAdoKoltseghanyad");
+                _AltalanyAdoKoltseghanyad = value;
+                ReportPropertyChanged("AltalanyAdoKoltseghanyad");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool MegvaltozottMunkakepesseg
+        {
+            get { return _MegvaltozottMunkakepesseg; }
+            set
+            {
+                ReportPropertyChanging("MegvaltozottMunkakepesseg");
+                _MegvaltozottMunkakepesseg = value;
+                ReportPropertyChanged("MegvaltozottMunkakepesseg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> MegvaltozottMunkakepessegDatumtol
+        {
+            get { return _MegvaltozottMunkakepessegDatumtol; }
+            set
+            {
+                ReportPropertyChanging("MegvaltozottMunkakepessegDatumtol");
+                _MegvaltozottMunkakepessegDatumtol = value;
+                ReportPropertyChanged("MegvaltozottMunkakepessegDatumtol");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> MegvaltozottMunkakepessegDatumig
+        {
+            get { return _MegvaltozottMunkakepessegDatumig; }
+            set
+            {
+                ReportPropertyChanging("MegvaltozottMunkakepessegDatumig");
+                _MegvaltozottMunkakepessegDatumig = value;
+                ReportPropertyChanged("MegvaltozottMunkakepessegDatumig");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> MegvaltozottMunkakepessegKedvOsszeg
+        {
+            get { return _MegvaltozottMunkakepessegKedvOsszeg; }
+            set
+            {
+                ReportPropertyChanging("MegvaltozottMunkakepessegKedvOsszeg");
+                _MegvaltozottMunkakepessegKedvOsszeg = value;
+                ReportPropertyChanged("MegvaltozottMunkakepessegKedvOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal VallalkozoLevontEgyeniJarulekok
+        {
+            get { return _VallalkozoLevontEgyeniJarulekok; }
+            set
+            {
+                ReportPropertyChanging("VallalkozoLevontEgyeniJarulekok");
+                _VallalkozoLevontEgyeniJarulekok = value;
+                ReportPropertyChanged("VallalkozoLevontEgyeniJarulekok");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal VallalkozoiSZJAEloleg
+        {
+            get { return _VallalkozoiSZJAEloleg; }
+            set
+            {
+                ReportPropertyChanging("VallalkozoiSZJAEloleg");
+                _VallalkozoiSZJAEloleg = value;
+                ReportPropertyChanged("VallalkozoiSZJAEloleg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal VallalkozoiSZJAArbevetel
+        {
+            get { return _VallalkozoiSZJAArbevetel; }
+            set
+            {
+                ReportPropertyChanging("VallalkozoiSZJAArbevetel");
+                _VallalkozoiSZJAArbevetel = value;
+                ReportPropertyChanged("VallalkozoiSZJAArbevetel");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal VallalkozoiSZJAKoltseg
+        {
+            get { return _VallalkozoiSZJAKoltseg; }
+            set
+            {
+                ReportPropertyChanging("VallalkozoiSZJAKoltseg");
+                _VallalkozoiSZJAKoltseg = value;
+                ReportPropertyChanged("VallalkozoiSZJAKoltseg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal VallalkozoiSZJAAthozottVeszteseg
+        {
+            get { return _VallalkozoiSZJAAthozottVeszteseg; }
+            set
+            {
+                ReportPropertyChanging("VallalkozoiSZJAAthozottVeszteseg");
+                _VallalkozoiSZJAAthozottVeszteseg = value;
+                ReportPropertyChanged("VallalkozoiSZJAAthozottVeszteseg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal VallalkozoiSZJAErtekcsokkenes
+        {
+            get { return _VallalkozoiSZJAErtekcsokkenes; }
+            set
+            {
+                ReportPropertyChanging("VallalkozoiSZJAErtekcsokkenes");
+                _VallalkozoiSZJAErtekcsokkenes = value;
+                ReportPropertyChanged("VallalkozoiSZJAErtekcsokkenes");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal KATAOsszeg
+        {
+            get { return _KATAOsszeg; }
+            set
+            {
+                ReportPropertyChanging("KATAOsszeg");
+                _KATAOsszeg = value;
+                ReportPropertyChanged("KATAOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int VallalatAdofizetesModja
+        {
+            get { return _VallalatAdofizetesModja; }
+            set
+            {
+                ReportPropertyChanging("VallalatAdofizetesModja");
+                _VallalatAdofizetesModja = value;
+                ReportPropertyChanged("VallalatAdofizetesModja");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string MinimumJarulekAlap
+        {
+            get { return _MinimumJarulekAlap; }
+            set
+            {
+                ReportPropertyChanging("MinimumJarulekAlap");
+                _MinimumJarulekAlap = value;
+                ReportPropertyChanged("MinimumJarulekAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string VallalatTipus
+        {
+            get { return _VallalatTipus; }
+            set
+            {
+                ReportPropertyChanging("VallalatTipus");
+                _VallalatTipus = value;
+                ReportPropertyChanged("VallalatTipus");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string EgyeniVallalkozoSZJASzamitasiMod
+        {
+            get { return _EgyeniVallalkozoSZJASzamitasiMod; }
+            set
+            {
+                ReportPropertyChanging("EgyeniVallalkozoSZJASzamitasiMod");
+                _EgyeniVallalkozoSZJASzamitasiMod = value;
+                ReportPropertyChanged("EgyeniVallalkozoSZJASzamitasiMod");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool Mashol36orasJogviszony
+        {
+            get { return _Mashol36orasJogviszony; }
+            set
+            {
+                ReportPropertyChanging("Mashol36orasJogviszony");
+                _Mashol36orasJogviszony = value;
+                ReportPropertyChanged("Mashol36orasJogviszony");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool MasVallalkozasbanTag
+        {
+            get { return _MasVallalkozasbanTag; }
+            set
+            {
+                ReportPropertyChanging("MasVallalkozasbanTag");
+                _MasVallalkozasbanTag = value;
+                ReportPropertyChanged("MasVallalkozasbanTag");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool Diak
+        {
+            get { return _Diak; }
+            set
+            {
+                ReportPropertyChanging("Diak");
+                _Diak = value;
+                ReportPropertyChanged("Diak");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> EUSzolgaltatasiJarulekOsszeg
+        {
+            get { return _EUSzolgaltatasiJarulekOsszeg; }
+            set
+            {
+                ReportPropertyChanging("EUSzolgaltatasiJarulekOsszeg");
+                _EUSzolgaltatasiJarulekOsszeg = value;
+                ReportPropertyChanged("EUSzolgaltatasiJarulekOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal NemOsszevonandoOsztalekOsszeg
+        {
+            get { return _NemOsszevonandoOsztalekOsszeg; }
+            set
+            {
+                ReportPropertyChanging("NemOsszevonandoOsztalekOsszeg");
+                _NemOsszevonandoOsztalekOsszeg = value;
+                ReportPropertyChanged("NemOsszevonandoOsztalekOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal NemOsszevonandoOsztalekSZJA
+        {
+            get { return _NemOsszevonandoOsztalekSZJA; }
+            set
+            {
+                ReportPropertyChanging("NemOsszevonandoOsztalekSZJA");
+                _NemOsszevonandoOsztalekSZJA = value;
+                ReportPropertyChanged("NemOsszevonandoOsztalekSZJA");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool EKHOSzerintAdozik
+        {
+            get { return _EKHOSzerintAdozik; }
+            set
+            {
+                ReportPropertyChanging("EKHOSzerintAdozik");
+                _EKHOSzerintAdozik = value;
+                ReportPropertyChanged("EKHOSzerintAdozik");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SzakmunkasTanuloAdomentesOsszegSZJA
+        {
+            get { return _SzakmunkasTanuloAdomentesOsszegSZJA; }
+            set
+            {
+                ReportPropertyChanging("SzakmunkasTanuloAdomentesOsszegSZJA");
+                _SzakmunkasTanuloAdomentesOsszegSZJA = value;
+                ReportPropertyChanged("SzakmunkasTanuloAdomentesOsszegSZJA");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string SzakmTanJarulekFizMod
+        {
+            get { return _SzakmTanJarulekFizMod; }
+            set
+            {
+                ReportPropertyChanging("SzakmTanJarulekFizMod");
+                _SzakmTanJarulekFizMod = value;
+                ReportPropertyChanged("SzakmTanJarulekFizMod");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string IskolaiVegzettseg
+        {
+            get { return _IskolaiVegzettseg; }
+            set
+            {
+                ReportPropertyChanging("IskolaiVegzettseg");
+                _IskolaiVegzettseg = value;
+                ReportPropertyChanged("IskolaiVegzettseg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string FEORSzam
+        {
+            get { return _FEORSzam; }
+            set
+            {
+                ReportPropertyChanging("FEORSzam");
+                _FEORSzam = value;
+                ReportPropertyChanged("FEORSzam");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string FEORSzamRegi
+        {
+            get { return _FEORSzamRegi; }
+            set
+            {
+                ReportPropertyChanging("FEORSzamRegi");
+                _FEORSzamRegi = value;
+                ReportPropertyChanged("FEORSzamRegi");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string SzakmunkasTanuloKepzseiIdeje
+        {
+            get { return _SzakmunkasTanuloKepzseiIdeje; }
+            set
+            {
+                ReportPropertyChanging("SzakmunkasTanuloKepzseiIdeje");
+                _SzakmunkasTanuloKepzseiIdeje = value;
+                ReportPropertyChanged("SzakmunkasTanuloKepzseiIdeje");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal OstermeloHaviJarulekAlap
+        {
+            get { return _OstermeloHaviJarulekAlap; }
+            set
+            {
+                ReportPropertyChanging("OstermeloHaviJarulekAlap");
+                _OstermeloHaviJarulekAlap = value;
+                ReportPropertyChanged("OstermeloHaviJarulekAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal EgyszerusitettKozteher
+        {
+            get { return _EgyszerusitettKozteher; }
+            set
+            {
+                ReportPropertyChanging("EgyszerusitettKozteher");
+                _EgyszerusitettKozteher = value;
+                ReportPropertyChanged("EgyszerusitettKozteher");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> MasikTagallambanBiztositott
+        {
+            get { return _MasikTagallambanBiztositott; }
+            set
+            {
+                ReportPropertyChanging("MasikTagallambanBiztositott");
+                _MasikTagallambanBiztositott = value;
+                ReportPropertyChanged("MasikTagallambanBiztositott");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SzocHoKedvezmeny
+        {
+            get { return _SzocHoKedvezmeny; }
+            set
+            {
+                ReportPropertyChanging("SzocHoKedvezmeny");
+                _SzocHoKedvezmeny = value;
+                ReportPropertyChanged("SzocHoKedvezmeny");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal ElozoekbolFelhasnzaltEltartottKedv
+        {
+            get { return _ElozoekbolFelhasnzaltEltartottKedv; }
+            set
+            {
+                ReportPropertyChanging("ElozoekbolFelhasnzaltEltartottKedv");
+                _ElozoekbolFelhasnzaltEltartottKedv = value;
+                ReportPropertyChanged("ElozoekbolFelhasnzaltEltartottKedv");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal ElozoekbolFelNEMhasnzaltEltartottKedv
+        {
+            get { return _ElozoekbolFelNEMhasnzaltEltartottKedv; }
+            set
+            {
+                ReportPropertyChanging("ElozoekbolFelNEMhasnzaltEltartottKedv");
+                _ElozoekbolFelNEMhasnzaltEltartottKedv = value;
+                ReportPropertyChanged("ElozoekbolFelNEMhasnzaltEltartottKedv");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool KozfoglalkoztatasiKedv
+        {
+            get { return _KozfoglalkoztatasiKedv; }
+            set
+            {
+                ReportPropertyChanging("KozfoglalkoztatasiKedv");
+                _KozfoglalkoztatasiKedv = value;
+                ReportPropertyChanged("KozfoglalkoztatasiKedv");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> SzochoKedv_KozfoglalkoztatasiKedvOsszeg
+        {
+            get { return _SzochoKedv_KozfoglalkoztatasiKedvOsszeg; }
+            set
+            {
+                ReportPropertyChanging("SzochoKedv_KozfoglalkoztatasiKedvOsszeg");
+                _SzochoKedv_KozfoglalkoztatasiKedvOsszeg = value;
+                ReportPropertyChanged("SzochoKedv_KozfoglalkoztatasiKedvOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KIVAAlap
+        {
+            get { return _KIVAAlap; }
+            set
+            {
+                ReportPropertyChanging("KIVAAlap");
+                _KIVAAlap = value;
+                ReportPropertyChanged("KIVAAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KIVAKedvAlap
+        {
+            get { return _KIVAKedvAlap; }
+            set
+            {
+                ReportPropertyChanging("KIVAKedvAlap");
+                _KIVAKedvAlap = value;
+                ReportPropertyChanged("KIVAKedvAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KIVAAdoOsszeg
+        {
+            get { return _KIVAAdoOsszeg; }
+            set
+            {
+                ReportPropertyChanging("KIVAAdoOsszeg");
+                _KIVAAdoOsszeg = value;
+                ReportPropertyChanged("KIVAAdoOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SZJAAlap
+        {
+            get { return _SZJAAlap; }
+            set
+            {
+                ReportPropertyChanging("SZJAAlap");
+                _SZJAAlap = value;
+                ReportPropertyChanged("SZJAAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal egyebJuttatasokDijaAdoAlapEgyeniJarulekKotelesNemRendszeres
+        {
+            get { return _egyebJuttatasokDijaAdoAlapEgyeniJarulekKotelesNemRendszeres; }
+            set
+            {
+                ReportPropertyChanging("egyebJuttatasokDijaAdoAlapEgyeniJarulekKotelesNemRendszeres");
+                _egyebJuttatasokDijaAdoAlapEgyeniJarulekKotelesNemRendszeres = value;
+                ReportPropertyChanged("egyebJuttatasokDijaAdoAlapEgyeniJarulekKotelesNemRendszeres");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> KoltsegHely
+        {
+            get { return _KoltsegHely; }
+            set
+            {
+                ReportPropertyChanging("KoltsegHely");
+                _KoltsegHely = value;
+                ReportPropertyChanged("KoltsegHely");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string SZJAElolegLevonasModja
+        {
+            get { return _SZJAElolegLevonasModja; }
+            set
+            {
+                ReportPropertyChanging("SZJAElolegLevonasModja");
+                _SZJAElolegLevonasModja = value;
+                ReportPropertyChanged("SZJAElolegLevonasModja");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal HozottEKHO
+        {
+            get { return _HozottEKHO; }
+            set
+            {
+                ReportPropertyChanging("HozottEKHO");
+                _HozottEKHO = value;
+                ReportPropertyChanged("HozottEKHO");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool HallgatoiMunkaszerzodes
+        {
+            get { return _HallgatoiMunkaszerzodes; }
+            set
+            {
+                ReportPropertyChanging("HallgatoiMunkaszerzodes");
+                _HallgatoiMunkaszerzodes = value;
+                ReportPropertyChanged("HallgatoiMunkaszerzodes");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal HallgatoiMunkSzerzAdomentesOsszegSZJA
+        {
+            get { return _HallgatoiMunkSzerzAdomentesOsszegSZJA; }
+            set
+            {
+                ReportPropertyChanging("HallgatoiMunkSzerzAdomentesOsszegSZJA");
+                _HallgatoiMunkSzerzAdomentesOsszegSZJA = value;
+                ReportPropertyChanged("HallgatoiMunkSzerzAdomentesOsszegSZJA");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal MunkanapokSzamaSzemelyes
+        {
+            get { return _MunkanapokSzamaSzemelyes; }
+            set
+            {
+                ReportPropertyChanging("MunkanapokSzamaSzemelyes");
+                _MunkanapokSzamaSzemelyes = value;
+                ReportPropertyChanged("MunkanapokSzamaSzemelyes");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal MunkaEsUnnepnapokSzamaCeges
+        {
+            get { return _MunkaEsUnnepnapokSzamaCeges; }
+            set
+            {
+                ReportPropertyChanging("MunkaEsUnnepnapokSzamaCeges");
+                _MunkaEsUnnepnapokSzamaCeges = value;
+                ReportPropertyChanged("MunkaEsUnnepnapokSzamaCeges");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal MunkanapokSzamaCeges
+        {
+            get { return _MunkanapokSzamaCeges; }
+            set
+            {
+                ReportPropertyChanging("MunkanapokSzamaCeges");
+                _MunkanapokSzamaCeges = value;
+                ReportPropertyChanged("MunkanapokSzamaCeges");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool SzocSzovetkezetTagja
+        {
+            get { return _SzocSzovetkezetTagja; }
+            set
+            {
+                ReportPropertyChanging("SzocSzovetkezetTagja");
+                _SzocSzovetkezetTagja = value;
+                ReportPropertyChanged("SzocSzovetkezetTagja");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> SzocSzovetkezetTagjaDatumtol
+        {
+            get { return _SzocSzovetkezetTagjaDatumtol; }
+            set
+            {
+                ReportPropertyChanging("SzocSzovetkezetTagjaDatumtol");
+                _SzocSzovetkezetTagjaDatumtol = value;
+                ReportPropertyChanged("SzocSzovetkezetTagjaDatumtol");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> EUSzolgaltatasiJarulekKedvezmeny
+        {
+            get { return _EUSzolgaltatasiJarulekKedvezmeny; }
+            set
+            {
+                ReportPropertyChanging("EUSzolgaltatasiJarulekKedvezmeny");
+                _EUSzolgaltatasiJarulekKedvezmeny = value;
+                ReportPropertyChanged("EUSzolgaltatasiJarulekKedvezmeny");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> TBJA56BiztFoglJarulekAlap
+        {
+            get { return _TBJA56BiztFoglJarulekAlap; }
+            set
+            {
+                ReportPropertyChanging("TBJA56BiztFoglJarulekAlap");
+                _TBJA56BiztFoglJarulekAlap = value;
+                ReportPropertyChanged("TBJA56BiztFoglJarulekAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> TBJA56BiztFoglJarulekOsszeg
+        {
+            get { return _TBJA56BiztFoglJarulekOsszeg; }
+            set
+            {
+                ReportPropertyChanging("TBJA56BiztFoglJarulekOsszeg");
+                _TBJA56BiztFoglJarulekOsszeg = value;
+                ReportPropertyChanged("TBJA56BiztFoglJarulekOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal AlapBer
+        {
+            get { return _AlapBer; }
+            set
+            {
+                ReportPropertyChanging("AlapBer");
+                _AlapBer = value;
+                ReportPropertyChanged("AlapBer");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KeziAlapBer
+        {
+            get { return _KeziAlapBer; }
+            set
+            {
+                ReportPropertyChanging("KeziAlapBer");
+                _KeziAlapBer = value;
+                ReportPropertyChanged("KeziAlapBer");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool BeosztasNelkOrakKezelese
+        {
+            get { return _BeosztasNelkOrakKezelese; }
+            set
+            {
+                ReportPropertyChanging("BeosztasNelkOrakKezelese");
+                _BeosztasNelkOrakKezelese = value;
+                ReportPropertyChanged("BeosztasNelkOrakKezelese");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> ElteroBeosztasKulonbozet
+        {
+            get { return _ElteroBeosztasKulonbozet; }
+            set
+            {
+                ReportPropertyChanging("ElteroBeosztasKulonbozet");
+                _ElteroBeosztasKulonbozet = value;
+                ReportPropertyChanged("ElteroBeosztasKulonbozet");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal AtalanyAdoTargyhaviAdoalap
+        {
+            get { return _AtalanyAdoTargyhaviAdoalap; }
+            set
+            {
+                ReportPropertyChanging("AtalanyAdoTargyhaviAdoalap");
+                _AtalanyAdoTargyhaviAdoalap = value;
+                ReportPropertyChanged("AtalanyAdoTargyhaviAdoalap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool DoktorjeloltUtaniKedv
+        {
+            get { return _DoktorjeloltUtaniKedv; }
+            set
+            {
+                ReportPropertyChanging("DoktorjeloltUtaniKedv");
+                _DoktorjeloltUtaniKedv = value;
+                ReportPropertyChanged("DoktorjeloltUtaniKedv");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> DoktorjeloltUtaniKedvDatumtol
+        {
+            get { return _DoktorjeloltUtaniKedvDatumtol; }
+            set
+            {
+                ReportPropertyChanging("DoktorjeloltUtaniKedvDatumtol");
+                _DoktorjeloltUtaniKedvDatumtol = value;
+                ReportPropertyChanged("DoktorjeloltUtaniKedvDatumtol");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> DoktorjeloltUtaniKedvOsszeg
+        {
+            get { return _DoktorjeloltUtaniKedvOsszeg; }
+            set
+            {
+                ReportPropertyChanging("DoktorjeloltUtaniKedvOsszeg");
+                _DoktorjeloltUtaniKedvOsszeg = value;
+                ReportPropertyChanged("DoktorjeloltUtaniKedvOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool CsaladiKedvJarulekokbol
+        {
+            get { return _CsaladiKedvJarulekokbol; }
+            set
+            {
+                ReportPropertyChanging("CsaladiKedvJarulekokbol");
+                _CsaladiKedvJarulekokbol = value;
+                ReportPropertyChanged("CsaladiKedvJarulekokbol");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool EKHOsKozteherTeljesites
+        {
+            get { return _EKHOsKozteherTeljesites; }
+            set
+            {
+                ReportPropertyChanging("EKHOsKozteherTeljesites");
+                _EKHOsKozteherTeljesites = value;
+                ReportPropertyChanged("EKHOsKozteherTeljesites");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal CsaladiKedvNyugdijjarAlap
+        {
+            get { return _CsaladiKedvNyugdijjarAlap; }
+            set
+            {
+                ReportPropertyChanging("CsaladiKedvNyugdijjarAlap");
+                _CsaladiKedvNyugdijjarAlap = value;
+                ReportPropertyChanged("CsaladiKedvNyugdijjarAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal CsaladiKedvNyugdijjarOsszeg
+        {
+            get { return _CsaladiKedvNyugdijjarOsszeg; }
+            set
+            {
+                ReportPropertyChanging("CsaladiKedvNyugdijjarOsszeg");
+                _CsaladiKedvNyugdijjarOsszeg = value;
+                ReportPropertyChanged("CsaladiKedvNyugdijjarOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal CsaladiKedvPenzbenijarAlap
+        {
+            get { return _CsaladiKedvPenzbenijarAlap; }
+            set
+            {
+                ReportPropertyChanging("CsaladiKedvPenzbenijarAlap");
+                _CsaladiKedvPenzbenijarAlap = value;
+                ReportPropertyChanged("CsaladiKedvPenzbenijarAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal CsaladiKedvPenzbenijarOsszeg
+        {
+            get { return _CsaladiKedvPenzbenijarOsszeg; }
+            set
+            {
+                ReportPropertyChanging("CsaladiKedvPenzbenijarOsszeg");
+                _CsaladiKedvPenzbenijarOsszeg = value;
+                ReportPropertyChanged("CsaladiKedvPenzbenijarOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal CsaladiKedvTermbenijarAlap
+        {
+            get { return _CsaladiKedvTermbenijarAlap; }
+            set
+            {
+                ReportPropertyChanging("CsaladiKedvTermbenijarAlap");
+                _CsaladiKedvTermbenijarAlap = value;
+                ReportPropertyChanged("CsaladiKedvTermbenijarAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal CsaladiKedvTermbenijarOsszeg
+        {
+            get { return _CsaladiKedvTermbenijarOsszeg; }
+            set
+            {
+                ReportPropertyChanging("CsaladiKedvTermbenijarOsszeg");
+                _CsaladiKedvTermbenijarOsszeg = value;
+                ReportPropertyChanged("CsaladiKedvTermbenijarOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal TBEllatas_TGYESSZJAEloleg
+        {
+            get { return _TBEllatas_TGYESSZJAEloleg; }
+            set
+            {
+                ReportPropertyChanging("TBEllatas_TGYESSZJAEloleg");
+                _TBEllatas_TGYESSZJAEloleg = value;
+                ReportPropertyChanged("TBEllatas_TGYESSZJAEloleg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal TBEllatas_TappenzSZJAEloleg
+        {
+            get { return _TBEllatas_TappenzSZJAEloleg; }
+            set
+            {
+                ReportPropertyChanging("TBEllatas_TappenzSZJAEloleg");
+                _TBEllatas_TappenzSZJAEloleg = value;
+                ReportPropertyChanged("TBEllatas_TappenzSZJAEloleg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal TBEllatas_BTappenzSZJAEloleg
+        {
+            get { return _TBEllatas_BTappenzSZJAEloleg; }
+            set
+            {
+                ReportPropertyChanging("TBEllatas_BTappenzSZJAEloleg");
+                _TBEllatas_BTappenzSZJAEloleg = value;
+                ReportPropertyChanged("TBEllatas_BTappenzSZJAEloleg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal TBEllatas_GYEDSZJAEloleg
+        {
+            get { return _TBEllatas_GYEDSZJAEloleg; }
+            set
+            {
+                ReportPropertyChanging("TBEllatas_GYEDSZJAEloleg");
+                _TBEllatas_GYEDSZJAEloleg = value;
+                ReportPropertyChanged("TBEllatas_GYEDSZJAEloleg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal TBEllatas_GYEDNyugdijjarulekOsszeg
+        {
+            get { return _TBEllatas_GYEDNyugdijjarulekOsszeg; }
+            set
+            {
+                ReportPropertyChanging("TBEllatas_GYEDNyugdijjarulekOsszeg");
+                _TBEllatas_GYEDNyugdijjarulekOsszeg = value;
+                ReportPropertyChanged("TBEllatas_GYEDNyugdijjarulekOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal CsaladiKedvSZJAIgenybeNemVett
+        {
+            get { return _CsaladiKedvSZJAIgenybeNemVett; }
+            set
+            {
+                ReportPropertyChanging("CsaladiKedvSZJAIgenybeNemVett");
+                _CsaladiKedvSZJAIgenybeNemVett = value;
+                ReportPropertyChanged("CsaladiKedvSZJAIgenybeNemVett");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> BerelolegLevonasAzonosito
+        {
+            get { return _BerelolegLevonasAzonosito; }
+            set
+            {
+                ReportPropertyChanging("BerelolegLevonasAzonosito");
+                _BerelolegLevonasAzonosito = value;
+                ReportPropertyChanged("BerelolegLevonasAzonosito");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool JarHazasKedvezmeny
+        {
+            get { return _JarHazasKedvezmeny; }
+            set
+            {
+                ReportPropertyChanging("JarHazasKedvezmeny");
+                _JarHazasKedvezmeny = value;
+                ReportPropertyChanged("JarHazasKedvezmeny");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> HazasKedvKezdete
+        {
+            get { return _HazasKedvKezdete; }
+            set
+            {
+                ReportPropertyChanging("HazasKedvKezdete");
+                _HazasKedvKezdete = value;
+                ReportPropertyChanged("HazasKedvKezdete");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> HazasKedvVege
+        {
+            get { return _HazasKedvVege; }
+            set
+            {
+                ReportPropertyChanging("HazasKedvVege");
+                _HazasKedvVege = value;
+                ReportPropertyChanged("HazasKedvVege");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal HazasKedvMaxOsszeg
+        {
+            get { return _HazasKedvMaxOsszeg; }
+            set
+            {
+                ReportPropertyChanging("HazasKedvMaxOsszeg");
+                _HazasKedvMaxOsszeg = value;
+                ReportPropertyChanged("HazasKedvMaxOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool FEOR9VEletkoerAlapjanTiltas
+        {
+            get { return _FEOR9VEletkoerAlapjanTiltas; }
+            set
+            {
+                ReportPropertyChanging("FEOR9VEletkoerAlapjanTiltas");
+                _FEOR9VEletkoerAlapjanTiltas = value;
+                ReportPropertyChanged("FEOR9VEletkoerAlapjanTiltas");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> FelhalmozottCsaladiEsHazasKedvIgenybeveszi
+        {
+            get { return _FelhalmozottCsaladiEsHazasKedvIgenybeveszi; }
+            set
+            {
+                ReportPropertyChanging("FelhalmozottCsaladiEsHazasKedvIgenybeveszi");
+                _FelhalmozottCsaladiEsHazasKedvIgenybeveszi = value;
+                ReportPropertyChanged("FelhalmozottCsaladiEsHazasKedvIgenybeveszi");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal HazasKedvezmenyErteke
+        {
+            get { return _HazasKedvezmenyErteke; }
+            set
+            {
+                ReportPropertyChanging("HazasKedvezmenyErteke");
+                _HazasKedvezmenyErteke = value;
+                ReportPropertyChanged("HazasKedvezmenyErteke");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal ElozoekbolFelhasnzaltHazasKedv
+        {
+            get { return _ElozoekbolFelhasnzaltHazasKedv; }
+            set
+            {
+                ReportPropertyChanging("ElozoekbolFelhasnzaltHazasKedv");
+                _ElozoekbolFelhasnzaltHazasKedv = value;
+                ReportPropertyChanged("ElozoekbolFelhasnzaltHazasKedv");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal ElozoekbolFelNEMhasnzaltHazasKedv
+        {
+            get { return _ElozoekbolFelNEMhasnzaltHazasKedv; }
+            set
+            {
+                ReportPropertyChanging("ElozoekbolFelNEMhasnzaltHazasKedv");
+                _ElozoekbolFelNEMhasnzaltHazasKedv = value;
+                ReportPropertyChanged("ElozoekbolFelNEMhasnzaltHazasKedv");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal HazasKedvIgenybeNemVettErteke
+        {
+            get { return _HazasKedvIgenybeNemVettErteke; }
+            set
+            {
+                ReportPropertyChanging("HazasKedvIgenybeNemVettErteke");
+                _HazasKedvIgenybeNemVettErteke = value;
+                ReportPropertyChanged("HazasKedvIgenybeNemVettErteke");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal ElozolegIgenybeNemVettHazasKedv
+        {
+            get { return _ElozolegIgenybeNemVettHazasKedv; }
+            set
+            {
+                ReportPropertyChanging("ElozolegIgenybeNemVettHazasKedv");
+                _ElozolegIgenybeNemVettHazasKedv = value;
+                ReportPropertyChanged("ElozolegIgenybeNemVettHazasKedv");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string EgyszKotelezoenFizBer
+        {
+            get { return _EgyszKotelezoenFizBer; }
+            set
+            {
+                ReportPropertyChanging("EgyszKotelezoenFizBer");
+                _EgyszKotelezoenFizBer = value;
+                ReportPropertyChanged("EgyszKotelezoenFizBer");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> NincsSzochoEsEgyeniJarulek
+        {
+            get { return _NincsSzochoEsEgyeniJarulek; }
+            set
+            {
+                ReportPropertyChanging("NincsSzochoEsEgyeniJarulek");
+                _NincsSzochoEsEgyeniJarulek = value;
+                ReportPropertyChanged("NincsSzochoEsEgyeniJarulek");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string MinimumJarulekAlapTagSzocho
+        {
+            get { return _MinimumJarulekAlapTagSzocho; }
+            set
+            {
+                ReportPropertyChanging("MinimumJarulekAlapTagSzocho");
+                _MinimumJarulekAlapTagSzocho = value;
+                ReportPropertyChanged("MinimumJarulekAlapTagSzocho");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string SZJALenemvonhatoKod
+        {
+            get { return _SZJALenemvonhatoKod; }
+            set
+            {
+                ReportPropertyChanging("SZJALenemvonhatoKod");
+                _SZJALenemvonhatoKod = value;
+                ReportPropertyChanged("SZJALenemvonhatoKod");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> SzakmunkasTanuloAdomentesOsszegSZJAKezi
+        {
+            get { return _SzakmunkasTanuloAdomentesOsszegSZJAKezi; }
+            set
+            {
+                ReportPropertyChanging("SzakmunkasTanuloAdomentesOsszegSZJAKezi");
+                _SzakmunkasTanuloAdomentesOsszegSZJAKezi = value;
+                ReportPropertyChanged("SzakmunkasTanuloAdomentesOsszegSZJAKezi");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string GyorsVAzon
+        {
+            get { return _GyorsVAzon; }
+            set
+            {
+                ReportPropertyChanging("GyorsVAzon");
+                _GyorsVAzon = value;
+                ReportPropertyChanged("GyorsVAzon");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> SzakmKiesoMunkanapSzama
+        {
+            get { return _SzakmKiesoMunkanapSzama; }
+            set
+            {
+                ReportPropertyChanging("SzakmKiesoMunkanapSzama");
+                _SzakmKiesoMunkanapSzama = value;
+                ReportPropertyChanged("SzakmKiesoMunkanapSzama");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> EmailbanElkuldveDatum
+        {
+            get { return _EmailbanElkuldveDatum; }
+            set
+            {
+                ReportPropertyChanging("EmailbanElkuldveDatum");
+                _EmailbanElkuldveDatum = value;
+                ReportPropertyChanged("EmailbanElkuldveDatum");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> SzochoKedv000SzazAlap
+        {
+            get { return _SzochoKedv000SzazAlap; }
+            set
+            {
+                ReportPropertyChanging("SzochoKedv000SzazAlap");
+                _SzochoKedv000SzazAlap = value;
+                ReportPropertyChanged("SzochoKedv000SzazAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> KIVAMagasabbAlap
+        {
+            get { return _KIVAMagasabbAlap; }
+            set
+            {
+                ReportPropertyChanging("KIVAMagasabbAlap");
+                _KIVAMagasabbAlap = value;
+                ReportPropertyChanged("KIVAMagasabbAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> NyugdijasSzovetkezetTag
+        {
+            get { return _NyugdijasSzovetkezetTag; }
+            set
+            {
+                ReportPropertyChanging("NyugdijasSzovetkezetTag");
+                _NyugdijasSzovetkezetTag = value;
+                ReportPropertyChanged("NyugdijasSzovetkezetTag");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> EKHO36Oras
+        {
+            get { return _EKHO36Oras; }
+            set
+            {
+                ReportPropertyChanging("EKHO36Oras");
+                _EKHO36Oras = value;
+                ReportPropertyChanged("EKHO36Oras");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SzochjMaganszemelyOsszeg
+        {
+            get { return _SzochjMaganszemelyOsszeg; }
+            set
+            {
+                ReportPropertyChanging("SzochjMaganszemelyOsszeg");
+                _SzochjMaganszemelyOsszeg = value;
+                ReportPropertyChanged("SzochjMaganszemelyOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SzochjMaganszemelyAlap
+        {
+            get { return _SzochjMaganszemelyAlap; }
+            set
+            {
+                ReportPropertyChanging("SzochjMaganszemelyAlap");
+                _SzochjMaganszemelyAlap = value;
+                ReportPropertyChanged("SzochjMaganszemelyAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SzochjMunkaltatoBerenKivuliOsszeg
+        {
+            get { return _SzochjMunkaltatoBerenKivuliOsszeg; }
+            set
+            {
+                ReportPropertyChanging("SzochjMunkaltatoBerenKivuliOsszeg");
+                _SzochjMunkaltatoBerenKivuliOsszeg = value;
+                ReportPropertyChanged("SzochjMunkaltatoBerenKivuliOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SzochjMunkaltatoNEMBerenKivuliOsszeg
+        {
+            get { return _SzochjMunkaltatoNEMBerenKivuliOsszeg; }
+            set
+            {
+                ReportPropertyChanging("SzochjMunkaltatoNEMBerenKivuliOsszeg");
+                _SzochjMunkaltatoNEMBerenKivuliOsszeg = value;
+                ReportPropertyChanged("SzochjMunkaltatoNEMBerenKivuliOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SzochjMunkaltatoSzakmunkasTanuloOsszeg
+        {
+            get { return _SzochjMunkaltatoSzakmunkasTanuloOsszeg; }
+            set
+            {
+                ReportPropertyChanging("SzochjMunkaltatoSzakmunkasTanuloOsszeg");
+                _SzochjMunkaltatoSzakmunkasTanuloOsszeg = value;
+                ReportPropertyChanged("SzochjMunkaltatoSzakmunkasTanuloOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SzochjMunkaltatoSzakmunkasTanuloAlap
+        {
+            get { return _SzochjMunkaltatoSzakmunkasTanuloAlap; }
+            set
+            {
+                ReportPropertyChanging("SzochjMunkaltatoSzakmunkasTanuloAlap");
+                _SzochjMunkaltatoSzakmunkasTanuloAlap = value;
+                ReportPropertyChanged("SzochjMunkaltatoSzakmunkasTanuloAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SzochjMunkaltatoOsszevonandoOsszeg
+        {
+            get { return _SzochjMunkaltatoOsszevonandoOsszeg; }
+            set
+            {
+                ReportPropertyChanging("SzochjMunkaltatoOsszevonandoOsszeg");
+                _SzochjMunkaltatoOsszevonandoOsszeg = value;
+                ReportPropertyChanged("SzochjMunkaltatoOsszevonandoOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SzochjMunkaltatoOsszevonandoAlap
+        {
+            get { return _SzochjMunkaltatoOsszevonandoAlap; }
+            set
+            {
+                ReportPropertyChanging("SzochjMunkaltatoOsszevonandoAlap");
+                _SzochjMunkaltatoOsszevonandoAlap = value;
+                ReportPropertyChanged("SzochjMunkaltatoOsszevonandoAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal MashonnanHozottSzochjMaganszemelyOsszeg
+        {
+            get { return _MashonnanHozottSzochjMaganszemelyOsszeg; }
+            set
+            {
+                ReportPropertyChanging("MashonnanHozottSzochjMaganszemelyOsszeg");
+                _MashonnanHozottSzochjMaganszemelyOsszeg = value;
+                ReportPropertyChanged("MashonnanHozottSzochjMaganszemelyOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> SzochoKedv050SzazAlap
+        {
+            get { return _SzochoKedv050SzazAlap; }
+            set
+            {
+                ReportPropertyChanging("SzochoKedv050SzazAlap");
+                _SzochoKedv050SzazAlap = value;
+                ReportPropertyChanged("SzochoKedv050SzazAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> VedettKoruKedvDatumtol
+        {
+            get { return _VedettKoruKedvDatumtol; }
+            set
+            {
+                ReportPropertyChanging("VedettKoruKedvDatumtol");
+                _VedettKoruKedvDatumtol = value;
+                ReportPropertyChanged("VedettKoruKedvDatumtol");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool VedettKoruKedv
+        {
+            get { return _VedettKoruKedv; }
+            set
+            {
+                ReportPropertyChanging("VedettKoruKedv");
+                _VedettKoruKedv = value;
+                ReportPropertyChanged("VedettKoruKedv");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool MunkaeroPiacraKedv
+        {
+            get { return _MunkaeroPiacraKedv; }
+            set
+            {
+                ReportPropertyChanging("MunkaeroPiacraKedv");
+                _MunkaeroPiacraKedv = value;
+                ReportPropertyChanged("MunkaeroPiacraKedv");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> MunkaeroPiacraKedvDatumtol
+        {
+            get { return _MunkaeroPiacraKedvDatumtol; }
+            set
+            {
+                ReportPropertyChanging("MunkaeroPiacraKedvDatumtol");
+                _MunkaeroPiacraKedvDatumtol = value;
+                ReportPropertyChanged("MunkaeroPiacraKedvDatumtol");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> MunkaeroPiacraKedvDatumig
+        {
+            get { return _MunkaeroPiacraKedvDatumig; }
+            set
+            {
+                ReportPropertyChanging("MunkaeroPiacraKedvDatumig");
+                _MunkaeroPiacraKedvDatumig = value;
+                ReportPropertyChanged("MunkaeroPiacraKedvDatumig");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool MunkaeroPiacra3GyerKedv
+        {
+            get { return _MunkaeroPiacra3GyerKedv; }
+            set
+            {
+                ReportPropertyChanging("MunkaeroPiacra3GyerKedv");
+                _MunkaeroPiacra3GyerKedv = value;
+                ReportPropertyChanged("MunkaeroPiacra3GyerKedv");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> MunkaeroPiacra3GyerKedvDatumtol
+        {
+            get { return _MunkaeroPiacra3GyerKedvDatumtol; }
+            set
+            {
+                ReportPropertyChanging("MunkaeroPiacra3GyerKedvDatumtol");
+                _MunkaeroPiacra3GyerKedvDatumtol = value;
+                ReportPropertyChanged("MunkaeroPiacra3GyerKedvDatumtol");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> MunkaeroPiacra3GyerKedvDatumig
+        {
+            get { return _MunkaeroPiacra3GyerKedvDatumig; }
+            set
+            {
+                ReportPropertyChanging("MunkaeroPiacra3GyerKedvDatumig");
+                _MunkaeroPiacra3GyerKedvDatumig = value;
+                ReportPropertyChanged("MunkaeroPiacra3GyerKedvDatumig");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> VedettKoruKedvOsszeg
+        {
+            get { return _VedettKoruKedvOsszeg; }
+            set
+            {
+                ReportPropertyChanging("VedettKoruKedvOsszeg");
+                _VedettKoruKedvOsszeg = value;
+                ReportPropertyChanged("VedettKoruKedvOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> MunkaeroPiacraKedvOsszeg
+        {
+            get { return _MunkaeroPiacraKedvOsszeg; }
+            set
+            {
+                ReportPropertyChanging("MunkaeroPiacraKedvOsszeg");
+                _MunkaeroPiacraKedvOsszeg = value;
+                ReportPropertyChanged("MunkaeroPiacraKedvOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> MunkaeroPiacra3GyerKedvOsszeg
+        {
+            get { return _MunkaeroPiacra3GyerKedvOsszeg; }
+            set
+            {
+                ReportPropertyChanging("MunkaeroPiacra3GyerKedvOsszeg");
+                _MunkaeroPiacra3GyerKedvOsszeg = value;
+                ReportPropertyChanged("MunkaeroPiacra3GyerKedvOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KIVAKutatokUtaniKedvOsszeg
+        {
+            get { return _KIVAKutatokUtaniKedvOsszeg; }
+            set
+            {
+                ReportPropertyChanging("KIVAKutatokUtaniKedvOsszeg");
+                _KIVAKutatokUtaniKedvOsszeg = value;
+                ReportPropertyChanged("KIVAKutatokUtaniKedvOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KIVAMegvaltozottMunkakepessegKedvOsszeg
+        {
+            get { return _KIVAMegvaltozottMunkakepessegKedvOsszeg; }
+            set
+            {
+                ReportPropertyChanging("KIVAMegvaltozottMunkakepessegKedvOsszeg");
+                _KIVAMegvaltozottMunkakepessegKedvOsszeg = value;
+                ReportPropertyChanged("KIVAMegvaltozottMunkakepessegKedvOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KIVADoktorjeloltUtaniKedvOsszeg
+        {
+            get { return _KIVADoktorjeloltUtaniKedvOsszeg; }
+            set
+            {
+                ReportPropertyChanging("KIVADoktorjeloltUtaniKedvOsszeg");
+                _KIVADoktorjeloltUtaniKedvOsszeg = value;
+                ReportPropertyChanged("KIVADoktorjeloltUtaniKedvOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KIVASzakkepzNemIgenyloMunkKedvOsszeg
+        {
+            get { return _KIVASzakkepzNemIgenyloMunkKedvOsszeg; }
+            set
+            {
+                ReportPropertyChanging("KIVASzakkepzNemIgenyloMunkKedvOsszeg");
+                _KIVASzakkepzNemIgenyloMunkKedvOsszeg = value;
+                ReportPropertyChanged("KIVASzakkepzNemIgenyloMunkKedvOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KIVAMunkaeroPiacraKedv1Osszeg
+        {
+            get { return _KIVAMunkaeroPiacraKedv1Osszeg; }
+            set
+            {
+                ReportPropertyChanging("KIVAMunkaeroPiacraKedv1Osszeg");
+                _KIVAMunkaeroPiacraKedv1Osszeg = value;
+                ReportPropertyChanged("KIVAMunkaeroPiacraKedv1Osszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KIVAMunkaeroPiacraKedv2Osszeg
+        {
+            get { return _KIVAMunkaeroPiacraKedv2Osszeg; }
+            set
+            {
+                ReportPropertyChanging("KIVAMunkaeroPiacraKedv2Osszeg");
+                _KIVAMunkaeroPiacraKedv2Osszeg = value;
+                ReportPropertyChanged("KIVAMunkaeroPiacraKedv2Osszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KIVAMunkaeroPiacra3Gyer1KedvOsszeg
+        {
+            get { return _KIVAMunkaeroPiacra3Gyer1KedvOsszeg; }
+            set
+            {
+                ReportPropertyChanging("KIVAMunkaeroPiacra3Gyer1KedvOsszeg");
+                _KIVAMunkaeroPiacra3Gyer1KedvOsszeg = value;
+                ReportPropertyChanged("KIVAMunkaeroPiacra3Gyer1KedvOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KIVAMunkaeroPiacra3Gyer2KedvOsszeg
+        {
+            get { return _KIVAMunkaeroPiacra3Gyer2KedvOsszeg; }
+            set
+            {
+                ReportPropertyChanging("KIVAMunkaeroPiacra3Gyer2KedvOsszeg");
+                _KIVAMunkaeroPiacra3Gyer2KedvOsszeg = value;
+                ReportPropertyChanged("KIVAMunkaeroPiacra3Gyer2KedvOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal KIVAMunkaltatoBerenKivuliOsszeg
+        {
+            get { return _KIVAMunkaltatoBerenKivuliOsszeg; }
+            set
+            {
+                ReportPropertyChanging("KIVAMunkaltatoBerenKivuliOsszeg");
+                _KIVAMunkaltatoBerenKivuliOsszeg = value;
+                ReportPropertyChanged("KIVAMunkaltatoBerenKivuliOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal KIVAMunkaltatoNEMBerenKivuliOsszeg
+        {
+            get { return _KIVAMunkaltatoNEMBerenKivuliOsszeg; }
+            set
+            {
+                ReportPropertyChanging("KIVAMunkaltatoNEMBerenKivuliOsszeg");
+                _KIVAMunkaltatoNEMBerenKivuliOsszeg = value;
+                ReportPropertyChanged("KIVAMunkaltatoNEMBerenKivuliOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> MgOstJarulekfizNemKotelezett
+        {
+            get { return _MgOstJarulekfizNemKotelezett; }
+            set
+            {
+                ReportPropertyChanging("MgOstJarulekfizNemKotelezett");
+                _MgOstJarulekfizNemKotelezett = value;
+                ReportPropertyChanged("MgOstJarulekfizNemKotelezett");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> FEOR9esKedvezmeny
+        {
+            get { return _FEOR9esKedvezmeny; }
+            set
+            {
+                ReportPropertyChanging("FEOR9esKedvezmeny");
+                _FEOR9esKedvezmeny = value;
+                ReportPropertyChanged("FEOR9esKedvezmeny");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> TbjszerintNemBiztositott
+        {
+            get { return _TbjszerintNemBiztositott; }
+            set
+            {
+                ReportPropertyChanging("TbjszerintNemBiztositott");
+                _TbjszerintNemBiztositott = value;
+                ReportPropertyChanged("TbjszerintNemBiztositott");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal Anya4GyermekSZJAKedvOsszeg
+        {
+            get { return _Anya4GyermekSZJAKedvOsszeg; }
+            set
+            {
+                ReportPropertyChanging("Anya4GyermekSZJAKedvOsszeg");
+                _Anya4GyermekSZJAKedvOsszeg = value;
+                ReportPropertyChanged("Anya4GyermekSZJAKedvOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal NemRendszereJovedelemDijaAnyak4GyerErv
+        {
+            get { return _NemRendszereJovedelemDijaAnyak4GyerErv; }
+            set
+            {
+                ReportPropertyChanging("NemRendszereJovedelemDijaAnyak4GyerErv");
+                _NemRendszereJovedelemDijaAnyak4GyerErv = value;
+                ReportPropertyChanged("NemRendszereJovedelemDijaAnyak4GyerErv");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal EgyebJuttatasokDijaAnyak4GyerErv
+        {
+            get { return _EgyebJuttatasokDijaAnyak4GyerErv; }
+            set
+            {
+                ReportPropertyChanging("EgyebJuttatasokDijaAnyak4GyerErv");
+                _EgyebJuttatasokDijaAnyak4GyerErv = value;
+                ReportPropertyChanged("EgyebJuttatasokDijaAnyak4GyerErv");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> EgyebOsztalekElolegAdojaTargyevi
+        {
+            get { return _EgyebOsztalekElolegAdojaTargyevi; }
+            set
+            {
+                ReportPropertyChanging("EgyebOsztalekElolegAdojaTargyevi");
+                _EgyebOsztalekElolegAdojaTargyevi = value;
+                ReportPropertyChanged("EgyebOsztalekElolegAdojaTargyevi");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> EgyebOsztalekElolegAlapjaTargyevi
+        {
+            get { return _EgyebOsztalekElolegAlapjaTargyevi; }
+            set
+            {
+                ReportPropertyChanging("EgyebOsztalekElolegAlapjaTargyevi");
+                _EgyebOsztalekElolegAlapjaTargyevi = value;
+                ReportPropertyChanged("EgyebOsztalekElolegAlapjaTargyevi");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SzakkepzesiSzerzodesAdomentesOsszegSZJA
+        {
+            get { return _SzakkepzesiSzerzodesAdomentesOsszegSZJA; }
+            set
+            {
+                ReportPropertyChanging("SzakkepzesiSzerzodesAdomentesOsszegSZJA");
+                _SzakkepzesiSzerzodesAdomentesOsszegSZJA = value;
+                ReportPropertyChanged("SzakkepzesiSzerzodesAdomentesOsszegSZJA");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal TbJarulekAlap
+        {
+            get { return _TbJarulekAlap; }
+            set
+            {
+                ReportPropertyChanging("TbJarulekAlap");
+                _TbJarulekAlap = value;
+                ReportPropertyChanged("TbJarulekAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal TbJarulekOsszeg
+        {
+            get { return _TbJarulekOsszeg; }
+            set
+            {
+                ReportPropertyChanging("TbJarulekOsszeg");
+                _TbJarulekOsszeg = value;
+                ReportPropertyChanged("TbJarulekOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal NemRendszeresJovedelemDijaTbJarKoteles
+        {
+            get { return _NemRendszeresJovedelemDijaTbJarKoteles; }
+            set
+            {
+                ReportPropertyChanging("NemRendszeresJovedelemDijaTbJarKoteles");
+                _NemRendszeresJovedelemDijaTbJarKoteles = value;
+                ReportPropertyChanged("NemRendszeresJovedelemDijaTbJarKoteles");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal NemRendszeresJovedelemDijaTbJarKotelesJutalom
+        {
+            get { return _NemRendszeresJovedelemDijaTbJarKotelesJutalom; }
+            set
+            {
+                ReportPropertyChanging("NemRendszeresJovedelemDijaTbJarKotelesJutalom");
+                _NemRendszeresJovedelemDijaTbJarKotelesJutalom = value;
+                ReportPropertyChanged("NemRendszeresJovedelemDijaTbJarKotelesJutalom");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal CsaladiKedvTbJarulekAlap
+        {
+            get { return _CsaladiKedvTbJarulekAlap; }
+            set
+            {
+                ReportPropertyChanging("CsaladiKedvTbJarulekAlap");
+                _CsaladiKedvTbJarulekAlap = value;
+                ReportPropertyChanged("CsaladiKedvTbJarulekAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal CsaladiKedvTbJarulekOsszeg
+        {
+            get { return _CsaladiKedvTbJarulekOsszeg; }
+            set
+            {
+                ReportPropertyChanging("CsaladiKedvTbJarulekOsszeg");
+                _CsaladiKedvTbJarulekOsszeg = value;
+                ReportPropertyChanged("CsaladiKedvTbJarulekOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal TbJarulekAlapFelszDij
+        {
+            get { return _TbJarulekAlapFelszDij; }
+            set
+            {
+                ReportPropertyChanging("TbJarulekAlapFelszDij");
+                _TbJarulekAlapFelszDij = value;
+                ReportPropertyChanged("TbJarulekAlapFelszDij");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal TbJarulekOsszegFelszDij
+        {
+            get { return _TbJarulekOsszegFelszDij; }
+            set
+            {
+                ReportPropertyChanging("TbJarulekOsszegFelszDij");
+                _TbJarulekOsszegFelszDij = value;
+                ReportPropertyChanged("TbJarulekOsszegFelszDij");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal EKHOTbJarulekMaganszemelyOsszeg
+        {
+            get { return _EKHOTbJarulekMaganszemelyOsszeg; }
+            set
+            {
+                ReportPropertyChanging("EKHOTbJarulekMaganszemelyOsszeg");
+                _EKHOTbJarulekMaganszemelyOsszeg = value;
+                ReportPropertyChanged("EKHOTbJarulekMaganszemelyOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal CegetTerheloTbJarulekAlap
+        {
+            get { return _CegetTerheloTbJarulekAlap; }
+            set
+            {
+                ReportPropertyChanging("CegetTerheloTbJarulekAlap");
+                _CegetTerheloTbJarulekAlap = value;
+                ReportPropertyChanged("CegetTerheloTbJarulekAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SzocHoAdoAlapMinJarNelkul
+        {
+            get { return _SzocHoAdoAlapMinJarNelkul; }
+            set
+            {
+                ReportPropertyChanging("SzocHoAdoAlapMinJarNelkul");
+                _SzocHoAdoAlapMinJarNelkul = value;
+                ReportPropertyChanged("SzocHoAdoAlapMinJarNelkul");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool RegiTbjSzerint
+        {
+            get { return _RegiTbjSzerint; }
+            set
+            {
+                ReportPropertyChanging("RegiTbjSzerint");
+                _RegiTbjSzerint = value;
+                ReportPropertyChanged("RegiTbjSzerint");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal CegetTerheloTbJarulekOsszeg
+        {
+            get { return _CegetTerheloTbJarulekOsszeg; }
+            set
+            {
+                ReportPropertyChanging("CegetTerheloTbJarulekOsszeg");
+                _CegetTerheloTbJarulekOsszeg = value;
+                ReportPropertyChanged("CegetTerheloTbJarulekOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KulfoldonDolgozikJarulekAlap
+        {
+            get { return _KulfoldonDolgozikJarulekAlap; }
+            set
+            {
+                ReportPropertyChanging("KulfoldonDolgozikJarulekAlap");
+                _KulfoldonDolgozikJarulekAlap = value;
+                ReportPropertyChanged("KulfoldonDolgozikJarulekAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KulfoldonDolgozikEredetiJarulekAlap
+        {
+            get { return _KulfoldonDolgozikEredetiJarulekAlap; }
+            set
+            {
+                ReportPropertyChanging("KulfoldonDolgozikEredetiJarulekAlap");
+                _KulfoldonDolgozikEredetiJarulekAlap = value;
+                ReportPropertyChanged("KulfoldonDolgozikEredetiJarulekAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> INTCegetTerheloTbJarulekAlap
+        {
+            get { return _INTCegetTerheloTbJarulekAlap; }
+            set
+            {
+                ReportPropertyChanging("INTCegetTerheloTbJarulekAlap");
+                _INTCegetTerheloTbJarulekAlap = value;
+                ReportPropertyChanged("INTCegetTerheloTbJarulekAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> INTCegetTerheloTbJarulekOsszeg
+        {
+            get { return _INTCegetTerheloTbJarulekOsszeg; }
+            set
+            {
+                ReportPropertyChanging("INTCegetTerheloTbJarulekOsszeg");
+                _INTCegetTerheloTbJarulekOsszeg = value;
+                ReportPropertyChanged("INTCegetTerheloTbJarulekOsszeg");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> SzakkepzesiSzerzodesAdomentesOsszegSZJAKezi
+        {
+            get { return _SzakkepzesiSzerzodesAdomentesOsszegSZJAKezi; }
+            set
+            {
+                ReportPropertyChanging("SzakkepzesiSzerzodesAdomentesOsszegSZJAKezi");
+                _SzakkepzesiSzerzodesAdomentesOsszegSZJAKezi = value;
+                ReportPropertyChanged("SzakkepzesiSzerzodesAdomentesOsszegSZJAKezi");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KeziKulfoldonDolgozikJarulekAlap
+        {
+            get { return _KeziKulfoldonDolgozikJarulekAlap; }
+            set
+            {
+                ReportPropertyChanging("KeziKulfoldonDolgozikJarulekAlap");
+                _KeziKulfoldonDolgozikJarulekAlap = value;
+                ReportPropertyChanged("KeziKulfoldonDolgozikJarulekAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> KulfoldiIdoszakJarulekAlap
+        {
+            get { return _KulfoldiIdoszakJarulekAlap; }
+            set
+            {
+                ReportPropertyChanging("KulfoldiIdoszakJarulekAlap");
+                _KulfoldiIdoszakJarulekAlap = value;
+                ReportPropertyChanged("KulfoldiIdoszakJarulekAlap");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal SzemelyiKedvErteke
+        {
+            get { return _SzemelyiKedvErteke; }
+            set
+            {
+                ReportPropertyChanging("SzemelyiKedvErteke");
+                _SzemelyiKedvErteke = value;
+                ReportPropertyChanged("SzemelyiKedvErteke");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal ElozoekbolFelNEMhasnzaltSzemelyiKedv
+        {
+            get { return _ElozoekbolFelNEMhasnzaltSzemelyiKedv; }
+            set
+            {
+                ReportPropertyChanging("ElozoekbolFelNEMhasnzaltSzemelyiKedv");
+                _ElozoekbolFelNEMhasnzaltSzemelyiKedv = value;
+                ReportPropertyChanged("ElozoekbolFelNEMhasnzaltSzemelyiKedv");
+            }
+        }
+
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal ElozoekbolFelhasnzaltSzemelyiKedv
+        {
+            get { return _ElozoekbolFelhasnzaltSzemelyiKedv; }
+            set
+            {
+                ReportPropertyChanging("ElozoekbolFelhasnzaltSzemelyiKedv");
+                _ElozoekbolFelhasnzaltSzemelyiKedv = value;
+                ReportPropertyChanged("ElozoekbolFelhasnzaltSzemelyiKedv");
+            }
+        }
+
+        #endregion
+
+
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
         public short IDOSZAK
         {
             get
@@ -770,13 +4608,17 @@ namespace Ber
             }
             set
             {
+                ReportPropertyChanging("IDOSZAK");
                 _IDOSZAK = value;
+                ReportPropertyChanged("IDOSZAK");
             }
         }
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
         public string FOGJEL
         {
             get
@@ -785,13 +4627,17 @@ namespace Ber
             }
             set
             {
+                ReportPropertyChanging("FOGJEL");
                 _FOGJEL = value;
+                ReportPropertyChanged("FOGJEL");
             }
         }
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
         public System.DateTime SzamfejtesKezdet
         {
             get
@@ -800,13 +4646,17 @@ namespace Ber
             }
             set
             {
+                ReportPropertyChanging("SzamfejtesKezdet");
                 _SzamfejtesKezdet = value;
+                ReportPropertyChanged("SzamfejtesKezdet");
             }
         }
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
         public System.DateTime SzamfejtesVeg
         {
             get
@@ -815,13 +4665,17 @@ namespace Ber
             }
             set
             {
+                ReportPropertyChanging("SzamfejtesVeg");
                 _SzamfejtesVeg = value;
+                ReportPropertyChanged("SzamfejtesVeg");
             }
         }
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
         public Nullable<bool> FejlesztoFoglalkoztatas
         {
             get
@@ -830,13 +4684,17 @@ namespace Ber
             }
             set
             {
+                ReportPropertyChanging("FejlesztoFoglalkoztatas");
                 _FejlesztoFoglalkoztatas = value;
+                ReportPropertyChanged("FejlesztoFoglalkoztatas");
             }
         }
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
         public Nullable<bool> JarAnya4GyermekKedvezmeny
         {
             get
@@ -845,13 +4703,17 @@ namespace Ber
             }
             set
             {
+                ReportPropertyChanging("JarAnya4GyermekKedvezmeny");
                 _JarAnya4GyermekKedvezmeny = value;
+                ReportPropertyChanged("JarAnya4GyermekKedvezmeny");
             }
         }
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
         public Nullable<System.DateTime> Anya4GyermekKedvKezdete
         {
             get
@@ -860,13 +4722,17 @@ namespace Ber
             }
             set
             {
+                ReportPropertyChanging("Anya4GyermekKedvKezdete");
                 _Anya4GyermekKedvKezdete = value;
+                ReportPropertyChanged("Anya4GyermekKedvKezdete");
             }
         }
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
         public Nullable<System.DateTime> Anya4GyermekKedvVege
         {
             get
@@ -875,13 +4741,17 @@ namespace Ber
             }
             set
             {
+                ReportPropertyChanging("Anya4GyermekKedvVege");
                 _Anya4GyermekKedvVege = value;
+                ReportPropertyChanged("Anya4GyermekKedvVege");
             }
         }
 
         /// <summary>
         /// No Metadata Documentation available.
         /// </summary>
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
         public bool SzakkepzesiSzerzodes
         {
             get
@@ -890,161 +4760,21 @@ namespace Ber
             }
             set
             {
+                ReportPropertyChanging("SzakkepzesiSzerzodes");
                 _SzakkepzesiSzerzodes = value;
+                ReportPropertyChanged("SzakkepzesiSzerzodes");
             }
         }
 
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public bool FiatalKedvezmenyEnged
-        {
-            get
-            {
-                return _FiatalKedvezmenyEnged;
-            }
-            set
-            {
-                _FiatalKedvezmenyEnged = value;
-            }
-        }
 
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public Nullable<System.DateTime> FiatalKedvezmenyKezdete
-        {
-            get
-            {
-                return _FiatalKedvezmenyKezdete;
-            }
-            set
-            {
-                _FiatalKedvezmenyKezdete = value;
-            }
-        }
 
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public Nullable<System.DateTime> FiatalKedvezmenyVege
-        {
-            get
-            {
-                return _FiatalKedvezmenyVege;
-            }
-            set
-            {
-                _FiatalKedvezmenyVege = value;
-            }
-        }
 
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public Nullable<bool> SzakkepzesiSzerzodesMtSzerint
-        {
-            get
-            {
-                return _SzakkepzesiSzerzodesMtSzerint;
-            }
-            set
-            {
-                _SzakkepzesiSzerzodesMtSzerint = value;
-            }
-        }
 
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public bool Anya30KedvezmenyEnged
-        {
-            get
-            {
-                return _Anya30KedvezmenyEnged;
-            }
-            set
-            {
-                _Anya30KedvezmenyEnged = value;
-            }
-        }
 
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public Nullable<System.DateTime> Anya30KedvezmenyKezdete
-        {
-            get
-            {
-                return _Anya30KedvezmenyKezdete;
-            }
-            set
-            {
-                _Anya30KedvezmenyKezdete = value;
-            }
-        }
 
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public Nullable<System.DateTime> Anya30KedvezmenyVege
-        {
-            get
-            {
-                return _Anya30KedvezmenyVege;
-            }
-            set
-            {
-                _Anya30KedvezmenyVege = value;
-            }
-        }
 
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public string AnyaGyermekKedvTipus
-        {
-            get
-            {
-                return _AnyaGyermekKedvTipus;
-            }
-            set
-            {
-                _AnyaGyermekKedvTipus = value;
-            }
-        }
 
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public Nullable<System.DateTime> AnyaGyermek34ValtasDatum
-        {
-            get
-            {
-                return _AnyaGyermek34ValtasDatum;
-            }
-            set
-            {
-                _AnyaGyermek34ValtasDatum = value;
-            }
-        }
 
-        /// <summary>
-        /// No Metadata Documentation available.
-        /// </summary>
-        public JOGVISZONY JOGVISZONY
-        {
-            // The getter returns null when no related JOGVISZONY is loaded or attached. The
-            // eligibility properties below dereference it and its SZEMELY without a null check.
-            get
-            {
-                return ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<JOGVISZONY>("DBForintBerModel.FK_SZAMFEJT_JOGVISZONY", "JOGVISZONY").Value;
-            }
-            set
-            {
-                ((IEntityWithRelationships)this).RelationshipManager.GetRelatedReference<JOGVISZONY>("DBForintBerModel.FK_SZAMFEJT_JOGVISZONY", "JOGVISZONY").Value = value;
-            }
-        }
 
         /// <summary>
         /// True when this period qualifies for the allowance for mothers of several children. The

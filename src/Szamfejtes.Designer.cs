@@ -1,15 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
-using System.Data.Entity.Infrastructure;
 using System.Linq;
 
 namespace Ber
 {
     using System;
     using System.Data.Entity;
-    using System.Data.Entity.Infrastructure;
-    using ClassExtensions;
+        using ClassExtensions;
     
     public abstract partial class Szamfejtes
     {

@@ -9,7 +9,7 @@ namespace Ber
     /// employment record (JOGVISZONY), its person and company. Subclasses supply the pay period,
     /// weekly hours, wages and calendar copying.
     /// </summary>
-    public abstract class Szamfejtes
+    public abstract partial class Szamfejtes
     {
         protected VALLAL vallalat { get; }
         public SZAMFEJT szDB { get; }

@@ -1,16 +1,10 @@
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using Ber.Medicina;
-using ClassKonyveles;
 
 using ClassExtensions;
-using ClassWord;
-using Telephelyek;
 using System.Data.Entity;
-using ClassBackendKozos;
 using System.ServiceModel;
-using ClassBusinessLogic;
 using Ionic.Zip;
 
 namespace Ber
@@ -346,14 +340,14 @@ out decimal kivaMunkaltatoNEMBerenKivuliHatarFelettOsszeg, out decimal szochjNEM
         /// folds in any wage advance. A saved calculation keeps its data and only reloads and
         /// refreshes the calendars.
         /// </summary>
-        public SzamfejtesAlkalmazott(SZAMFEJT Szamfejtes, short Honap, bool BerEloleg) : base(Szamfejtes, Honap)
+        public SzamfejtesAlkalmazott(SZAMFEJT Szamfejtes, short Honap, bool BerEloleg = false) : base(Szamfejtes, Honap)
         {
             szDB.HOKOZI = BerEloleg;
             // The calendar order here is the order in which the calendars are processed together.
             _Naptarak = new SzamfejtesNaptar[] { NaptipusNaptar, FizetettTavolletNaptar, NemFizetettTavolletNaptar };
             if (szDB.MODDATE == null)
             {
-                SzamfejtesAdatokMasolasa(Honap);
+                SzamfejtesAdatokMasolasa(Honap, true);
                 BerelolegBedolgozasa();
                 UjSzamfejtesAdatokMasolasa();
             }

@@ -1,4 +1,3 @@
-using ApplicationBase_Objects;
 using ClassExtensions;
 using System;
 using System.Linq;

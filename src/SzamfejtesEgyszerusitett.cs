@@ -8,8 +8,6 @@ using System.Data.Entity;
 using System.Net.Http;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using BaseClasses;
-using TovabbkepzesEll.Properties;
 using Microsoft.Win32;
 using System.Reflection.Emit;
 
@@ -203,7 +201,7 @@ namespace Ber
         /// számításnál használt kifizetés dátuma. Ha kilépés, akkor a kilépés napja, különben mai dátum. 
         /// </summary>
         /// <returns></returns>
-        protected virtual DateTime KifizetesNapja()
+        protected override DateTime KifizetesNapja()
         {
             DateTime? valasztottHonap = Globalis.AktualisSzamfejtesiDatum;
             if (szDB.JOGVISZONY.KILEPES.HasValue)

@@ -1,4 +1,4 @@
-using Allando;
+using static Ber.Allando;
 using ClassExtensions;
 using System.Collections.Generic;
 using System.Linq;

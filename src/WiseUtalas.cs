@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Text;
-using Ber.CustomControls.AtutalasiMegbizasControl;
+using static Ber.CustomControls.AtutalasiMegbizasControl;
 using ClassExtensions;
 
 namespace Ber

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Ber.ClassExtensions;
+using ClassExtensions;
 
 
 namespace Ber

@@ -1,3 +1,4 @@
+using Ber.Konstans;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

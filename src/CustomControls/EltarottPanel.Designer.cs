@@ -1,4 +1,3 @@
-using Ber.TableAdapters;
 using System.ComponentModel;
 using System.Windows.Forms;
 
@@ -72,7 +71,7 @@ namespace Ber.CustomControls
             this.Varando1TolTextBox = new System.Windows.Forms.MaskedTextBox();
             this.label7 = new System.Windows.Forms.Label();
             this.label4 = new System.Windows.Forms.Label();
-            this.GridView = new Ber.CustomControls.GridViewControl();
+            this.GridView = new Ber.GridViewControl();
             this.toolTip = new System.Windows.Forms.ToolTip(this.components);
             this.MEGNEVEZES = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.H01 = new System.Windows.Forms.DataGridViewTextBoxColumn();

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using Ber.TableAdapters;
 using System.ComponentModel;
 using System.Drawing;
 using ClassExtensions;

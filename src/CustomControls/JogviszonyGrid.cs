@@ -1,6 +1,3 @@
-using Ber.Bankkartya;
-using Ber.Kozos;
-using Ber.Telephelyek;
 using ClassExtensions;
 using log4net;
 using log4net.Repository.Hierarchy;
@@ -14,7 +11,7 @@ using System.Data.Objects;
 using System.Drawing.Design;
 using System.Linq;
 using System.Windows.Forms;
-using Allando;
+using static Ber.Allando;
 namespace Ber.CustomControls
 {
     public class JogviszonyGrid : GridViewControl

@@ -2,7 +2,7 @@ namespace Ber.ElozoEviDB {
     using System.Data.Objects.DataClasses;
 
 
-    [EdmEntityTypeAttribute(NamespaceName="DBForintBerElozoEvModel", Name="Vegzettseg")]
+    [EdmEntityTypeAttribute(NamespaceName="DBGalnoDorElozoEvModel", Name="Vegzettseg")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     public class Vegzettseg : EntityObject {
@@ -139,7 +139,7 @@ namespace Ber.ElozoEviDB {
         [global::System.Xml.Serialization.XmlIgnoreAttribute()]
         [global::System.Xml.Serialization.SoapIgnoreAttribute()]
         [global::System.Runtime.Serialization.DataMemberAttribute()]
-        [EdmRelationshipNavigationPropertyAttribute("DBForintBerElozoEvModel", "FK__Vegzettseg__0000000000001045", "SZEMELY")]
+        [EdmRelationshipNavigationPropertyAttribute("DBGalnoDorElozoEvModel", "FK__Vegzettseg__0000000000001045", "SZEMELY")]
         public SZEMELY SZEMELY {
             get {
                 // The relationship name must match the model's association exactly, or the lookup
@@ -167,7 +167,7 @@ namespace Ber.ElozoEviDB {
         }
     }
 
-    [EdmEntityTypeAttribute(NamespaceName="DBForintBerElozoEvModel", Name="VERZIO")]
+    [EdmEntityTypeAttribute(NamespaceName="DBGalnoDorElozoEvModel", Name="VERZIO")]
     [global::System.Serializable()]
     [global::System.Runtime.Serialization.DataContractAttribute(IsReference=true)]
     public class VERZIO : EntityObject {

@@ -1,0 +1,23 @@
+namespace Ber
+{
+    /// <summary>
+    /// A FoForm menüjéből nyíló ablak. Saját funkciója nem része ennek a kódnak: a FoForm által
+    /// használt tagjai vannak meg (cím, konstruktor, bezárás esemény).
+    /// </summary>
+    public partial class AdatokAtveteleFilebolForm : OsForm
+    {
+        public enum Tipus { NyomtatvanyElozo08 }
+        public delegate void BezarEventHandler();
+        public event BezarEventHandler BezarEvent;
+        public AdatokAtveteleFilebolForm(string cim, Tipus tipus)
+        {
+            Text = cim;
+        }
+
+        protected override void OnFormClosed(System.Windows.Forms.FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            BezarEvent?.Invoke();
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ber
+{
+    public static class EncryptionHelper
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace Ber.Konstans
+{
+    public static class CSVReader
+    {
+    }
+}

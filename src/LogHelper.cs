@@ -1,0 +1,8 @@
+using log4net;
+
+namespace Ber
+{
+    public static class LogHelper
+    {
+    }
+}

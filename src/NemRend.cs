@@ -1,0 +1,58 @@
+namespace Ber {
+    using System;
+    using System.ComponentModel;
+    using System.Data.Objects.DataClasses;
+    using System.Runtime.Serialization;
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// No Metadata Documentation available.
+    /// </summary>
+    [EdmEntityTypeAttribute(NamespaceName="DBForintBerModel", Name="NemRend")]
+    [Serializable()]
+    [DataContractAttribute(IsReference=true)]
+    public partial class NemRend : EntityObject {
+        private int _NEMRAZ;
+        private string _VAzon;
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int NEMRAZ {
+            get { return this._NEMRAZ; }
+            set {
+                if ((this._NEMRAZ != value)) {
+                    this.ReportPropertyChanging("NEMRAZ");
+                    this._NEMRAZ = StructuralObject.SetValidValue(value);
+                    this.ReportPropertyChanged("NEMRAZ");
+                }
+            }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string VAzon {
+            get { return this._VAzon; }
+            set {
+                this.ReportPropertyChanging("VAzon");
+                this._VAzon = StructuralObject.SetValidValue(value, true);
+                this.ReportPropertyChanged("VAzon");
+            }
+        }
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DBForintBerModel", "FK_NemRend_VALLAL", "VALLAL")]
+        public VALLAL VALLAL {
+            get { return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<VALLAL>("DBForintBerModel.FK_NemRend_VALLAL", "VALLAL").Value; }
+            set { ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<VALLAL>("DBForintBerModel.FK_NemRend_VALLAL", "VALLAL").Value = value; }
+        }
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<VALLAL> VALLALReference {
+            get { return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<VALLAL>("DBForintBerModel.FK_NemRend_VALLAL", "VALLAL"); }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<VALLAL>("DBForintBerModel.FK_NemRend_VALLAL", "VALLAL", value);
+                }
+            }
+        }
+    }
+}

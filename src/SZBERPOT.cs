@@ -1,0 +1,58 @@
+namespace Ber {
+    using System;
+    using System.ComponentModel;
+    using System.Data.Objects.DataClasses;
+    using System.Runtime.Serialization;
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// No Metadata Documentation available.
+    /// </summary>
+    [EdmEntityTypeAttribute(NamespaceName="DBForintBerModel", Name="SZBERPOT")]
+    [Serializable()]
+    [DataContractAttribute(IsReference=true)]
+    public partial class SZBERPOT : EntityObject {
+        private int _ID;
+        private int _SZAMFAZON;
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int ID {
+            get { return this._ID; }
+            set {
+                if ((this._ID != value)) {
+                    this.ReportPropertyChanging("ID");
+                    this._ID = StructuralObject.SetValidValue(value);
+                    this.ReportPropertyChanged("ID");
+                }
+            }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int SZAMFAZON {
+            get { return this._SZAMFAZON; }
+            set {
+                this.ReportPropertyChanging("SZAMFAZON");
+                this._SZAMFAZON = StructuralObject.SetValidValue(value);
+                this.ReportPropertyChanged("SZAMFAZON");
+            }
+        }
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DBForintBerModel", "FK_BERPOTLEK_SZAMFEJTES", "SZAMFEJT")]
+        public SZAMFEJT SZAMFEJT {
+            get { return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<SZAMFEJT>("DBForintBerModel.FK_BERPOTLEK_SZAMFEJTES", "SZAMFEJT").Value; }
+            set { ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<SZAMFEJT>("DBForintBerModel.FK_BERPOTLEK_SZAMFEJTES", "SZAMFEJT").Value = value; }
+        }
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<SZAMFEJT> SZAMFEJTReference {
+            get { return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<SZAMFEJT>("DBForintBerModel.FK_BERPOTLEK_SZAMFEJTES", "SZAMFEJT"); }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<SZAMFEJT>("DBForintBerModel.FK_BERPOTLEK_SZAMFEJTES", "SZAMFEJT", value);
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace Ber.Segedeszkozok
+{
+    /// <summary>
+    /// Cím adatainak JSON-ban tárolt alakja (ingatlan, bank címe).
+    /// </summary>
+    public class CimProxy
+    {
+        public CimProxy() { }
+    }
+}

@@ -1,0 +1,29 @@
+namespace Ber {
+    using System;
+    using System.ComponentModel;
+    using System.Data.Objects.DataClasses;
+    using System.Runtime.Serialization;
+    using System.Xml.Serialization;
+
+    /// <summary>
+    /// No Metadata Documentation available.
+    /// </summary>
+    [EdmEntityTypeAttribute(NamespaceName="DBForintBerModel", Name="TBELLATAS")]
+    [Serializable()]
+    [DataContractAttribute(IsReference=true)]
+    public partial class TBELLATAS : EntityObject {
+        private int _ELLAZON;
+        [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int ELLAZON {
+            get { return this._ELLAZON; }
+            set {
+                if ((this._ELLAZON != value)) {
+                    this.ReportPropertyChanging("ELLAZON");
+                    this._ELLAZON = StructuralObject.SetValidValue(value);
+                    this.ReportPropertyChanged("ELLAZON");
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,23 @@
+namespace Ber
+{
+    /// <summary>
+    /// A FoForm menüjéből nyíló ablak. Saját funkciója nem része ennek a kódnak: a FoForm által
+    /// használt tagjai vannak meg (cím, konstruktor, bezárás esemény).
+    /// </summary>
+    public partial class TobbcegesNyomtatvanyForm : OsForm
+    {
+        public enum NyomtatvanyTipus { ny08, ny58 }
+        public delegate void BezarEventHandler();
+        public event BezarEventHandler BezarEvent;
+        public TobbcegesNyomtatvanyForm(NyomtatvanyTipus tipus)
+        {
+            Text = "Járulékbevallás '08";
+        }
+
+        protected override void OnFormClosed(System.Windows.Forms.FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            BezarEvent?.Invoke();
+        }
+    }
+}
