@@ -1,6 +1,5 @@
 using Ber.Konstans;
 using ClassExtensions;
-using ExcelAdatkapcsolat;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,5 +1,4 @@
 using Newtonsoft.Json;
-using Persistence;
 using System;
 using System.Linq;
 using System.Collections.Generic;

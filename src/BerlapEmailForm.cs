@@ -1,5 +1,3 @@
-using BerDb;
-using Entities;
 using Ber.CustomControls;
 using System;
 using System.Collections.Generic;

@@ -16,6 +16,8 @@ namespace Ber
         public struct Hatarozat {
             public string HatarozatSzam { get; set; }
             public string Szoveg { get; set; }
+            public string Jogosult { get; set; }
+            public decimal HatralekOsszeg { get; set; }
 
         }
 

@@ -18,11 +18,11 @@ namespace Ber
         /// </summary>
         private decimal HonapokOsszege;
 
-        private List<BirosagiVegzesRiport.Hatarozat> Hatarozatok;
+        private List<BirosagiVegzesMILRiport.Hatarozat> Hatarozatok;
         private List<int> RelevansJogviszonyok;
 
         public FoglalkoztatoiIgazolasRiport(int JogAzon, List<int> RelevansJogviszonyok, decimal OsszesJArulekAlap, decimal HonapokOsszege,
-            List<BirosagiVegzesRiport.Hatarozat> Hatarozatok)
+            List<BirosagiVegzesMILRiport.Hatarozat> Hatarozatok)
         {
             this.JogAzon = JogAzon;
             this.OsszesJArulekAlap = OsszesJArulekAlap;
@@ -79,7 +79,7 @@ namespace Ber
             string lhsz = "";
             // Only decisions with a non-zero arrears amount are listed. One such decision is
             // enough to switch TVAN from the "no debt" sentence to "van".
-            foreach (BirosagiVegzesRiport.Hatarozat dr in Hatarozatok.Where(t => t.HatralekOsszeg != 0))
+            foreach (BirosagiVegzesMILRiport.Hatarozat dr in Hatarozatok.Where(t => t.HatralekOsszeg != 0))
             {
                 tartozstextus = "van";
 

@@ -248,9 +248,8 @@ namespace Ber
 
                     if (egyezes)
                     {
-                        // Assumes at least one visible column; GetFirstColumn returns null when
-                        // there is none.
-                        int idx = this.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index;
+                        // Assumes at least one visible column.
+                        int idx = ElsoLathatoOszlop();
                         this.CurrentCell = ujSor.Cells[idx];
                         ujSor.Selected = true;
                         break;
@@ -296,12 +295,21 @@ namespace Ber
                 {
                     if (Rows[pozicio].IsNewRow == false)
                     {
-                        int idx = this.Columns.GetFirstColumn(DataGridViewElementStates.Visible).Index;
+                        int idx = ElsoLathatoOszlop();
                         this.CurrentCell = Rows[pozicio].Cells[idx];
                         this.Rows[pozicio].Selected = true;
                     }
                 }
             }
+        }
+
+        /// <summary>
+        /// The first visible column in display order (Columns.GetFirstColumn does not see the
+        /// Visible state under Mono).
+        /// </summary>
+        private int ElsoLathatoOszlop()
+        {
+            return Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).OrderBy(c => c.DisplayIndex).First().Index;
         }
 
         private void KeresesTextBox_TextChanged(object sender, EventArgs e)
@@ -476,6 +484,12 @@ namespace Ber
                             else
                             {
                                 CurrentCell.Value = "";
+                                // Mono keeps the old text in the editing control, and EndEdit would
+                                // write it back.
+                                if (EditingControl is TextBox szerkeszto)
+                                {
+                                    szerkeszto.Text = "";
+                                }
                             }
 
 

@@ -1,9 +1,8 @@
-using Ber.Adatbazis;
+using static Ber.Adatbazis;
 using Ber.CustomControls;
 using Ber.Properties;
 using Ber.Segedeszkozok;
 using ClassExtensions;
-using FbAdatbazisEleres;
 using Microsoft.Win32;
 using System;
 using System.Collections.Generic;

@@ -1,4 +1,4 @@
-using Adatbazis;
+using static Ber.Adatbazis;
 using ClassExtensions;
 using log4net;
 using Newtonsoft.Json;

@@ -6,7 +6,7 @@ using System.Net.Mail;
 using System.Windows.Forms;
 using System.Data.OleDb;
 using Ionic.Zip;
-using Adatbazis;
+using static Ber.Adatbazis;
 using Microsoft.Reporting.WinForms;
 using System.Data.SqlClient;
 using System.Management;

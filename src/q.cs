@@ -1,13 +1,13 @@
 namespace Ber
 {
     /// <summary>
-    /// Lista elem (kód, név), a szövegben a kód is látszik.
+    /// Lista elem (kód, név) lekérdezésből feltöltött listákhoz (ListaMegadas "Kod", "Nev").
     /// </summary>
-    public class q<TAzon, TSzoveg>
+    public class q<TKod, TNev>
     {
-        public TAzon Azon { get; set; }
-        public TSzoveg Szoveg { get; set; }
-        public q(TAzon azon, TSzoveg szoveg) { Azon = azon; Szoveg = szoveg; }
-        public override string ToString() => Szoveg?.ToString();
+        public TKod Kod { get; set; }
+        public TNev Nev { get; set; }
+        public q(TKod kod, TNev nev) { Kod = kod; Nev = nev; }
+        public override string ToString() => Nev?.ToString();
     }
 }

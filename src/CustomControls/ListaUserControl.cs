@@ -23,6 +23,7 @@ namespace Ber
 
         public ListaUserControl()
         {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
             azonTextBox = new TextBox { Location = new Point(0, 0) };
             lista = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, MaxDropDownItems = 8 };
             Controls.Add(azonTextBox);

@@ -67,6 +67,7 @@ namespace Ber.Tarifa
     public class label : nonCompositeComponent { }
     public class pageNumber : nonCompositeComponent { }
     public class image : nonCompositeComponent { }
+    public class radiobutton : selectorComponent { }
     public abstract class filledComponent : nonCompositeComponent { }
     public class qrCode : filledComponent { }
     public class dropDownMenu : filledComponent { }

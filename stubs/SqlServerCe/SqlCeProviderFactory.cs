@@ -6,6 +6,7 @@ using System.Data;
 using System.Data.Common;
 using System.Data.SQLite;
 using System.IO;
+using System.Text;
 using System.Text.RegularExpressions;
 
 namespace SqlServerCeStandIn
@@ -24,12 +25,48 @@ namespace SqlServerCeStandIn
 
         static void Megnyitas(object sender, ConnectionEventArgs e)
         {
-            // An IDENTITY key is "INTEGER PRIMARY KEY" in SQLite (rowid), "int" (Int32) in SQL Server Compact and the model.
-            if (e.EventType == SQLiteConnectionEventType.Opening)
-                ((SQLiteConnection)sender).AddTypeMapping("INTEGER", DbType.Int32, false);
-            // SQL Server Compact runs on Windows: a "Data source" path built with '\' names the same file here with '/'.
-            if (e.EventType == SQLiteConnectionEventType.ConnectionStringPreview && e.Result != null && Path.DirectorySeparatorChar == '/')
-                e.Result = Regex.Replace(e.Result, @"(data\s*source\s*=)([^;]*)", m => m.Groups[1].Value + m.Groups[2].Value.Replace('\\', '/'), RegexOptions.IgnoreCase);
+            switch (e.EventType)
+            {
+                // SQL Server Compact enforces foreign keys (and their cascades); SQLite only when asked.
+                // It runs on Windows: a "Data source" path built with '\' names the same file here with '/'.
+                case SQLiteConnectionEventType.ConnectionStringPreview when e.Result != null:
+                    string cs = e.Result;
+                    if (Path.DirectorySeparatorChar == '/')
+                        cs = Regex.Replace(cs, @"(data\s*source\s*=)([^;]*)", m => m.Groups[1].Value + m.Groups[2].Value.Replace('\\', '/'), RegexOptions.IgnoreCase);
+                    if (!Regex.IsMatch(cs, @"foreign\s*keys\s*=", RegexOptions.IgnoreCase))
+                        cs = cs.TrimEnd().TrimEnd(';') + ";Foreign Keys=True";
+                    e.Result = cs;
+                    break;
+                // An IDENTITY key is "INTEGER PRIMARY KEY" in SQLite (rowid), "int" (Int32) in SQL Server Compact and the model.
+                case SQLiteConnectionEventType.Opening:
+                    ((SQLiteConnection)sender).AddTypeMapping("INTEGER", DbType.Int32, false);
+                    break;
+                // SQL Server Compact's T-SQL writes Unicode literals as N'...'.
+                case SQLiteConnectionEventType.SqlStringPreview when e.Result != null:
+                    e.Result = UnicodeLiteralNelkul(e.Result);
+                    break;
+            }
+        }
+
+        // N'abc' -> 'abc' outside string literals and quoted/bracketed names.
+        static string UnicodeLiteralNelkul(string sql)
+        {
+            if (sql.IndexOf('\'') < 0) return sql;
+            var sb = new StringBuilder(sql.Length);
+            char zaro = '\0';
+            for (int i = 0; i < sql.Length; i++)
+            {
+                char c = sql[i];
+                if (zaro != '\0') { if (c == zaro) zaro = '\0'; }
+                else if (c == '\'') zaro = '\'';
+                else if (c == '"') zaro = '"';
+                else if (c == '[') zaro = ']';
+                else if ((c == 'N' || c == 'n') && i + 1 < sql.Length && sql[i + 1] == '\''
+                         && (i == 0 || !(char.IsLetterOrDigit(sql[i - 1]) || sql[i - 1] == '_')))
+                    continue;
+                sb.Append(c);
+            }
+            return sb.ToString();
         }
 
         static SQLiteFactory SQLite => SQLiteFactory.Instance;

@@ -1,0 +1,6 @@
+namespace NAVM2MAdozo
+{
+    public partial class GetHianyzoBevallasResult
+    {
+    }
+}

@@ -1,0 +1,9 @@
+using System.Runtime.Serialization;
+
+namespace WCFServiceFS
+{
+    [DataContract]
+    public class NyomtatvanyVerziok
+    {
+    }
+}
