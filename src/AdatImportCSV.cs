@@ -126,8 +126,8 @@ namespace Ber
                         atvett++;
                     }
                     // The progress bar advances once per selected row, whether or not the
-                    // employment record is accepted.
-                    Program.foForm.progressBar.Value++;
+                    // employment record is accepted; rows sharing a tax ID stop at the maximum.
+                    if (Program.foForm.progressBar.Value < Program.foForm.progressBar.Maximum) Program.foForm.progressBar.Value++;
                 }
 
             }
@@ -222,7 +222,7 @@ namespace Ber
             {
                 jogviszony.KULFDOLG = true;
                 jogviszony.KULFDOLGTOL = ErtekD("SpeciálisEsetKezdete", false);
-                jogviszony.KULFDOLGIG = ErtekD("SpeciálisESetVége", false);
+                jogviszony.KULFDOLGIG = ErtekD("SpeciálisEsetVége", false);
             }
             else if (specialisEset == 3)
             {
@@ -806,11 +806,11 @@ namespace Ber
                         }
                         else
                         {
-                            // A short value is read as yy?MM?dd. Years above the payroll year plus
-                            // three go to the 1900s. For example, if SzamfejtesiEvInt is 24,
+                            // A short value is read as yy?MM?dd. Years above the payroll year's last
+                            // two digits plus three go to the 1900s. For example, in 2024
                             // "85.03.02" becomes 1985 and "27.03.02" becomes 2027.
                             int ev = 2000;
-                            if (int.Parse(d.Left(2)) > Globalis.SzamfejtesiEvInt + 3)
+                            if (int.Parse(d.Left(2)) > Globalis.SzamfejtesiEvInt % 100 + 3)
                             {
                                 ev = 1900;
                             }

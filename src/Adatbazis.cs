@@ -497,7 +497,7 @@ namespace Ber
                 {
                     log.Error("Adatbázis frissítési hiba!", e);
                     tran.Rollback();
-                    if (KellHibauzenet) MsgBox.Show(string.Format("Az adatbázis frissítés sikertelen volt!", e.Message), "Hiba!", MsgButtons.OK, MsgBoxIcon.Error, MessageBoxDefaultButton.Button1, MsgBoxAnimateStyle.FadeIn, "", "", "");                    
+                    if (KellHibauzenet) MsgBox.Show(string.Format("Az adatbázis frissítés sikertelen volt! ({0})", e.Message), "Hiba!", MsgButtons.OK, MsgBoxIcon.Error, MessageBoxDefaultButton.Button1, MsgBoxAnimateStyle.FadeIn, "", "", "");                    
                     return false;
                 }
             }
@@ -1227,7 +1227,7 @@ namespace Ber
                 {
                     tran.Rollback();
 
-                    MsgBox.Hiba("A törlés sikertelen$", e);
+                    MsgBox.Hiba("A visszaállítás sikertelen!", e);
                     return false;
                 }
             }

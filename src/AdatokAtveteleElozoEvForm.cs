@@ -10,6 +10,7 @@ using System.Data.EntityClient;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using log4net;
+using ClassExtensions;
 using System.Reflection;
 
 namespace Ber
@@ -17,6 +18,138 @@ namespace Ber
     //Elõzõ évi adatok visszatöltése
     public partial class AdatokAtveteleElozoEvForm : OsForm
     {
+        public delegate void BezarEventHandler();
+        public event BezarEventHandler BezarEvent;
+        const int MAXAZON = 1000;
+        Ber.ElozoEviDB.DBForintBerElozoEvEntities elozoEviDB;
+
+        public AdatokAtveteleElozoEvForm()
+        {
+            InitializeComponent();
+            BillentyukezelesOsFormon = true;
+            EscGomb = megseButton;
+            NyomtatGomb = HibaListaButton;
+            AtveendoSzemelyekLista.ListaMegadas(new Allando.AtveendoSzemlyek());
+            AtveendoSzemelyekLista.KivalasztottAzon = (string)Allando.AtveendoSzemlyek.AktivJogviszonyesEgysz;
+        }
+
+        private void AdatokAtveteleElozoEvForm_MegjelentEvent()
+        {
+            // The previous-year database is chosen by its file; without it there is nothing to take over.
+            using (OpenFileDialog dlg = new OpenFileDialog { Title = "Előző évi adatbázis", Filter = "Adatbázis (*.sdf)|*.sdf|Minden állomány (*.*)|*.*" })
+            {
+                KozoasApplikaciosAdatok adatok = new KozoasApplikaciosAdatok();
+                if (dlg.ShowDialog(this) != DialogResult.OK)
+                {
+                    megseButton_Click(this, EventArgs.Empty);
+                    return;
+                }
+                adatok.SQLCEDBEleresiUt = dlg.FileName;
+                if (!Adatbazis.AdatbazisContextFelepiteseElozoEvi(ref elozoEviDB, adatok))
+                {
+                    MsgBox.Show("Az előző évi adatbázis nem nyitható meg!", "Hiba", MsgButtons.OK, MsgBoxIcon.Error);
+                    megseButton_Click(this, EventArgs.Empty);
+                }
+            }
+        }
+
+        private void megseButton_Click(object sender, EventArgs e)
+        {
+            BezarEvent?.Invoke();
+            Close();
+        }
+
+        private void OKButton_Click(object sender, EventArgs e)
+        {
+            if (elozoEviDB == null || !TorzsadatokChBox.Checked)
+                return;
+            OKButton.Enabled = false;
+            HibaGridView.Rows.Clear();
+            GridView.Visible = false;
+            HibaGridView.Visible = true;
+            Cursor = Cursors.WaitCursor;
+            try
+            {
+                if (TorzsadatokTolreseChBox.Checked)
+                {
+                    var db = Adatbazis.DB.DbForintBer;
+                    foreach (var t in db.POTLEK.Where(t => t.VAzon == null).ToList()) db.DeleteObject(t);
+                    foreach (var t in db.NemRend.Where(t => t.VAzon == null).ToList()) db.DeleteObject(t);
+                    foreach (var t in db.Levonas.Where(t => t.VAzon == null).ToList()) db.DeleteObject(t);
+                    foreach (var t in db.TBELLATAS.ToList()) db.DeleteObject(t);
+                    foreach (var t in db.Biztosito.ToList()) db.DeleteObject(t);
+                    foreach (var t in db.EGYEBJUT.Where(t => t.VAzon == null).ToList()) db.DeleteObject(t);
+                    Adatbazis.DB.SaveDB(false, false, false);
+                }
+                foreach (var t in elozoEviDB.POTLEK.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.Berpotlek);
+                foreach (var t in elozoEviDB.NemRend.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.NemRendszeresJovedelem);
+                foreach (var t in elozoEviDB.Levonas.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.Levonas);
+                foreach (var t in elozoEviDB.TBELLATAS.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.TBellatas);
+                foreach (var t in elozoEviDB.Biztosito.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.Biztosito);
+                foreach (var t in elozoEviDB.EGYEBJUT.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.EgyebJuttatas);
+                Uzenet("Az átvétel befejeződött.", false);
+            }
+            catch (Exception ex)
+            {
+                log.Error(ex);
+                Uzenet("Hiba az átvétel közben: " + ex.Message, true);
+            }
+            finally
+            {
+                Cursor = Cursors.Default;
+                HibaListaButton.Enabled = true;
+            }
+        }
+
+        void Uzenet(string szoveg, bool hiba)
+        {
+            int i = HibaGridView.Rows.Add(szoveg);
+            if (hiba)
+                HibaGridView.Rows[i].DefaultCellStyle.ForeColor = System.Drawing.Color.Red;
+        }
+
+        private void GridView_ColumnHeaderMouseDoubleClick(object sender, DataGridViewCellMouseEventArgs e)
+        {
+            // A double click on the selection column's header ticks or clears every company.
+            if (e.ColumnIndex != KIVALASZT.Index)
+                return;
+            bool mind = GridView.Rows.Cast<DataGridViewRow>().Any(r => !(r.Cells[KIVALASZT.Index].Value as bool? ?? false));
+            foreach (DataGridViewRow r in GridView.Rows)
+                r.Cells[KIVALASZT.Index].Value = mind;
+        }
+
+        private void berLevonasKodLista_Enter(object sender, EventArgs e)
+        {
+            if (elozoEviDB != null)
+                berLevonasKodLista.ListaMegadas(elozoEviDB.Levonas.Select(l => l.LEVAZON).ToList().Select(k => k.ToString()).ToList());
+        }
+
+        private void HibaListaButton_Click(object sender, EventArgs e)
+        {
+            // Prints the takeover messages, one per line.
+            var sorok = HibaGridView.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells[UZENET.Index].Value)).ToList();
+            int kovetkezo = 0;
+            using (var doc = new System.Drawing.Printing.PrintDocument())
+            using (var betu = new System.Drawing.Font("Verdana", 9F))
+            {
+                doc.DocumentName = "Átvételi riport";
+                doc.PrintPage += (s, pe) =>
+                {
+                    float y = pe.MarginBounds.Top;
+                    while (kovetkezo < sorok.Count && y < pe.MarginBounds.Bottom)
+                    {
+                        var meret = pe.Graphics.MeasureString(sorok[kovetkezo], betu, pe.MarginBounds.Width);
+                        pe.Graphics.DrawString(sorok[kovetkezo++], betu, System.Drawing.Brushes.Black, new System.Drawing.RectangleF(pe.MarginBounds.Left, y, pe.MarginBounds.Width, meret.Height));
+                        y += meret.Height;
+                    }
+                    pe.HasMorePages = kovetkezo < sorok.Count;
+                };
+                using (var dlg = new PrintDialog { Document = doc })
+                    if (dlg.ShowDialog(this) == DialogResult.OK)
+                        doc.Print();
+            }
+        }
+
         /// <summary>
         /// Imports one previous-year code table entry of the given type into the current database.
         /// Returns the newly assigned code only when a clashing entry had to be renumbered,
@@ -557,9 +690,8 @@ namespace Ber
             {
                 return "";
             }
-            // The mapping tests use the untrimmed input. A value with surrounding spaces is only
-            // trimmed, never converted.
-            string ujkod = regisor.Trim();
+            regisor = regisor.Trim();
+            string ujkod = regisor;
             // Each test checks the original input, not the value produced so far, so conversions
             // never chain. Example: "600" becomes "608", and is not then turned into "609" by the
             // "608" rule.

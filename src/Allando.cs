@@ -22,6 +22,18 @@ namespace Ber
         public static decimal AlklamazottMinimumJArulekAlap(int honap) => Math.Round(MinimalBer(honap) * 0.3m, 0);
         /// <summary>Szociális hozzájárulási adó mértéke százalékban.</summary>
         public static decimal SzocialHozzajarulasiAdoSzazalekH(int honap) => 13m;
+        /// <summary>Személyi jövedelemadó kulcsa (százalék).</summary>
+        public static decimal SZJASzazalek(int honap) => 15m;
+        /// <summary>Társadalombiztosítási járulék (Tbj. 26. §, százalék).</summary>
+        public static decimal TbJarulekSzazalek(int honap) => 18.5m;
+        /// <summary>Nyugdíjjárulék (százalék).</summary>
+        public const decimal NyugdijjarulekSzazalek = 10m;
+        /// <summary>Ekho: magánszemély 15%, ebből nyugdíjbiztosítási rész 9,5%; nyugdíjas 11,1%; más EGT-államban biztosított 9,5%.</summary>
+        public const decimal EKHOMaganszemelySzazalek = 15m, EKHOTbReszSzazalek = 9.5m, EKHONyugdijasSzazalek = 11.1m, EKHOEGTSzazalek = 9.5m;
+        /// <summary>Első házasok kedvezménye: havi adóalap-kedvezmény.</summary>
+        public const decimal ElsoHazasokKedvezmenye = 33335m;
+        /// <summary>Kisvállalati adó kulcsa (százalék).</summary>
+        public const decimal KIVASzazalek = 10m;
         /// <summary>Béren kívüli juttatás után fizetendő szocho kulcsa (százalék).</summary>
         public static decimal SzochjMunkaltatoBerenKivuliAdokulcsSzazalek(int honap) => SzocialHozzajarulasiAdoSzazalekH(honap);
         /// <summary>Egyes meghatározott juttatások után fizetendő szocho kulcsa (százalék).</summary>
@@ -33,7 +45,7 @@ namespace Ber
         /// <summary>Tartósan beteg gyermek után járó többlet havi összege; a hatályos családi kedvezmény ilyet nem ad.</summary>
         public static decimal BetegGyermekKedvezmeny(int honap) => 0m;
         /// <summary>Főállású KATA-s ellátási alapja (előző évi magasabb összeg), havonta.</summary>
-        public static decimal KATAFoallasuMagasabbEllatasAlapjaElozoEv(int honap) => 179000m;
+        public static decimal KATAFoallasuMagasabbEllatasAlapjaElozoEv(int honap) => 269000m;
         /// <summary>Szakképzési önköltség (éves) a szakképzési szocho-kedvezményhez.</summary>
         public static decimal SzakOktOnkoltseg = 1252000m;
         /// <summary>Vizsga kedvezmény szorzója.</summary>
@@ -177,6 +189,7 @@ namespace Ber
         {
             public static ListBoxDataSource Berlap_1 = L("1", "Bérjegyzék");
             public static ListBoxDataSource Utalas_2 = L("2", "Átutalás");
+            public static ListBoxDataSource Jovedelem_3 = L("3", "Jövedelemigazolás");
             public static ListBoxDataSource Jarulek_4 = L("4", "Járulékigazolás");
             public static ListBoxDataSource M30_5 = L("5", "M30 igazolás");
         }
@@ -270,7 +283,10 @@ namespace Ber
         {
             public static ListBoxDataSource NincsNyil0 = L("0", "Nincs nyilatkozat");
             public static ListBoxDataSource Kolteseghanyad10_1 = L("1", "10% költséghányad");
-            public static ListBoxDataSource Tetelesen2 = L("2", "Tételes költségelszámolás");
+            public static ListBoxDataSource BizonylatNelkul2 = L("2", "Bizonylat nélkül elszámolható költség");
+            public static ListBoxDataSource Teteles3 = L("3", "Tételes költségelszámolás");
+            public static ListBoxDataSource BizNelkulA4 = L("4", "Igazolás nélkül elszámolható költség (A)");
+            public static ListBoxDataSource BizNelkulB5 = L("5", "Igazolás nélkül elszámolható költség (B)");
             public static ListBoxDataSource BizNelkul6 = L("6", "Igazolás nélkül elszámolható költség");
         }
         public class KoltseghelyTipusa : ListBoxDataSourceSet

@@ -1,9 +1,6 @@
 using System;
-using Bv;
 using ClassExtensions;
 using System.Reflection;
-using Ber.Class;
-using System.Data.Entity.Validation;
 
 namespace Ber
 {

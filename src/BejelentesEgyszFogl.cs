@@ -1,7 +1,6 @@
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using static Bv.Adatbazis;
 using Microsoft.Reporting.WinForms;
 using ClassExtensions;
 

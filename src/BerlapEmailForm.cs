@@ -1,3 +1,4 @@
+using ClassExtensions;
 using Ber.CustomControls;
 using System;
 using System.Collections.Generic;
@@ -180,7 +181,7 @@ namespace Ber
 				if (EMailMasolatChBox.Text == "I" && !emailManager.cc_bcc_ellenorzes(ref emailCopy, ref emailBCC))
 					return;
 
-				MsgBox.Informacio($"A bérprogram megkezdi a kijelölt, címmel rendelkező bérlapok küldését, ez percekig is eltarthat! A folyamatot bármikor leállíthatja a megszakít gombbal!");
+				MsgBox.Informacio($"A bérprogram megkezdi a kijelölt, címmel rendelkező bérlapok küldését, ez percekig is eltarthat! A folyamatot bármikor leállíthatja a megszakít gombbal!", "Információ");
 
 				this.OKButton.Text = "Megszakít (Ctrl-Enter)";
 				this.megseButton.Enabled = false;
@@ -236,7 +237,7 @@ namespace Ber
 						riport.ParameterHozzaad(new ReportParameter("ExtraString3", BerlapRiport.f("Adóazonosító: ", BerlapNyelv) + szamfejt.Adoazonosito));
 						BerlapRiport rp = new BerlapRiport(szamfejt.SZAMFAZON, tipus, kifnapDatum, BerlapNyelv, TelepulesNelkul, Felosztassal);
 
-						rp.LatszikSzabadsag = szabadsagokNelkul;
+						rp.LatszikSzabadsag = !szabadsagokNelkul;
 						rp.LatszikMKeret = latszikMKeret;
 						rp.LatszikLedolgIdo = latszikLedolgIdo;
 						rp.LatszikSzocho = latszikSzocho;
@@ -293,11 +294,11 @@ namespace Ber
 
 				Program.foForm.progressBar.Visible = false;
 				Cursor = Cursors.Default;
-				MsgBox.Informacio($"{berlapokSzama} bérlap sikeresen fel lett adva!");
+				MsgBox.Informacio($"{berlapokSzama} bérlap sikeresen fel lett adva!", "Információ");
 			}
 			catch (Exception ex)
 			{
-				MsgBox.Hiba(EmailBeallitasManager.HibaEmailKuldesSzoveg);
+				MsgBox.Hiba(EmailBeallitasManager.HibaEmailKuldesSzoveg, "Hiba!");
 				log.Error("Hiba az e-mail küldés közben!", ex);
 			}
 

@@ -93,7 +93,7 @@ namespace Ber
             if (BerfizmodReszletesMegjelenites) Sor("Bérfizetés módja", new Allando.BerfizetesModja().KeresSzoveg(sz.BERFIZMOD));
             if (kifnapDatum && sz.KIFNAP != null) Sor("Kifizetés napja", sz.KIFNAP.Value.ToString("yyyy.MM.dd."));
             if (LatszikAtvettemSzoveg) ParameterHozzaad(new ReportParameter("Atvettem", f("A fenti összeget átvettem:", nyelv) + " ........................"));
-            var tavollet = sz.SZTAVOL.Select(t => new { Megnevezes = f("Távollét", nyelv) + ": " + t.TAVOK.NEV, Ertek = t.TOL + "-" + t.IG + ". " + (t.KeziNapokSzama ?? t.NapokSzama) }).ToList<object>();
+            var tavollet = sz.SZTAVOL.Select(t => new { Megnevezes = f("Távollét", nyelv) + ": " + t.TAVOK.NEV, Ertek = t.TOL + "-" + t.IG + ". " + ((object)t.KeziNapokSzama ?? t.NapokSzama) }).ToList<object>();
             return new List<ReportDataSource> { new ReportDataSource(AdatForrasNev, sorok), new ReportDataSource("Tavollet", tavollet) };
         }
     }

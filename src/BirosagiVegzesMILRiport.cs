@@ -1,3 +1,4 @@
+using ClassExtensions;
 using Microsoft.Reporting.WinForms;
 using System;
 using System.Collections.Generic;

@@ -13,6 +13,11 @@ namespace Ber {
     [DataContractAttribute(IsReference=true)]
     public partial class CegAutoAdo : EntityObject {
         private int _ID;
+        private DateTime _Ig;
+        private decimal _KW;
+        private int _KornyVedelmiOsztaly;
+        private DateTime _Tol;
+        private decimal _TulajdoniHanyad;
         private string _VAzon;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -28,13 +33,39 @@ namespace Ber {
         }
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
+        public DateTime Ig {
+            get { return this._Ig; }
+            set { this.ReportPropertyChanging("Ig"); this._Ig = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("Ig"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal KW {
+            get { return this._KW; }
+            set { this.ReportPropertyChanging("KW"); this._KW = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("KW"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int KornyVedelmiOsztaly {
+            get { return this._KornyVedelmiOsztaly; }
+            set { this.ReportPropertyChanging("KornyVedelmiOsztaly"); this._KornyVedelmiOsztaly = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("KornyVedelmiOsztaly"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public DateTime Tol {
+            get { return this._Tol; }
+            set { this.ReportPropertyChanging("Tol"); this._Tol = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("Tol"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal TulajdoniHanyad {
+            get { return this._TulajdoniHanyad; }
+            set { this.ReportPropertyChanging("TulajdoniHanyad"); this._TulajdoniHanyad = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("TulajdoniHanyad"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
         public string VAzon {
             get { return this._VAzon; }
-            set {
-                this.ReportPropertyChanging("VAzon");
-                this._VAzon = StructuralObject.SetValidValue(value, false);
-                this.ReportPropertyChanged("VAzon");
-            }
+            set { this.ReportPropertyChanging("VAzon"); this._VAzon = StructuralObject.SetValidValue(value, false); this.ReportPropertyChanged("VAzon"); }
         }
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]

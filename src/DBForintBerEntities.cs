@@ -4,6 +4,7 @@ using System.Data.Metadata.Edm;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 
+[assembly: EdmSchemaAttribute()]
 [assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_VALLAL_BAKNSZAM", "VALLAL", RelationshipMultiplicity.One, typeof(Ber.VALLAL), "BANKSZAM", RelationshipMultiplicity.Many, typeof(Ber.BANKSZAM), true)]
 [assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_BerstatisztikaBeallitas_VALLAL", "VALLAL", RelationshipMultiplicity.One, typeof(Ber.VALLAL), "BerstatisztikaBellaitas", RelationshipMultiplicity.Many, typeof(Ber.BerstatisztikaBellaitas), true)]
 [assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_CEGAUTOADO_VALLALAT", "VALLAL", RelationshipMultiplicity.One, typeof(Ber.VALLAL), "CegAutoAdo", RelationshipMultiplicity.Many, typeof(Ber.CegAutoAdo), true)]
@@ -46,6 +47,46 @@ using System.Data.Objects.DataClasses;
 [assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_SZNEMRENDSZERESJUT_SZAMFEJETES", "SZAMFEJT", RelationshipMultiplicity.One, typeof(Ber.SZAMFEJT), "SZNEMREND", RelationshipMultiplicity.Many, typeof(Ber.SZNEMREND), true)]
 [assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_SZTBELLATAS_SZAMFEJTES", "SZAMFEJT", RelationshipMultiplicity.One, typeof(Ber.SZAMFEJT), "SZTBEL", RelationshipMultiplicity.Many, typeof(Ber.SZTBEL), true)]
 [assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_TeljBerFelosztas_SZAMFEJT", "SZAMFEJT", RelationshipMultiplicity.One, typeof(Ber.SZAMFEJT), "TeljBerFelosztas", RelationshipMultiplicity.Many, typeof(Ber.TeljBerFelosztas), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_JOGVISZONY_SZEMELY", "SZEMELY", RelationshipMultiplicity.One, typeof(Ber.SZEMELY), "JOGVISZONY", RelationshipMultiplicity.Many, typeof(Ber.JOGVISZONY), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_ELTARTOTT_SZEMELY", "SZEMELY", RelationshipMultiplicity.One, typeof(Ber.SZEMELY), "ELTARTOTT", RelationshipMultiplicity.Many, typeof(Ber.ELTARTOTT), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_EMLEKEZ_SZEMELY", "SZEMELY", RelationshipMultiplicity.One, typeof(Ber.SZEMELY), "EMLEKEZ", RelationshipMultiplicity.Many, typeof(Ber.EMLEKEZ), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_Vegzettseg_SZEMELY", "SZEMELY", RelationshipMultiplicity.One, typeof(Ber.SZEMELY), "Vegzettseg", RelationshipMultiplicity.Many, typeof(Ber.Vegzettseg), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_SZJAAdatlapAdat_SZEMELY", "SZEMELY", RelationshipMultiplicity.One, typeof(Ber.SZEMELY), "SZJAAdatlapAdat", RelationshipMultiplicity.Many, typeof(Ber.SZJAAdatlapAdat), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_SzemelySZJAAdat_SZEMELY", "SZEMELY", RelationshipMultiplicity.One, typeof(Ber.SZEMELY), "SzemelySZJAAdat", RelationshipMultiplicity.Many, typeof(Ber.SzemelySZJAAdat), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_JOGEltartott_ELTARTOTT", "ELTARTOTT", RelationshipMultiplicity.One, typeof(Ber.ELTARTOTT), "JOGEltartott", RelationshipMultiplicity.Many, typeof(Ber.JOGEltartott), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_ElozoTavollet_TAVOK", "TAVOK", RelationshipMultiplicity.One, typeof(Ber.TAVOK), "ElozoTavollet", RelationshipMultiplicity.Many, typeof(Ber.ElozoTavollet), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_HuzamosTavollet_TAVOK", "TAVOK", RelationshipMultiplicity.One, typeof(Ber.TAVOK), "HuzamosTavollet", RelationshipMultiplicity.Many, typeof(Ber.HuzamosTavollet), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_SZTAVOL_TAVOK", "TAVOK", RelationshipMultiplicity.One, typeof(Ber.TAVOK), "SZTAVOL", RelationshipMultiplicity.Many, typeof(Ber.SZTAVOL), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_FelhasznaloCege_Felhasznalo", "Felhasznalo", RelationshipMultiplicity.One, typeof(Ber.Felhasznalo), "FelhasznaloCege", RelationshipMultiplicity.Many, typeof(Ber.FelhasznaloCege), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_JOGEJUT_EGYEBJUT", "EGYEBJUT", RelationshipMultiplicity.One, typeof(Ber.EGYEBJUT), "JOGEJUT", RelationshipMultiplicity.Many, typeof(Ber.JOGEJUT), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_JOGLEVON_Levonas", "Levonas", RelationshipMultiplicity.One, typeof(Ber.Levonas), "JOGLEVON", RelationshipMultiplicity.Many, typeof(Ber.JOGLEVON), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_SZLEVON_JOGLEVON", "JOGLEVON", RelationshipMultiplicity.ZeroOrOne, typeof(Ber.JOGLEVON), "SZLEVON", RelationshipMultiplicity.Many, typeof(Ber.SZLEVON), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_JOGPOTLEK_POTLEK", "POTLEK", RelationshipMultiplicity.One, typeof(Ber.POTLEK), "JOGPOTLEK", RelationshipMultiplicity.Many, typeof(Ber.JOGPOTLEK), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_JOGTBELL_TBELLATAS", "TBELLATAS", RelationshipMultiplicity.One, typeof(Ber.TBELLATAS), "JOGTBELL", RelationshipMultiplicity.Many, typeof(Ber.JOGTBELL), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_EHAVIBER_JOGVISZONY", "JOGVISZONY", RelationshipMultiplicity.One, typeof(Ber.JOGVISZONY), "EHAVIBER", RelationshipMultiplicity.Many, typeof(Ber.EHAVIBER), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_EMUNKAIDO_JOGVISZONY", "JOGVISZONY", RelationshipMultiplicity.One, typeof(Ber.JOGVISZONY), "EMUNKAIDO", RelationshipMultiplicity.Many, typeof(Ber.EMUNKAIDO), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_EMUNKAKOR_JOGVISZONY", "JOGVISZONY", RelationshipMultiplicity.One, typeof(Ber.JOGVISZONY), "EMUNKAKOR", RelationshipMultiplicity.Many, typeof(Ber.EMUNKAKOR), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_ElozoTavollet_JOGVISZONY", "JOGVISZONY", RelationshipMultiplicity.One, typeof(Ber.JOGVISZONY), "ElozoTavollet", RelationshipMultiplicity.Many, typeof(Ber.ElozoTavollet), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_HuzamosTavollet_JOGVISZONY", "JOGVISZONY", RelationshipMultiplicity.One, typeof(Ber.JOGVISZONY), "HuzamosTavollet", RelationshipMultiplicity.Many, typeof(Ber.HuzamosTavollet), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_JOGEJUT_JOGVISZONY", "JOGVISZONY", RelationshipMultiplicity.One, typeof(Ber.JOGVISZONY), "JOGEJUT", RelationshipMultiplicity.Many, typeof(Ber.JOGEJUT), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_JOGEltartott_JOGVISZONY", "JOGVISZONY", RelationshipMultiplicity.One, typeof(Ber.JOGVISZONY), "JOGEltartott", RelationshipMultiplicity.Many, typeof(Ber.JOGEltartott), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_JOGEltartottKedvezmeny_JOGVISZONY", "JOGVISZONY", RelationshipMultiplicity.One, typeof(Ber.JOGVISZONY), "JOGEltartottKedvezmeny", RelationshipMultiplicity.Many, typeof(Ber.JOGEltartottKedvezmeny), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_JOGLEVON_JOGVISZONY", "JOGVISZONY", RelationshipMultiplicity.One, typeof(Ber.JOGVISZONY), "JOGLEVON", RelationshipMultiplicity.Many, typeof(Ber.JOGLEVON), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_JOGPOTLEK_JOGVISZONY", "JOGVISZONY", RelationshipMultiplicity.One, typeof(Ber.JOGVISZONY), "JOGPOTLEK", RelationshipMultiplicity.Many, typeof(Ber.JOGPOTLEK), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_JOGTBELL_JOGVISZONY", "JOGVISZONY", RelationshipMultiplicity.One, typeof(Ber.JOGVISZONY), "JOGTBELL", RelationshipMultiplicity.Many, typeof(Ber.JOGTBELL), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_KilepoAdatlapAdat_JOGVISZONY", "JOGVISZONY", RelationshipMultiplicity.One, typeof(Ber.JOGVISZONY), "KilepoAdatlapAdat", RelationshipMultiplicity.Many, typeof(Ber.KilepoAdatlapAdat), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_MunkPJarulekNegyedevek_JOGVISZONY", "JOGVISZONY", RelationshipMultiplicity.One, typeof(Ber.JOGVISZONY), "MunkPJarulekNegyedevek", RelationshipMultiplicity.Many, typeof(Ber.MunkPJarulekNegyedevek), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_TBKifhelyReszletAdat_JOGVISZONY", "JOGVISZONY", RelationshipMultiplicity.One, typeof(Ber.JOGVISZONY), "TBKifhelyReszletAdat", RelationshipMultiplicity.Many, typeof(Ber.TBKifhelyReszletAdat), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_EGBiztJarulekElozoEv_JOGVISZONY", "JOGVISZONY", RelationshipMultiplicity.One, typeof(Ber.JOGVISZONY), "EGBiztJarulekElozoEv", RelationshipMultiplicity.Many, typeof(Ber.EGBiztJarulekElozoEv), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_JOGLevonasReszlet_JOGLEVON", "JOGLEVON", RelationshipMultiplicity.One, typeof(Ber.JOGLEVON), "JOGLevonasReszlet", RelationshipMultiplicity.Many, typeof(Ber.JOGLevonasReszlet), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_SZLEVONReszletFizetes_JOGLevonasReszlet", "JOGLevonasReszlet", RelationshipMultiplicity.ZeroOrOne, typeof(Ber.JOGLevonasReszlet), "SZLEVONReszletFizetes", RelationshipMultiplicity.Many, typeof(Ber.SZLEVONReszletFizetes), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_SZLEVONReszletFizetes_SZLEVON", "SZLEVON", RelationshipMultiplicity.One, typeof(Ber.SZLEVON), "SZLEVONReszletFizetes", RelationshipMultiplicity.Many, typeof(Ber.SZLEVONReszletFizetes), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_SZBERPOT_POTLEK", "POTLEK", RelationshipMultiplicity.One, typeof(Ber.POTLEK), "SZBERPOT", RelationshipMultiplicity.Many, typeof(Ber.SZBERPOT), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_SZLEVON_Levonas", "Levonas", RelationshipMultiplicity.One, typeof(Ber.Levonas), "SZLEVON", RelationshipMultiplicity.Many, typeof(Ber.SZLEVON), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_SZNEMREND_NemRend", "NemRend", RelationshipMultiplicity.One, typeof(Ber.NemRend), "SZNEMREND", RelationshipMultiplicity.Many, typeof(Ber.SZNEMREND), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_SZTBEL_TBELLATAS", "TBELLATAS", RelationshipMultiplicity.One, typeof(Ber.TBELLATAS), "SZTBEL", RelationshipMultiplicity.Many, typeof(Ber.SZTBEL), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_SzamfejtModositottAdat_SzamfejtModosithatoMezo", "SzamfejtModosithatoMezo", RelationshipMultiplicity.One, typeof(Ber.SzamfejtModosithatoMezo), "SzamfejtModositottAdat", RelationshipMultiplicity.Many, typeof(Ber.SzamfejtModositottAdat), true)]
+[assembly: EdmRelationshipAttribute("DBForintBerModel", "FK_KontirElemAdat_KontirElem", "KontirElem", RelationshipMultiplicity.ZeroOrOne, typeof(Ber.KontirElem), "KontirElemAdat", RelationshipMultiplicity.Many, typeof(Ber.KontirElemAdat), true)]
 
 namespace Ber {
     /// <summary>
@@ -298,6 +339,22 @@ namespace Ber {
         public ObjectSet<TorzsKodSzotar> TorzsKodSzotar {
             get { return _TorzsKodSzotar ?? (_TorzsKodSzotar = base.CreateObjectSet<TorzsKodSzotar>("TorzsKodSzotar")); }
         }
+        private ObjectSet<JOGLevonasReszlet> _JOGLevonasReszlet;
+        public ObjectSet<JOGLevonasReszlet> JOGLevonasReszlet {
+            get { return _JOGLevonasReszlet ?? (_JOGLevonasReszlet = base.CreateObjectSet<JOGLevonasReszlet>("JOGLevonasReszlet")); }
+        }
+        private ObjectSet<SZLEVONReszletFizetes> _SZLEVONReszletFizetes;
+        public ObjectSet<SZLEVONReszletFizetes> SZLEVONReszletFizetes {
+            get { return _SZLEVONReszletFizetes ?? (_SZLEVONReszletFizetes = base.CreateObjectSet<SZLEVONReszletFizetes>("SZLEVONReszletFizetes")); }
+        }
+        private ObjectSet<SzemelySZJAAdat> _SzemelySZJAAdat;
+        public ObjectSet<SzemelySZJAAdat> SzemelySZJAAdat {
+            get { return _SzemelySZJAAdat ?? (_SzemelySZJAAdat = base.CreateObjectSet<SzemelySZJAAdat>("SzemelySZJAAdat")); }
+        }
+        private ObjectSet<EGBiztJarulekElozoEv> _EGBiztJarulekElozoEv;
+        public ObjectSet<EGBiztJarulekElozoEv> EGBiztJarulekElozoEv {
+            get { return _EGBiztJarulekElozoEv ?? (_EGBiztJarulekElozoEv = base.CreateObjectSet<EGBiztJarulekElozoEv>("EGBiztJarulekElozoEv")); }
+        }
         public void AddToVALLAL(VALLAL vALLAL) {
             base.AddObject("VALLAL", vALLAL);
         }
@@ -477,6 +534,18 @@ namespace Ber {
         }
         public void AddToTorzsKodSzotar(TorzsKodSzotar torzsKodSzotar) {
             base.AddObject("TorzsKodSzotar", torzsKodSzotar);
+        }
+        public void AddToJOGLevonasReszlet(JOGLevonasReszlet jOGLevonasReszlet) {
+            base.AddObject("JOGLevonasReszlet", jOGLevonasReszlet);
+        }
+        public void AddToSZLEVONReszletFizetes(SZLEVONReszletFizetes sZLEVONReszletFizetes) {
+            base.AddObject("SZLEVONReszletFizetes", sZLEVONReszletFizetes);
+        }
+        public void AddToSzemelySZJAAdat(SzemelySZJAAdat szemelySZJAAdat) {
+            base.AddObject("SzemelySZJAAdat", szemelySZJAAdat);
+        }
+        public void AddToEGBiztJarulekElozoEv(EGBiztJarulekElozoEv eGBiztJarulekElozoEv) {
+            base.AddObject("EGBiztJarulekElozoEv", eGBiztJarulekElozoEv);
         }
     }
 }

@@ -516,7 +516,7 @@ namespace Ber
         public static List<Array> OlvasXLSXFile(string filenev)
         {
             XLSXOlvaso XLSX = new XLSXOlvaso();
-            if (!XLSX.OlvasXLSX(filenev, (int)XLSXOlvaso.OszloppositoTipus.A1))
+            if (!XLSX.OlvasXLSX(filenev, 1))
             {
                 log.Error("Nem sikerült beolvasni az XLSX állományt: " + filenev);
                 throw new Exception("Nem sikerült beolvasni az XLSX állományt: " + filenev);

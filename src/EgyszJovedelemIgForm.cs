@@ -1,5 +1,4 @@
 using System;
-using BepAdatkapu.Riport;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;

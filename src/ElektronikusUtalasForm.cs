@@ -521,8 +521,8 @@ namespace Ber
                                 foreach (String f in AllomanyGeneral())
                                 {
                                     // File attachments are created from the paths AllomanyGeneral
-                                    // returns, with an empty media type.
-                                    Attachment att2 = new Attachment(f, "");
+                                    // returns, with the default media type (Mono rejects an empty one).
+                                    Attachment att2 = new Attachment(f);
                                     mail.Attachments.Add(att2);
                                 }
                             }

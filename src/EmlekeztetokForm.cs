@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using ClassExtensions;
 
 namespace Ber
 {
@@ -20,7 +21,7 @@ namespace Ber
             DataGridView grid = new DataGridView { Dock = DockStyle.Fill, ReadOnly = true, AllowUserToAddRows = false,
                 AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
             grid.DataSource = AktualisHonapEmlekeztetok()
-                .Select(e => new { Név = e.SZEMELY.VEZNEV + " " + e.SZEMELY.UTONEV, Dátum = ((DateTime?)e.EMLEKD).toStringSpecHu(), Emlékeztető = e.EMLEKSZ }).ToList();
+                .Select(e => new { Név = e.SZEMELY.VEZNEV + " " + e.SZEMELY.UTONEV, Dátum = e.EMLEKD.toStringSpecHu(), Emlékeztető = e.EMLEKSZ }).ToList();
             grid.KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape || e.KeyCode == Keys.Return) Close(); };
             Controls.Add(grid);
         }

@@ -1146,11 +1146,17 @@ namespace Ber
             int honapIg = Globalis.AktualisHonapInt;
 
             EltuntetesAblakMenu();
-            RiportKeretVallalati riportKeretVallalati = new RiportKeretVallalati("Szakirányú oktatás, duális képzés szocho-kedvezménye", honapTol, honapIg);
-            SzochoSzakOktKedvRiport riportTartalom = new SzochoSzakOktKedvRiport(Globalis.AktualisHonapInt);
-            ReportForm reportForm = new ReportForm(riportKeretVallalati, riportTartalom);
-            reportForm.BezarEvent += new ReportForm.BezarEventHandler(CegesMenuMegjelenitese);
-            FormBeallitas(reportForm);
+            // The month's training data are entered first; the list shows them when the form closes.
+            SzakOktSzochoKedvForm szakOktSzochoKedvForm = new SzakOktSzochoKedvForm();
+            szakOktSzochoKedvForm.BezarEvent += () =>
+            {
+                RiportKeretVallalati riportKeretVallalati = new RiportKeretVallalati("Szakirányú oktatás, duális képzés szocho-kedvezménye", honapTol, honapIg);
+                SzochoSzakOktKedvRiport riportTartalom = new SzochoSzakOktKedvRiport(Globalis.AktualisHonapInt);
+                ReportForm reportForm = new ReportForm(riportKeretVallalati, riportTartalom);
+                reportForm.BezarEvent += new ReportForm.BezarEventHandler(CegesMenuMegjelenitese);
+                FormBeallitas(reportForm);
+            };
+            FormBeallitas(szakOktSzochoKedvForm);
         }
 
         private void SzochoListaMegjelenitese()

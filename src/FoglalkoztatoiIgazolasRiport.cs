@@ -71,7 +71,7 @@ namespace Ber
             var szamfejtesek = Adatbazis.DB.AktualisSzamfejtesekJogviszony(JogAzon, 1, 12);
             // A manual amount takes precedence over the computed one for each item. With no
             // matching items the total is 0.
-            decimal vegkieleg = szamfejtesek.SelectMany(ssz => ssz.SZNEMREND).Where(ne => ne.NEMRJELL == Allando.NemRendszJelleg.Vegkielegites6).Sum(ne => ne.KeziOsszeg ?? ne.OSSZEG) ?? 0;
+            decimal vegkieleg = szamfejtesek.SelectMany(ssz => ssz.SZNEMREND).Where(ne => ne.NEMRJELL == Allando.NemRendszJelleg.Vegkielegites6).Sum(ne => ne.KeziOsszeg ?? (decimal?)ne.OSSZEG) ?? 0;
             MezoHozzaad("VEGKIELEGITES", vegkieleg.toStringHu(10, 0, false));
 
             string tartozasok = "";
@@ -144,27 +144,27 @@ namespace Ber
             // The portion of the TB contribution borne by the company is subtracted. Contributions
             // brought in from elsewhere are added only when HozottJarulekAdatokIgazolasra is set,
             // and a missing brought-in value counts as 0.
-            decimal tbjarulek = (szamfejtesek.Sum(sz => sz.TbJarulekOsszeg - sz.CegetTerheloTbJarulekOsszeg) ?? 0)
+            decimal tbjarulek = (szamfejtesek.Sum(sz => (decimal?)sz.TbJarulekOsszeg - sz.CegetTerheloTbJarulekOsszeg) ?? 0)
                 + (jogviszony.HozottJarulekAdatokIgazolasra ? jogviszony.HozottTbJarulekLevont ?? 0 : 0);
-            decimal nyugdijjarulek = (szamfejtesek.Sum(sz => sz.NyugdijjJarulekOsszeg) ?? 0)
+            decimal nyugdijjarulek = (szamfejtesek.Sum(sz => (decimal?)sz.NyugdijjJarulekOsszeg) ?? 0)
                 + (jogviszony.HozottJarulekAdatokIgazolasra ? jogviszony.HozottNyugdijJarulekLevont ?? 0 : 0);
-            decimal termegbizt = (szamfejtesek.Sum(sz => sz.TermEgeszsegBiztJarulekOsszeg) ?? 0)
+            decimal termegbizt = (szamfejtesek.Sum(sz => (decimal?)sz.TermEgeszsegBiztJarulekOsszeg) ?? 0)
                 + (jogviszony.HozottJarulekAdatokIgazolasra ? jogviszony.HozottTermEgbiztJarulekLevont ?? 0 : 0);
-            decimal penzbegbizt = (szamfejtesek.Sum(sz => sz.PenzbeliEgeszsegBiztJarulekOsszeg) ?? 0)
+            decimal penzbegbizt = (szamfejtesek.Sum(sz => (decimal?)sz.PenzbeliEgeszsegBiztJarulekOsszeg) ?? 0)
                 + (jogviszony.HozottJarulekAdatokIgazolasra ? jogviszony.HozottPenzbEgbiztJarulekLevont ?? 0 : 0);
-            decimal munkaeropi = (szamfejtesek.Sum(sz => sz.MunkaeroPiaciJarulekOsszeg) ?? 0)
+            decimal munkaeropi = (szamfejtesek.Sum(sz => (decimal?)sz.MunkaeroPiaciJarulekOsszeg) ?? 0)
                 + (jogviszony.HozottJarulekAdatokIgazolasra ? jogviszony.HozottMunkaPiaciJarLevont ?? 0 : 0);
             MezoHozzaad("JAR_OSSZEG", (tbjarulek + nyugdijjarulek + termegbizt + penzbegbizt + munkaeropi).toStringHu(10, 0, true));
 
             // The family allowances follow the same rule as the contributions: current payroll
             // plus brought-in values only when the flag is set.
-            decimal tbkedv = (szamfejtesek.Sum(sz => sz.CsaladiKedvTbJarulekOsszeg) ?? 0)
+            decimal tbkedv = (szamfejtesek.Sum(sz => (decimal?)sz.CsaladiKedvTbJarulekOsszeg) ?? 0)
                 + (jogviszony.HozottJarulekAdatokIgazolasra ? jogviszony.HozottTbJarulekKedv ?? 0 : 0);
-            decimal nykedv = (szamfejtesek.Sum(sz => sz.CsaladiKedvNyugdijjarOsszeg) ?? 0)
+            decimal nykedv = (szamfejtesek.Sum(sz => (decimal?)sz.CsaladiKedvNyugdijjarOsszeg) ?? 0)
                 + (jogviszony.HozottJarulekAdatokIgazolasra ? jogviszony.HozottNyugdijJarulekKedv ?? 0 : 0);
-            decimal termkedv = (szamfejtesek.Sum(sz => sz.CsaladiKedvTermbenijarOsszeg) ?? 0)
+            decimal termkedv = (szamfejtesek.Sum(sz => (decimal?)sz.CsaladiKedvTermbenijarOsszeg) ?? 0)
                 + (jogviszony.HozottJarulekAdatokIgazolasra ? jogviszony.HozottTermEgbiztJarulekKedv ?? 0 : 0);
-            decimal penzbkedv = (szamfejtesek.Sum(sz => sz.CsaladiKedvPenzbenijarOsszeg) ?? 0)
+            decimal penzbkedv = (szamfejtesek.Sum(sz => (decimal?)sz.CsaladiKedvPenzbenijarOsszeg) ?? 0)
                 + (jogviszony.HozottJarulekAdatokIgazolasra ? jogviszony.HozottPenzbEgbiztJarulekKedv ?? 0 : 0);
             MezoHozzaad("CSKEDV_OSSZEG", (tbkedv + nykedv + termkedv + penzbkedv).toStringHu(10, 0, true));
 
@@ -177,14 +177,14 @@ namespace Ber
             // income. These include the other-benefit items calculated as tax-exempt or EKHO, each
             // per-status exempt sum, and EKHO income.
             decimal jov = Segedeszkoz.toDecimal(kilepoadatlap.Mezok["22-D"]);
-            jov += szamfejtesek.SelectMany(sz => sz.SZEJUT).Where(szj => szj.SzamitasiMod == Allando.EgyebjutSzamitasiMod.Adomentes6).Sum(szj => szj.KeziOsszeg ?? szj.OSSZEG) ?? 0;
-            jov += szamfejtesek.SelectMany(sz => sz.SZEJUT).Where(szj => szj.SzamitasiMod == Allando.EgyebjutSzamitasiMod.Ekho5).Sum(szj => szj.KeziOsszeg ?? szj.OSSZEG) ?? 0;
+            jov += szamfejtesek.SelectMany(sz => sz.SZEJUT).Where(szj => szj.SzamitasiMod == Allando.EgyebjutSzamitasiMod.Adomentes6).Sum(szj => szj.KeziOsszeg ?? (decimal?)szj.OSSZEG) ?? 0;
+            jov += szamfejtesek.SelectMany(sz => sz.SZEJUT).Where(szj => szj.SzamitasiMod == Allando.EgyebjutSzamitasiMod.Ekho5).Sum(szj => szj.KeziOsszeg ?? (decimal?)szj.OSSZEG) ?? 0;
 
-            jov += szamfejtesek.Where(sz => sz.FOGJEL == Allando.FoglalkoztatasJellege.SzakmunkasTanulo3).Sum(sz => sz.SzakmunkasTanuloAdomentesOsszegSZJA) ?? 0;
-            jov += szamfejtesek.Where(sz => sz.HallgatoiMunkaszerzodes == true).Sum(sz => sz.HallgatoiMunkSzerzAdomentesOsszegSZJA) ?? 0;
+            jov += szamfejtesek.Where(sz => sz.FOGJEL == Allando.FoglalkoztatasJellege.SzakmunkasTanulo3).Sum(sz => (decimal?)sz.SzakmunkasTanuloAdomentesOsszegSZJA) ?? 0;
+            jov += szamfejtesek.Where(sz => sz.HallgatoiMunkaszerzodes == true).Sum(sz => (decimal?)sz.HallgatoiMunkSzerzAdomentesOsszegSZJA) ?? 0;
             jov += szamfejtesek.Where(sz => sz.KulfoldonDolgozik == true).Sum(sz => (decimal?)sz.KulfoldonDolgozikAdomentesOsszeg) ?? 0;
-            jov += szamfejtesek.Where(sz => sz.SzakkepzesiSzerzodes == true).Sum(sz => sz.SzakkepzesiSzerzodesAdomentesOsszegSZJA) ?? 0;
-            jov += szamfejtesek.Sum(sz => sz.EKHOsJovedelem) ?? 0;
+            jov += szamfejtesek.Where(sz => sz.SzakkepzesiSzerzodes == true).Sum(sz => (decimal?)sz.SzakkepzesiSzerzodesAdomentesOsszegSZJA) ?? 0;
+            jov += szamfejtesek.Sum(sz => (decimal?)sz.EKHOsJovedelem) ?? 0;
 
             MezoHozzaad("JOVEDELEM", jov.toStringHu(0, 0, false) + " Ft");
             // The tax withheld is copied from the exit data sheet as text, without any
@@ -202,7 +202,7 @@ namespace Ber
                     {
                         tbkifhelyadatok = "\n" + "Kezdete".FixHossz(12) + "  " + "Vége".FixHossz(12) + "  " + "Jogcím".FixHossz(40) + "\n";
                     }
-                    tbkifhelyadatok += idoszak.DatumTol.FixHossz(12) + "  " + idoszak.DatumIg.FixHossz(12) + "  " + idoszak.Jogcim.ToLower().FixHossz(40) + "\n";
+                    tbkifhelyadatok += idoszak.DatumTol.FixHossz(12) + "  " + idoszak.DatumIg.FixHossz(12) + "  " + (idoszak.Jogcim ?? "").ToLower().FixHossz(40) + "\n";
                 }
             }
             MezoHozzaad("TBKIFHELY_ADATOK", tbkifhelyadatok.RemoveEndingNewLine());

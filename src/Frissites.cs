@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Configuration;
 using System.Linq;
 using System.ServiceModel;
 using log4net;
@@ -10,8 +9,8 @@ namespace Ber
 {
     /// <summary>
     /// Háttérben futó frissítés: a szolgáltató szolgáltatásától lekéri a jegybanki alapkamatokat.
-    /// Kilépéskor a FoForm a syncLock alatt írja át velük a helyi táblát. A szolgáltatás címe az
-    /// appSettings "SzolgaltatasUrl" kulcsa.
+    /// Kilépéskor a FoForm a syncLock alatt írja át velük a helyi táblát. A szolgáltatás címe a
+    /// SzolgaltatasUrl beállítás.
     /// </summary>
     internal class Frissites
     {
@@ -28,7 +27,7 @@ namespace Ber
 
         public void backgroundWorker_DoWork(object sender, DoWorkEventArgs e)
         {
-            string url = ConfigurationManager.AppSettings["SzolgaltatasUrl"];
+            string url = Properties.Settings.Default.SzolgaltatasUrl;
             if (string.IsNullOrEmpty(url)) return;
             var gyar = new ChannelFactory<IServiceFS>(new BasicHttpBinding(), new EndpointAddress(url));
             try

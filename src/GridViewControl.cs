@@ -828,6 +828,9 @@ namespace Ber
         #endregion
 
         #region IN/OUT
+        /// <summary>Every cell of the grid, row by row.</summary>
+        public IEnumerable<DataGridViewCell> AllCells() => Rows.Cast<DataGridViewRow>().SelectMany(r => r.Cells.Cast<DataGridViewCell>());
+
         /// <summary>
         /// Ezzel válidáljuk az összes mezőt
         /// </summary>

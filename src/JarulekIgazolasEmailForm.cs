@@ -135,7 +135,7 @@ namespace Ber
                 // use. The password setting is always saved.
                 if (Adatbazis.DB.vallalat.EMailSajatSMTPHasznalata != true)//ha mégse ő látja az emailt
                     KozosParameter.Elment("EMailMasolatCegnek", EMailMasolatChBox.Text);
-                KozosParameter.Elment("EMailBerlapTitkositas", JelszoChBox.Text);
+                KozosParameter.Elment(emailManager.TitkositasKulcs, JelszoChBox.Text);
 
 
                 int sorokszama = 0;

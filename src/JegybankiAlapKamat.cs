@@ -13,6 +13,8 @@ namespace Ber {
     [DataContractAttribute(IsReference=true)]
     public partial class JegybankiAlapKamat : EntityObject {
         private int _ID;
+        private Nullable<DateTime> _Datumig;
+        private decimal _Kamat;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
         public int ID {
@@ -24,6 +26,18 @@ namespace Ber {
                     this.ReportPropertyChanged("ID");
                 }
             }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> Datumig {
+            get { return this._Datumig; }
+            set { this.ReportPropertyChanging("Datumig"); this._Datumig = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("Datumig"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal Kamat {
+            get { return this._Kamat; }
+            set { this.ReportPropertyChanging("Kamat"); this._Kamat = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("Kamat"); }
         }
     }
 }

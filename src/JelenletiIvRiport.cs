@@ -127,7 +127,7 @@ namespace Ber
             string koltsoghely = s.JOGVISZONY.KTGHELY1 != null?"\n" + s.JOGVISZONY.KTGHELY1.Kod + " " + s.JOGVISZONY.KTGHELY1.KTGNEV:"";
 
             // The cost centre is added under the name only on one-person-per-page sheets.
-            var record = new {szemelyNev = Segedeszkoz.TeljesNev(s) + (EgyEmberEgyLapra?koltsoghely:""), Adoazonosito = s.Adoazonosito, Nap = nap, Ido = ido, Tavolletok = tavol, Ures};
+            var record = new {SzemelyNev = Segedeszkoz.TeljesNev(s) + (EgyEmberEgyLapra?koltsoghely:""), Adoazonosito = s.Adoazonosito, Nap = nap, Munkaido = ido, TavolletOk = tavol, Ures};
             adatok.Add(record);
           }
         }
@@ -169,7 +169,7 @@ namespace Ber
             string koltsoghely = j.KTGHELY1 != null?"\n" + j.KTGHELY1.Kod + " " + j.KTGHELY1.KTGNEV:"";
 
             // The tax ID column also carries the employment type and mode, padded with spaces.
-            var record = new {szemelyNev = Segedeszkoz.TeljesNev(j.SZEMELY, Segedeszkoz.NevTipus.Mostani) + (EgyEmberEgyLapra?koltsoghely:""), Adoazonosito = j.SZEMELY.ADOAZON + "            " + j.FoglalkozasJellege + j.FOGMOD, Nap = nap, Ido = ido, Tavolletok = "", Ures};
+            var record = new {SzemelyNev = Segedeszkoz.TeljesNev(j.SZEMELY, Segedeszkoz.NevTipus.Mostani) + (EgyEmberEgyLapra?koltsoghely:""), Adoazonosito = j.SZEMELY.ADOAZON + "            " + j.FoglalkozasJellege + j.FOGMOD, Nap = nap, Munkaido = ido, TavolletOk = "", Ures};
             adatok.Add(record);
           }
         }

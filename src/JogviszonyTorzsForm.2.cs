@@ -1,3 +1,4 @@
+using ClassExtensions;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -53,8 +54,8 @@ namespace Ber
 
             // The company and the record are reloaded from the database first, so the form shows
             // stored values rather than unsaved in-memory edits left from an earlier opening.
-            _ = Adatbazis.DB.Ujratolt(Adatbazis.DB.vallalat);
-            _ = Adatbazis.DB.Ujratolt(jogviszony);
+            Adatbazis.DB.Ujratolt(Adatbazis.DB.vallalat);
+            Adatbazis.DB.Ujratolt(jogviszony);
             // Both lists are disabled before their values are set; the validating handlers called
             // right after the assignments decide the resulting state.
             foglJellListaControl.Enabled = false;

@@ -655,7 +655,7 @@ foglJellListaControl.KivalasztottAzon == FoglalkoztatasJellege.Ostermelo_Vallako
         /// </summary>
         private void LevGridView_UserDeletedRow(object sender, DataGridViewRowEventArgs e)
         {
-            LevonasTorlese(e.Row);
+            LevonasTorlese(e.Row, false);
         }
 
         private void LevGridView_CellValidating(object sender, DataGridViewCellValidatingEventArgs e)

@@ -496,7 +496,7 @@ namespace Ber
 
             TBGridComboBetoltese();
 
-            TBGridComboBetoltese();
+            TBellatasokGridBetoltese();
             if (TBEllatasDataGridView.Rows.Count > TBEllUtolsoAktivSorIndex && TBEllUtolsoAktivSorIndex >= 0)
             {
                 TBEllatasDataGridView.CurrentCell = TBEllatasDataGridView.Rows[TBEllUtolsoAktivSorIndex].Cells["ELLAZON"];

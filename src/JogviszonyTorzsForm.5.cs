@@ -566,7 +566,7 @@ namespace Ber
 
             if (Tol > (Ig ?? Segedeszkoz.TavoliJovo))
             {
-                sor.Cells[HTAVOLLETIG.Index].ErrorText = "Az ig dátum korábbi kell hogy legyen, mint a tól dátum!";
+                sor.Cells[HTAVOLLETIG.Index].ErrorText = "Az ig dátum nem lehet korábbi, mint a tól dátum!";
             }
             else
             {

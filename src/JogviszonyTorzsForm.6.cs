@@ -1,3 +1,4 @@
+using ClassExtensions;
 using System;
 using System.Collections.Generic;
 using System.Data.Entity;
@@ -772,7 +773,7 @@ namespace Ber
         {
             // The status bar offers F2 only when the code in the cell belongs to a housing-support
             // benefit.
-            if (e.ColumnIndex == KOD.Index)
+            if (e.ColumnIndex == EKOD.Index)
             {
                 int kod = Segedeszkoz.toInt(EgyebJutDataGridView.CurrentCell.EditedFormattedValue.ToString());
                 EGYEBJUT egyebJuttatas = Adatbazis.DB.DbForintBer.EGYEBJUT.FirstOrDefault(L => L.EGYEBAZ == kod);

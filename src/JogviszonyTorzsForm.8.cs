@@ -279,9 +279,8 @@ namespace Ber
         {
             if (!KellEMutatni(onTevKltsgTextBox, false)) { return; }
 
-            // int.Parse throws if Value is not a plain integer. Above 50 percent the error is
-            // shown, citing the statutory cost-ratio limit.
-            if (int.Parse(onTevKltsgTextBox.Value) > 50)
+            // Above 50 percent the error is shown, citing the statutory cost-ratio limit.
+            if ((CalcBox.Ertelmez(onTevKltsgTextBox.Value) ?? 0) > 50)
                 errorProviderAll.SetError(onTevKltsgTextBox, "Az SZJA-tv. 47 (2) szerint a maximális költséghányad nem lehet több 50%-nál!");
             else
                 errorProviderAll.SetError(onTevKltsgTextBox, "");
@@ -420,14 +419,13 @@ namespace Ber
         private void szabTextBox_Validated(object sender, EventArgs e)
         {
             // The time-proportional leave is recomputed from all leave components and the entry
-            // and exit dates. short.Parse throws if any of the leave boxes does not hold an
-            // integer.
+            // and exit dates; an empty leave box counts as none.
             szabIdoAranyBox.ValueDecimal = Segedeszkoz.IdoaranyosSzabadsag(jogviszony,
-                short.Parse(szabAlapTextBox.Value),
-                short.Parse(szabGyerTextBox.Value),
-                short.Parse(szabTanTextBox.Value),
+                Szam(szabAlapTextBox.Value),
+                Szam(szabGyerTextBox.Value),
+                Szam(szabTanTextBox.Value),
                 szabElozoTextBox.ValueDecimal,
-                short.Parse(szabEgyebTextBox.Value),
+                Szam(szabEgyebTextBox.Value),
                  DatumDBFormara(belepDatumTextBox.Text),
                  DatumDBFormara(kilepDatumTextBox.Text));
 

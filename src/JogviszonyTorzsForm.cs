@@ -1,4 +1,9 @@
+using ClassExtensions;
+using System;
+using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
+using Ber.Konstans;
 using Ber.CustomControls;
 
 namespace Ber
@@ -582,5 +587,431 @@ namespace Ber
             // errorProviderCsillag.
             eltarottPanel.errorProvider = errorProviderAll;
         }
+
+        #region Betöltés, mentés, bezárás
+        private void JogviszonyTorzsForm_Load(object sender, EventArgs e)
+        {
+            if (!AdatokBetoltese())
+            {
+                Close();
+                return;
+            }
+            eltarottPanel.Frissit(jogviszony, foglJellListaControl.KivalasztottAzon, foglModListaControl.KivalasztottAzon, szocSzovTextBox.Text == "I");
+            ActiveControl = UjJogviszony ? (Control)foglJellListaControl : belepDatumTextBox;
+        }
+
+        /// <summary>
+        /// A lapok billentyűkezelői (Ctrl+T, Ctrl+A, F1, F2) az aktív lap szerint kapják a
+        /// billentyűt; a kezelő igazzal jelzi, hogy a billentyűt feldolgozta.
+        /// </summary>
+        private void JogviszonyTorzsForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            TabPage lap = tabControl.SelectedTab;
+            if (lap == munkaKorTabPage) Munkakor_KeyDown(sender, e);
+            else if (lap == levonasokPage) LevonasTBEllatas_KeyDown(sender, e);
+            else if (lap == elozmenyekTabPage) MunkakoriElozmenyek_KeyDown(sender, e);
+            else if (lap == potlekokPage) PotlekJuttat_KeyDown(sender, e);
+        }
+
+        private void ElozoButton_Click(object sender, EventArgs e)
+        {
+            if (tabControl.SelectedIndex > 0) tabControl.SelectedIndex--;
+        }
+
+        private void KovetkezoButton_Click(object sender, EventArgs e)
+        {
+            if (tabControl.SelectedIndex < tabControl.TabCount - 1) tabControl.SelectedIndex++;
+        }
+
+        private void OKButton_Click(object sender, EventArgs e)
+        {
+            ValidateChildren(tabControl);
+            ValidateChildren(this);
+            string uzenet = TobbJogviszonyOsszefuggesSzabalyok(!UjJogviszony, foglJellListaControl.KivalasztottAzon, foglModListaControl.KivalasztottAzon,
+                jogviszony, szemely, DatumDBFormara(belepDatumTextBox.Text), DatumDBFormara(kilepDatumTextBox.Text));
+            if (uzenet != "")
+            {
+                errorProviderAll.SetError(belepDatumTextBox, uzenet);
+            }
+            if (!VaneHiba(this, errorProviderAll, out Control hibasControl))
+            {
+                HibasKontrolKezeles(hibasControl);
+                return;
+            }
+            if (!AdatokMentese())
+            {
+                return;
+            }
+            DialogResult = DialogResult.OK;
+            Close();
+        }
+
+        private void MegseButton_Click(object sender, EventArgs e)
+        {
+            if (MsgBox.Kerdes("Kilép mentés nélkül?", "Kilépés", MessageBoxDefaultButton.Button2) == MsgBoxDialogResult.No) return;
+            // Az új jogviszony és a rácsokban felvett, még nem mentett sorok eldobása, a többi
+            // módosítás felülírása a tárolt értékekkel.
+            foreach (var bejegyzes in Adatbazis.DB.DbForintBer.ObjectStateManager.GetObjectStateEntries(System.Data.EntityState.Added).ToList())
+            {
+                if (bejegyzes.Entity != null) Adatbazis.DB.DbForintBer.Detach(bejegyzes.Entity);
+            }
+            if (!UjJogviszony)
+            {
+                Adatbazis.DB.DbForintBer.Refresh(System.Data.Objects.RefreshMode.StoreWins, jogviszony);
+            }
+            DialogResult = DialogResult.Cancel;
+            Close();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
+        {
+            base.OnFormClosed(e);
+            JogviszonyTorzsBezarEvent?.Invoke();
+        }
+
+        /// <summary>
+        /// A képernyő minden mezőjét visszaírja a jogviszonyba, és ment. A rácsok sorait a
+        /// sorellenőrzések már beírták; az eltartottak a panel mentésével kerülnek be.
+        /// </summary>
+        private bool AdatokMentese()
+        {
+            try
+            {
+                JOGVISZONY j = jogviszony;
+                j.FoglalkozasJellege = foglJellListaControl.KivalasztottAzon;
+                j.FOGMOD = foglModListaControl.KivalasztottAzon;
+                j.BELEPES = DatumDBFormara(belepDatumTextBox.Text) ?? j.BELEPES;
+                j.KILEPES = DatumDBFormara(kilepDatumTextBox.Text);
+                j.KILEPOK = Szam(kilepOkListaControl.KivalasztottAzon);
+                j.UTMUNKNAP = DatumDBFormara(utolsoMnapTextBox.Text);
+                j.JogviszonySorszama = Szam(jogvSorszamTextBox.Text);
+                j.MUNKAKOR = munkaKorTextBox.Text;
+                j.MUNKATR = munkaidoListaControl.KivalasztottAzon;
+                j.HETIMIDO = hetiMunkaidoTextBox.ValueDecimal;
+                j.NAPKEZD = mIdoKezdTextBox.Text;
+                j.NAPVEG = mIdoVegTextBox.Text;
+                j.MaximalisEvesTulorakSzama = Tizedes(maxTuloraCalcBox.Value);
+                j.ELTERO = eltMunkrnTextBox.Text == "X";
+                j.KERETHO = (short?)Szam(eltKeretTextBox.Value);
+                KTGHELY ktg = Adatbazis.DB.DbForintBer.KTGHELY.ToList().FirstOrDefault(k => k.VAzon == vallalt.VAzon && k.Kod == kltsHelyListaControl.KivalasztottAzon);
+                j.KTGHELY1 = kltsHelyListaControl.KivalasztottAzon == "" ? null : ktg;
+                j.KIFNAP = kifNapTextBox.Value;
+                j.BERFORM = berFormListaControl.KivalasztottAzon;
+                j.HatarozottIdejuSzerzodes = munkaszerzodesTipusaLista.KivalasztottAzon == Allando.MunkaszerzodesTipusa.Hatarozott2;
+                j.HAVIBER = Tizedes(haviberTextBox.Value);
+                j.ORABER = Tizedes(oraBerTextBox.Value);
+                j.SzochoTvCsokkKedv = SzochoCsokkentettLista.KivalasztottAzon;
+                j.BERFIZMOD = berfizListaControl.KivalasztottAzon;
+                j.UtalasKozlemeny = KozlemenyTextBox.Text;
+                j.MunkKeretKezdete = DatumDBFormara(MunkKeretKezdetTextBox.Text);
+                j.BeosztasNelkOrakKezelese = BeosztasNelkOrakKezeleseChBox.Text == "I";
+                j.EgyszKotelezoenFizBer = KotelezoenFizBerLista.KivalasztottAzon;
+                j.NEBIHTevekenysegAzon = NEBIHTevekenysegAzonTextBox.Text;
+                j.FELIRszam = ostermFELIRTextBox.Text;
+                j.CSALGAZD = ostermCsalGazdSzamTextBox.Text;
+                j.MGADOSZ = ostermAdoTextBox.Text;
+                j.MEGJ = ostermMegjTextBox.Text;
+                j.OSTNEMH = elozo8millTextBox.Text == "I";
+                j.OSTMAGAS = magJarAlapTextBox.Text == "I";
+                j.MgOstJarulekfizNemKotelezett = MgostNemJarulekkotChBox.Text == "I";
+                j.OSTHAVI = Tizedes(ostermHavJarAlapTextBox.Value);
+                j.OstermeloMagasJarNegyedev = Szam(OstermMagasabbLista.KivalasztottAzon);
+                j.NincsSzochoEsEgyeniJarulek = NincsSzochoJarulekChBox.Text == "X";
+                j.TbjszerintNemBiztositott = TbjSzerintNemBiztositottChBox.Text == "X";
+                j.MinimumJarulekAlap = minJarAlapTextBoxListaUserControl.KivalasztottAzon;
+                j.MinimumJarulekAlapTagSzocho = minJarAlapTagSzochoLista.KivalasztottAzon;
+                j.ELLEVONMOD = AdoLevonChBox.Text;
+                j.MASHOLTAG = masholTagTextBox.Text == "I";
+                j.MASHOLASZ = masikVallAdoTextBox.Text;
+                j.MASHOLNEV = masikVallNevTextBox.Text;
+                j.MASHOL36 = mas36TextBox.Text == "I";
+                j.EVSZJAMOD = egyeniSZJAListaControl.KivalasztottAzon;
+                j.SZAKMTEBE = szakmTanJarFizModListaControl.KivalasztottAzon;
+                j.SzakmunkasTanuloKepzseiIdeje = szakmTanKepzesiIdoListaControl.KivalasztottAzon;
+                j.JarSzemelyiKedv = fogyatKedvTextBox.Text == "I";
+                j.SzemelyiKedvKezdete = DatumDBFormara(fogyKedvKezdTextBox.Text);
+                j.SzemelyiKedvVege = DatumDBFormara(fogyKedvVegTextBox.Text);
+                j.JarHazasKedvezmeny = hazasKedvTextBox.Text == "I";
+                j.HazasKedvKezdete = DatumDBFormara(hazasKedvKezdTextBox.Text);
+                j.HazasKedvVege = DatumDBFormara(hazasKedvVegTextBox.Text);
+                j.HazasKedvMaxOsszeg = hazasOsszegKedvTextBox.ValueDecimal;
+                j.JarAnya4GyermekKedvezmeny = AnyaGyermekChBox.Text == "I";
+                j.Anya4GyermekKedvKezdete = DatumDBFormara(AnyaGyermekKezdTextBox.Text);
+                j.Anya4GyermekKedvVege = DatumDBFormara(AnyaGyermekVegTextBox.Text);
+                j.AnyaGyermekKedvTipus = AnyakGyemKedvTipusListaControl.KivalasztottAzon;
+                j.AnyaGyermek34ValtasDatum = DatumDBFormara(AnyaGyermekValtasTextBox.Text);
+                j.FiatalKedvezmenyEnged = FiatalKedvezmenyChBox.Text == "I";
+                j.FiatalKedvezmenyKezdete = DatumDBFormara(FiatalKedvezmenyKezdTextBox.Text);
+                j.FiatalKedvezmenyVege = DatumDBFormara(FiatalKedvezmenyVegTextBox.Text);
+                j.FiatalKedvezmenyMaxOsszeg = FiatalKedvezmenyOsszegTextBox.ValueDecimal;
+                j.Anya30KedvezmenyEnged = Anya30KedvChBox.Text == "I";
+                j.Anya30KedvezmenyKezdete = DatumDBFormara(Anya30KedvKezdTextBox.Text);
+                j.Anya30KedvezmenyVege = DatumDBFormara(Anya30KedvVegTextBox.Text);
+                j.NemEKHOSzerintAdozoOsszeg = nemEKHOSzerintAdozoCalcBox.ValueDecimal;
+                j.EKHOsKozteherTeljesites = EKHOsKozteherTeljTextBox.Text == "X";
+                j.EKHO36Oras = EKHO36OrasChBox.Text == "X";
+                j.EKHOMaganszemlyAtvallalas = EKHOAtvallalasChBox.Text == "I";
+                j.KTGELSZ = kltsElszNyilatUserControl.KivalasztottAzon;
+                j.ONALLSZAZ = Tizedes(onTevKltsgTextBox.Value);
+                j.FEORSZAM = fEORListaControl.KivalasztottAzon;
+                j.FEORREGI = regiFEORListaControl.KivalasztottAzon;
+                j.JOGCIMAZON = jogcimListaControl.KivalasztottAzon;
+                j.JOGCIMDAT = DatumDBFormara(jogcDatumTextBox.Text);
+                j.ALKMINAZON = nyenyiListaControl.KivalasztottAzon;
+                j.MunkakepessegCsokkenesSzazalek = MunkakepessegCsokkenesCalcBox.ValueDecimal;
+                j.CSEDMelletiMunkavegzes = CSEDMelletiMunkavegzesTextBox.Text == "X";
+                j.CSEDMelletiMunkavegzesDatumTol = DatumDBFormara(CSEDMelletiMunkavegzesDatumTolTextBox.Text);
+                j.CSEDMelletiMunkavegzesDatumIg = DatumDBFormara(CSEDMelletiMunkavegzesDatumIgTextBox.Text);
+                j.GYEDMelletiMunkavegzes = GYEDMelletiMunkavegzesTextBox.Text == "X";
+                j.GYEDMelletiMunkavegzesDatumTol = DatumDBFormara(GYEDMelletiMunkavegzesDatumTolTextBox.Text);
+                j.GYEDMelletiMunkavegzesDatumIg = DatumDBFormara(GYEDMelletiMunkavegzesDatumIgTextBox.Text);
+                j.GYESMelletiMunkavegzes = GYESMelletiMunkavegzesTextBox.Text == "X";
+                j.GYESMelletiMunkavegzesDatumTol = DatumDBFormara(GYESMelletiMunkavegzesDatumTolTextBox.Text);
+                j.GYESMelletiMunkavegzesDatumIg = DatumDBFormara(GYESMelletiMunkavegzesDatumIgTextBox.Text);
+                j.OrokdijMelletiMunkavegzes = OrokdijMelletiMunkavegzesTextBox.Text == "X";
+                j.OrokdijMelletiMunkavegzesDatumTol = DatumDBFormara(OrokdijMelletiMunkavegzesDatumTolTextBox.Text);
+                j.OrokdijMelletiMunkavegzesDatumIg = DatumDBFormara(OrokdijMelletiMunkavegzesDatumIgTextBox.Text);
+                j.JarulekFizAlsoHatarNemAlkalmazottOk = JarFizAlsoHatarNemAlkOkLista.KivalasztottAzon;
+                j.JarulekFizAlsoHatarNemAlkalmazottDatumTol = DatumDBFormara(JarFizAlsoHatarNemDatumTolTextBox.Text);
+                j.JarulekFizAlsoHatarNemAlkalmazottDatumIg = DatumDBFormara(JarFizAlsoHatarNemDatumIgTextBox.Text);
+                j.MegvaltozottMunkakepessegTipus = MegvaltozottMunkakepessegTipusLista.KivalasztottAzon;
+                j.MegvaltozottMunkakepessegTipusDatumTol = DatumDBFormara(MegvaltozottMunkakepessegTipusDatumTolTextBox.Text);
+                j.MegvaltozottMunkakepessegTipusDatumIg = DatumDBFormara(MegvaltozottMunkakepessegTipusDatumIgTextBox.Text);
+                j.EgyebTartosMegbizasiJogviszony = TartosMegbizasiJogviszonyChBox.Text == "I";
+                j.RendszeresJovedelemArt1 = Art1ChBox.Text == "X";
+                j.Torzsszam = TorzsSzamTextBox.Text;
+                j.IALAPSZAB = szabAlapaSzerkTextBox.Text == "I";
+                j.ALAPSZAB = (short?)Szam(szabAlapTextBox.Value);
+                j.SZABELEV = szabElozoTextBox.ValueDecimal;
+                j.SZABGYER = (short?)Szam(szabGyerTextBox.Value);
+                j.SzabadsagEgyebAranyositando = (short?)Szam(szabTanTextBox.Value);
+                j.SZABEGY = (short?)Szam(szabEgyebTextBox.Value);
+                j.SzabadsagApasagi = szabApasagiTextBox.ValueDecimal;
+                j.SzabadsagSzuloi = szabSzuloiiTextBox.ValueDecimal;
+                j.TavolletiDijSzamitasiMod = tavDijVaneListaUserControl.KivalasztottAzon;
+                j.TAVDIJNAP = Tizedes(tavdijEgyNapTextBox.Value);
+                j.TAVDIJORA = Tizedes(tavdijEgyOraTextBox.Value);
+                j.EKHOValasztasa = EKHOValasztasaChBox.Text == "I";
+                j.KULFDOLG = egyebKulfTextBox.Text == "I";
+                j.KULFDOLGTOL = DatumDBFormara(egyebKulfTolTextBox.Text);
+                j.KULFDOLGIG = DatumDBFormara(egyebKulfIgTextBox.Text);
+                j.ISKSZOVTAG = egyebIskSzovTextBox.Text == "I";
+                j.OSZTONDIJAS = egyebOsztDijTextBox.Text == "I";
+                j.EGYHAZISZEM = egyebEgyhaziSzemlTextBox.Text == "I";
+                j.FejlesztoFoglalkoztatas = FejlesztoFoglChBox.Text == "I";
+                j.NyugdijasSzovetkezetTag = NyugdijasSzovChBox.Text == "I";
+                j.HallgatoiMunkaszerzodes = hallgatoiMunkTextBox.Text == "I";
+                j.SzakkepzesiSzerzodes = SzakkepzesiSzerzChBox.Text == "I";
+                j.SzakkepzesiSzerzodesTipus = SzakkepzesiSzerzTipuslChBox.Text == "X";
+                j.SzakkepzesiSzerzodesMtSzerint = SzakkepzesiSzerzMtChBox.Text == "I";
+                j.SzakkepzesiSzerzodesNemDualis = SzakkepzesiSzerzNemDualChBox.Text == "X";
+                j.SzakkepzesiSzerzodesMtSzerintBere = SzakkepzesiSzerzMtBereCalcBox.ValueDecimal;
+                j.SzakkepzesiSzerzodesMtSzerintSzochomentes = SzakkepzesiSzerzMtSzochoMentesChBox.Text == "X";
+                j.Pedagogus = pedagogusTextBox.Text == "I";
+                j.KOZCELUFOGL = egyebKozcFoglTextBox.Text == "I";
+                j.FEOR9VEletkoerAlapjanTiltas = FEOREletkortiltasChBox.Text == "X";
+                j.KutatokUtaniKedv = KutatoKedvChBox.Text == "I";
+                j.KutatokUtaniKedvDatumtol = DatumDBFormara(KutatoKedvMTextBox.Text);
+                j.DoktorjeloltUtaniKedv = doktorjeloltekUtaniKedvTextBox.Text == "I";
+                j.DoktorjeloltUtaniKedvDatumtol = DatumDBFormara(doktorjeloltekUtaniKedvMDateTextBox.Text);
+                j.MegvaltozottMunkakepesseg = MegvaltozottMunkakepessegChBox.Text == "I";
+                j.MegvaltozottMunkakepessegDatumtol = DatumDBFormara(MegvaltozottMunkakepessegTolTextBox.Text);
+                j.MegvaltozottMunkakepessegDatumig = DatumDBFormara(MegvaltozottMunkakepessegIGTextBox.Text);
+                j.SzocSzovetkezetTagja = szocSzovTextBox.Text == "I";
+                j.SzocSzovetkezetTagjaDatumtol = DatumDBFormara(szocSzovTolTextBox.Text);
+                j.VedettKoruKedv = VedettKoruChBox.Text == "I";
+                j.VedettKoruKedvDatumtol = DatumDBFormara(VedettKoruMTextBox.Text);
+                j.MunkaeroPiacraKedv = MunkaeroPiacraChBox.Text == "I";
+                j.MunkaeroPiacraKedvDatumtol = DatumDBFormara(MunkaeroPiacraTolTextBox.Text);
+                j.MunkaeroPiacraKedvDatumig = DatumDBFormara(MunkaeroPiacraIgTextBox.Text);
+                j.MunkaeroPiacra3GyerKedv = MunkaeroPiacra3GyerChBox.Text == "I";
+                j.MunkaeroPiacra3GyerKedvDatumtol = DatumDBFormara(MunkaeroPiacra3GyerTolTextBox.Text);
+                j.MunkaeroPiacra3GyerKedvDatumig = DatumDBFormara(MunkaeroPiacra3GyerIgTextBox.Text);
+                j.MunkaeroPiacraAdokedvKerelem = AdokedvKerelemChBox.Text == "X";
+                j.MunkaeroPiacraGyerKedvKerelemDatum = DatumDBFormara(AdokedvKerelemDatumTextBox.Text);
+                j.SzakOkSzochoKedv = SzakOktChBox.Text == "I";
+                j.SzakOktStatusz = SzakOktStatuszLista.KivalasztottAzon;
+                j.SzakOktSzakmaKod = SzakOktSzakmaKodLista.KivalasztottAzon;
+                j.SzakOktSzakmaSzorzo = CalcBox.Ertelmez(SzakOktSzakmaSzorzoCalcBox.Text);
+                j.SzakOktEvfolyamiSzorzo = CalcBox.Ertelmez(SzakOktEvfolyamSzorzoCalcBox.Text);
+                j.SzakOktKepzTerSulySzorzo = CalcBox.Ertelmez(SzakOktKepzTerSzorzoCalcBox.Text);
+                j.MasikTagallambanBiztositott = masikTagallBiztChooseBox.Text == "I";
+                j.EgyszFoglBerNapi = egyszNapiBerChBox.Text == "X";
+                j.MODDATE = DateTime.Now;
+                j.MODNEV = Globalis.Felhasznalo.Nev;
+
+                eltarottPanel.AdatokMentese();
+                Adatbazis.DB.SaveDB(true, true);
+            }
+            catch (Exception ex)
+            {
+                MsgBox.Hiba("Hiba a mentés közben!", ex);
+                return false;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// A jogviszony dátumainak és a személy többi jogviszonyával való összefüggéseinek
+        /// szabályai; üres szöveg, ha rendben van, különben a hiba leírása. A vizsgált jogviszony
+        /// (akár már a személyhez csatolt, akár még nem) önmagával nem ütközik. Egyszerűsített
+        /// foglalkoztatásnál a foglalkoztatás módjától függetlenül sem lehet átfedés, egyébként
+        /// azonos jellegű és módú jogviszonyok nem fedhetik át egymást.
+        /// </summary>
+        public static string TobbJogviszonyOsszefuggesSzabalyok(bool meglevo, string foglJelleg, string foglMod, JOGVISZONY jogviszony, SZEMELY szemely, DateTime? belepes, DateTime? kilepes)
+        {
+            if (belepes == null)
+                return "A belépés dátumát meg kell adni!";
+            if (kilepes != null && kilepes < belepes)
+                return "A kilépés dátuma nem lehet korábbi a belépés dátumánál!";
+            if (szemely == null)
+                return "";
+            foreach (JOGVISZONY masik in szemely.JOGVISZONY.Where(j => !ReferenceEquals(j, jogviszony) && (!meglevo || jogviszony == null || j.JOGAZON != jogviszony.JOGAZON)))
+            {
+                bool azonos = masik.FoglalkozasJellege == foglJelleg &&
+                    (foglJelleg == Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6 || masik.FOGMOD == foglMod);
+                if (azonos && masik.BELEPES <= (kilepes ?? DateTime.MaxValue) && belepes <= (masik.KILEPES ?? DateTime.MaxValue))
+                {
+                    return "A személynek ebben az időszakban már van azonos jellegű jogviszonya (belépés: " + masik.BELEPES.toStringSpecHu() + ")!";
+                }
+            }
+            return "";
+        }
+
+        private static int? Szam(string szoveg) => int.TryParse(szoveg?.Trim(), out int ertek) ? ertek : (int?)null;
+        private static decimal? Tizedes(string szoveg) => CalcBox.Ertelmez(szoveg);
+        #endregion
+
+        #region Listák, vezérlők beállítása
+        private void ListakBeallitasa()
+        {
+            foglJellListaControl.ListaMegadas(new Allando.FoglalkoztatasJellege());
+            foglModListaControl.ListaMegadas(new Allando.FoglalkoztatasModja());
+            kilepOkListaControl.ListaMegadas(new Allando.KilepesOk());
+            munkaidoListaControl.ListaMegadas(new Allando.MunkaidoTipus());
+            berFormListaControl.ListaMegadas(new Allando.BerezesiForma());
+            berfizListaControl.ListaMegadas(new Allando.BerfizetesModja());
+            munkaszerzodesTipusaLista.ListaMegadas(new Allando.MunkaszerzodesTipusa());
+            KotelezoenFizBerLista.ListaMegadas(new Allando.KotelezoenFizetendoBer());
+            SzochoCsokkentettLista.ListaMegadas(new Allando.SzochoTvCsokkentettOsszeguKedvezmeny());
+            minJarAlapTextBoxListaUserControl.ListaMegadas(new Allando.MinJarulekAlap());
+            minJarAlapTagSzochoLista.ListaMegadas(new Allando.MinJarulekAlapTagSzocho());
+            egyeniSZJAListaControl.ListaMegadas(new Allando.EgyeniSZJAFizetesModja());
+            szakmTanJarFizModListaControl.ListaMegadas(new Allando.SzakmunkasTanJarulekFiz());
+            szakmTanKepzesiIdoListaControl.ListaMegadas(new Allando.SzakmunkasTanKikepIdeje());
+            kltsElszNyilatUserControl.ListaMegadas(new Allando.KoltsegelszamoloasiNyilatkozat());
+            tavDijVaneListaUserControl.ListaMegadas(new Allando.TavolletiDijSzamMod());
+            JarFizAlsoHatarNemAlkOkLista.ListaMegadas(new Allando.JarulekFizAlsoHatarNemAlkOk());
+            MegvaltozottMunkakepessegTipusLista.ListaMegadas(new Allando.MegvaltozottMunkakepessegTipus());
+            AnyakGyemKedvTipusListaControl.ListaMegadas(new Allando.AnyakGyermekKedvezmenyTipus());
+            SzakOktStatuszLista.ListaMegadas(new Allando.SzakOktatasiStatusz());
+            OstermMagasabbLista.ListaMegadas(new System.Collections.Generic.List<string> { "1", "2", "3", "4" });
+            fEORListaControl.ListaMegadas(CSVReader.FEOR, "FEORSZAM", "FEORNEV");
+            regiFEORListaControl.ListaMegadas(CSVReader.FEOR93, "FEORSZAM", "FEORNEV");
+            jogcimListaControl.ListaMegadas(CSVReader.JOGCIM, "JOGCIMAZON", "JOGCIMNEV");
+            nyenyiListaControl.ListaMegadas(CSVReader.NYENYI, "NYENYIAZ", "NYENYINEV");
+            SzakOktSzakmaKodLista.ListaMegadas(CSVReader.SzakOktatasiSzakmaKod, "Kod", "SzakmaNev");
+            kltsHelyListaControl.ListaMegadas(Adatbazis.DB.DbForintBer.KTGHELY.Where(k => k.VAzon == vallalt.VAzon).ToList()
+                .Select(k => new ListBoxDataSource(k.Kod, k.KTGNEV)).ToList());
+        }
+
+        /// <summary>
+        /// A foglalkoztatás jellegéhez és módjához tartozó mezők mutatása; a változás után a
+        /// függő mezők ellenőrzése újrafut, hogy elrejtsék és kiürítsék a már nem érvényes adatokat.
+        /// </summary>
+        private void KontrollKonfiguracioBeallitasa(bool jellegValtozott, bool modValtozott)
+        {
+            string jelleg = foglJellListaControl.KivalasztottAzon;
+            // A jelleg és a mód csak addig módosítható, amíg a jogviszonynak nincs számfejtése.
+            foglJellListaControl.Enabled = foglModListaControl.Enabled = jogviszony == null || !jogviszony.SZAMFEJT.Any();
+            Lathato(jelleg == Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6, KotelezoenFizBerLista, label1, egyszNapiBerChBox);
+            Lathato(jelleg == Allando.FoglalkoztatasJellege.SzakmunkasTanulo3, szakmTanJarFizModListaControl, label157, szakmTanKepzesiIdoListaControl, szakmTanKepzesiIdoLabel);
+            Lathato(jelleg == Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1, ostermAdoTextBox, ostermAdoTextBoxLabel, ostermFELIRTextBox, ostermFELIRLabel,
+                ostermCsalGazdSzamTextBox, ostermCsalGazdSzamTextBoxLabel, NEBIHTevekenysegAzonTextBox, NEBIHTevekenysegAzonLabel, elozo8millTextBox, label51,
+                magJarAlapTextBox, label54, ostermHavJarAlapTextBox, ostermHavJarAlapLabel, OstermMagasabbLista, OstermMagasabbLabel, MgostNemJarulekkotChBox, label19,
+                ostermMegjTextBox, label83);
+            if (jellegValtozott || modValtozott)
+            {
+                AlapertAlkMinKodokBeallitasa();
+                if (jogviszony != null && foglJellListaControl.Enabled)
+                {
+                    ValidateChildren(tabControl);
+                }
+            }
+        }
+
+        private static void Lathato(bool lathato, params Control[] vezerlok)
+        {
+            foreach (Control c in vezerlok)
+            {
+                c.Visible = c.Enabled = lathato;
+            }
+        }
+
+        private void foglJellListaControl_Validating(object sender, CancelEventArgs e)
+        {
+            bool valtozott = ElozoFoglJelleg != foglJellListaControl.KivalasztottAzon;
+            ElozoFoglJelleg = foglJellListaControl.KivalasztottAzon;
+            errorProviderAll.SetError(foglJellListaControl, ElozoFoglJelleg == "" ? "A foglalkoztatás jellegét meg kell adni!" : "");
+            KontrollKonfiguracioBeallitasa(valtozott, false);
+        }
+
+        private void foglModListaControl_Validating(object sender, CancelEventArgs e)
+        {
+            bool valtozott = ElozoFoglMod != foglModListaControl.KivalasztottAzon;
+            ElozoFoglMod = foglModListaControl.KivalasztottAzon;
+            errorProviderAll.SetError(foglModListaControl, ElozoFoglMod == "" ? "A foglalkoztatás módját meg kell adni!" : "");
+            KontrollKonfiguracioBeallitasa(false, valtozott);
+        }
+
+        /// <summary>
+        /// Üres jogcím és alkalmazás minősége helyett a foglalkoztatás jellegéhez illő alapérték
+        /// (szociális szövetkezeti tagnál a szocSzovTextBox_Validating állítja).
+        /// </summary>
+        private void AlapertAlkMinKodokBeallitasa()
+        {
+            if (nyenyiListaControl.KivalasztottAzon != "" || jogcimListaControl.KivalasztottAzon != "")
+                return;
+            string jelleg = foglJellListaControl.KivalasztottAzon;
+            if (jelleg == Allando.FoglalkoztatasJellege.Alkalmazott2 || jelleg == Allando.FoglalkoztatasJellege.Kozfoglalkoztatott4)
+            {
+                jogcimListaControl.KivalasztottAzon = "1101";
+                nyenyiListaControl.KivalasztottAzon = SzakkepzesiSzerzChBox.Text == "I" ? "46" : "20";
+            }
+        }
+
+        private void AnyaGyermekChBox_Validating(object sender, CancelEventArgs e)
+        {
+            if (!KellEMutatni(AnyaGyermekChBox, false)) return;
+            bool jar = AnyaGyermekChBox.Text == "I";
+            Lathato(jar, AnyaGyermekKezdTextBox, AnyaGyermekKezdLabel, AnyaGyermekVegTextBox, AnyaGyermekVegLabel, AnyakGyemKedvTipusListaControl, AnyaGyermekTipusLabel);
+            if (!jar)
+            {
+                foreach (Control c in new Control[] { AnyaGyermekKezdTextBox, AnyaGyermekVegTextBox, AnyaGyermekValtasTextBox })
+                {
+                    c.Text = "";
+                    errorProviderAll.SetError(c, "");
+                }
+                AnyaGyermekValtasTextBox.Visible = AnyaGyermekValtasTextBox.Enabled = false;
+            }
+            else
+            {
+                ValidateControl(AnyakGyemKedvTipusListaControl);
+            }
+        }
+
+        private void fogyatKedvTextBox_Validating(object sender, CancelEventArgs e)
+        {
+            if (!KellEMutatni(fogyatKedvTextBox, false)) return;
+            bool jar = fogyatKedvTextBox.Text == "I";
+            Lathato(jar, fogyKedvKezdTextBox, fogyKedvKezdLabel, fogyKedvVegTextBox, fogyKedvVegLabel);
+            if (!jar)
+            {
+                fogyKedvKezdTextBox.Text = fogyKedvVegTextBox.Text = "";
+                errorProviderAll.SetError(fogyKedvKezdTextBox, "");
+                errorProviderAll.SetError(fogyKedvVegTextBox, "");
+            }
+        }
+        #endregion
     }
 }

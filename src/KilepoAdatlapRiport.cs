@@ -2,7 +2,6 @@ using ClassExtensions;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using WinFormsRtfDll;
 
 namespace Ber
 {
@@ -149,14 +148,14 @@ namespace Ber
                                                       sz.FOGJEL != Allando.FoglalkoztatasJellege.SzakmunkasTanulo3 &&
                                                       !(sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1 && vallalat.VTIPUS == Allando.VallalkozasTipusa.Tarsas1))
                                                       .Sum(sz => (sz.KeziAlapBer ?? sz.AlapBer) + sz.FizTavolletBere + sz.TeljesitmenyBer + sz.BerpotlekokBere + sz.BetegSzabEllatasDija + sz.BetegszabadsagKorrekcioPenz - sz.EKHOsJovedelem
-                                                                       - sz.HallgatoiMunkSzerzAdomentesOsszegSZJA - sz.SzakkepzesiSzerzodesAdomentesOsszegSZJA - (sz.KulfoldonDolgozikAdomentesOsszeg ?? 0) - sz.OsztondijasAdomentesOsszeg) ?? 0;
+                                                                       - sz.HallgatoiMunkSzerzAdomentesOsszegSZJA - sz.SzakkepzesiSzerzodesAdomentesOsszegSZJA - (sz.KulfoldonDolgozikAdomentesOsszeg ?? 0) - sz.OsztondijasAdomentesOsszeg);
 
             // These text fields are blanked so the template shows nothing until the code fields
             // are filled near the end of the method.
             Mezok["2"] = Mezok["2-B"] = Mezok["2-C"] = Mezok["2-D"] = "";
             Mezok["3"] = Mezok["3-B"] = Mezok["3-C"] = Mezok["3-D"] = "";
             Mezok["4-D"] = "";
-            MezoErtekek["5-D"] = szamfejtesek.Where(sz => sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1 && vallalat.VTIPUS == Allando.VallalkozasTipusa.Tarsas1).Sum(sz => sz.KeziAlapBer ?? sz.AlapBer) ?? 0;
+            MezoErtekek["5-D"] = szamfejtesek.Where(sz => sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1 && vallalat.VTIPUS == Allando.VallalkozasTipusa.Tarsas1).Sum(sz => sz.KeziAlapBer ?? sz.AlapBer);
 
             Mezok["6"] = Mezok["6-B"] = Mezok["6-C"] = Mezok["6-D"] = "";
             Mezok["7"] = Mezok["7-B"] = Mezok["7-C"] = Mezok["7-D"] = "";
@@ -169,25 +168,25 @@ namespace Ber
             Mezok["714-B"] = Mezok["714-C"] = Mezok["714-D"] = "";
             Mezok["18-C"] = Mezok["18-D"] = "";
             MezoErtekek["18-B"] = szamfejtesek.Where(sz => sz.OsztonDijas).Sum(sz => (sz.KeziAlapBer ?? sz.AlapBer) + sz.FizTavolletBere + sz.TeljesitmenyBer
-                                                                              + sz.BerpotlekokBere + sz.BetegSzabEllatasDija + sz.BetegszabadsagKorrekcioPenz - sz.EKHOsJovedelem) ?? 0;
+                                                                              + sz.BerpotlekokBere + sz.BetegSzabEllatasDija + sz.BetegszabadsagKorrekcioPenz - sz.EKHOsJovedelem);
 
             MezoErtekek["18-B"] += szamfejtesek.Where(sz => sz.FOGJEL == Allando.FoglalkoztatasJellege.SzakmunkasTanulo3).Sum(sz => (sz.KeziAlapBer ?? sz.AlapBer) + sz.FizTavolletBere + sz.TeljesitmenyBer
-                                                                                  + sz.BerpotlekokBere + sz.BetegSzabEllatasDija + sz.BetegszabadsagKorrekcioPenz - sz.EKHOsJovedelem - sz.SzakmunkasTanuloAdomentesOsszegSZJA) ?? 0;
+                                                                                  + sz.BerpotlekokBere + sz.BetegSzabEllatasDija + sz.BetegszabadsagKorrekcioPenz - sz.EKHOsJovedelem - sz.SzakmunkasTanuloAdomentesOsszegSZJA);
             // 18-D starts equal to 18-B. Later additions can make them differ, and the difference
             // becomes 18-C.
             MezoErtekek["18-D"] = MezoErtekek["18-B"];
             Mezok["20-B"] = Mezok["20-C"] = Mezok["20-D"] = "";
             Mezok["21-B"] = Mezok["21-C"] = Mezok["21-D"] = "";
 
-            MezoErtekek["605-B"] = szamfejtesek.Where(sz => sz.VanAnyak2gyermekKedv).Sum(sz => sz.Anya4GyermekSZJAKedvOsszeg) ?? 0;
-            MezoErtekek["606-B"] = szamfejtesek.Where(sz => sz.VanAnyak3gyermekKedv).Sum(sz => sz.Anya4GyermekSZJAKedvOsszeg) ?? 0;
-            MezoErtekek["607-B"] = szamfejtesek.Where(sz => !sz.VanAnyak2gyermekKedv && !sz.VanAnyak3gyermekKedv).Sum(sz => sz.Anya4GyermekSZJAKedvOsszeg) ?? 0;
+            MezoErtekek["605-B"] = szamfejtesek.Where(sz => sz.VanAnyak2gyermekKedv).Sum(sz => sz.Anya4GyermekSZJAKedvOsszeg);
+            MezoErtekek["606-B"] = szamfejtesek.Where(sz => sz.VanAnyak3gyermekKedv).Sum(sz => sz.Anya4GyermekSZJAKedvOsszeg);
+            MezoErtekek["607-B"] = szamfejtesek.Where(sz => !sz.VanAnyak2gyermekKedv && !sz.VanAnyak3gyermekKedv).Sum(sz => sz.Anya4GyermekSZJAKedvOsszeg);
 
             decimal nocsedgyknedv = szamfejtesek.Sum(sz => sz.CSEDGYEDSZJAKedvErteke) ?? 0;
 
             //Inkább csak annyit ír, amennyi van
             var cse = szamfejtesek.Where(sz => sz.CSEDGYEDSZJAKedvErteke != null && sz.CSEDGYEDSZJAKedvErteke != 0).ToList();
-            decimal cseSzum = cse.SelectMany(sz => sz.SZTBEL).Where(tb => tb.TBELLATAS.BevallasKod == Allando.TBKif_BevallasKod.CSED_1).Sum(t => t.ELLATAS) ?? 0;
+            decimal cseSzum = cse.SelectMany(sz => sz.SZTBEL).Where(tb => tb.TBELLATAS.BevallasKod == Allando.TBKif_BevallasKod.CSED_1).Sum(t => t.ELLATAS);
 
             // The allowance is split as a cascade: CSED first, then the GYED types, then OFO. Each
             // part is capped by the benefit paid and by what is left. For example, an allowance of
@@ -199,21 +198,21 @@ namespace Ber
 
             var tagi = cse.SelectMany(sz => sz.SZTBEL).Where(tb => tb.TBELLATAS.BevallasKod == Allando.TBKif_BevallasKod.GYED_2 ||
                                                                tb.TBELLATAS.BevallasKod == Allando.TBKif_BevallasKod.Hallgatoi_GYED_3 ||
-                                                               tb.TBELLATAS.BevallasKod == Allando.TBKif_BevallasKod.NevSzul_GYED_4).Sum(t => t.ELLATAS) ?? 0;
+                                                               tb.TBELLATAS.BevallasKod == Allando.TBKif_BevallasKod.NevSzul_GYED_4).Sum(t => t.ELLATAS);
             decimal tagiValsz = Math.Min(maradek, tagi);
             MezoErtekek["6082-B"] = tagiValsz;
             maradek = maradek - tagiValsz;
 
-            var ofo = cse.SelectMany(sz => sz.SZTBEL).Where(tb => tb.TBELLATAS.BevallasKod == Allando.TBKif_BevallasKod.OFO_5).Sum(t => t.ELLATAS) ?? 0;
+            var ofo = cse.SelectMany(sz => sz.SZTBEL).Where(tb => tb.TBELLATAS.BevallasKod == Allando.TBKif_BevallasKod.OFO_5).Sum(t => t.ELLATAS);
             decimal ofoValsz = Math.Min(maradek, ofo);
             MezoErtekek["6083-B"] = ofoValsz;
             maradek = maradek - ofoValsz;
 
-            MezoErtekek["609-B"] = szamfejtesek.Sum(sz => sz.FiatalKedvezmenySZJAKedvOsszeg) ?? 0;
-            MezoErtekek["604-B"] = szamfejtesek.Sum(sz => sz.Anya30KedvezmenySZJAKedvOsszeg) ?? 0;
-            MezoErtekek["611-B"] = szamfejtesek.Sum(sz => sz.HazasKedvezmenyErteke) ?? 0;
-            MezoErtekek["612-B"] = szamfejtesek.Sum(sz => sz.EltartottKedvezmenyErteke) ?? 0;
-            MezoErtekek["610-B"] = szamfejtesek.Sum(sz => sz.SzemelyiKedvErteke) ?? 0;
+            MezoErtekek["609-B"] = szamfejtesek.Sum(sz => sz.FiatalKedvezmenySZJAKedvOsszeg);
+            MezoErtekek["604-B"] = szamfejtesek.Sum(sz => sz.Anya30KedvezmenySZJAKedvOsszeg);
+            MezoErtekek["611-B"] = szamfejtesek.Sum(sz => sz.HazasKedvezmenyErteke);
+            MezoErtekek["612-B"] = szamfejtesek.Sum(sz => sz.EltartottKedvezmenyErteke);
+            MezoErtekek["610-B"] = szamfejtesek.Sum(sz => sz.SzemelyiKedvErteke);
             // The allowance dates are printed only when there is a personal allowance amount;
             // otherwise they are blanked.
             if (MezoErtekek["610-B"] != 0)
@@ -226,7 +225,7 @@ namespace Ber
                 Mezok["610_JOG_KEZD_DATUM"] = Mezok["610_JOG_VEGE_DATUM"] = "";
             }
 
-            MezoErtekek["65-B"] = szamfejtesek.Sum(sz => sz.SZJAMerteke) ?? 0;
+            MezoErtekek["65-B"] = szamfejtesek.Sum(sz => sz.SZJAMerteke);
 
             //maradványérték
             Mezok["165-B"] = Mezok["165-C"] = Mezok["165-D"] = Mezok["165-E"] = "";
@@ -239,9 +238,9 @@ namespace Ber
             Mezok["55-B"] = "";
             // The dividend rows hold only the amount not already counted as current-year advance
             // on other dividends.
-            MezoErtekek["56-A"] = (szamfejtesek.Sum(sz => sz.NemOsszevonandoOsztalekElolegSZJA) ?? 0)
+            MezoErtekek["56-A"] = (szamfejtesek.Sum(sz => sz.NemOsszevonandoOsztalekElolegSZJA))
                                            - (szamfejtesek.Sum(sz => sz.EgyebOsztalekElolegAdojaTargyevi) ?? 0);
-            MezoErtekek["56-B"] = (szamfejtesek.Sum(sz => sz.NemOsszevonandoOsztalekElolegOsszeg) ?? 0)
+            MezoErtekek["56-B"] = (szamfejtesek.Sum(sz => sz.NemOsszevonandoOsztalekElolegOsszeg))
                                            - (szamfejtesek.Sum(sz => sz.EgyebOsztalekElolegAlapjaTargyevi) ?? 0);
 
             MezoErtekek["57-B"] = szamfejtesek.Where(sz => !sz.OsztonDijas && sz.FOGJEL != Allando.FoglalkoztatasJellege.SzakmunkasTanulo3 &&
@@ -260,18 +259,18 @@ namespace Ber
                 var idoszakaSzamfejtesek = szamfejtesek.Where(sz => sz.IDOSZAK == honap);
 
                 MezoErtekek["III_" + honap + "-A"] = idoszakaSzamfejtesek.Sum(sz => sz.OsszevontAdoAlap + sz.Anya4GyermekSZJAKedvOsszeg + (sz.CSEDGYEDSZJAKedvErteke ?? 0)
-                                                                    + sz.FiatalKedvezmenySZJAKedvOsszeg + sz.Anya30KedvezmenySZJAKedvOsszeg) ?? 0;
+                                                                    + sz.FiatalKedvezmenySZJAKedvOsszeg + sz.Anya30KedvezmenySZJAKedvOsszeg);
                 // Column B is column A minus the non-regular and other benefit tax bases, each net
                 // of the mothers-of-four part.
                 MezoErtekek["III_" + honap + "-B"] = MezoErtekek["III_" + honap + "-A"] - idoszakaSzamfejtesek.Sum(sz => (sz.NemRendszeresJovedelemDija - sz.NemRendszereJovedelemDijaAnyak4GyerErv +
-                                                                                               sz.EgyebJuttatasokDijaAdoAlap - sz.EgyebJuttatasokDijaAnyak4GyerErv)) ?? 0;
+                                                                                               sz.EgyebJuttatasokDijaAdoAlap - sz.EgyebJuttatasokDijaAnyak4GyerErv));
 
-                MezoErtekek["III_" + honap + "-C"] = idoszakaSzamfejtesek.Sum(sz => sz.Anya30KedvezmenySZJAKedvOsszeg) ?? 0;
-                MezoErtekek["III_" + honap + "-D"] = idoszakaSzamfejtesek.Where(sz => sz.VanAnyak2gyermekKedv).Sum(sz => sz.Anya4GyermekSZJAKedvOsszeg) ?? 0;
-                MezoErtekek["III_" + honap + "-E"] = idoszakaSzamfejtesek.Where(sz => sz.VanAnyak3gyermekKedv).Sum(sz => sz.Anya4GyermekSZJAKedvOsszeg) ?? 0;
-                MezoErtekek["III_" + honap + "-F"] = idoszakaSzamfejtesek.Where(sz => !sz.VanAnyak2gyermekKedv && !sz.VanAnyak3gyermekKedv).Sum(sz => sz.Anya4GyermekSZJAKedvOsszeg) ?? 0;
+                MezoErtekek["III_" + honap + "-C"] = idoszakaSzamfejtesek.Sum(sz => sz.Anya30KedvezmenySZJAKedvOsszeg);
+                MezoErtekek["III_" + honap + "-D"] = idoszakaSzamfejtesek.Where(sz => sz.VanAnyak2gyermekKedv).Sum(sz => sz.Anya4GyermekSZJAKedvOsszeg);
+                MezoErtekek["III_" + honap + "-E"] = idoszakaSzamfejtesek.Where(sz => sz.VanAnyak3gyermekKedv).Sum(sz => sz.Anya4GyermekSZJAKedvOsszeg);
+                MezoErtekek["III_" + honap + "-F"] = idoszakaSzamfejtesek.Where(sz => !sz.VanAnyak2gyermekKedv && !sz.VanAnyak3gyermekKedv).Sum(sz => sz.Anya4GyermekSZJAKedvOsszeg);
 
-                MezoErtekek["III_" + honap + "-G"] = idoszakaSzamfejtesek.Sum(sz => sz.FiatalKedvezmenySZJAKedvOsszeg) ?? 0;
+                MezoErtekek["III_" + honap + "-G"] = idoszakaSzamfejtesek.Sum(sz => sz.FiatalKedvezmenySZJAKedvOsszeg);
             }
 
             //Az éves összesítő sor nullázása
@@ -290,15 +289,15 @@ namespace Ber
                 // the same month. C is first set with = and later extended, so this order must be
                 // kept.
                 MezoErtekek["IV_" + honap + "-A"] += idoszakaSzamfejtesek.Where(sz => sz.FOGJEL != Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1)
-                                                           .Sum(sz => sz.NyugdijJarulekAlap) ?? 0;
+                                                           .Sum(sz => sz.NyugdijJarulekAlap);
 
                 MezoErtekek["IV_" + honap + "-B"] += idoszakaSzamfejtesek.Where(sz => sz.FOGJEL != Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1)
                                                                           .Sum(sz => sz.NyugdijjJarulekOsszeg + sz.TermEgeszsegBiztJarulekOsszeg
                                                                                + sz.PenzbeliEgeszsegBiztJarulekOsszeg + sz.CsaladiKedvTermbenijarOsszeg
-                                                                               + sz.CsaladiKedvPenzbenijarOsszeg + sz.CsaladiKedvNyugdijjarOsszeg) ?? 0;
+                                                                               + sz.CsaladiKedvPenzbenijarOsszeg + sz.CsaladiKedvNyugdijjarOsszeg);
 
                 MezoErtekek["IV_" + honap + "-C"] = idoszakaSzamfejtesek.Sum(sz => sz.CsaladiKedvTermbenijarOsszeg + sz.CsaladiKedvPenzbenijarOsszeg
-                                                                               + sz.CsaladiKedvNyugdijjarOsszeg) ?? 0;
+                                                                               + sz.CsaladiKedvNyugdijjarOsszeg);
 
                 //Nem régi TB-jű jogviszonyok szűrése
                 idoszakaSzamfejtesek = szamfejtesek.Where(sz => sz.IDOSZAK == honap && !sz.RegiTbjSzerint);
@@ -308,7 +307,7 @@ namespace Ber
                                                                  && sz.FOGMOD != Allando.FoglalkoztatasModja.Nyugdijas3)
                                            .Sum(sz => sz.OsszevontAdoAlap + sz.Anya4GyermekSZJAKedvOsszeg + (sz.CSEDGYEDSZJAKedvErteke ?? 0)
                                                       + sz.FiatalKedvezmenySZJAKedvOsszeg + sz.Anya30KedvezmenySZJAKedvOsszeg 
-                                                      + (sz.EgyebJuttatasokDijaAdoAlapEgyeniJarulekKoteles - sz.EgyebJuttatasokDijaAdoAlap)) ?? 0;
+                                                      + (sz.EgyebJuttatasokDijaAdoAlapEgyeniJarulekKoteles - sz.EgyebJuttatasokDijaAdoAlap));
 
                 MezoErtekek["IV_" + honap + "-A"] += szum;
                 // For non-pensioner primary producers/sole traders: (base - pension base) × 18.5%
@@ -316,34 +315,34 @@ namespace Ber
                 // gives 60000 × 0.185 + 40000 × 0.1 = 15100.
                 MezoErtekek["IV_" + honap + "-B"] += (szum - idoszakaSzamfejtesek.Where(sz => sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1
                                                                                          && sz.FOGMOD != Allando.FoglalkoztatasModja.Nyugdijas3)
-                                                                                   .Sum(sz => sz.NyugdijJarulekAlap) ?? 0) * 0.185m
+                                                                                   .Sum(sz => sz.NyugdijJarulekAlap)) * 0.185m
                                                     + (idoszakaSzamfejtesek.Where(sz => sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1
                                                                                          && sz.FOGMOD != Allando.FoglalkoztatasModja.Nyugdijas3)
-                                                                                  .Sum(sz => sz.NyugdijJarulekAlap) ?? 0) * 0.1m;
+                                                                                  .Sum(sz => sz.NyugdijJarulekAlap)) * 0.1m;
                 
 
                 //Nem őstermelő / egyéni vállalkozó számfejtései
                 szum = idoszakaSzamfejtesek.Where(sz => sz.FOGJEL != Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1)
-                                            .Sum(sz => sz.TbJarulekAlap - sz.CegetTerheloTbJarulekAlap) ?? 0;
+                                            .Sum(sz => sz.TbJarulekAlap - sz.CegetTerheloTbJarulekAlap);
                 decimal szum2 = idoszakaSzamfejtesek.Where(sz => sz.FOGJEL != Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1)
-                                                     .Sum(sz => sz.NyugdijJarulekAlap) ?? 0;
+                                                     .Sum(sz => sz.NyugdijJarulekAlap);
 
                 // For employees, column A takes the TB base net of the part charged to the
                 // company, plus the pension contribution base.
                 MezoErtekek["IV_" + honap + "-A"] += szum + szum2;
 
                 MezoErtekek["IV_" + honap + "-B"] += idoszakaSzamfejtesek.Where(sz => sz.FOGJEL != Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1)
-                                                          .Sum(sz => sz.TbJarulekOsszeg - sz.CegetTerheloTbJarulekOsszeg + sz.CsaladiKedvTbJarulekOsszeg) ?? 0;
+                                                          .Sum(sz => sz.TbJarulekOsszeg - sz.CegetTerheloTbJarulekOsszeg + sz.CsaladiKedvTbJarulekOsszeg);
                 // szum now holds the TB contribution surcharge. It is subtracted from B here and
                 // added back when D is computed, so it must not be reassigned before then.
                 szum = idoszakaSzamfejtesek.Where(sz => sz.FOGJEL != Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1)
-                                                           .Sum(sz => sz.TbJarulekOsszegFelszDij) ?? 0;
+                                                           .Sum(sz => sz.TbJarulekOsszegFelszDij);
                 MezoErtekek["IV_" + honap + "-B"] += (idoszakaSzamfejtesek.Where(sz => sz.FOGJEL != Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1)
-                                                           .Sum(sz => sz.NyugdijjJarulekOsszeg + sz.CsaladiKedvNyugdijjarOsszeg) ?? 0) - szum;
+                                                           .Sum(sz => sz.NyugdijjJarulekOsszeg + sz.CsaladiKedvNyugdijjarOsszeg)) - szum;
 
 
                 //38179
-                MezoErtekek["IV_" + honap + "-C"] = MezoErtekek["IV_" + honap + "-C"] + idoszakaSzamfejtesek.Sum(sz => sz.CsaladiKedvTbJarulekOsszeg + sz.CsaladiKedvNyugdijjarOsszeg) ?? 0;
+                MezoErtekek["IV_" + honap + "-C"] = MezoErtekek["IV_" + honap + "-C"] + idoszakaSzamfejtesek.Sum(sz => sz.CsaladiKedvTbJarulekOsszeg + sz.CsaladiKedvNyugdijjarOsszeg);
 
 
                 //Kerekítési eltérés esetén a B rovat a C rovat értékét kapja
@@ -379,8 +378,8 @@ namespace Ber
             MezoErtekek["286-B"] = OsszevontAdoalapOsszesitese();
             MezoErtekek["287-B"] = KulonAdozoJovedelemkOsszesitese();
 
-            MezoErtekek["289-A"] = szamfejtesek.Sum(s => s.SzochjMaganszemelyAlap) ?? 0;
-            MezoErtekek["289-B"] = szamfejtesek.Sum(s => s.SzochjMaganszemelyOsszeg) ?? 0;
+            MezoErtekek["289-A"] = szamfejtesek.Sum(s => s.SzochjMaganszemelyAlap);
+            MezoErtekek["289-B"] = szamfejtesek.Sum(s => s.SzochjMaganszemelyOsszeg);
             Mezok["n"] = "";
 
             // Carried-over data go into the B and D values, so all C columns and the row 7 totals
@@ -450,7 +449,7 @@ namespace Ber
             // Only non-cash benefits with a nonzero amount are listed in the notes, grouped by
             // benefit name. A manual amount is used instead of the computed one when present.
             var eif = szamfejtesek.SelectMany(sz => sz.SZEJUT).Where(ej => ej.SzamitasiMod == Allando.EgyebjutSzamitasiMod.NemPenzbeli3 && (ej.KeziOsszeg ?? ej.OSSZEG) != 0)
-                                      .GroupBy(g => new { g.EGYEBJUT.EGYEBNEV }, (key, group) => new { Jogcim = key.EGYEBNEV, Osszeg = group.Sum(g => g.KeziOsszeg ?? g.OSSZEG) ?? 0 }).ToList();
+                                      .GroupBy(g => new { g.EGYEBJUT.EGYEBNEV }, (key, group) => new { Jogcim = key.EGYEBNEV, Osszeg = group.Sum(g => g.KeziOsszeg ?? g.OSSZEG) }).ToList();
 
             if (eif.Count() > 0)
             {
@@ -467,7 +466,7 @@ namespace Ber
             {
                 // The sharing mode of the chosen employment overrides a carried-over "n" whenever
                 // there is a dependant allowance.
-                Mezok["n"] = (jv.EltartottKedvMegosztasMod.ToString() == Allando.EltartottMegosztasMod.Nincs1 ? Allando.CsaladVHazasMegosztasAdatlap.Egyedul1 :
+                Mezok["n"] = (jv.EltartottKedvMegosztasMod.ToString() == Allando.EltartottMegosztasMod.Nincs1 || jv.EltartottKedvMegosztasMod.ToString() == Allando.EltartottMegosztasMod.OsszegSajatJogv4 ? Allando.CsaladVHazasMegosztasAdatlap.Egyedul1 :
                           Allando.CsaladVHazasMegosztasAdatlap.Megosztva2);
             }
 
@@ -758,7 +757,7 @@ namespace Ber
         {
             // Every TB benefit of the included records is added into 1-D, whatever its type, and
             // null sums count as 0.
-            decimal ell = szamfejtesek.SelectMany(sz => sz.SZTBEL).Sum(tb => tb.ELLATAS) ?? 0;
+            decimal ell = szamfejtesek.SelectMany(sz => sz.SZTBEL).Sum(tb => tb.ELLATAS);
 
             //A TB ellátások az 1-D rovatba kerülnek
             MezoErtekek["1-D"] += ell;

@@ -13,7 +13,13 @@ namespace Ber {
     [DataContractAttribute(IsReference=true)]
     public partial class KontirElemAdat : EntityObject {
         private int _ID;
+        private Nullable<bool> _KovetelKoltseghelyBontva;
+        private string _KovetelSzamla;
+        private string _Szoveg;
+        private Nullable<bool> _TartozikKoltseghelyBontva;
+        private string _TartozikSzamla;
         private string _VAzon;
+        private Nullable<int> _KontirElemID;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
         public int ID {
@@ -26,15 +32,47 @@ namespace Ber {
                 }
             }
         }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> KovetelKoltseghelyBontva {
+            get { return this._KovetelKoltseghelyBontva; }
+            set { this.ReportPropertyChanging("KovetelKoltseghelyBontva"); this._KovetelKoltseghelyBontva = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("KovetelKoltseghelyBontva"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string KovetelSzamla {
+            get { return this._KovetelSzamla; }
+            set { this.ReportPropertyChanging("KovetelSzamla"); this._KovetelSzamla = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("KovetelSzamla"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string Szoveg {
+            get { return this._Szoveg; }
+            set { this.ReportPropertyChanging("Szoveg"); this._Szoveg = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("Szoveg"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> TartozikKoltseghelyBontva {
+            get { return this._TartozikKoltseghelyBontva; }
+            set { this.ReportPropertyChanging("TartozikKoltseghelyBontva"); this._TartozikKoltseghelyBontva = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("TartozikKoltseghelyBontva"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string TartozikSzamla {
+            get { return this._TartozikSzamla; }
+            set { this.ReportPropertyChanging("TartozikSzamla"); this._TartozikSzamla = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("TartozikSzamla"); }
+        }
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
         public string VAzon {
             get { return this._VAzon; }
-            set {
-                this.ReportPropertyChanging("VAzon");
-                this._VAzon = StructuralObject.SetValidValue(value, false);
-                this.ReportPropertyChanged("VAzon");
-            }
+            set { this.ReportPropertyChanging("VAzon"); this._VAzon = StructuralObject.SetValidValue(value, false); this.ReportPropertyChanged("VAzon"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> KontirElemID {
+            get { return this._KontirElemID; }
+            set { this.ReportPropertyChanging("KontirElemID"); this._KontirElemID = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("KontirElemID"); }
         }
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
@@ -51,6 +89,24 @@ namespace Ber {
             set {
                 if ((value != null)) {
                     ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<VALLAL>("DBForintBerModel.FK_KontirElemAdat_VALLALAT", "VALLAL", value);
+                }
+            }
+        }
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DBForintBerModel", "FK_KontirElemAdat_KontirElem", "KontirElem")]
+        public KontirElem KontirElem {
+            get { return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<KontirElem>("DBForintBerModel.FK_KontirElemAdat_KontirElem", "KontirElem").Value; }
+            set { ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<KontirElem>("DBForintBerModel.FK_KontirElemAdat_KontirElem", "KontirElem").Value = value; }
+        }
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<KontirElem> KontirElemReference {
+            get { return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<KontirElem>("DBForintBerModel.FK_KontirElemAdat_KontirElem", "KontirElem"); }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<KontirElem>("DBForintBerModel.FK_KontirElemAdat_KontirElem", "KontirElem", value);
                 }
             }
         }

@@ -30,11 +30,7 @@ namespace Ber {
         [DataMemberAttribute()]
         public Nullable<int> KTGHELYAZON {
             get { return this._KTGHELYAZON; }
-            set {
-                this.ReportPropertyChanging("KTGHELYAZON");
-                this._KTGHELYAZON = StructuralObject.SetValidValue(value);
-                this.ReportPropertyChanged("KTGHELYAZON");
-            }
+            set { this.ReportPropertyChanging("KTGHELYAZON"); this._KTGHELYAZON = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("KTGHELYAZON"); }
         }
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]

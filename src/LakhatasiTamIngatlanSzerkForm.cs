@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Data.Objects;
 using System.Windows.Forms;
+using ClassExtensions;
 
 namespace Ber
 {

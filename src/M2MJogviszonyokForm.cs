@@ -81,10 +81,14 @@ namespace Ber
                 return;
             }
 
-            // Without stored NAV credentials the query is silently skipped.
+            // Without the NAV password the password form is asked first; cancelling it skips the query.
             if (NAVM2MCredentials.FelhasznaloJelszo == null)
             {
-                return;
+                NAVM2MJelszoForm jelszoForm = new NAVM2MJelszoForm();
+                PopupFormBeallitas(jelszoForm, MegjelenitesiMod.Lentrol, false);
+                jelszoForm.VarAmigKeszenlesz();
+                if (NAVM2MCredentials.FelhasznaloJelszo == null)
+                    return;
             }
 
             // DoEvents lets the validation error display and the button state repaint before the
@@ -175,8 +179,8 @@ namespace Ber
                     // entry with the latest start or end date is taken as the current one.
                     var kitolt = new
                     {
-                        BEJELENTES_IDOPONTJA =                 ber.BejelentesIdopontja.Value.DateTime.ToString("yyyy.MM.dd HH:mm"),
-                        BEJELENTES_JELLEGE =                   ber.BejelentesJellege?? "",
+                        BEJELENTES_IDOPONTJA =                 ber?.BejelentesIdopontja.Value.DateTime.ToString("yyyy.MM.dd HH:mm") ?? "",
+                        BEJELENTES_JELLEGE =                   ber?.BejelentesJellege?? "",
                         ADATLAP_IKTATOSZAMA =                  ber != null ? "'" + ber.AdatlapIktatoszama : "",
                         MUNKAVALLALO_NEVE =                    item.MunkavallaloNeve,
                         MUNKAVALLALO_ADOAZONOSITOJA =          "'" + item.MunkavallaloAdoazonositoJele.AdoalanyAzonosito,
@@ -191,44 +195,44 @@ namespace Ber
                         SZUNETELTETES_KEZDET =                 item.Szuneteltetes?.OrderByDescending(sz => sz.SzuneteltetesVege).FirstOrDefault()?.SzuneteltetesKezdete is null ? null : item.Szuneteltetes?.OrderByDescending(sz => sz.SzuneteltetesVege).FirstOrDefault()?.SzuneteltetesKezdete.GetValueOrDefault().DateTime.toStringSpecHu(),
                         SZUNETELTETES_VEGE =                   item.Szuneteltetes?.OrderByDescending(sz => sz.SzuneteltetesVege).FirstOrDefault()?.SzuneteltetesVege is null ? null : item.Szuneteltetes?.OrderByDescending(sz => sz.SzuneteltetesVege).FirstOrDefault()?.SzuneteltetesVege.GetValueOrDefault().DateTime.toStringSpecHu(),
                         TAJ_SZAM =                             "'" + ber?.TajSzam,
-                        SZULETESI_NEV =                        ber.SzuletesiNev,
-                        ANYJA_NEVE =                           ber.AnyjaNeve,
-                        SZULETESI_ORSZAG =                     ber.SzuletesiOrszagKodNev,
-                        SZULETESI_DATUM_HELY =                 ber.SzuletesiDatumHely,
-                        ALLAMPOLGARSAG =                       ber.AllampolgarsagKodNev,
-                        CIM =                                  ber.Cim,
-                        ADATLAP_STATUSZ =                      ber.AdatlapStatusz,
-                        ADATLAP_TIPUSA =                       ber.AdatlapTipusa,
-                        POTLAP_SZAMA =                         ber.PotlapSzama,
-                        BEERKEZES_DATUMA =                     ber.BeerkezesDatuma == null ? null : ber.BeerkezesDatuma.GetValueOrDefault().DateTime.toStringSpecHu(),
-                        TOBB_MUNKAVALLALO =                    ber.TobbMunkavallalo,
-                        KIZAROLAG_TOVABBI_FOGLALKOZTATO =      ber.KizarolagTovabbiFoglalkoztato,
-                        NAGYCSALADOSKEDVEZMENY =               ber.NagycsaladosKedvezmeny,
+                        SZULETESI_NEV =                        ber?.SzuletesiNev,
+                        ANYJA_NEVE =                           ber?.AnyjaNeve,
+                        SZULETESI_ORSZAG =                     ber?.SzuletesiOrszagKodNev,
+                        SZULETESI_DATUM_HELY =                 ber?.SzuletesiDatumHely,
+                        ALLAMPOLGARSAG =                       ber?.AllampolgarsagKodNev,
+                        CIM =                                  ber?.Cim,
+                        ADATLAP_STATUSZ =                      ber?.AdatlapStatusz,
+                        ADATLAP_TIPUSA =                       ber?.AdatlapTipusa,
+                        POTLAP_SZAMA =                         ber?.PotlapSzama,
+                        BEERKEZES_DATUMA =                     ber?.BeerkezesDatuma == null ? null : ber?.BeerkezesDatuma.GetValueOrDefault().DateTime.toStringSpecHu(),
+                        TOBB_MUNKAVALLALO =                    ber?.TobbMunkavallalo,
+                        KIZAROLAG_TOVABBI_FOGLALKOZTATO =      ber?.KizarolagTovabbiFoglalkoztato,
+                        NAGYCSALADOSKEDVEZMENY =               ber?.NagycsaladosKedvezmeny,
 
-                        KORABBI_BIZTOSITASI_JOGVISZONY_KEZDETE =ber.KorabbiBiztositasiJogviszonyKezdete == null ? null : ber.KorabbiBiztositasiJogviszonyKezdete.GetValueOrDefault().DateTime.toStringSpecHu(),
-                        KORABBI_BIZTOSITASI_JOGVISZONY_VEGE =   ber.KorabbiBiztositasiJogviszonyVege == null ? null : ber.KorabbiBiztositasiJogviszonyVege.GetValueOrDefault().DateTime.toStringSpecHu(),
-                        KORABBI_BIZTOSITASI_JOGVISZONY_KODNEV = ber.KorabbiBiztositasiJogviszonyKodNev,                               // "Korábbi biztosítási jogviszony típusa" egy felsorolási tábla szöveges megnevezése
-                        KORABBI_FEOR08_KODNEV =                 ber.KorabbiFeor08KodNev,                                              // "Korábbi FEOR 08 kód" egy felsorolási tábla szöveges megnevezése
-                        KORABBI_FEOR93_KODNEV =                 ber.KorabbiFeor93KodNev,                                              // "Korábbi FEOR 93 kód" egy felsorolási tábla szöveges megnevezése
-                        KORABBI_HETI_MUNKAORAK_SZAMA =          ber.KorabbiHetiMunkaorakSzama,                                        // Korábbi jogviszonyban lévő heti munkaórák száma
-                        KORABBI_SZUNETELES_KEZDETE =            ber.KorabbiSzunetelesKezdete == null ? null : ber.KorabbiSzunetelesKezdete.GetValueOrDefault().DateTime.toStringSpecHu(),               // Korábbi jogviszonyban a szünetelés kezdete
-                        KORABBI_SZUNETELES_VEGE =               ber.KorabbiSzunetelesVege == null ? null : ber.KorabbiSzunetelesVege.GetValueOrDefault().DateTime.toStringSpecHu(),                  // Korábbi jogviszonyban a szünetelés vége
-                        KORABBI_VALTOZAS_DATUM_HATALY =         ber.KorabbiValtozasHatalyDatuma == null ? null : ber.KorabbiValtozasHatalyDatuma.GetValueOrDefault().DateTime.toStringSpecHu(),
+                        KORABBI_BIZTOSITASI_JOGVISZONY_KEZDETE =ber?.KorabbiBiztositasiJogviszonyKezdete == null ? null : ber?.KorabbiBiztositasiJogviszonyKezdete.GetValueOrDefault().DateTime.toStringSpecHu(),
+                        KORABBI_BIZTOSITASI_JOGVISZONY_VEGE =   ber?.KorabbiBiztositasiJogviszonyVege == null ? null : ber?.KorabbiBiztositasiJogviszonyVege.GetValueOrDefault().DateTime.toStringSpecHu(),
+                        KORABBI_BIZTOSITASI_JOGVISZONY_KODNEV = ber?.KorabbiBiztositasiJogviszonyKodNev,                               // "Korábbi biztosítási jogviszony típusa" egy felsorolási tábla szöveges megnevezése
+                        KORABBI_FEOR08_KODNEV =                 ber?.KorabbiFeor08KodNev,                                              // "Korábbi FEOR 08 kód" egy felsorolási tábla szöveges megnevezése
+                        KORABBI_FEOR93_KODNEV =                 ber?.KorabbiFeor93KodNev,                                              // "Korábbi FEOR 93 kód" egy felsorolási tábla szöveges megnevezése
+                        KORABBI_HETI_MUNKAORAK_SZAMA =          ber?.KorabbiHetiMunkaorakSzama,                                        // Korábbi jogviszonyban lévő heti munkaórák száma
+                        KORABBI_SZUNETELES_KEZDETE =            ber?.KorabbiSzunetelesKezdete == null ? null : ber?.KorabbiSzunetelesKezdete.GetValueOrDefault().DateTime.toStringSpecHu(),               // Korábbi jogviszonyban a szünetelés kezdete
+                        KORABBI_SZUNETELES_VEGE =               ber?.KorabbiSzunetelesVege == null ? null : ber?.KorabbiSzunetelesVege.GetValueOrDefault().DateTime.toStringSpecHu(),                  // Korábbi jogviszonyban a szünetelés vége
+                        KORABBI_VALTOZAS_DATUM_HATALY =         ber?.KorabbiValtozasHatalyDatuma == null ? null : ber?.KorabbiValtozasHatalyDatuma.GetValueOrDefault().DateTime.toStringSpecHu(),
 
 
-                        BEJELENTES_2007_ELOTTI =               KategoriaFeldolgoz(ber.Bejelentes2007Elotti == null ? null : ber.Bejelentes2007Elotti.ToString()),
-                        ADOAZONOSITOKEPZES_KERESE =            KategoriaFeldolgoz(ber.AdoazonositoKepzesKerese == null ? null : ber.AdoazonositoKepzesKerese.ToString()),
-                        ELOTARSASAGKENTADOSZAMOKEPZES =        KategoriaFeldolgoz(ber.ElotarsasagkentAdoszammalRendelkezes == null ? null : ber.ElotarsasagkentAdoszammalRendelkezes.ToString()),   // Előtársaságként adószámmal rendelkezünk.
-                        ADOSZAMNELKULIELOTARSASAG =            KategoriaFeldolgoz(ber.AdoszammalNemRendElotarsasagBejelentes == null ? null : ber.AdoszammalNemRendElotarsasagBejelentes.ToString()),  // Előtársaságként adószámmal nem rendelkezünk
-                        HATOSAGI =                             KategoriaFeldolgoz(ber.HatosagiJelzesAlapjanJavitottNyomtatvany == null ? null : ber.HatosagiJelzesAlapjanJavitottNyomtatvany.ToString()),
-                        ADOSZAMATJELENTO =                     KategoriaFeldolgoz(ber.IsmeteltBejelentesAdoszamMegszerzes == null ? null : ber.IsmeteltBejelentesAdoszamMegszerzes.ToString()),
-                        JOGUTODLASMIATT =                      KategoriaFeldolgoz(ber.BejelentesJogutodlasMiatt == null ? null : ber.BejelentesJogutodlasMiatt.ToString()),
-                        JOGUTODLASNAPJA =                      ber.JogutodlasNapja == null ? null : ber.JogutodlasNapja.GetValueOrDefault().DateTime.toStringSpecHu(),
-                        JOGELODMEGALAKULASNAPJA =              ber.JogelodMegalakulasanakNapja == null ? null : ber.JogelodMegalakulasanakNapja.GetValueOrDefault().DateTime.toStringSpecHu(),
-                        JOGELODNEVE =                          ber.JogelodNeve,
-                        JOGELODADOSZAMA =                      ber.JogelodAdoszama?.AdoalanyAzonosito,
-                        JOGELODVISSZAMENOLEGES =               KategoriaFeldolgoz(ber.JogelodnelVisszamenolegesKorrekcioLehet == null ? null : ber.JogelodnelVisszamenolegesKorrekcioLehet.ToString()),
-                        TOBBIFOGLALKOZTATO =                   ber.TovabbiFoglalkoztato.LastOrDefault()?.MunkaltatoNeve
+                        BEJELENTES_2007_ELOTTI =               KategoriaFeldolgoz(ber?.Bejelentes2007Elotti == null ? null : ber?.Bejelentes2007Elotti.ToString()),
+                        ADOAZONOSITOKEPZES_KERESE =            KategoriaFeldolgoz(ber?.AdoazonositoKepzesKerese == null ? null : ber?.AdoazonositoKepzesKerese.ToString()),
+                        ELOTARSASAGKENTADOSZAMOKEPZES =        KategoriaFeldolgoz(ber?.ElotarsasagkentAdoszammalRendelkezes == null ? null : ber?.ElotarsasagkentAdoszammalRendelkezes.ToString()),   // Előtársaságként adószámmal rendelkezünk.
+                        ADOSZAMNELKULIELOTARSASAG =            KategoriaFeldolgoz(ber?.AdoszammalNemRendElotarsasagBejelentes == null ? null : ber?.AdoszammalNemRendElotarsasagBejelentes.ToString()),  // Előtársaságként adószámmal nem rendelkezünk
+                        HATOSAGI =                             KategoriaFeldolgoz(ber?.HatosagiJelzesAlapjanJavitottNyomtatvany == null ? null : ber?.HatosagiJelzesAlapjanJavitottNyomtatvany.ToString()),
+                        ADOSZAMATJELENTO =                     KategoriaFeldolgoz(ber?.IsmeteltBejelentesAdoszamMegszerzes == null ? null : ber?.IsmeteltBejelentesAdoszamMegszerzes.ToString()),
+                        JOGUTODLASMIATT =                      KategoriaFeldolgoz(ber?.BejelentesJogutodlasMiatt == null ? null : ber?.BejelentesJogutodlasMiatt.ToString()),
+                        JOGUTODLASNAPJA =                      ber?.JogutodlasNapja == null ? null : ber?.JogutodlasNapja.GetValueOrDefault().DateTime.toStringSpecHu(),
+                        JOGELODMEGALAKULASNAPJA =              ber?.JogelodMegalakulasanakNapja == null ? null : ber?.JogelodMegalakulasanakNapja.GetValueOrDefault().DateTime.toStringSpecHu(),
+                        JOGELODNEVE =                          ber?.JogelodNeve,
+                        JOGELODADOSZAMA =                      ber?.JogelodAdoszama?.AdoalanyAzonosito,
+                        JOGELODVISSZAMENOLEGES =               KategoriaFeldolgoz(ber?.JogelodnelVisszamenolegesKorrekcioLehet == null ? null : ber?.JogelodnelVisszamenolegesKorrekcioLehet.ToString()),
+                        TOBBIFOGLALKOZTATO =                   ber?.TovabbiFoglalkoztato.LastOrDefault()?.MunkaltatoNeve
                     };
 
                     list.Add(kitolt);

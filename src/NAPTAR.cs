@@ -13,6 +13,8 @@ namespace Ber {
     [DataContractAttribute(IsReference=true)]
     public partial class NAPTAR : EntityObject {
         private int _ID;
+        private int _HONAP;
+        private string _NAPOK;
         private string _VAzon;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -28,13 +30,21 @@ namespace Ber {
         }
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
+        public int HONAP {
+            get { return this._HONAP; }
+            set { this.ReportPropertyChanging("HONAP"); this._HONAP = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("HONAP"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string NAPOK {
+            get { return this._NAPOK; }
+            set { this.ReportPropertyChanging("NAPOK"); this._NAPOK = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("NAPOK"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
         public string VAzon {
             get { return this._VAzon; }
-            set {
-                this.ReportPropertyChanging("VAzon");
-                this._VAzon = StructuralObject.SetValidValue(value, false);
-                this.ReportPropertyChanged("VAzon");
-            }
+            set { this.ReportPropertyChanging("VAzon"); this._VAzon = StructuralObject.SetValidValue(value, false); this.ReportPropertyChanged("VAzon"); }
         }
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]

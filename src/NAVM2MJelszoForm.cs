@@ -8,8 +8,8 @@ namespace Ber
         public delegate void BezarEventHandler();
         public event BezarEventHandler BezarEvent;
 
-        public String AlairoKulcs { get; private set; }
-        public String Jelszo { get; private set; }
+        public String AlairoKulcs { get => NAVM2MCmd.NAVM2MCredentials.AlairoKulcs; private set => NAVM2MCmd.NAVM2MCredentials.AlairoKulcs = value; }
+        public String Jelszo { get => NAVM2MCmd.NAVM2MCredentials.FelhasznaloJelszo; private set => NAVM2MCmd.NAVM2MCredentials.FelhasznaloJelszo = value; }
 
         public NAVM2MJelszoForm()
         {

@@ -30,11 +30,7 @@ namespace Ber {
         [DataMemberAttribute()]
         public string VAzon {
             get { return this._VAzon; }
-            set {
-                this.ReportPropertyChanging("VAzon");
-                this._VAzon = StructuralObject.SetValidValue(value, false);
-                this.ReportPropertyChanged("VAzon");
-            }
+            set { this.ReportPropertyChanging("VAzon"); this._VAzon = StructuralObject.SetValidValue(value, false); this.ReportPropertyChanged("VAzon"); }
         }
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]

@@ -13,6 +13,8 @@ namespace Ber {
     [DataContractAttribute(IsReference=true)]
     public partial class NemRend : EntityObject {
         private int _NEMRAZ;
+        private string _ADLAPSOR;
+        private string _NEMRNEV;
         private string _VAzon;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -28,13 +30,21 @@ namespace Ber {
         }
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
+        public string ADLAPSOR {
+            get { return this._ADLAPSOR; }
+            set { this.ReportPropertyChanging("ADLAPSOR"); this._ADLAPSOR = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("ADLAPSOR"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string NEMRNEV {
+            get { return this._NEMRNEV; }
+            set { this.ReportPropertyChanging("NEMRNEV"); this._NEMRNEV = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("NEMRNEV"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
         public string VAzon {
             get { return this._VAzon; }
-            set {
-                this.ReportPropertyChanging("VAzon");
-                this._VAzon = StructuralObject.SetValidValue(value, true);
-                this.ReportPropertyChanged("VAzon");
-            }
+            set { this.ReportPropertyChanging("VAzon"); this._VAzon = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("VAzon"); }
         }
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
@@ -51,6 +61,18 @@ namespace Ber {
             set {
                 if ((value != null)) {
                     ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<VALLAL>("DBForintBerModel.FK_NemRend_VALLAL", "VALLAL", value);
+                }
+            }
+        }
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DBForintBerModel", "FK_SZNEMREND_NemRend", "SZNEMREND")]
+        public EntityCollection<SZNEMREND> SZNEMREND {
+            get { return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<SZNEMREND>("DBForintBerModel.FK_SZNEMREND_NemRend", "SZNEMREND"); }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<SZNEMREND>("DBForintBerModel.FK_SZNEMREND_NemRend", "SZNEMREND", value);
                 }
             }
         }

@@ -1,3 +1,4 @@
+using ClassExtensions;
 using Ber;
 using Microsoft.Reporting.WinForms;
 using System;
@@ -128,23 +129,23 @@ namespace Ber
 
             var data1 = new
             {
-                c1 = c,
-                c2 = Segedeszkoz.Right(Adatbazis.DB.vallalat.VAzon, 3) + " " + Adatbazis.DB.vallalat.VNEV,
-                c3 = Segedeszkoz.TeljesCim(Adatbazis.DB.vallalat),
-                c4 = Segedeszkoz.AdoszamFormazasa(Adatbazis.DB.vallalat.ADOSZAM),
-                c5 = Segedeszkoz.TeljesNev(s, Segedeszkoz.NevTipus.Mostani),
-                c6 = Segedeszkoz.TeljesNev(s, Segedeszkoz.NevTipus.Szuletesi),
-                c7 = Segedeszkoz.TeljesNev(s, Segedeszkoz.NevTipus.Anyja),
-                c8 = s.SZULHELY + ", " + s.SZULIDO.toStringSpecHu(false),
-                c9 = Segedeszkoz.TeljesCim(s),
-                c10 = s.ADOAZON,
-                c11 = Segedeszkoz.TAJFormazas(s.TAJ),
-                c12 = fj.KeresSzoveg(jogviszony.FoglalkozasJellege),
-                c13 = be,
-                c14 = ki,
-                c15 = f,
-                c16 = Segedeszkoz.AktualisFEOR(jogviszony),
-                c17 = o,
+                RiportNev = c,
+                Cegnev = Segedeszkoz.Right(Adatbazis.DB.vallalat.VAzon, 3) + " " + Adatbazis.DB.vallalat.VNEV,
+                CegCim = Segedeszkoz.TeljesCim(Adatbazis.DB.vallalat),
+                Adoszam = Segedeszkoz.AdoszamFormazasa(Adatbazis.DB.vallalat.ADOSZAM),
+                SzemelyNev = Segedeszkoz.TeljesNev(s, Segedeszkoz.NevTipus.Mostani),
+                SzuletesiNev = Segedeszkoz.TeljesNev(s, Segedeszkoz.NevTipus.Szuletesi),
+                AnyjaNeve = Segedeszkoz.TeljesNev(s, Segedeszkoz.NevTipus.Anyja),
+                SzulHeylIdo = s.SZULHELY + ", " + s.SZULIDO.toStringSpecHu(false),
+                Cim = Segedeszkoz.TeljesCim(s),
+                Adoazonosito = s.ADOAZON,
+                TAJ = Segedeszkoz.TAJFormazas(s.TAJ),
+                FogJelleg = fj.KeresSzoveg(jogviszony.FoglalkozasJellege),
+                Beleleps = be,
+                Kilepes = ki,
+                FogMod = f,
+                FEOR = Segedeszkoz.AktualisFEOR(jogviszony),
+                HozottKilepo = o,
             };
             objlist.Add(data1);
             rep.Value = objlist;
@@ -414,10 +415,9 @@ namespace Ber
             ertekek.Add(mashonnanHozottSzocho);
             decimal atalanyadoAlapOsszesen = 0;
             List<SZAMFEJT> atalanyadoSzamfejtesek = null;
-            // This list is filled only when the relationship itself has the lump-sum tax mode, but
-            // line 461 reads it whenever the first run of a month has that mode, so the two
-            // settings have to agree.
-            if (jogviszony.EVSZJAMOD == (string)Allando.EgyeniSZJAFizetesModja.Atalanyado2) atalanyadoSzamfejtesek = SzamfejtesVallakozo.AtalnyadozoSzamfejteseiNyugdijassalKevertS(jogviszony.SZEMELYAZ).ToList();
+            // Filled whenever a run of the sheet has the lump-sum tax mode, the same condition under
+            // which the monthly revenue below reads it.
+            if (osszesSzamfejtes.Any(sz => sz.EgyeniVallalkozoSZJASzamitasiMod == (string)Allando.EgyeniSZJAFizetesModja.Atalanyado2)) atalanyadoSzamfejtesek = SzamfejtesVallakozo.AtalnyadozoSzamfejteseiNyugdijassalKevertS(jogviszony.SZEMELYAZ).ToList();
             for (int i = 0; i < HonapokSzama; i++)
             {
                 // Months are matched only on IDOSZAK 1 to 12; runs with any other period value
@@ -1055,6 +1055,14 @@ namespace Ber
             }
         }
 
+
+        /// <summary>
+        /// Százalék a sorok megnevezésébe, pl. 18,5%.
+        /// </summary>
+        private static string Sz(decimal szazalek, int tizedesjegy)
+        {
+            return szazalek.ToString("0." + new string('#', tizedesjegy), System.Globalization.CultureInfo.GetCultureInfo("hu-HU")) + "%";
+        }
 
         /// <summary>
         /// Egy sor a nyilvántartó lapon

@@ -49,7 +49,7 @@ namespace Ber
         public static void Megnyit(string fileNev)
         {
             try { Process.Start(new ProcessStartInfo(fileNev) { UseShellExecute = true }); }
-            catch (Exception ex) { MsgBox.Informacio("A dokumentum elkészült: " + fileNev + "\n(" + ex.Message + ")"); }
+            catch (Exception ex) { MsgBox.Informacio("A dokumentum elkészült: " + fileNev + "\n(" + ex.Message + ")", "Nyomtatás"); }
         }
 
         /// <summary>Az RTF nézőben levő dokumentum peldany példányban a kimenethez.</summary>
@@ -78,7 +78,7 @@ namespace Ber
                 }
             dokumentumok.Clear();
             if (Kimenet == KimenetTipus.Nyomtato) fajlok.ForEach(Megnyit);
-            else if (fajlok.Count > 0) MsgBox.Informacio(fajlok.Count + " dokumentum elkészült:\n" + string.Join("\n", fajlok));
+            else if (fajlok.Count > 0) MsgBox.Informacio(fajlok.Count + " dokumentum elkészült:\n" + string.Join("\n", fajlok), "Nyomtatás");
         }
 
         private void OKButton_Click(object sender, EventArgs e)

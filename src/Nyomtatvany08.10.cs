@@ -392,7 +392,7 @@ t => t.TAVOKAZ == ((int)SzamfejtesAlkalmazott.Szolgalatiidotavolsagok.Felmentesi
                 // against the interval's days.
                 decimal kivetettAranyosItt = sz.SZTAVOL.Where(t => t.FIZETETT == false && (t.IG ?? 0) >= kezdet.Day && t.TOL <= veg.Day)
                     .Sum(
-                    t => t.KeziNapokSzama ?? t.NapokSzama
+                    t => t.KeziNapokSzama ?? t.NapokSzama ?? 0
                     );
                 decimal honapbanNapok = Segedeszkoz.NaptariNapokSzama(Segedeszkoz.HonapEleje(), Segedeszkoz.HonapVege());
                 decimal aranytoljarok = Segedeszkoz.NaptariNapokSzama(kezdet, veg);
@@ -413,7 +413,7 @@ t => t.TAVOKAZ == ((int)SzamfejtesAlkalmazott.Szolgalatiidotavolsagok.Felmentesi
                 decimal alapKikerekitve = (AranytSzamol(sz.TbJarulekAlap, arany)).Kerekit();
                 decimal kivetettAranyosItt = sz.SZTAVOL.Where(t => t.FIZETETT == false && (t.IG ?? 0) >= kezdet.Day && t.TOL <= veg.Day)
                     .Sum(
-                    t => t.KeziNapokSzama ?? t.NapokSzama
+                    t => t.KeziNapokSzama ?? t.NapokSzama ?? 0
                     );
                 decimal honapbanNapok = Segedeszkoz.NaptariNapokSzama(Segedeszkoz.HonapEleje(), Segedeszkoz.HonapVege());
                 decimal aranytoljarok = Segedeszkoz.NaptariNapokSzama(kezdet, veg);

@@ -1,4 +1,5 @@
 using System;
+using ClassExtensions;
 using Ber.Model.Nyomtatvanyok;
 using System.Collections.Generic;
 using System.Linq;

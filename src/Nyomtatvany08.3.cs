@@ -17,7 +17,7 @@ namespace Ber
         private void Lap08A_01_03(NyomtatvanyElemDictionary ceges)
         {
             //Listák
-            var jogviszonyok1 = Adatbazis.DB.Jogviszonyok(vallalat: true, aktivEsKilepett: false)
+            var jogviszonyok1 = Adatbazis.DB.Jogviszonyok()
                 .Where(j => j.MunkaeroPiacraAdokedvKerelem == true
                          && j.MunkaeroPiacraGyerKedvKerelemDatum != null
                          && j.MunkaeroPiacraGyerKedvKerelemDatum >= KezdoDatum
@@ -26,7 +26,7 @@ namespace Ber
                 .ThenBy(j => j.SZEMELY.UTONEV)
                 .ToList();
 
-            var jogviszonyok2 = Adatbazis.DB.Jogviszonyok(vallalat: true, aktivEsKilepett: false)
+            var jogviszonyok2 = Adatbazis.DB.Jogviszonyok()
                 .Where(j => j.MunkaeroPiacraAdokedvKerelem == true
                          && j.MunkaeroPiacraGyerKedvKerelemDatum != null
                          && j.MunkaeroPiacraGyerKedvKerelemDatum >= KezdoDatum
@@ -37,11 +37,12 @@ namespace Ber
 
             // A single enumerator is shared by every sheet, so each sheet continues from the row
             // after the last one written on the previous sheet.
-            var all = jogviszonyok1.Union(jogviszonyok2).GetEnumerator();
+            var lista = jogviszonyok1.Union(jogviszonyok2).ToList();
+            var all = lista.GetEnumerator();
 
             // (n + 2) / 3 rounds up to whole sheets of three rows. For example, n = 7 gives 3
             // sheets.
-            for (int i = 1; i <= (jogviszonyok1.Count + jogviszonyok2.Count + 2) / 3; i++)
+            for (int i = 1; i <= (lista.Count + 2) / 3; i++)
             {
                 // ceges is shared by all sheets, so the sheet number is set to i before any field
                 // of sheet i is written.

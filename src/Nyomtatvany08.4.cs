@@ -810,19 +810,19 @@ namespace Ber
                     NyomtatvanyElem e_ = szem["CSED_kedvezmeny"];
                     decimal cked = e_.ValueD_Ures;
                     e_.ValueD_Ures = cked +
-                        sz.SZTBEL.Where(tb => tb.TBELLATAS.BevallasKod == Allando.TBKif_BevallasKod.CSED_1).Sum(t => t.ELLATAS) ?? 0;
+                        sz.SZTBEL.Where(tb => tb.TBELLATAS.BevallasKod == Allando.TBKif_BevallasKod.CSED_1).Sum(t => t.ELLATAS);
 
                     e_ = szem["GYED_kedvezmeny"];
                     cked = e_.ValueD_Ures;
                     e_.ValueD_Ures = cked +
                         sz.SZTBEL.Where(tb => tb.TBELLATAS.BevallasKod == Allando.TBKif_BevallasKod.GYED_2 ||
                             tb.TBELLATAS.BevallasKod == Allando.TBKif_BevallasKod.Hallgatoi_GYED_3 ||
-                            tb.TBELLATAS.BevallasKod == Allando.TBKif_BevallasKod.NevSzul_GYED_4).Sum(t => t.ELLATAS) ?? 0;
+                            tb.TBELLATAS.BevallasKod == Allando.TBKif_BevallasKod.NevSzul_GYED_4).Sum(t => t.ELLATAS);
 
                     e_ = szem["OFD_kedvezmeny"];
                     cked = e_.ValueD_Ures;
                     e_.ValueD_Ures = cked +
-                        sz.SZTBEL.Where(tb => tb.TBELLATAS.BevallasKod == Allando.TBKif_BevallasKod.OFO_5).Sum(t => t.ELLATAS) ?? 0;
+                        sz.SZTBEL.Where(tb => tb.TBELLATAS.BevallasKod == Allando.TBKif_BevallasKod.OFO_5).Sum(t => t.ELLATAS);
                 }
             }
 

@@ -68,8 +68,8 @@ namespace Ber
                            select new
                            {
                                AdatlapSor = grp.Key.AdatlapSor,
-                               Osszeg = grp.Sum(g => g.KeziOsszeg != null ? g.KeziOsszeg.Value : g.OSSZEG).GetValueOrDefault(),
-                               Adoalap = grp.Sum(g => g.KeziAdoAlap != null ? g.KeziAdoAlap.Value : g.AdoAlap).GetValueOrDefault(),
+                               Osszeg = grp.Sum(g => g.KeziOsszeg != null ? g.KeziOsszeg.Value : g.OSSZEG),
+                               Adoalap = grp.Sum(g => g.KeziAdoAlap != null ? g.KeziAdoAlap.Value : g.AdoAlap),
                                SZJA = grp.Sum(g => g.SZJAMerteke).GetValueOrDefault()
                            }
                     ).Where(g => g.AdatlapSor != "" && g.AdatlapSor != null).ToList();
@@ -140,8 +140,8 @@ namespace Ber
                            select new
                            {
                                N08Sor = grp.Key.N08Sor,
-                               Osszeg = grp.Sum(g => g.KeziOsszeg != null ? g.KeziOsszeg.Value : g.OSSZEG).GetValueOrDefault(),
-                               Adoalap = grp.Sum(g => g.KeziAdoAlap != null ? g.KeziAdoAlap.Value : g.AdoAlap).GetValueOrDefault(),
+                               Osszeg = grp.Sum(g => g.KeziOsszeg != null ? g.KeziOsszeg.Value : g.OSSZEG),
+                               Adoalap = grp.Sum(g => g.KeziAdoAlap != null ? g.KeziAdoAlap.Value : g.AdoAlap),
                                SZJA = grp.Sum(g => g.SZJAMerteke).GetValueOrDefault()
                            }
                     ).Where(g => g.N08Sor != "" && g.N08Sor != null).ToList();
@@ -211,7 +211,7 @@ namespace Ber
 
             //Egyéb jövedelem - 9.14. B. rész 10-20. sor
             //formnyomtatvany N08/M
-            eredmenyCsop = sz.SZEJUT.Where(ej => ej.N08Sor == Allando.Egyebjut08Sor.Sor_401).Sum(ej => ej.KeziOsszeg ?? ej.OSSZEG).GetValueOrDefault();
+            eredmenyCsop = sz.SZEJUT.Where(ej => ej.N08Sor == Allando.Egyebjut08Sor.Sor_401).Sum(ej => ej.KeziOsszeg ?? ej.OSSZEG);
             // This sum uses the raw manual-or-computed amount without rounding, unlike the other
             // categories.
             szem["ostermeloi_tev_kif_osszeg"].ValueD_Ures += eredmenyCsop;
@@ -275,8 +275,8 @@ namespace Ber
                            select new
                            {
                                N08Sor = grp.Key.N08Sor,
-                               Osszeg = grp.Sum(g => g.KeziOsszeg != null ? g.KeziOsszeg.Value : g.OSSZEG).GetValueOrDefault(),
-                               AdoAlap = grp.Sum(g => g.KeziAdoAlap != null ? g.KeziAdoAlap.Value : g.AdoAlap).GetValueOrDefault()
+                               Osszeg = grp.Sum(g => g.KeziOsszeg != null ? g.KeziOsszeg.Value : g.OSSZEG),
+                               AdoAlap = grp.Sum(g => g.KeziAdoAlap != null ? g.KeziAdoAlap.Value : g.AdoAlap)
                            }
                     ).Where(g => g.N08Sor != "" && g.N08Sor != null).ToList();
 

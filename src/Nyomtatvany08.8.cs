@@ -1,4 +1,5 @@
 using System;
+using ClassExtensions;
 using System.Linq;
 using static Ber.Szamfejtes;
 
@@ -131,7 +132,7 @@ namespace Ber
                     }
                     else
                     {
-                        if (TipusJellegbol(sz.FOGJEL) == Tipus.Alkalmazott)
+                        if (TipusJellegbol(sz.FOGJEL) == Szamfejtes.Tipus.Alkalmazott)
                         {
                             // For the Alkalmazott type, non-regular other benefits also move from
                             // the base to the bonus field, so base plus bonus stays the same.
@@ -248,11 +249,11 @@ namespace Ber
         {
             // ha valamelyik tb tavollet erteke nem 0, akkor kiegesziteni a 0902,9.es nyomtatvanyi jogviszonyhoz.
 
-            decimal nyugJl8Postara = sz.SZTBEL.Where(tb => tb.NyugdijJarKoteles == true ).Sum(tb => tb.ELLATAS) ?? 0; 
-            decimal gyedBetegseg = sz.SZTBEL.Where(tb => tb.KapcsolodoTavolletKod == "3").Sum(tb => tb.ELLATAS) ?? 0;
-            decimal gyesBetegseg = sz.SZTBEL.Where(tb => tb.KapcsolodoTavolletKod == "4").Sum(tb => tb.ELLATAS) ?? 0;
-            decimal gytBetegseg = sz.SZTBEL.Where(tb => tb.KapcsolodoTavolletKod == "13").Sum(tb => tb.ELLATAS) ?? 0; //gyet aspllasidij
-            decimal cseBetegseg = sz.SZTBEL.Where(tb => tb.KapcsolodoTavolletKod == "2").Sum(tb => tb.ELLATAS) ?? 0; //Cse alapra lstipont, nyugdjkodtol fuggetlenul.
+            decimal nyugJl8Postara = sz.SZTBEL.Where(tb => tb.NyugdijJarKoteles == true ).Sum(tb => tb.ELLATAS); 
+            decimal gyedBetegseg = sz.SZTBEL.Where(tb => tb.KapcsolodoTavolletKod == "3").Sum(tb => tb.ELLATAS);
+            decimal gyesBetegseg = sz.SZTBEL.Where(tb => tb.KapcsolodoTavolletKod == "4").Sum(tb => tb.ELLATAS);
+            decimal gytBetegseg = sz.SZTBEL.Where(tb => tb.KapcsolodoTavolletKod == "13").Sum(tb => tb.ELLATAS); //gyet aspllasidij
+            decimal cseBetegseg = sz.SZTBEL.Where(tb => tb.KapcsolodoTavolletKod == "2").Sum(tb => tb.ELLATAS); //Cse alapra lstipont, nyugdjkodtol fuggetlenul.
             if (nyugJl8Postara != 0 || gyedBetegseg != 0 || gyesBetegseg != 0 || gytBetegseg != 0 || cseBetegseg != 0)
             {
                 MLapFejlec("0901", sz, szem);
@@ -290,7 +291,7 @@ namespace Ber
                     szem["csalad_jarkedv_igenybevetele_0901"].Value = "N";
                 }
                 // With "N" the pension deduction field stays unset.
-                szem["ellatas_fizetendo_nyugjar_osszeg"].ValueD = (decimal)szem["ellatas_nyugjar_osszeg"] - szem["ellatas_cskedv_nyugjar_osszeg"].ValueD;
+                szem["ellatas_fizetendo_nyugjar_osszeg"].ValueD = szem["ellatas_nyugjar_osszeg"].ValueD - szem["ellatas_cskedv_nyugjar_osszeg"].ValueD;
 
                 if (vallalat.TBKIFHELY == Allando.TBKifizetoHely.AltalanosI)
                 {
@@ -343,22 +344,22 @@ namespace Ber
             else if (ekhoDoto == 500000000) { szem["ekho_ertekhatar_10"].Value = "3"; }
             // Income and taxes include the matching amounts from SZEJUT. The same prorated income
             // goes into every section whose tax is nonzero.
-            decimal jovedelem = AranytSzamol((sz.EKHOsJovedelem + (sz.SZEJUT.Sum(s => s.EKHOsJovedelem) ?? 0)), arany);
-            decimal egAdo = AranytSzamol((sz.EKHOEGTOsszeg + (sz.SZEJUT.Sum(s => s.EKHOEGTOsszeg) ?? 0)), arany);
+            decimal jovedelem = AranytSzamol((sz.EKHOsJovedelem + sz.SZEJUT.Sum(s => s.EKHOsJovedelem)), arany);
+            decimal egAdo = AranytSzamol((sz.EKHOEGTOsszeg + sz.SZEJUT.Sum(s => s.EKHOEGTOsszeg)), arany);
             if (egAdo != 0)
             {
                 szem["EKHO_EGT_jovedelem"].ValueD = jovedelem;
                 szem["EKHO_EGT_osszeg"].ValueD = egAdo;
             }
 
-            decimal nyugAdo = AranytSzamol(sz.EKHONyugdijasOssszeg + (sz.SZEJUT.Sum(s => s.EKHONyugdijasOssszeg) ?? 0), arany);
+            decimal nyugAdo = AranytSzamol(sz.EKHONyugdijasOssszeg + sz.SZEJUT.Sum(s => s.EKHONyugdijasOssszeg), arany);
             if (nyugAdo != 0)
             {
                 szem["EKHO_nyugdijas_jovedelem"].ValueD = jovedelem;
                 szem["EKHO_nyugdijas_osszeg"].ValueD = nyugAdo;
             }
-            decimal maganAdo = AranytSzamol(sz.EKHOSZJAMaganszemelyOszeg + (sz.SZEJUT.Sum(s => s.EKHOSZJAMaganszemelyOszeg) ?? 0), arany);
-            decimal maganTbj = AranytSzamol(sz.EKHOTbJarulekMaganszemelyOsszeg + (sz.SZEJUT.Sum(s => s.EKHOTbJarulekMaganszemelyOsszeg) ?? 0), arany);
+            decimal maganAdo = AranytSzamol(sz.EKHOSZJAMaganszemelyOszeg + sz.SZEJUT.Sum(s => s.EKHOSZJAMaganszemelyOszeg), arany);
+            decimal maganTbj = AranytSzamol(sz.EKHOTbJarulekMaganszemelyOsszeg + sz.SZEJUT.Sum(s => s.EKHOTbJarulekMaganszemelyOsszeg), arany);
             // The private-person section appears when tax and contribution together are nonzero,
             // even if one of them is zero.
             decimal maganOssz = maganAdo + maganTbj;
@@ -379,7 +380,7 @@ namespace Ber
 
             // The counter starts from ElsoSzabadOldal and goes up once per merged period, the same
             // periods page 10 uses.
-            jogviszonySzama = ElsoSzabadOldal(szem, "11", jogviszonySzama); //uj betoltesnel 1. szabad oldaltol
+            jogviszonySzama = ElsoSzabadOldal(szem, "11", 1); //uj betoltesnel 1. szabad oldaltol
             var idoszakok = Osszefuz08Munkaido(sz);
             foreach (var i in idoszakok)
             {

@@ -341,7 +341,7 @@ namespace Ber
 
             if (haviOsszesSzamfejtesCache == null)
             {
-                haviOsszesSzamfejtesCache = Adatbazis.DB.AktualisSzamfejtesekPreload().ToList();
+                haviOsszesSzamfejtesCache = Adatbazis.DB.AktualisSzamfejtesek((short)honap, (short)honap).ToList();
             }
 
 

@@ -187,7 +187,7 @@ namespace Ber
                     //    a) ha 100%-os jogviszonyt van, akkor a jutalmat elso ar1-ben tüntetem fel, a többi résznél csak normális összeget
                     //    b) ha nem 100%-os a jogviszony, akkor a jutalmat csak az X01-es sor tratrlmazz, a 09-es sorokban ezt log levonva kozlom.
                     //       vagyis ezen jogviszonyokban, ahol az X01-es aranyban nem 100%-os, azokban kell hogy 0 szerepeljen a jutalomosszegként 
-                    if (arany == 1 && osszesOsztottJogviszony == 1)
+                    if (osszesOsztottJogviszony == 1)
                     {
                         szem["nyugdij_jar_koteles_jutalom"].ValueD_Ures = sz.NemRendszeresJovedelemDijaNyugdijJarKotelesJutalom; // idotartamra vonatkoztaott kotelezo jutalom nem fizu ered nyjar alapjts csak itten be
                         szem["nyugdijjarulek_osszege_09"].ValueD = (sz.NyugdijjJarulekOsszeg + sz.CsaladiKedvNyugdijjarOsszeg);
@@ -245,7 +245,7 @@ namespace Ber
 
                         szem["csaladi_jarkedv_alapja_09"].ValueD = AranytSzamol(CSalapja, arany);
                         // 15% of the base, e.g. 100 000 gives 15 000 before prorating.
-                        szem["csaladi_jarkedv_osszege _09"].ValueD = AranytSzamol(CSalapja * 15 / 100.0M, arany);
+                        szem["csaladi_jarkedv_osszege_09"].ValueD = AranytSzamol(CSalapja * 15 / 100.0M, arany);
 
                         //csak mO-ra tarsas:JAK
                         if ((vallalat.VTIPUS == Allando.VallalkozasTipusa.Tarsas1) && (sz.FOGJEL == Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1))
@@ -257,7 +257,7 @@ namespace Ber
                         }
                         else
                         {
-                            szem["csaladi_jarkedv_tenyleges_osszeg_09"].ValueD = szem["csaladi_jarkedv_osszege _09"].ValueD;
+                            szem["csaladi_jarkedv_tenyleges_osszeg_09"].ValueD = szem["csaladi_jarkedv_osszege_09"].ValueD;
                         }
                     }
 
@@ -311,7 +311,7 @@ namespace Ber
 
             // Benefit totals by kind: the pension-liable ones, and those tied to absence codes
             // "3", "4" and "13".
-            decimal tb_ell_nyugjar_alap = sz.SZTBEL.Where(tb => tb.NyugdijJarKoteles).Sum(tb=>tb.ELLATAS);
+            decimal tb_ell_nyugjar_alap = sz.SZTBEL.Where(tb => tb.NyugdijJarKoteles == true).Sum(tb=>tb.ELLATAS);
             decimal tb_ell_GyermekAp = sz.SZTBEL.Where(tb => tb.KapcsolodoTavolletKod == "3").Sum(tb => tb.ELLATAS);
             decimal tb_ell_GyermekNev = sz.SZTBEL.Where(tb => tb.KapcsolodoTavolletKod == "4").Sum(tb => tb.ELLATAS);
             decimal tb_ell_gyetAp = sz.SZTBEL.Where(tb => tb.KapcsolodoTavolletKod == "13").Sum(tb => tb.ELLATAS);

@@ -1,6 +1,7 @@
 using Ber.Konstans;
 using Ber;
 using System;
+using ClassExtensions;
 using Ber.Model.Nyomtatvanyok;
 using System.Collections.Generic;
 using System.Linq;
@@ -269,7 +270,7 @@ namespace Ber
 
             // Everything is saved even when the error list is not empty. The caller reads the
             // returned count.
-            Adatbazis.DB.SaveDB(saveIfNotChanged:true, writeLogToTcpLog: true);
+            Adatbazis.DB.SaveDB(true, true);
 
             return this.hibaLista.Count();
         }
@@ -572,9 +573,9 @@ namespace Ber
             }
 
             vallalkozas["szocho_ado_alap_" + pfx].ValueD = sz.SzocHoAdoAlap.Kerekit();
-            // The rate is chosen by the period's starting month. For example, a base of 100000 at
-            // a rate of 13 gives 13000 before rounding.
-            vallalkozas["szamitott_szocho_" + pfx].ValueD = (vallalkozas["szocho_ado_alap_" + pfx].ValueD * Allando.SzocialHozzajarulasiAdoSzazalekH(KezdoDatum.Month) / 100).Kerekit();
+            // The rate is that of the payroll's month. For example, a base of 100000 at a rate of
+            // 13 gives 13000 before rounding.
+            vallalkozas["szamitott_szocho_" + pfx].ValueD = (vallalkozas["szocho_ado_alap_" + pfx].ValueD * Allando.SzocialHozzajarulasiAdoSzazalekH(sz.IDOSZAK) / 100).Kerekit();
 
             if (sz.MegvaltozottMunkakepesseg && Segedeszkoz.VanAtfedesazIdoszakokKozott(sz.MegvaltozottMunkakepessegDatumtol, sz.MegvaltozottMunkakepessegDatumig, this.KezdoDatum, this.VegDatum))
             {
@@ -589,6 +590,15 @@ namespace Ber
 
             vallalkozas["tbjarulek_alapja_" + pfx].ValueD = sz.TbJarulekAlap.Kerekit();
 
+            // With the family allowance used the monthly advance is 0, otherwise the advance.
+            if (vallalkozas["csalad_jarkedv_igenybevetele_" + pfx].Value == "I")
+            {
+                vallalkozas["vallakozoi_kivet_havi_adoeloleg_" + pfx].ValueD = 0;
+            }
+            else
+            {
+                vallalkozas["vallakozoi_kivet_havi_adoeloleg_" + pfx].ValueD = sz.VallalkozoiSZJAEloleg.Kerekit();
+            }
             // The relief breakdown is filled only when there is a contribution base and the family
             // allowance is used.
             if ((vallalkozas["tbjarulek_alapja_" + pfx].ValueD > 0) && (vallalkozas["csalad_jarkedv_igenybevetele_" + pfx].Value == "I"))
@@ -606,16 +616,6 @@ namespace Ber
                     vallalkozas["vallalkozoi_kivet_adomentes_" + pfx].ValueD = (decimal)AdomentesVAllkivetAdoAlap;
                 }
                 vallalkozas["fiatalok_kedvezmeny_" + pfx].ValueD = sz.FiatalKedvezmenySZJAKedvOsszeg.Kerekit();
-                // This condition always holds inside this block, so the monthly advance is always
-                // 0 here.
-                if (vallalkozas["csalad_jarkedv_igenybevetele_" + pfx].Value == "I")
-                {
-                    vallalkozas["vallakozoi_kivet_havi_adoeloleg_" + pfx].ValueD = 0;
-                }
-                else
-                {
-                    vallalkozas["vallakozoi_kivet_havi_adoeloleg_" + pfx].ValueD = sz.VallalkozoiSZJAEloleg.Kerekit();
-                }
                 vallalkozas["csaladi_jarkedv_alapja_" + pfx].ValueD = CsaladiKedvAlap;
 
                 if (vallalkozas["anya_kedv_01_" + pfx].Value != "1")

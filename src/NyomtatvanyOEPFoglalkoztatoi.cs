@@ -214,7 +214,7 @@ namespace Ber
             IQueryable<SZTAVOL> SZEKNap = (from SZAMFEJT szf in szamfejtesek from SZTAVOL tav in szf.SZTAVOL where tav.TAVOK.TAVOKAZ == 16 select tav);
             // A manually entered day count overrides the computed one for each row; an empty sum
             // becomes 0.
-            ny["tp_bszmnap"].ValueD_Ures = (SZEKNap.Sum(b => b.KeziNapokSzama ?? b.NapokSzama) ?? 0).Kerekit();
+            ny["tp_bszmnap"].ValueD_Ures = SZEKNap.Sum(b => b.KeziNapokSzama ?? b.NapokSzama).Kerekit();
 
             if (OEPIgazolasTipus == Allando.OEPIgazolasTipus.BTP && Jogviszony.FOGMOD==Allando.FoglalkoztatasModja.Nyugdijas3)
             {

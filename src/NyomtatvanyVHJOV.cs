@@ -1,4 +1,5 @@
 using System;
+using ClassExtensions;
 using System.Linq;
 using Ber.Model.Nyomtatvanyok;
 

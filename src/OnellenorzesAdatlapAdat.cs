@@ -13,6 +13,11 @@ namespace Ber {
     [DataContractAttribute(IsReference=true)]
     public partial class OnellenorzesAdatlapAdat : EntityObject {
         private int _ID;
+        private int _Idoszak;
+        private string _Nyomtatvany;
+        private string _Cimke;
+        private string _StringErtek;
+        private Nullable<decimal> _SzamErtek;
         private string _VAzon;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -28,13 +33,39 @@ namespace Ber {
         }
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
+        public int Idoszak {
+            get { return this._Idoszak; }
+            set { this.ReportPropertyChanging("Idoszak"); this._Idoszak = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("Idoszak"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string Nyomtatvany {
+            get { return this._Nyomtatvany; }
+            set { this.ReportPropertyChanging("Nyomtatvany"); this._Nyomtatvany = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("Nyomtatvany"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string Cimke {
+            get { return this._Cimke; }
+            set { this.ReportPropertyChanging("Cimke"); this._Cimke = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("Cimke"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string StringErtek {
+            get { return this._StringErtek; }
+            set { this.ReportPropertyChanging("StringErtek"); this._StringErtek = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("StringErtek"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<decimal> SzamErtek {
+            get { return this._SzamErtek; }
+            set { this.ReportPropertyChanging("SzamErtek"); this._SzamErtek = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("SzamErtek"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
         public string VAzon {
             get { return this._VAzon; }
-            set {
-                this.ReportPropertyChanging("VAzon");
-                this._VAzon = StructuralObject.SetValidValue(value, false);
-                this.ReportPropertyChanged("VAzon");
-            }
+            set { this.ReportPropertyChanging("VAzon"); this._VAzon = StructuralObject.SetValidValue(value, false); this.ReportPropertyChanged("VAzon"); }
         }
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]

@@ -9,7 +9,7 @@ namespace Ber
     public partial class OnlineKodigenylesForm : OsForm
     {
         private static readonly ILog log = LogManager.GetLogger(MethodBase.GetCurrentMethod().DeclaringType);
-        private const string SzervizUrl = "http://licence-service.example/ServiceFS.svc";
+        private static string SzervizUrl => Properties.Settings.Default.SzolgaltatasUrl;
 
         public string ValaszKod { get; private set; }
 

@@ -82,10 +82,10 @@ namespace Ber
 
         public OsForm()
         {
-            components = new Container();
-            errorProviderAll = new ErrorProviderEx(components);
+            alapKomponensek = new Container();
+            errorProviderAll = new ErrorProviderEx(alapKomponensek);
             errorProviderAll.ContainerControl = this;
-            toolTip = new ToolTip(components);
+            toolTip = new ToolTip(alapKomponensek);
             FormBorderStyle = FormBorderStyle.None;
             StartPosition = FormStartPosition.Manual;
             ShowInTaskbar = false;
@@ -93,14 +93,14 @@ namespace Ber
             DoubleBuffered = true;
         }
 
-        private IContainer components;
+        private IContainer alapKomponensek;
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && components != null)
+            if (disposing && alapKomponensek != null)
             {
-                components.Dispose();
-                components = null;
+                alapKomponensek.Dispose();
+                alapKomponensek = null;
             }
             base.Dispose(disposing);
         }
@@ -434,7 +434,7 @@ namespace Ber
         /// Dátum (ido esetén óra:perc) ellenőrzése. Üres vagy hibás szöveg esetén DateTime.MinValue;
         /// üres szöveg csak uresLehet esetén nem hiba. errorProvider lehet null.
         /// </summary>
-        public static DateTime DatumValidalas(Control control, ErrorProvider errorProvider, bool uresLehet, bool ido = false)
+        public static DateTime DatumValidalas(Control control, ErrorProvider errorProvider = null, bool uresLehet = false, bool ido = false)
         {
             string szoveg = control.Text;
             string hiba = "";

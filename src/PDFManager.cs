@@ -27,6 +27,7 @@ namespace Ber
             else
                 using (PdfDocument doc = PdfReader.Open(pdf, PdfDocumentOpenMode.Modify))
                 {
+                    TomoritesNelkul(doc);
                     doc.SecuritySettings.UserPassword = jelszo;
                     doc.SecuritySettings.OwnerPassword = jelszo;
                     doc.Save(ms, false);
@@ -50,6 +51,7 @@ namespace Ber
             using (var doc = new PdfDocument())
             {
                 if (cim != null) doc.Info.Title = cim;
+                TomoritesNelkul(doc);
                 for (int p = 0; p < Math.Max(1, peldanyszam); p++)
                 {
                     XGraphics gfx = null;
@@ -82,6 +84,7 @@ namespace Ber
         {
             using (var cel = new PdfDocument())
             {
+                TomoritesNelkul(cel);
                 foreach (var pdf in pdfek)
                 {
                     pdf.Position = 0;
@@ -90,6 +93,13 @@ namespace Ber
                 }
                 cel.Save(fileNev);
             }
+        }
+
+        /// <summary>Mono alatt a tömörített adatfolyamot egyes olvasók hibásnak találják: tömörítés nélkül írjuk.</summary>
+        private static void TomoritesNelkul(PdfDocument doc)
+        {
+            doc.Options.NoCompression = true;
+            doc.Options.CompressContentStreams = false;
         }
 
         /// <summary>PDFsharp 6 saját betűkeresés nélkül: DejaVu betűk a rendszer betűkönyvtárából.</summary>

@@ -13,6 +13,9 @@ namespace Ber {
     [DataContractAttribute(IsReference=true)]
     public partial class POTLEK : EntityObject {
         private int _POTAZON;
+        private string _POTNEV;
+        private string _POTLJELL;
+        private string _SzamitasiMod;
         private string _VAzon;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -28,13 +31,27 @@ namespace Ber {
         }
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
+        public string POTNEV {
+            get { return this._POTNEV; }
+            set { this.ReportPropertyChanging("POTNEV"); this._POTNEV = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("POTNEV"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string POTLJELL {
+            get { return this._POTLJELL; }
+            set { this.ReportPropertyChanging("POTLJELL"); this._POTLJELL = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("POTLJELL"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string SzamitasiMod {
+            get { return this._SzamitasiMod; }
+            set { this.ReportPropertyChanging("SzamitasiMod"); this._SzamitasiMod = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("SzamitasiMod"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
         public string VAzon {
             get { return this._VAzon; }
-            set {
-                this.ReportPropertyChanging("VAzon");
-                this._VAzon = StructuralObject.SetValidValue(value, true);
-                this.ReportPropertyChanged("VAzon");
-            }
+            set { this.ReportPropertyChanging("VAzon"); this._VAzon = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("VAzon"); }
         }
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
@@ -51,6 +68,30 @@ namespace Ber {
             set {
                 if ((value != null)) {
                     ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<VALLAL>("DBForintBerModel.FK_POTLEK_VALLAL", "VALLAL", value);
+                }
+            }
+        }
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DBForintBerModel", "FK_JOGPOTLEK_POTLEK", "JOGPOTLEK")]
+        public EntityCollection<JOGPOTLEK> JOGPOTLEK {
+            get { return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<JOGPOTLEK>("DBForintBerModel.FK_JOGPOTLEK_POTLEK", "JOGPOTLEK"); }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<JOGPOTLEK>("DBForintBerModel.FK_JOGPOTLEK_POTLEK", "JOGPOTLEK", value);
+                }
+            }
+        }
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DBForintBerModel", "FK_SZBERPOT_POTLEK", "SZBERPOT")]
+        public EntityCollection<SZBERPOT> SZBERPOT {
+            get { return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedCollection<SZBERPOT>("DBForintBerModel.FK_SZBERPOT_POTLEK", "SZBERPOT"); }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedCollection<SZBERPOT>("DBForintBerModel.FK_SZBERPOT_POTLEK", "SZBERPOT", value);
                 }
             }
         }

@@ -60,19 +60,20 @@ namespace Ber
                 return r.ReadToEnd();
         }
 
-        /// <summary>A sablon mezőinek kitöltése; az eredmény RTF szöveg.</summary>
+        /// <summary>A sablon mezőinek kitöltése; az eredmény RTF szöveg. A mező értékében álló mezőt is kitölti.</summary>
         public string Kitolt(string sablon)
         {
             var alap = AlapMezok();
-            return Regex.Replace(sablon, @"\[!#([^\]]+)\]", m =>
+            const string minta = @"\[!#([^\]]+)\]";
+            string Ertek(string nev)
             {
-                string nev = m.Groups[1].Value;
                 string ertek;
                 if (Mezok.ContainsKey(nev)) ertek = Mezok[nev];
                 else if (MezoErtekek.dict.TryGetValue(nev, out object o)) ertek = o is decimal d ? d.ToString("#,0.##", CultureInfo.GetCultureInfo("hu-HU")) : o?.ToString();
                 else alap.TryGetValue(nev, out ertek);
-                return RtfSzoveg(ertek ?? "");
-            });
+                return ertek ?? "";
+            }
+            return Regex.Replace(sablon, minta, m => RtfSzoveg(Regex.Replace(Ertek(m.Groups[1].Value), minta, b => Ertek(b.Groups[1].Value))));
         }
 
         /// <summary>A személy, a jogviszony és a vállalat adatai, amelyeket minden sablon használhat.</summary>
@@ -107,6 +108,8 @@ namespace Ber
                 d["BELEPES"] = jogviszony.BELEPES?.ToString("yyyy.MM.dd.");
                 d["KILEPES"] = jogviszony.KILEPES?.ToString("yyyy.MM.dd.");
                 d["FEOR"] = Segedeszkoz.AktualisFEOR(jogviszony);
+                d["TELJES_RESZ"] = new Allando.MunkaidoTipus().KeresSzoveg(jogviszony.MUNKATR);
+                d["HETI_MUNKAIDO"] = jogviszony.HETIMIDO.ToString("0.##", CultureInfo.GetCultureInfo("hu-HU"));
             }
             return d;
         }

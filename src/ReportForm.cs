@@ -32,13 +32,13 @@ namespace Ber
         private void nyomtatasButton_Click(object sender, EventArgs e)
         {
             var beallitas = new NyomtatasBeallitasForm(true, true, false) { FileNev = (tartalom?.FileNev ?? keret.FileNev ?? "riport") + ".pdf" };
-            beallitas.ShowDialog(this);
+            beallitas.ShowDialog();
             if (beallitas.DialogResult != DialogResult.OK) return;
             using (new HourGlass())
             using (var nyomtatas = new RiportNyomtatas(keret, tartalom, false))
                 nyomtatas.Print(beallitas.Peldanyszam, beallitas.Kimenet, beallitas.FileNev, false);
             if (beallitas.Kimenet == NyomtatasBeallitasForm.KimenetTipus.PDF)
-                MsgBox.Informacio("A PDF elkészült: " + NyomtatasBeallitasForm.TeljesUtvonal(beallitas.FileNev));
+                MsgBox.Informacio("A PDF elkészült: " + NyomtatasBeallitasForm.TeljesUtvonal(beallitas.FileNev), "Nyomtatás");
         }
 
         private void bezarButton_Click(object sender, EventArgs e)

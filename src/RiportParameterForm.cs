@@ -25,7 +25,7 @@ namespace Ber
 
         private void OKButton_Click(object sender, EventArgs e)
         {
-            if (HonapIg < HonapTol) { MsgBox.Hiba("A záró hónap nem lehet korábbi a kezdő hónapnál."); return; }
+            if (HonapIg < HonapTol) { MsgBox.Hiba("A záró hónap nem lehet korábbi a kezdő hónapnál.", "Hiba"); return; }
             DialogResult = DialogResult.OK;
             Close();
         }

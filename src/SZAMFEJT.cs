@@ -4958,5 +4958,19 @@ namespace Ber
                 return true;
             }
         }
-    }
+            /// <summary>
+        /// A számfejtésben rögzített név (titulus, vezetéknév, utónév).
+        /// </summary>
+        public string TeljesNev()
+        {
+            return Segedeszkoz.TeljesNev(this);
+        }
+        /// <summary>
+        /// A fizetett távollétek óraszáma; a kézzel megadott óraszám elsőbbséget élvez.
+        /// </summary>
+        public decimal FizetettTavolletOrakSzama
+        {
+            get { return SZTAVOL.Where(t => t.FIZETETT == true).Sum(t => t.KeziOrakSzama ?? t.OrakSzama ?? 0); }
+        }
+}
 }

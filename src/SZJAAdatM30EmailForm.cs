@@ -155,7 +155,7 @@ namespace Ber
                     KozosParameter.Elment("EMailMasolatCegnek", this.EMailMasolatChBox.Text);
                 }
 
-                KozosParameter.Elment("EMailBerlapTitkositas", this.JelszoChBox.Text);
+                KozosParameter.Elment(emailManager.TitkositasKulcs, this.JelszoChBox.Text);
 
                 // Ellenőrzések
                 int iFigyelem = 0;

@@ -13,8 +13,13 @@ namespace Ber {
     [DataContractAttribute(IsReference=true)]
     public partial class SZTBEL : EntityObject {
         private int _ID;
+        private decimal _ELLATAS;
+        private Nullable<int> _ELTARTAZ;
+        private string _KapcsolodoTavolletKod;
+        private bool _NyugdijJarKoteles;
         private Nullable<int> _KtgHely;
         private int _SZAMFAZON;
+        private int _ELLAZON;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
         public int ID {
@@ -27,25 +32,47 @@ namespace Ber {
                 }
             }
         }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal ELLATAS {
+            get { return this._ELLATAS; }
+            set { this.ReportPropertyChanging("ELLATAS"); this._ELLATAS = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("ELLATAS"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> ELTARTAZ {
+            get { return this._ELTARTAZ; }
+            set { this.ReportPropertyChanging("ELTARTAZ"); this._ELTARTAZ = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("ELTARTAZ"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string KapcsolodoTavolletKod {
+            get { return this._KapcsolodoTavolletKod; }
+            set { this.ReportPropertyChanging("KapcsolodoTavolletKod"); this._KapcsolodoTavolletKod = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("KapcsolodoTavolletKod"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool NyugdijJarKoteles {
+            get { return this._NyugdijJarKoteles; }
+            set { this.ReportPropertyChanging("NyugdijJarKoteles"); this._NyugdijJarKoteles = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("NyugdijJarKoteles"); }
+        }
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
         [DataMemberAttribute()]
         public Nullable<int> KtgHely {
             get { return this._KtgHely; }
-            set {
-                this.ReportPropertyChanging("KtgHely");
-                this._KtgHely = StructuralObject.SetValidValue(value);
-                this.ReportPropertyChanged("KtgHely");
-            }
+            set { this.ReportPropertyChanging("KtgHely"); this._KtgHely = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("KtgHely"); }
         }
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
         public int SZAMFAZON {
             get { return this._SZAMFAZON; }
-            set {
-                this.ReportPropertyChanging("SZAMFAZON");
-                this._SZAMFAZON = StructuralObject.SetValidValue(value);
-                this.ReportPropertyChanged("SZAMFAZON");
-            }
+            set { this.ReportPropertyChanging("SZAMFAZON"); this._SZAMFAZON = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("SZAMFAZON"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int ELLAZON {
+            get { return this._ELLAZON; }
+            set { this.ReportPropertyChanging("ELLAZON"); this._ELLAZON = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("ELLAZON"); }
         }
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]
@@ -80,6 +107,24 @@ namespace Ber {
             set {
                 if ((value != null)) {
                     ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<SZAMFEJT>("DBForintBerModel.FK_SZTBELLATAS_SZAMFEJTES", "SZAMFEJT", value);
+                }
+            }
+        }
+        [XmlIgnoreAttribute()]
+        [SoapIgnoreAttribute()]
+        [DataMemberAttribute()]
+        [EdmRelationshipNavigationPropertyAttribute("DBForintBerModel", "FK_SZTBEL_TBELLATAS", "TBELLATAS")]
+        public TBELLATAS TBELLATAS {
+            get { return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TBELLATAS>("DBForintBerModel.FK_SZTBEL_TBELLATAS", "TBELLATAS").Value; }
+            set { ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TBELLATAS>("DBForintBerModel.FK_SZTBEL_TBELLATAS", "TBELLATAS").Value = value; }
+        }
+        [BrowsableAttribute(false)]
+        [DataMemberAttribute()]
+        public EntityReference<TBELLATAS> TBELLATASReference {
+            get { return ((IEntityWithRelationships)(this)).RelationshipManager.GetRelatedReference<TBELLATAS>("DBForintBerModel.FK_SZTBEL_TBELLATAS", "TBELLATAS"); }
+            set {
+                if ((value != null)) {
+                    ((IEntityWithRelationships)(this)).RelationshipManager.InitializeRelatedReference<TBELLATAS>("DBForintBerModel.FK_SZTBEL_TBELLATAS", "TBELLATAS", value);
                 }
             }
         }

@@ -62,6 +62,7 @@ namespace Ber
 
         public static DateTime HonapEleje() => HonapEleje(Globalis.AktualisHonapInt);
         public static DateTime HonapEleje(int honap) => new DateTime(Globalis.SzamfejtesiEvInt, honap, 1);
+        public static DateTime HonapEleje(int honap, int? ev) => new DateTime(ev ?? Globalis.SzamfejtesiEvInt, honap, 1);
         public static DateTime? HonapEleje(DateTime? datum) => datum == null ? (DateTime?)null : new DateTime(datum.Value.Year, datum.Value.Month, 1);
         public static DateTime HonapVege() => HonapVege(Globalis.AktualisHonapInt);
         public static DateTime HonapVege(int honap) => HonapVege(honap, Globalis.SzamfejtesiEvInt);
@@ -159,16 +160,20 @@ namespace Ber
             {
                 int honap = t.SZAMFEJT.IDOSZAK;
                 int napok = DateTime.DaysInMonth(Globalis.SzamfejtesiEvInt, honap);
-                DateTime kezdet = new DateTime(Globalis.SzamfejtesiEvInt, honap, Math.Min(Math.Max((int)(t.TOL ?? 1), 1), napok));
-                DateTime veg = new DateTime(Globalis.SzamfejtesiEvInt, honap, Math.Min(Math.Max((int)(t.IG ?? napok), 1), napok));
-                OsszefuzottTavollet utolso = lista.LastOrDefault(o => o.TAVOKAZ == t.TAVOKAZ && o.Fizetett == t.FIZETETT);
+                DateTime kezdet = new DateTime(Globalis.SzamfejtesiEvInt, honap, Math.Min(Math.Max(Nap(t.TOL, 1), 1), napok));
+                DateTime veg = new DateTime(Globalis.SzamfejtesiEvInt, honap, Math.Min(Math.Max(Nap(t.IG, napok), 1), napok));
+                bool fizetett = t.FIZETETT == true;
+                OsszefuzottTavollet utolso = lista.LastOrDefault(o => o.TAVOKAZ == t.TAVOKAZ && o.Fizetett == fizetett);
                 if (utolso != null && kezdet <= utolso.Veg.AddDays(1))
                     utolso.Veg = Kesobbi(utolso.Veg, veg);
                 else
-                    lista.Add(new OsszefuzottTavollet { Kezdet = kezdet, Veg = veg, TAVOKAZ = t.TAVOKAZ, Fizetett = t.FIZETETT });
+                    lista.Add(new OsszefuzottTavollet { Kezdet = kezdet, Veg = veg, TAVOKAZ = t.TAVOKAZ, Fizetett = fizetett });
             }
             return lista.OrderBy(o => o.Kezdet).ToList();
         }
+
+        /// <summary>A távollét-sor napja (a nap sorszáma vagy a dátum napja); hiányzó értékre alap.</summary>
+        private static int Nap(object ertek, int alap) => ertek is DateTime d ? d.Day : ertek == null ? alap : Convert.ToInt32(ertek);
 
         /// <summary>
         /// Előzménysorokból (érték az adott dátumig érvényes) és a jelenlegi értékből időszakokat képez,
@@ -628,6 +633,130 @@ namespace Ber
             }
             catch (Exception e) { log.Warn(e); }
             return int.MaxValue;
+        }
+        #endregion
+
+        #region DOS-os adatok (.DBF)
+        /// <summary>
+        /// dBase/FoxPro .DBF tábla beolvasása közvetlenül a fájlból (OleDb nélkül) egy egyszerű SELECT szerint:
+        /// "select MEZO1,MEZO2|* from TABLA [where MEZO = 'érték' [and ...]] [order by MEZO [desc], ...]".
+        /// A tábla a mappa TABLA.DBF fájlja (kis- és nagybetű nem számít). Karakteres mező: szöveg (jobbról
+        /// levágott szóközökkel), numerikus: decimal, dátum: DateTime, logikai: bool; üres érték DBNull.
+        /// </summary>
+        public static DataTable BeolvasDFBTable(string mappa, string sql)
+        {
+            Match m = Regex.Match(sql, @"^\s*select\s+(?<oszlopok>.+?)\s+from\s+(?<tabla>[\w\.]+)(\s+where\s+(?<feltetel>.+?))?(\s+order\s+by\s+(?<rendezes>.+?))?\s*;?\s*$",
+                RegexOptions.IgnoreCase | RegexOptions.Singleline);
+            if (!m.Success) throw new ArgumentException("Nem értelmezhető lekérdezés: " + sql);
+            string tabla = m.Groups["tabla"].Value;
+            if (!tabla.EndsWith(".dbf", StringComparison.OrdinalIgnoreCase)) tabla += ".DBF";
+            string fajl = Directory.GetFiles(mappa).FirstOrDefault(f => string.Equals(Path.GetFileName(f), tabla, StringComparison.OrdinalIgnoreCase))
+                ?? throw new FileNotFoundException("Nem található a tábla: " + Path.Combine(mappa, tabla));
+
+            DataTable dt = DbfOlvas(fajl);
+            if (m.Groups["feltetel"].Success)
+            {
+                var feltetelek = Regex.Split(m.Groups["feltetel"].Value, @"\s+and\s+", RegexOptions.IgnoreCase)
+                    .Select(f => Regex.Match(f.Trim(), @"^(?<mezo>\w+)\s*=\s*'(?<ertek>(?:[^']|'')*)'$"))
+                    .ToList();
+                if (feltetelek.Any(f => !f.Success)) throw new ArgumentException("Nem értelmezhető feltétel: " + m.Groups["feltetel"].Value);
+                foreach (DataRow r in dt.Rows.Cast<DataRow>().ToList())
+                    if (!feltetelek.All(f => r[f.Groups["mezo"].Value].ToString().TrimEnd() == f.Groups["ertek"].Value.Replace("''", "'").TrimEnd()))
+                        dt.Rows.Remove(r);
+                dt.AcceptChanges();
+            }
+            if (m.Groups["rendezes"].Success)
+            {
+                DataView dv = new DataView(dt) { Sort = string.Join(",", m.Groups["rendezes"].Value.Split(',').Select(o => "[" + Regex.Replace(o.Trim(), @"\s+(asc|desc)$", "", RegexOptions.IgnoreCase) + "]"
+                    + (Regex.IsMatch(o.Trim(), @"\sdesc$", RegexOptions.IgnoreCase) ? " DESC" : " ASC"))) };
+                dt = dv.ToTable();
+            }
+            if (m.Groups["oszlopok"].Value.Trim() != "*")
+            {
+                List<string> kert = m.Groups["oszlopok"].Value.Split(',').Select(o => o.Trim()).Where(o => o != "")
+                    .Distinct(StringComparer.OrdinalIgnoreCase).ToList();
+                foreach (string o in kert)
+                    if (!dt.Columns.Contains(o)) throw new ArgumentException("Nem létező mező: " + o + " (" + tabla + ")");
+                dt = new DataView(dt).ToTable(false, kert.Select(o => dt.Columns[o].ColumnName).ToArray());
+                for (int i = 0; i < kert.Count; i++) dt.Columns[i].ColumnName = kert[i].ToUpper();
+            }
+            dt.TableName = Path.GetFileNameWithoutExtension(fajl).ToUpper();
+            return dt;
+        }
+
+        private static DataTable DbfOlvas(string fajl)
+        {
+            byte[] b = File.ReadAllBytes(fajl);
+            int rekordok = BitConverter.ToInt32(b, 4), fejHossz = BitConverter.ToInt16(b, 8), rekordHossz = BitConverter.ToInt16(b, 10);
+            Encoding kod;
+            switch (b[29])
+            {
+                case 0x01: kod = Encoding.GetEncoding(437); break;
+                case 0x02: kod = Encoding.GetEncoding(850); break;
+                case 0x03: kod = Encoding.GetEncoding(1252); break;
+                case 0xC8: kod = Encoding.GetEncoding(1250); break;
+                default: kod = Encoding.GetEncoding(852); break;
+            }
+            DataTable dt = new DataTable();
+            var mezok = new List<Tuple<string, char, int, int>>(); // név, típus, eltolás, hossz
+            int eltolas = 1;
+            for (int p = 32; p + 32 <= fejHossz && b[p] != 0x0D; p += 32)
+            {
+                string nev = Encoding.ASCII.GetString(b, p, 11).TrimEnd('\0', ' ');
+                char tipus = (char)b[p + 11];
+                int hossz = b[p + 16];
+                mezok.Add(Tuple.Create(nev, tipus, eltolas, hossz));
+                eltolas += hossz;
+                Type t = tipus == 'N' || tipus == 'F' || tipus == 'Y' || tipus == 'B' ? typeof(decimal) : tipus == 'I' ? typeof(int)
+                    : tipus == 'D' || tipus == 'T' ? typeof(DateTime) : tipus == 'L' ? typeof(bool) : typeof(string);
+                if (!dt.Columns.Contains(nev)) dt.Columns.Add(nev, t);
+            }
+            for (int r = 0; r < rekordok; r++)
+            {
+                int kezd = fejHossz + r * rekordHossz;
+                if (kezd + rekordHossz > b.Length) break;
+                if (b[kezd] == (byte)'*') continue;
+                DataRow sor = dt.NewRow();
+                foreach (var f in mezok)
+                {
+                    if (mezok.FindIndex(x => x.Item1 == f.Item1) != mezok.IndexOf(f)) continue;
+                    int o = kezd + f.Item3;
+                    string s = f.Item2 == 'I' || f.Item2 == 'Y' || f.Item2 == 'T' || f.Item2 == 'B' ? null : kod.GetString(b, o, f.Item4);
+                    object ertek = DBNull.Value;
+                    switch (f.Item2)
+                    {
+                        case 'N':
+                        case 'F':
+                            if (decimal.TryParse(s.Trim(), NumberStyles.Float, CultureInfo.InvariantCulture, out decimal d)) ertek = d;
+                            break;
+                        case 'D':
+                            if (DateTime.TryParseExact(s.Trim(), "yyyyMMdd", CultureInfo.InvariantCulture, DateTimeStyles.None, out DateTime dd)) ertek = dd;
+                            break;
+                        case 'L':
+                            char c = char.ToUpper(s.FirstOrDefault());
+                            if (c == 'T' || c == 'Y' || c == 'I') ertek = true; else if (c == 'F' || c == 'N') ertek = false;
+                            break;
+                        case 'I': ertek = BitConverter.ToInt32(b, o); break;
+                        case 'Y': ertek = BitConverter.ToInt64(b, o) / 10000m; break;
+                        case 'B': ertek = (decimal)BitConverter.ToDouble(b, o); break;
+                        case 'T':
+                            int jn = BitConverter.ToInt32(b, o);
+                            if (jn > 0) ertek = new DateTime(1, 1, 1).AddDays(jn - 1721426).AddMilliseconds(BitConverter.ToInt32(b, o + 4));
+                            break;
+                        case 'M':
+                        case 'G':
+                            ertek = "";
+                            break;
+                        default:
+                            ertek = s.TrimEnd(' ', '\0');
+                            break;
+                    }
+                    sor[f.Item1] = ertek;
+                }
+                dt.Rows.Add(sor);
+            }
+            dt.AcceptChanges();
+            return dt;
         }
         #endregion
     }

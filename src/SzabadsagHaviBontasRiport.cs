@@ -4,7 +4,6 @@ using System.Linq;
 using System.Linq.Expressions;
 using Microsoft.Reporting.WinForms;
 using System.Data.Entity;
-using System.Data.Entity.SqlServer;
 
 namespace Ber
 {

@@ -13,6 +13,10 @@ namespace Ber {
     [DataContractAttribute(IsReference=true)]
     public partial class SzamfejtFelosztas : EntityObject {
         private int _ID;
+        private Nullable<int> _KtgHely;
+        private Nullable<DateTime> _MODDATE;
+        private string _MODNEV;
+        private decimal _Mertek;
         private int _KTGHELYAZON;
         private int _SZAMFAZON;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
@@ -27,25 +31,41 @@ namespace Ber {
                 }
             }
         }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> KtgHely {
+            get { return this._KtgHely; }
+            set { this.ReportPropertyChanging("KtgHely"); this._KtgHely = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("KtgHely"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<DateTime> MODDATE {
+            get { return this._MODDATE; }
+            set { this.ReportPropertyChanging("MODDATE"); this._MODDATE = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("MODDATE"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string MODNEV {
+            get { return this._MODNEV; }
+            set { this.ReportPropertyChanging("MODNEV"); this._MODNEV = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("MODNEV"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal Mertek {
+            get { return this._Mertek; }
+            set { this.ReportPropertyChanging("Mertek"); this._Mertek = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("Mertek"); }
+        }
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
         public int KTGHELYAZON {
             get { return this._KTGHELYAZON; }
-            set {
-                this.ReportPropertyChanging("KTGHELYAZON");
-                this._KTGHELYAZON = StructuralObject.SetValidValue(value);
-                this.ReportPropertyChanged("KTGHELYAZON");
-            }
+            set { this.ReportPropertyChanging("KTGHELYAZON"); this._KTGHELYAZON = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("KTGHELYAZON"); }
         }
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
         public int SZAMFAZON {
             get { return this._SZAMFAZON; }
-            set {
-                this.ReportPropertyChanging("SZAMFAZON");
-                this._SZAMFAZON = StructuralObject.SetValidValue(value);
-                this.ReportPropertyChanged("SZAMFAZON");
-            }
+            set { this.ReportPropertyChanging("SZAMFAZON"); this._SZAMFAZON = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("SZAMFAZON"); }
         }
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]

@@ -119,10 +119,10 @@ namespace Ber
                 var t = new SZTAVOL();
                 szDB.SZTAVOL.Add(t);
                 t.TAVOKAZ = ht.TAVOKAZ;
-                t.TOL = Segedeszkoz.Kesobbi(ht.DATUMTOL ?? SzamfejtesKezdet, SzamfejtesKezdet);
-                t.IG = Segedeszkoz.Korabbi(ht.DATUMIG ?? SzamfejtesVeg, SzamfejtesVeg);
+                t.TOL = Segedeszkoz.Kesobbi(ht.DATUMTOL ?? SzamfejtesKezdet, SzamfejtesKezdet).Day;
+                t.IG = Segedeszkoz.Korabbi(ht.DATUMIG ?? SzamfejtesVeg, SzamfejtesVeg).Day;
                 t.FIZETETT = false;
-                t.NapokSzama = MunkanapokSzama(t.TOL.Value, t.IG.Value);
+                t.NapokSzama = MunkanapokSzama(Nap(t.TOL), Nap(t.IG));
                 t.MODDATE = DateTime.Now;
                 t.MODNEV = Globalis.Felhasznalo.Nev;
             }
@@ -161,6 +161,12 @@ namespace Ber
             return Segedeszkoz.HonapVege(honap);
         }
         #endregion
+
+        /// <summary>Copies the employment data again into an existing record (its calculation results are reset).</summary>
+        public void UjraInitializalas() => SzamfejtesAdatokMasolasa(honap, false);
+
+        /// <summary>Absence codes counted as service time (felmentési idő: notice period without work).</summary>
+        public enum Szolgalatiidotavolsagok { FelmentesiIdo = 42 }
 
         #region Időszak, naptár
         protected void SzamfejtesKezdetEsVegMeghatarozasa()
@@ -226,7 +232,7 @@ namespace Ber
             }
             foreach (SZTAVOL t in szDB.SZTAVOL.Where(t => B(t.FIZETETT) == fizetett && t.TOL != null))
             {
-                for (DateTime d = t.TOL.Value; d <= (t.IG ?? t.TOL.Value); d = d.AddDays(1))
+                for (DateTime d = Nap(t.TOL); d <= Nap(t.IG ?? t.TOL); d = d.AddDays(1))
                 {
                     if (d.Month != honap || d.Year != Globalis.SzamfejtesiEvInt || (nap != -1 && d.Day != nap)) continue;
                     naptar[d.Day] = (char)('A' + Math.Abs(t.TAVOKAZ) % 26);
@@ -243,6 +249,8 @@ namespace Ber
             return db;
         }
 
+        // SZTAVOL.TOL/IG: a hónap napjai
+        protected DateTime Nap(int? nap) => new DateTime(Globalis.SzamfejtesiEvInt, honap, Math.Min(Math.Max(nap ?? 1, 1), DateTime.DaysInMonth(Globalis.SzamfejtesiEvInt, honap)));
         protected int MunkanapokSzama(DateTime tol, DateTime ig) => NapokSzama(tol, ig, c => c == SzamfejtesNaptar.Munkanap);
 
         /// <summary>Calendar days of the month outside the payroll period (before entry, after exit).</summary>
@@ -337,7 +345,7 @@ namespace Ber
             {
                 if (t.TOL != null)
                 {
-                    t.NapokSzama = MunkanapokSzama(Segedeszkoz.Kesobbi(t.TOL.Value, SzamfejtesKezdet), Segedeszkoz.Korabbi(t.IG ?? t.TOL.Value, SzamfejtesVeg));
+                    t.NapokSzama = MunkanapokSzama(Segedeszkoz.Kesobbi(Nap(t.TOL), SzamfejtesKezdet), Segedeszkoz.Korabbi(Nap(t.IG ?? t.TOL), SzamfejtesVeg));
                     t.OrakSzama = t.NapokSzama * NapiOraszam;
                 }
                 decimal orak = t.KeziOrakSzama ?? t.OrakSzama ?? (t.KeziNapokSzama ?? t.NapokSzama ?? 0) * NapiOraszam;
@@ -424,7 +432,7 @@ namespace Ber
         /// <summary>Tax base and the in-kind part of a benefit: the tax-free part (fixed or percent) comes off, in-kind benefits get the 1.18 base multiplier.</summary>
         protected void EgyebJuttatasKiszamitas(SZEJUT e)
         {
-            if (e.SzamitasiMod == null) EgyebJuttatasTipusMasolasa(e);
+            if (string.IsNullOrEmpty(e.SzamitasiMod)) EgyebJuttatasTipusMasolasa(e);
             decimal osszeg = e.KeziOsszeg ?? e.OSSZEG;
             decimal mentes = N(e.LevonhatoFT) + Szazalek(osszeg, N(e.LevonhatoSzazalek));
             decimal adokoteles = Math.Max(0, osszeg - mentes);
@@ -499,9 +507,6 @@ namespace Ber
             sz.MODDATE = DateTime.Now;
             sz.MODNEV = Globalis.Felhasznalo.Nev;
         }
-
-        protected void LevonasokSzamitasa(bool AdoalapotCsokkenti, decimal BruttoBer, decimal? NettoBer, decimal? Kifizentedo)
-            => LevonasokSzamitasa(AdoalapotCsokkenti, BruttoBer, NettoBer, Kifizentedo, false, null);
 
         /// <summary>Net for a percentage deduction: the net plus the non-cash benefits left out of the paid amount.</summary>
         protected decimal? NettoKorrigalas(decimal? netto)

@@ -11,7 +11,7 @@ namespace Ber
     
     public abstract partial class Szamfejtes
     {
-        public void LevonasokSzamitasa(bool AdoalapotCsokkenti, decimal BruttoBer, decimal? NettoBer, decimal? Kifizentedo, bool LehetNegativ, decimal? Vht63MaradekOsszeg = null)
+        public void LevonasokSzamitasa(bool AdoalapotCsokkenti, decimal BruttoBer, decimal? NettoBer, decimal? Kifizentedo, bool LehetNegativ = false, decimal? Vht63MaradekOsszeg = null)
         {
             decimal? EredetiKifizetendo = Kifizentedo;
             if (Kifizentedo < 0)

@@ -390,24 +390,22 @@ namespace Ber
             // The warnings above may have changed the data, so it is recalculated before anything
             // is written.
             Szamol();
-            // The first save has to run before the duplicate query, because the query counts the
-            // stored rows including this pay run.
-            Adatbazis.DB.SaveDB(true, true);
             Control hibasControl;
             if (!berEloleg)
             {
-                // Re-reads every pay run with the same employment link, period, current flag and
-                // mid-month flag from the database, so rows saved from another workstation are
-                // seen. The save just above already wrote this one, so a count above one means a
-                // duplicate and the save is refused.
-                System.Linq.IQueryable<SZAMFEJT> xszamfejt = Adatbazis.DB.DbForintBer.SZAMFEJT.Where(sz => sz.JOGAZON == szamfejtes.szDB.JOGAZON && sz.IDOSZAK == szamfejtes.szDB.IDOSZAK && sz.AKTUALIS == szamfejtes.szDB.AKTUALIS && sz.HOKOZI == szamfejtes.szDB.HOKOZI);
+                // Re-reads every other pay run with the same employment link, period, current flag
+                // and mid-month flag from the database before saving, so rows saved from another
+                // workstation are seen; one such row means a duplicate and the save is refused.
+                SZAMFEJT ez = szamfejtes.szDB;
+                System.Linq.IQueryable<SZAMFEJT> xszamfejt = Adatbazis.DB.DbForintBer.SZAMFEJT.Where(sz => sz.JOGAZON == ez.JOGAZON && sz.IDOSZAK == ez.IDOSZAK && sz.AKTUALIS == ez.AKTUALIS && sz.HOKOZI == ez.HOKOZI && sz.SZAMFAZON != ez.SZAMFAZON);
                 Adatbazis.DB.Ujratolt(xszamfejt);
-                if (xszamfejt.Count() > 1)
+                if (xszamfejt.Count() > 0)
                 {
                     MsgBox.Hiba("Egy másik munkaállomásról időközben felvittek egy számfejtést azonos paraméterekkel, így ezt a számfejtést nem tudja elmenteni!", "Hiba!");
                     return;
                 }
             }
+            Adatbazis.DB.SaveDB(true, true);
             // Validation runs after the duplicate check and the recalculation, so the error
             // providers reflect the final values. When a control has an error, focus goes to it
             // and nothing more is saved.

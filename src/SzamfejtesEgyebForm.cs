@@ -350,8 +350,8 @@ namespace Ber
 				DateTime tmp = szamfejtes.szDB.SzamfejtesKezdet;
 				DateTime tmp2 = szamfejtes.szDB.SzamfejtesVeg;
 				(szamfejtes as SzamfejtesEgyeb).UjraInitializalas();
-				szamfejtes.SzamfejtesKezdet = tmp;
-				szamfejtes.SzamfejtesVeg = tmp2;
+				szamfejtes.szDB.SzamfejtesKezdet = szamfejtes.SzamfejtesKezdet = tmp;
+				szamfejtes.szDB.SzamfejtesVeg = szamfejtes.SzamfejtesVeg = tmp2;
 				return true;
 			}
 

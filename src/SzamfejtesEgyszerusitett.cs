@@ -308,7 +308,7 @@ namespace Ber
             szDB.EgyebJuttatasokDijaAnyak4GyerErv = cafeteriaAnyak4GyerErv.Kerekit();
 
             var osszevontadoalap = OsszevontAdoalapEredeti();
-            osszevontadoalap.HaNegativLegyenNulla();
+            osszevontadoalap = osszevontadoalap.HaNegativLegyenNulla();
             szDB.OsszevontAdoAlap = osszevontadoalap.Kerekit();
             szDB.KifizetedoOsszeg = OsszesBruttoBer();
             KifizetendoLevonasElott = szDB.KifizetedoOsszeg;
@@ -321,7 +321,8 @@ namespace Ber
             LevonasokSzamitasa(false, OsszesBruttoBer(), OsszesBruttoBer() - MaganszemelytTerheloJarulekok(), KifizetendoLevonasElott, false, null);
 
             //ezt nem lehet a részletekben megszámolni, mert egy ember végeredményében csak egyszer kell kiszámolni
-            LevonasokDija(out _, out var levonasokNemAdoAlap);
+            LevonasokDija(out var levonasokAdoAlap, out var levonasokNemAdoAlap);
+            szDB.LevonasokDijaAdoAlap = levonasokAdoAlap.Kerekit();
             szDB.LevonasokDijaNemAdoAlap = levonasokNemAdoAlap.Kerekit();
 
             // Payable after deductions is computed from the gross stored above, so the two

@@ -20,8 +20,10 @@ namespace Ber
             public Control JavitoKontrol;
         }
 
+        readonly System.Collections.Generic.List<Hiba> hibak = new System.Collections.Generic.List<Hiba>();
+
         /// <summary>
-        /// Fills a local Hiba from the arguments; defaults make an unqualified call an error with
+        /// Adds a Hiba from the arguments to the list; defaults make an unqualified call an error with
         /// no form or control attached.
         /// </summary>
         public void HozzaAd(JOGVISZONY jogviszony, string Szoveg,
@@ -33,6 +35,7 @@ namespace Ber
             h.hibaTipus = hibaTipus;
             h.JavitoForm = JavitoForm;
             h.JavitoKontrol = JavitoKontrol;
+            hibak.Add(h);
         }
         private static readonly log4net.ILog log
    = log4net.LogManager.GetLogger(System.Reflection.MethodBase.GetCurrentMethod().DeclaringType);

@@ -1,4 +1,4 @@
-using Adatbazis;
+using static Ber.Adatbazis;
 using Microsoft.Reporting.WinForms;
 using System.Collections.Generic;
 using System.Linq;
@@ -199,7 +199,7 @@ namespace Ber
 
             var exvallalk = katexvallalk.Count();
 
-            r.Add(  new { sorSzoveg = "5. A kifizetőhely létszáma összesen", Alkalmazott2 = alkalmazottak, Vallakozo2 = exvallalk});
+            r.Add(  new { JogviszonyKod = "5. A kifizetőhely létszáma összesen", AlkalmazottFo = alkalmazottak, VallakozoFo = exvallalk});
 
             var kulfoldinemzetisegilétszám = alkalmazotthavidij.Where(sz => sz.FOGMOD == Allando.FoglalkoztatasModja.KulfoldiSZMentes4).Select(sz => sz.JOGVISZONY).Select(j => j.SZEMELY).Distinct().Count();
 
@@ -212,10 +212,10 @@ namespace Ber
 
             // Row 6 is the total minus the persons with mode 4 and mode 3. If one person appears
             // under both modes through different relationships, that person is subtracted twice.
-            r.Add(new { sorSzoveg = "6. Ebből: - pénzbeli egészségbiztosítási járulékot fizetők", Alkalmazott2 = alkalmazottak - kulfoldinemzetisegilétszám - nyugellétszám, Vallakozo2 = exvallalk - kulfoldinemzetisegilétszámvállalk - nyugellétszámvállalk });
+            r.Add(new { JogviszonyKod = "6. Ebből: - pénzbeli egészségbiztosítási járulékot fizetők", AlkalmazottFo = alkalmazottak - kulfoldinemzetisegilétszám - nyugellétszám, VallakozoFo = exvallalk - kulfoldinemzetisegilétszámvállalk - nyugellétszámvállalk });
 
             // Row 7 reuses the mode 3 counts from the row 6 deduction.
-            r.Add(new { sorSzoveg = "7.            – csak baleseti táppénzre jogosultak", Alkalmazott2 = nyugellétszám, Vallakozo2 = nyugellétszámvállalk });
+            r.Add(new { JogviszonyKod = "7.            – csak baleseti táppénzre jogosultak", AlkalmazottFo = nyugellétszám, VallakozoFo = nyugellétszámvállalk });
 
             ds.Value = r;
 

@@ -1,3 +1,4 @@
+using ClassExtensions;
 using log4net;
 using Microsoft.Reporting.WinForms;
 using Microsoft.Win32;
@@ -15,6 +16,10 @@ using System.Reflection;
 using System.Runtime.Serialization.Json;
 using System.Security.Cryptography.X509Certificates;
 using System.ServiceModel;
+using Ber.TBKifhely;
+using System.Globalization;
+using System.IO;
+using System.Xml.Serialization;
 
 
 namespace Ber
@@ -468,5 +473,87 @@ namespace Ber
             // Example: 500000 in matching benefits gives 10000.
             return tbellatasok.Where(tb => kodok.Contains(tb.TBELLATAS.BevallasKod)).Sum(tb => tb.ELLATAS) * 0.02M;
         }
+            /// <summary>
+        /// A hónap kifizetőhelyi adatai (cégösszesítők és ellátássorok) a Kincstárnak beküldendő
+        /// SiebelMessage XML állományba.
+        /// </summary>
+        public void XMLMentes(string fileNev)
+        {
+            using (StreamWriter sw = new StreamWriter(fileNev, false, new System.Text.UTF8Encoding(false)))
+            {
+                new XmlSerializer(typeof(SiebelMessage)).Serialize(sw, XMLAdat());
+            }
+        }
+
+        /// <summary>
+        /// Az összesítők címkéje (TBKifhelyCegAdat.Cimke) a HlsCase azonos nevű mezője; a személyek
+        /// ellátássorai (TBKifhelyReszletAdat) személyenként egy HlsCaseContact alá kerülnek.
+        /// </summary>
+        public SiebelMessage XMLAdat()
+        {
+            VALLAL v = Adatbazis.DB.vallalat;
+            int honap = Globalis.AktualisHonapInt;
+            List<SZTBEL> tbell = Adatbazis.DB.AktualisSzamfejtesek((short)honap, (short)honap, false, false).SelectMany(sz => sz.SZTBEL).ToList();
+            HlsCase eset = new HlsCase
+            {
+                MAKMonthOfReporting = new DateTime(Globalis.SzamfejtesiEvInt, honap, 1).ToString("MM/yyyy", CultureInfo.InvariantCulture),
+                MAKTotalPaymentOfficeExpenses = Osszeg(KifizetohelyiKtgTerites(tbell)),
+                MAKTotalSickpayContribution = Osszeg(TappenzHozzajarules1per3(tbell))
+            };
+            foreach (TBKifhelyCegAdat adat in v.TBKifhelyCegAdat.Where(t => t.Honap == honap))
+            {
+                typeof(HlsCase).GetProperty(adat.Cimke)?.SetValue(eset, Osszeg(adat.SzamErtek ?? 0));
+            }
+            eset.ListOfHlsCaseContact = v.SZEMELY.Select(sz => new { sz, sorok = sz.JOGVISZONY.SelectMany(j => j.TBKifhelyReszletAdat).Where(r => r.Honap == honap).ToList() })
+                .Where(x => x.sorok.Count > 0).Select(x => new HlsCaseContact
+                {
+                    SocialSecurityNumber2 = x.sz.TAJ, LastName = x.sz.VEZNEV, FirstName = x.sz.UTONEV, PlaceofBirth = x.sz.SZULHELY, BirthDate = Datum(x.sz.SZULIDO),
+                    MotherMaidenName = x.sz.AVEZNEV, MAKMotherFirstName = x.sz.AUTONEV, MF = x.sz.NEME == true ? "M" : "F", MAKTaxnumber = x.sz.ADOAZON,
+                    ListOfMakOffEpellBenefits = x.sorok.Select(r => Ellatas(r, x.sz)).ToArray()
+                }).ToArray();
+            Contact ceg = new Contact
+            {
+                MAKTaxnumber = (v.ADOSZAM ?? "").Replace("-", ""), MAKFullName = v.VNEV, ListOfHlsCase = new[] { eset },
+                CutAddress = new CutAddress { Country = "HU", PostalCode = v.IRSZAM, City = v.HELYSEG, StreetAddress = v.UTCA, MAKStreetKind = v.KOZTER, MAKNo = v.HAZSZAM, MAKBuilding = v.EPULET, MAKStairs = v.LEPCSO, MAKFloor = v.EMELET, MAKDoor = v.AJTO }
+            };
+            return new SiebelMessage
+            {
+                MessageId = "", MessageType = "Integration Object", IntObjectName = "MAK Int IOB Payment Office Reporting", IntObjectFormat = "Siebel Hierarchical",
+                ListOfMakIntIobPaymentOfficeReporting = new ListOfMakIntIobPaymentOfficeReporting { ListOfContact = new[] { ceg } }
+            };
+        }
+
+        private static MakOffEpellBenefits Ellatas(TBKifhelyReszletAdat r, SZEMELY szemely)
+        {
+            MakOffEpellBenefits e = new MakOffEpellBenefits
+            {
+                MAKOperationType = r.MAKOperationType, MAKBenefitExtId = r.MAKBenefitExtId, MAKPassiveBenefit = r.MAKPassiveBenefit, MAKInsuranceEndDate = Datum(r.MAKInsuranceEndDate),
+                MAKBenefitPlanType = r.MAKBenefitPlanType, MAKFirstDayOfEntitlement = Datum(r.MAKFirstDayOfEntitlement), MAKLastDayOfEntitlement = Datum(r.MAKLastDayOfEntitlement),
+                MAKCodeforNoEarnings = r.MAKCodeforNoEarnings, MAKCalendarDayBase = r.MAKCalendarDayBase.ToString(CultureInfo.InvariantCulture), MAKCalcRule = r.MAKCalcRule,
+                MAKBenefitStartDate = Datum(r.MAKBenefitStartDate), MAKBenefitEndDate = Datum(r.MAKBenefitEndDate), MAKBenefitPercent = r.MAKBenefitPercent,
+                MAKGrossAmount = Osszeg(r.MAKGrossAmount), MAKEmploymentWBenefit = r.MAKEmploymentWBenefit, MAKEmployment = r.MAKEmployment
+            };
+            if (r.RecCutAddress.NotNullOrEmpty())
+            {
+                Segedeszkozok.CimProxy c = new Segedeszkozok.CimProxy(r.RecCutAddress);
+                e.RecCutAddress = new RecCutAddress { Country = c.orszagAzon, PostalCode = c.iranyitoszam, City = c.helyseg, StreetAddress = c.kozteruletNev, MAKStreetKind = c.kozteruletJelleg, MAKNo = c.hazszam, MAKBuilding = c.epulet, MAKStairs = c.lepcsohaz, MAKFloor = c.emelet, MAKDoor = c.ajto };
+            }
+            string bank = (r.RecPersonalPaymentProfile ?? "").Replace("-", "").PadRight(24);
+            if (bank.Trim() != "")
+            {
+                e.RecPersonalPaymentProfile = new RecPersonalPaymentProfile { AccountNr1 = bank.Substring(0, 8).Trim(), AccountNr2 = bank.Substring(8, 8).Trim(), AccountNr3 = bank.Substring(16, 8).Trim() };
+            }
+            // Gyermekápolási táppénznél a beteg gyermek (az ellátás eltartottja).
+            ELTARTOTT gyermek = szemely.ELTARTOTT.FirstOrDefault(el => el.ELTARTAZ == r.EltartottAzonosito);
+            if (r.EltartottAzonosito != null && gyermek != null)
+            {
+                e.ListOfMakOffEpellAssignee = new[] { new MakOffEpellAssignee { MAKContactSSN = gyermek.TAJ, MAKContactLastName = gyermek.VNEV, MAKContactFirstName = gyermek.KNEV,
+                    MAKContactBirthPlace = gyermek.SZULHELY, MAKContactBirthDate = Datum(gyermek.SZULIDO), MAKMotherLastName = gyermek.ACSNEV, MAKMotherFirstName = gyermek.AUTONEV1 } };
+            }
+            return e;
+        }
+
+        private static string Datum(DateTime? d) => d?.ToString("MM/dd/yyyy", CultureInfo.InvariantCulture);
+        private static string Osszeg(decimal d) => d.Kerekit().ToString("0", CultureInfo.InvariantCulture);
     }
 }

@@ -11,7 +11,14 @@ namespace Ber
     internal class TagoltUtalas
     {
         //az átutalandó elrmek
-        private List<Ber.CustomControls.AtutalasiMegbizasControl.AtutalandoElem> Atutalandok;
+        protected List<Ber.CustomControls.AtutalasiMegbizasControl.AtutalandoElem> Atutalandok;
+
+        // A tagolt sorokat író többi banki formátum ezeket állítja: az állomány kiterjesztése és
+        // névutótagja, a fejléc bizonylatszáma és az esedékesség (ha van, minden sor dátuma).
+        protected string Kiterjesztes = ".csv";
+        protected string Utotag = "";
+        protected string Bizonylatszam = "";
+        protected DateTime? Esedekes;
 
         //konstruktor
         public TagoltUtalas(List<Ber.CustomControls.AtutalasiMegbizasControl.AtutalandoElem> atutalandok)
@@ -39,7 +46,7 @@ namespace Ber
             //a keresett állomány fejlécével kezdünk
             List<string> sorsok = new List<string>();
 
-            sorsok.Add("Atutalas ,,,,,,,");
+            sorsok.Add("Atutalas " + Bizonylatszam + ",,,,,,,");
             sorsok.Add("Forrásszámla,Célszámla,Kedvezményezett neve,Összeg,Dátum,Közlemény1,Közlemény2,Közlemény3");
             //végigmegyünk az átutalandó sorokon      
             foreach (var elem in Atutalandok)
@@ -50,7 +57,7 @@ namespace Ber
                 // The cast truncates the amount, for example 1234.99 becomes 1234.
                 sor = sor + ((int)elem.Osszeg) + ","; // összeg ForintÁrban de még IBAN szabvány miatt String formátumban
                 // Items without a date use the current payroll date.
-                sor = sor + ((elem.MegbizasKelte ?? Globalis.AktualisSzamfejtesiDatum).ToString("yyyy.MM.dd")) + ","; //megbizás dátuma nem IBAN szabványszierinti az MNB szerinti
+                sor = sor + ((Esedekes ?? elem.MegbizasKelte ?? Globalis.AktualisSzamfejtesiDatum).ToString("yyyy.MM.dd")) + ","; //megbizás dátuma nem IBAN szabványszierinti az MNB szerinti
                 
                 //  ELLÁTÓ  (Közlemény1)
                 sor = sor + ("\"" + elem.Kozlemeny.Left(32) + "\","); 
@@ -82,7 +89,7 @@ namespace Ber
 
             // The name is fixed per company and payroll date, so a later run on the same day
             // overwrites the file (FileMode.Create).
-            string fileNev = "atutalas_" + Globalis.AktualisVAzon + "_" + Segedeszkoz.CleanFileName(Adatbazis.DB.vallalat.VNEV) + "_" + Globalis.AktualisSzamfejtesiDatum.ToString("yyyyMMdd") + ".csv";
+            string fileNev = "atutalas_" + Globalis.AktualisVAzon + "_" + Segedeszkoz.CleanFileName(Adatbazis.DB.vallalat.VNEV) + "_" + Globalis.AktualisSzamfejtesiDatum.ToString("yyyyMMdd") + Utotag + Kiterjesztes;
             Ment(Path.Combine(MentesiUtvonal, fileNev), sorsok);
             return Path.Combine(MentesiUtvonal, fileNev);
         }

@@ -66,11 +66,15 @@ namespace Ber
 
                 NyomtatvanyTarifaAdat NyomtatvanyBetegszabadsag = new NyomtatvanyTarifaAdat();
                 string hibanemtilto;
-                NyomtatvanyBetegszabadsag.Letrehoz(
+                if (!NyomtatvanyBetegszabadsag.Letrehoz(
                     KollektivLista.KivalasztottAzon,
                     Eleri50FoLista.KivalasztottAzon,
                     Allando.TarifaNyomtatanyTipus.NTobbmint4Fos1405_1,
-                    out hibanemtilto);
+                    out hibanemtilto))
+                {
+                    MsgBox.Informacio("Az állomány nem készült el: van olyan dolgozó, akinek nincs októberi számfejtése!", "Információ");
+                    return;
+                }
                 // An empty string from LemezreMent means success. A non-fatal message from
                 // Letrehoz replaces the success text but does not block the save.
                 if (NyomtatvanyBetegszabadsag.LemezreMent(eleresiUt) == "")

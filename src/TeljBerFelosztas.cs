@@ -31,21 +31,13 @@ namespace Ber {
         [DataMemberAttribute()]
         public int KTGHELYAZON {
             get { return this._KTGHELYAZON; }
-            set {
-                this.ReportPropertyChanging("KTGHELYAZON");
-                this._KTGHELYAZON = StructuralObject.SetValidValue(value);
-                this.ReportPropertyChanged("KTGHELYAZON");
-            }
+            set { this.ReportPropertyChanging("KTGHELYAZON"); this._KTGHELYAZON = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("KTGHELYAZON"); }
         }
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]
         public int SZAMFAZON {
             get { return this._SZAMFAZON; }
-            set {
-                this.ReportPropertyChanging("SZAMFAZON");
-                this._SZAMFAZON = StructuralObject.SetValidValue(value);
-                this.ReportPropertyChanged("SZAMFAZON");
-            }
+            set { this.ReportPropertyChanging("SZAMFAZON"); this._SZAMFAZON = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("SZAMFAZON"); }
         }
         [XmlIgnoreAttribute()]
         [SoapIgnoreAttribute()]

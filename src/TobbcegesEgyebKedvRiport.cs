@@ -87,10 +87,9 @@ namespace Ber
                                 sor.Anyak3Gyermek = string.Format("Két gyermeket nevelő anyák kedvezménye:  {0}-tól {1}-ig",
                                  j.Anya4GyermekKedvKezdete.toStringSpecHu().Left(7).FixHossz(8), j.AnyaGyermek34ValtasDatum.Value.AddMonths(-1).toStringSpecHu().Left(7).FixHossz(8));
                             }
-                            // Always overwrites the two-child text set just above, so only the
-                            // three-child line remains in this field. With no change date, the
-                            // period starts at the allowance start.
-                            sor.Anyak3Gyermek = string.Format("Három gyermeket nevelő anyák kedvezménye:  {0}-tól {1}-ig",
+                            // A two-child period set just above stays and the three-child line follows it. With no
+                            // change date, the period starts at the allowance start.
+                            sor.Anyak3Gyermek += (sor.Anyak3Gyermek == null ? "" : "\n") + string.Format("Három gyermeket nevelő anyák kedvezménye:  {0}-tól {1}-ig",
                                 (j.AnyaGyermek34ValtasDatum ?? j.Anya4GyermekKedvKezdete).toStringSpecHu().Left(7).FixHossz(8), j.Anya4GyermekKedvVege.toStringSpecHu().Left(7).FixHossz(8));
                         }
                         else if (j.AnyaGyermekKedvTipus == AnyakGyermekKedvezmenyTipus.NegyvTobb4)

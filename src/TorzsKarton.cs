@@ -1,3 +1,4 @@
+using ClassExtensions;
 using System;
 using System.Linq;
 using System.Data.Entity;

@@ -13,6 +13,9 @@ namespace Ber {
     [DataContractAttribute(IsReference=true)]
     public partial class TorzsKodSzotar : EntityObject {
         private int _ID;
+        private int _RegiAzon;
+        private int _TorzsTipus;
+        private Nullable<int> _UjAzon;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
         public int ID {
@@ -24,6 +27,24 @@ namespace Ber {
                     this.ReportPropertyChanged("ID");
                 }
             }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int RegiAzon {
+            get { return this._RegiAzon; }
+            set { this.ReportPropertyChanging("RegiAzon"); this._RegiAzon = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("RegiAzon"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int TorzsTipus {
+            get { return this._TorzsTipus; }
+            set { this.ReportPropertyChanging("TorzsTipus"); this._TorzsTipus = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("TorzsTipus"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<int> UjAzon {
+            get { return this._UjAzon; }
+            set { this.ReportPropertyChanging("UjAzon"); this._UjAzon = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("UjAzon"); }
         }
     }
 }

@@ -1,3 +1,4 @@
+using ClassExtensions;
 using System;
 using System.Data;
 using System.Data.SqlClient;
@@ -6,7 +7,7 @@ using Microsoft.Win32;
 
 namespace Ber
 {
-    public partial class UgyfelekAtveteleDosbol2022Form : OsForm
+    public partial class UgyfelekAtveteleDosbol2025Form : OsForm
     {
         /// <summary>
         /// Converts one legacy employment record into a new JOGVISZONY for ujSzemely. Missing or
@@ -245,7 +246,7 @@ namespace Ber
             ujJogviszony.JOGCIMAZON = KonvertalJogCimAzonosito(regiJogviszony["JELJC"].ToString());
             ujJogviszony.JOGCIMDAT = KonvertalDatum(regiJogviszony["JELJCDAT"].ToString(), "Jogcímkód biztosítottak bejelentéséhez dátum");
             ujJogviszony.ALKMINAZON = KonvertalAlkalmazasMinosege(regiJogviszony["NYENYALK"].ToString(), ujJogviszony.FoglalkozasJellege);
-            ujJogviszony.FELIRszam = Levag(regiJogviszony["FELIR"].ToString(), "FELIR", ujJogviszony);
+            ujJogviszony.FELIRszam = Levag(regiJogviszony["FELIR"].ToString(), "FELIRszam", ujJogviszony);
             ujJogviszony.CSALGAZD = Levag(regiJogviszony["CSALGAZD"].ToString(), "CSALGAZD", ujJogviszony);
             ujJogviszony.MGADOSZ = Levag(regiJogviszony["MGADOSZ"].ToString(), "MGADOSZ", ujJogviszony);
             ujJogviszony.MEGJ = Levag(regiJogviszony["MEGJ1"].ToString() + "\n" + regiJogviszony["MEGJ2"].ToString(), "MEGJ", ujJogviszony);

@@ -14,7 +14,7 @@ using log4net;
 
 namespace Ber
 {
-    public partial class UgyfelekAtveteleDosbol2023Form : OsForm
+    public partial class UgyfelekAtveteleDosbol2025Form : OsForm
     {
         private string vallalatPath;
         private string regiVAzon;
@@ -133,7 +133,7 @@ namespace Ber
         public delegate void BezarEventHandler();
         public event BezarEventHandler BezarEvent;
 
-        public UgyfelekAtveteleDosbol2023Form()
+        public UgyfelekAtveteleDosbol2025Form()
         {
             InitializeComponent();
 
@@ -188,7 +188,7 @@ namespace Ber
             // is still found by the duplicate check.
             Adatbazis.DB.Ujratolt(Adatbazis.DB.DbForintBer.VALLAL);
 
-            global::Adatbazis.VALLAL regiVallalat = Adatbazis.DB.DbForintBer.VALLAL.FirstOrDefault(v => v.VAzon == celVAzon);
+            VALLAL regiVallalat = Adatbazis.DB.DbForintBer.VALLAL.FirstOrDefault(v => v.VAzon == celVAzon);
             // The target code must not exist unless only the payroll data is being imported. If
             // CsakCegtorzsetAtvenni is set, an existing code is refused even with the checkbox
             // ticked.
@@ -227,7 +227,7 @@ namespace Ber
 
                     // In payroll-data-only mode no company is created, so the existing company
                     // found above is the one used for the rest of the import.
-                    global::Adatbazis.VALLAL ujVallalat = regiVallalat;
+                    VALLAL ujVallalat = regiVallalat;
 
                     // Order matters: the company is created first, then the code tables (insured
                     // types, deductions, allowances, cost centres and so on), and only then the

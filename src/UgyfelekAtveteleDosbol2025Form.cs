@@ -3,7 +3,8 @@ using ClassExtensions;
 using System;
 using System.Collections.Generic;
 using System.Data;
-using System.Data.OleDb;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -19,7 +20,7 @@ namespace Ber
         private void AtveszSzemelyek(ref VALLAL vallalat)
         {
             #region Szemelyek
-            DataTable tagalkDataTable = Segedeszkoz.BeolvasDFBTable(vallalatPath, @"select SZEMSZAM,VEZNEV,UTONEV,GROF,EVEZNEV,EUTONEV,EGROF,LVEZNEV,LUTONEV,AVEZNEV,AUTONEV,SZULHELY,SZULIDO,NEME,IRSZAM,HELYSEG,UTCA,KOZTNEV,KOZTER,HAZSZAM,EPULET,LEPCSO,EMELET,AJTO,TAJ,NYUGTSZ,NYUGKOD13,NYUGIDOK,NYUGIDOV,NYUGSZUN,EGTEKHO,ALLAMPOLG,ISKKSH,HATMSZER,BANKSZ95,EKHOHAT,EGYHALLG,EMLEKSZ,EMLEKD,EMLEKSZ2,EMLEKD2,HAZASVNEV,HAZASUNEV,HAZASAZON, VANTARTH,TIRSZAM,THELYSEG,TUTCA,TKOZTER,THAZSZAM,TEPULET,TLEPCSO,TEMELET,TAJTO,EMAIL,TELEFON,KULFILL,FOGJEL,FOMENY,BELEPES,KILEPES,KILEPOK,UTMUNKNAP,FEOR,FEOR93,MUNKAKOR,HUZAMTOL,HUZAMIG,HUZAMOK,TELJ_RESZ,NAPKEZD,NAPVEG,ELTERO,KERETHO,KIFNAP,BERFORM,HAVIBER,ORABER,KTGNYIL,FIZETADOT,MASHOLTAG,TVADOSZAM,TVELNEV,MASHOL36,ONALLSZAZ,OSTNEMH,OSTMAGAS,OSTHAVI,RSZMKEDV,RSZMKEZD,EGYHAZI,REHABK,REHABKTOL,REHABKIG,KARRHID,KARRHKEZD,KARRHVEGE,TAVDIJNAP,TAVDIJORA,IALAPSZAB,ALAPSZAB,SZABELEV,SZABGYER,SZABTAN,SZABEGY,NYENYALK,CSALGAZD,MGADOSZ,MEGJ1,MEGJ2,KERETKEZD,SZAKMTEBE,KUTAK,KUTAKD,VZONAD,GYEDSZC,GYEDSZCD,GYEDSZCZ,VZONA,TARTAKD,TARTAK,NEMEKHO,PFKEZD,JARFOGYAT,FOGYATJK,FOGYATJV,VESZMKOR,KEDV55,MINJARAL,EKHOHAT,BERMOD13,MKEPCS,EGYSZFOGL,EFMASALL,PK97MOD,KOZCELU,KULFDOLG,KULFDTOL,KULFDIG,ISKSZOV,OSZTFOGL,JELJC,JELJCDAT,HETIMIDO,HALLGMSZ,KTGHELY,SZEMSZAM,BEDOLG,SZOCSZOV,SZOCSZOVD,NOLENDBER,SZABAREGY,DOKIJEL,DOKIJELD,GYEDMELLK,GYEDMELLV,GYESMELLK,GYESMELLV,EKHOT33C,SZOCHO457,KOZFOGL,FEOR9,MGSZC,EFGARBER,ELSOHAZK,ELSOHAZV,ELSOHAZFT,GYERKAT01,GYERKAT02,GYERKAT03,GYERKAT04,GYERKAT05,GYERKAT06,GYERKAT07,GYERKAT08,GYERKAT09,GYERKAT10,GYERKAT11,GYERKAT12,CSJKNEM01,CSJKNEM02,CSJKNEM03,CSJKNEM04,CSJKNEM05,CSJKNEM06,CSJKNEM07,CSJKNEM08,CSJKNEM09,CSJKNEM10,CSJKNEM11,CSJKNEM12,VARAND1K,VARAND1V,MAGZAT1,VARAND2K,VARAND2V,MAGZAT2,ELSOHVNEV,ELSOHUNEV,ELSOHADOA,ELSOHVDAT,GYERKJV01,GYERKJV02,GYERKJV03,GYERKJV04,GYERKJV05,GYERKJV06,GYERKJV07,GYERKJV08,GYERKJV09,GYERKJV10,GYERKJV11,GYERKJV12,OSTMAGNEV,NOCSALK, NYUGSZOV,VEDETT,VEDETTD,VEDETTZ,GYEDSZCIG,GYEDSZCHO,OSTJNKOT,FEJLFOGL,NEGYGYK,NEGYGYV,OROKBEK,OROKBEV,NOMINTBAK,NOMINTBAV,NOMINTBOK,FELIR,SZKMSZER,SZKMDUAL,SZKMKIEG,SZKMABER,CSALKNYIL,HUSZON5FT,HUSZON5,NEBIH,SZKMSZOC,APANAPMX,SZULOIMX,HARMINCK,HARMINCV,HARMINC,EGYELLMK,EGYELLMV,SZKMTIPUS,CSEDMELLK,CSEDMELLV,EKHOATV,HARGYK,HARGYV FROM tagalk ORDER BY FOGJEL");
+            DataTable tagalkDataTable = Segedeszkoz.BeolvasDFBTable(vallalatPath, @"select SZEMSZAM,VEZNEV,UTONEV,GROF,EVEZNEV,EUTONEV,EGROF,LVEZNEV,LUTONEV,AVEZNEV,AUTONEV,SZULHELY,SZULIDO,NEME,IRSZAM,HELYSEG,UTCA,KOZTNEV,KOZTER,HAZSZAM,EPULET,LEPCSO,EMELET,AJTO,TAJ,NYUGTSZ,NYUGKOD13,NYUGIDOK,NYUGIDOV,NYUGSZUN,EGTEKHO,ALLAMPOLG,ISKKSH,HATMSZER,BANKSZ95,EKHOHAT,EGYHALLG,EMLEKSZ,EMLEKD,EMLEKSZ2,EMLEKD2,HAZASVNEV,HAZASUNEV,HAZASAZON, VANTARTH,TIRSZAM,THELYSEG,TUTCA,TKOZTER,THAZSZAM,TEPULET,TLEPCSO,TEMELET,TAJTO,EMAIL,TELEFON,KULFILL,FOGJEL,FOMENY,BELEPES,KILEPES,KILEPOK,UTMUNKNAP,FEOR,FEOR93,MUNKAKOR,HUZAMTOL,HUZAMIG,HUZAMOK,TELJ_RESZ,NAPKEZD,NAPVEG,ELTERO,KERETHO,KIFNAP,BERFORM,HAVIBER,ORABER,KTGNYIL,FIZETADOT,MASHOLTAG,TVADOSZAM,TVELNEV,MASHOL36,ONALLSZAZ,OSTNEMH,OSTMAGAS,OSTHAVI,RSZMKEDV,RSZMKEZD,EGYHAZI,REHABK,REHABKTOL,REHABKIG,KARRHID,KARRHKEZD,KARRHVEGE,TAVDIJNAP,TAVDIJORA,IALAPSZAB,ALAPSZAB,SZABELEV,SZABGYER,SZABTAN,SZABEGY,NYENYALK,CSALGAZD,MGADOSZ,MEGJ1,MEGJ2,KERETKEZD,SZAKMTEBE,KUTAK,KUTAKD,VZONAD,GYEDSZC,GYEDSZCD,GYEDSZCZ,VZONA,TARTAKD,TARTAK,NEMEKHO,PFKEZD,VANEUHOZZ,JARFOGYAT,FOGYATJK,FOGYATJV,VESZMKOR,KEDV55,MINJARAL,EKHOHAT,BERMOD13,MKEPCS,EGYSZFOGL,EFMASALL,PK97MOD,KOZCELU,KULFDOLG,KULFDTOL,KULFDIG,ISKSZOV,OSZTFOGL,JELJC,JELJCDAT,HETIMIDO,HALLGMSZ,KTGHELY,SZEMSZAM,BEDOLG,SZOCSZOV,SZOCSZOVD,NOLENDBER,SZABAREGY,DOKIJEL,DOKIJELD,GYEDMELLK,GYEDMELLV,GYESMELLK,GYESMELLV,EKHOT33C,SZOCHO457,KOZFOGL,KOZFOGLMK,FEOR9,MGSZC,EFGARBER,ELSOHAZK,ELSOHAZV,ELSOHAZFT,GYERKAT01,GYERKAT02,GYERKAT03,GYERKAT04,GYERKAT05,GYERKAT06,GYERKAT07,GYERKAT08,GYERKAT09,GYERKAT10,GYERKAT11,GYERKAT12,CSJKNEM01,CSJKNEM02,CSJKNEM03,CSJKNEM04,CSJKNEM05,CSJKNEM06,CSJKNEM07,CSJKNEM08,CSJKNEM09,CSJKNEM10,CSJKNEM11,CSJKNEM12,VARAND1K,VARAND1V,MAGZAT1,VARAND2K,VARAND2V,MAGZAT2,ELSOHVNEV,ELSOHUNEV,ELSOHADOA,ELSOHVDAT,GYERKJV01,GYERKJV02,GYERKJV03,GYERKJV04,GYERKJV05,GYERKJV06,GYERKJV07,GYERKJV08,GYERKJV09,GYERKJV10,GYERKJV11,GYERKJV12,OSTMAGNEV,NOCSALK, NYUGSZOV,KIVAMINJAR,HIVSPORT,VEDETT,VEDETTD,VEDETTZ,GYEDSZCIG,GYEDSZCHO,OSTJNKOT,FEJLFOGL,NEGYGYK,NEGYGYV,OROKBEK,OROKBEV,NOMINTBAK,NOMINTBAV,NOMINTBOK,FELIR,SZKMSZER,SZKMDUAL,SZKMKIEG,SZKMABER,CSALKNYIL,HUSZON5FT,HUSZON5,NEBIH,BENZIN,SZKMSZOC,APANAPMX,SZULOIMX,HARMINCK,HARMINCV,HARMINC,EGYELLMK,EGYELLMV,SZKMTIPUS,CSEDMELLK,CSEDMELLV,EKHOATV,HARGYK,HARGYV FROM tagalk ORDER BY FOGJEL");
 
             Program.foForm.progressBar.Maximum = tagalkDataTable.Rows.Count;
             Program.foForm.progressBar.Value = 0;
@@ -292,9 +293,9 @@ namespace Ber
                             hrsz = Levag(LakhatasiTamogatasRow["IHRSZ"].ToString(), "HRSZ", ingatlan, true),
                         };
                         ingatlan.IngatlanCim = ingatlanCim.kodol();
-                        ingatlan.Megnevezes = Levag(LakhatasiTamogatasRow["BANEV"].ToString(), "BANEV", ingatlan, true);
-                        ingatlan.Adoszam = Levag(LakhatasiTamogatasRow["BAADOSZAM"].ToString(), "BAADOSZAM", ingatlan, true);
-                        ingatlan.Adoazonosito = Levag(LakhatasiTamogatasRow["BAADOAZON"].ToString(), "BAADOAZON", ingatlan, true);
+                        ingatlan.Megnevezes = Levag(LakhatasiTamogatasRow["BANEV"].ToString(), "Megnevezes", ingatlan, true);
+                        ingatlan.Adoszam = Levag(LakhatasiTamogatasRow["BAADOSZAM"].ToString(), "Adoszam", ingatlan, true);
+                        ingatlan.Adoazonosito = Levag(LakhatasiTamogatasRow["BAADOAZON"].ToString(), "Adoazonosito", ingatlan, true);
                         CimProxy bankCim = new CimProxy
                         {
                             iranyitoszam = LakhatasiTamogatasRow["BAIRSZAM"].ToString().Left(4),
@@ -304,7 +305,7 @@ namespace Ber
                         // proxy's street parts here.
                         Segedeszkoz.CimUtcaBontas(LakhatasiTamogatasRow["BAUTCA"].ToString(), bankCim);
                         ingatlan.Cim = bankCim.kodol();
-                        ingatlan.SzerzodesSzam = Levag(LakhatasiTamogatasRow["BASZERZ"].ToString(), "BASZERZ", ingatlan, true);
+                        ingatlan.SzerzodesSzam = Levag(LakhatasiTamogatasRow["BASZERZ"].ToString(), "SzerzodesSzam", ingatlan, true);
                         ingatlan.MODDATE = DateTime.Now;
                         ingatlan.MODNEV = Globalis.Felhasznalo.Nev;
                         szemely.LakhatasiTamIngatlan.Add(ingatlan);
@@ -316,12 +317,9 @@ namespace Ber
                     }
                 }
             }
-            catch (OleDbException ex) //ha nem létezik a LAKTAM tábla akkor nem hiba.
+            catch (FileNotFoundException) //ha nem létezik a LAKTAM tábla akkor nem hiba.
             {
-                if (ex.ErrorCode == -2147217865)
-                    return;
-                else
-                    throw ex;
+                return;
             }
 
         }
@@ -416,5 +414,593 @@ namespace Ber
                 eltartottNyilatkozatNyilatkozatDatum = Segedeszkoz.Kesobbi(eltartottNyilatkozatNyilatkozatDatum ?? DateTime.MinValue, KonvertalDatum(gyerekRow["GYERKNYD"].ToString(), "eltartott nyilatkozat dátuma") ?? DateTime.MinValue);
             }
         }
+
+        #region Űrlap
+        private void tallozButton_Click(object sender, EventArgs e)
+        {
+            folderBrowserDialog.SelectedPath = eleresiUtTextBox.Text;
+            if (folderBrowserDialog.ShowDialog() == DialogResult.OK)
+                eleresiUtTextBox.Text = folderBrowserDialog.SelectedPath;
+        }
+
+        private void UtvonalMegnyitButton_Click(object sender, EventArgs e)
+        {
+            if (Directory.Exists(eleresiUtTextBox.Text))
+                System.Diagnostics.Process.Start(eleresiUtTextBox.Text);
+        }
+
+        /// <summary>
+        /// A megadott mappában és közvetlen almappáiban keresi a DOS-os cégeket (VALLAL.DBF), és a cégek listáját tölti.
+        /// </summary>
+        private void MegnyitButton_Click(object sender, EventArgs e)
+        {
+            VallalatGridView.Rows.Clear();
+            SzemelyGridView.Rows.Clear();
+            if (!Directory.Exists(eleresiUtTextBox.Text))
+            {
+                MsgBox.Hiba("Nem létező mappa: " + eleresiUtTextBox.Text, "Hiba");
+                return;
+            }
+            Properties.Settings.Default.UtolsoDOSAtvetelUtvonal = eleresiUtTextBox.Text;
+            Properties.Settings.Default.Save();
+            foreach (string mappa in new[] { eleresiUtTextBox.Text }.Concat(Directory.GetDirectories(eleresiUtTextBox.Text)))
+            {
+                if (!Directory.GetFiles(mappa).Any(f => Path.GetFileName(f).Equals("VALLAL.DBF", StringComparison.OrdinalIgnoreCase)))
+                    continue;
+                foreach (DataRow v in Segedeszkoz.BeolvasDFBTable(mappa, "select VAZON,VNEV,ADOSZAM,IRSZAM,HELYSEG,UTCA FROM vallal").Rows)
+                    VallalatGridView.Rows.AddTagged(mappa, v["VAZON"], v["VNEV"], v["ADOSZAM"], (v["IRSZAM"] + " " + v["HELYSEG"] + " " + v["UTCA"]).Trim());
+            }
+            if (VallalatGridView.Rows.Count == 0)
+                MsgBox.Hiba("A mappában nincs DOS-os cég (VALLAL.DBF)!", "Hiba");
+            VallalatGridView_SelectionChanged(sender, e);
+        }
+
+        /// <summary>
+        /// A kiválasztott cég személyeit (jogviszonyonként egy sor) tölti a listába; a sor Tag-je SZEMSZAM+FOGJEL+BELEPES.
+        /// </summary>
+        private void VallalatGridView_SelectionChanged(object sender, EventArgs e)
+        {
+            SzemelyGridView.Rows.Clear();
+            if (Disposing || !(VallalatGridView.CurrentRow?.Tag is string mappa))
+                return;
+            vallalatPath = mappa;
+            regiVAzon = VallalatGridView.CurrentRow.Cells["VAZON"].Value?.ToString();
+            foreach (DataRow r in Segedeszkoz.BeolvasDFBTable(vallalatPath, "select SZEMSZAM,FOGJEL,BELEPES,GROF,VEZNEV,UTONEV,TAJ,SZULIDO,IRSZAM,HELYSEG,UTCA FROM tagalk ORDER BY FOGJEL").Rows)
+                SzemelyGridView.Rows.AddTagged(r["SZEMSZAM"].ToString() + r["FOGJEL"].ToString() + r["BELEPES"].ToString(), true,
+                    (r["GROF"] + " " + r["VEZNEV"] + " " + r["UTONEV"]).Trim(), r["SZEMSZAM"].ToString().Left(10), r["FOGJEL"], r["TAJ"],
+                    KonvertalDatum(r["SZULIDO"].ToString(), null)?.ToShortDateString(), (r["IRSZAM"] + " " + r["HELYSEG"] + " " + r["UTCA"]).Trim());
+        }
+
+        /// <summary>A korábbi átvételek kódszótárát (régi kód - új azonosító) törli, így a következő átvétel új törzsbejegyzéseket hoz létre.</summary>
+        private void SzotarTorolButton_Click(object sender, EventArgs e)
+        {
+            if (MsgBox.Kerdes("Törli a korábbi átvételek kódszótárát?", "Kérdés") != MsgBoxDialogResult.Yes)
+                return;
+            foreach (TorzsKodSzotar sz in Adatbazis.DB.DbForintBer.TorzsKodSzotar.ToList())
+                Adatbazis.DB.DbForintBer.DeleteObject(sz);
+            Adatbazis.DB.SaveDB(true, true, false);
+        }
+
+        /// <summary>Az átvétel hibalistája táblázatként (a címe a RiportCim).</summary>
+        private void ListaButton_Click(object sender, EventArgs e)
+        {
+            Export2ExcelClass.Export2Excel(HibaGridView.Rows.Cast<DataGridViewRow>().Select(r => new { Nev = r.Cells["NEV1"].Value, Adoazonosito = r.Cells["ADOAZON1"].Value, Uzenet = r.Cells["UZENET"].Value }).ToList(), RiportCim, true);
+        }
+
+        private void Hibauzenet(string uzenet)
+        {
+            HibaGridView.Rows.Add(FeldolgozottSzemelyNev, FeldolgozottSzemelyAdoszam, uzenet);
+        }
+        #endregion
+
+        #region Cég és törzsadatok
+        private VALLAL AtveszVallalat(string vAzon)
+        {
+            DataRow v = Segedeszkoz.BeolvasDFBTable(vallalatPath, "select * FROM vallal").Rows[0];
+            VALLAL vallalat = VALLAL.CreateVALLAL(vAzon, v["VNEV"].ToString(), Allando.VallalkozasTipusa.Tarsas1, "", 0, false, "", "", "", 0);
+            vallalat.VNEV = Levag(v["VNEV"].ToString(), "VNEV", vallalat);
+            vallalat.VTIPUS = KonvertalKod<Allando.VallalkozasTipusa>(v["VTIPUS"].ToString(), Allando.VallalkozasTipusa.Tarsas1, "Vállalkozás típusa");
+            vallalat.ADOSZAM = Levag(v["ADOSZAM"].ToString(), "ADOSZAM", vallalat);
+            vallalat.IRSZAM = Levag(v["IRSZAM"].ToString(), "IRSZAM", vallalat);
+            vallalat.HELYSEG = Levag(v["HELYSEG"].ToString(), "HELYSEG", vallalat);
+            vallalat.UTCA = Levag(v["UTCA"].ToString(), "UTCA", vallalat);
+            vallalat.HAZSZAM = Levag(v["HAZSZAM"].ToString(), "HAZSZAM", vallalat);
+            vallalat.TELEFON = Levag(v["TELEFON"].ToString(), "TELEFON", vallalat);
+            vallalat.EMAIL = Levag(v["EMAIL"].ToString(), "EMAIL", vallalat);
+            vallalat.NAPTARKUL = short.Parse(Allando.NaptarTipus.Altalanos1);
+            vallalat.MODDATE = DateTime.Now;
+            vallalat.MODNEV = Globalis.Felhasznalo.Nev;
+            Adatbazis.DB.DbForintBer.VALLAL.AddObject(vallalat);
+            Adatbazis.DB.SaveDB(true, true, false);
+            return vallalat;
+        }
+
+        /// <summary>
+        /// Egy DOS-os kódtábla (KOD, NEV mezők) átvétele: a kódszótárban már szereplő régi kódot nem veszi át újra,
+        /// a többihez a letrehoz által adott (azonos nevű meglévő vagy új) azonosítót jegyzi be.
+        /// </summary>
+        private void AtveszKodtabla(string tabla, Allando.TorzsTipus tipus, Func<string, int> letrehoz)
+        {
+            foreach (DataRow r in Segedeszkoz.BeolvasDFBTable(vallalatPath, "select KOD,NEV FROM " + tabla + " ORDER BY KOD").Rows)
+            {
+                int? regi = KonvertalInt(r["KOD"].ToString(), tabla + " kód", 0);
+                if (regi == null || UjKod(tipus, regi.ToString()) != null)
+                    continue;
+                Adatbazis.DB.DbForintBer.TorzsKodSzotar.AddObject(new TorzsKodSzotar { RegiAzon = (int)regi, TorzsTipus = (int)tipus, UjAzon = letrehoz(r["NEV"].ToString().Trim()) });
+                Adatbazis.DB.SaveDB(true, true, false);
+            }
+        }
+
+        /// <summary>A régi (DOS-os) kódhoz a kódszótárban bejegyzett új azonosító, vagy null.</summary>
+        private int? UjKod(Allando.TorzsTipus tipus, string regiKod)
+        {
+            if (!int.TryParse(regiKod?.Trim(), NumberStyles.Any, CultureInfo.InvariantCulture, out int regi) && !int.TryParse(KonvertalInt(regiKod, "kód", 0)?.ToString(), out regi))
+                return null;
+            return Adatbazis.DB.DbForintBer.TorzsKodSzotar.FirstOrDefault(t => t.TorzsTipus == (int)tipus && t.RegiAzon == regi)?.UjAzon;
+        }
+
+        private void AtveszBiztositok()
+        {
+            AtveszKodtabla("biztosit", Allando.TorzsTipus.Biztosito, nev =>
+            {
+                Biztosito b = new Biztosito { Azon = (Adatbazis.DB.DbForintBer.Biztosito.Select(x => (int?)x.Azon).Max() ?? 0) + 1 };
+                Adatbazis.DB.DbForintBer.Biztosito.AddObject(b);
+                return b.Azon;
+            });
+        }
+
+        private void AtveszLevonas()
+        {
+            AtveszKodtabla("levonas", Allando.TorzsTipus.Levonas, nev =>
+            {
+                Levonas l = Adatbazis.DB.DbForintBer.Levonas.FirstOrDefault(x => x.LEVNEV == nev && x.VAzon == null);
+                if (l == null)
+                    Adatbazis.DB.DbForintBer.Levonas.AddObject(l = new Levonas { LEVAZON = (Adatbazis.DB.DbForintBer.Levonas.Select(x => (int?)x.LEVAZON).Max() ?? 0) + 1, LEVNEV = Levag(nev, "LEVNEV", new Levonas()) });
+                return l.LEVAZON;
+            });
+        }
+
+        private void AtveszNemRendszeres()
+        {
+            AtveszKodtabla("nemrend", Allando.TorzsTipus.NemRendszeresJovedelem, nev =>
+            {
+                NemRend n = Adatbazis.DB.DbForintBer.NemRend.FirstOrDefault(x => x.NEMRNEV == nev && x.VAzon == null);
+                if (n == null)
+                    Adatbazis.DB.DbForintBer.NemRend.AddObject(n = new NemRend { NEMRAZ = (Adatbazis.DB.DbForintBer.NemRend.Select(x => (int?)x.NEMRAZ).Max() ?? 0) + 1, NEMRNEV = Levag(nev, "NEMRNEV", new NemRend()) });
+                return n.NEMRAZ;
+            });
+        }
+
+        private void AtveszBerpotlek()
+        {
+            AtveszKodtabla("potlek", Allando.TorzsTipus.Berpotlek, nev =>
+            {
+                POTLEK p = Adatbazis.DB.DbForintBer.POTLEK.FirstOrDefault(x => x.POTNEV == nev && x.VAzon == null);
+                if (p == null)
+                    Adatbazis.DB.DbForintBer.POTLEK.AddObject(p = new POTLEK { POTAZON = (Adatbazis.DB.DbForintBer.POTLEK.Select(x => (int?)x.POTAZON).Max() ?? 0) + 1, POTNEV = Levag(nev, "POTNEV", new POTLEK()) });
+                return p.POTAZON;
+            });
+        }
+
+        private void AtveszEgyebJuttatas()
+        {
+            AtveszKodtabla("egyebjut", Allando.TorzsTipus.EgyebJuttatas, nev =>
+            {
+                EGYEBJUT j = Adatbazis.DB.DbForintBer.EGYEBJUT.FirstOrDefault(x => x.EGYEBNEV == nev && x.VAzon == null);
+                if (j == null)
+                    Adatbazis.DB.DbForintBer.EGYEBJUT.AddObject(j = new EGYEBJUT { EGYEBAZ = (Adatbazis.DB.DbForintBer.EGYEBJUT.Select(x => (int?)x.EGYEBAZ).Max() ?? 0) + 1, EGYEBNEV = Levag(nev, "EGYEBNEV", new EGYEBJUT()) });
+                return j.EGYEBAZ;
+            });
+        }
+
+        private void AtveszTBEllatas()
+        {
+            AtveszKodtabla("ellatas", Allando.TorzsTipus.TBellatas, nev =>
+            {
+                TBELLATAS t = Adatbazis.DB.DbForintBer.TBELLATAS.FirstOrDefault(x => x.ELLNEV == nev);
+                if (t == null)
+                    Adatbazis.DB.DbForintBer.TBELLATAS.AddObject(t = new TBELLATAS { ELLAZON = (Adatbazis.DB.DbForintBer.TBELLATAS.Select(x => (int?)x.ELLAZON).Max() ?? 0) + 1, ELLNEV = Levag(nev, "ELLNEV", new TBELLATAS()) });
+                return t.ELLAZON;
+            });
+        }
+
+        private void AtveszKoltseghely(ref VALLAL vallalat)
+        {
+            foreach (DataRow r in Segedeszkoz.BeolvasDFBTable(vallalatPath, "select KOD,NEV FROM ktghely ORDER BY KOD").Rows)
+            {
+                KTGHELY k = new KTGHELY { Kod = r["KOD"].ToString().Trim(), MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev };
+                k.KTGNEV = Levag(r["NEV"].ToString(), "KTGNEV", k);
+                vallalat.KTGHELY.Add(k);
+            }
+            Adatbazis.DB.SaveDB(true, true, false);
+        }
+
+        private void AtveszNemMaganszemelyek(ref VALLAL vallalat)
+        {
+            foreach (DataRow r in Segedeszkoz.BeolvasDFBTable(vallalatPath, "select * FROM nemmagan").Rows)
+                vallalat.NemMaganszemely.Add(new NemMaganszemely());
+            Adatbazis.DB.SaveDB(true, true, false);
+        }
+        #endregion
+
+        #region Jogviszony részei
+        private DataRow JogviszonySor(string oszlopok, string szemszam, string fogjel, string fomeny)
+        {
+            DataTable t = Segedeszkoz.BeolvasDFBTable(vallalatPath, "select " + oszlopok + " FROM tagalk WHERE SZEMSZAM = '" + szemszam.Replace("'", "''")
+                + "' AND FOGJEL = '" + fogjel.Replace("'", "''") + "' AND FOMENY = '" + fomeny.Replace("'", "''") + "'");
+            return t.Rows.Count > 0 ? t.Rows[0] : null;
+        }
+
+        private void AtveszJogviszonyLevonas(JOGVISZONY jogviszony, string szemszam, string fogjel, string fomeny, SZEMELY szemely)
+        {
+            int sorrend = 0;
+            foreach (string oszlopok in new[] { JogviszonyLevonasOszlopok1, JogviszonyLevonasOszlopok2 })
+            {
+                DataRow r = JogviszonySor(oszlopok, szemszam, fogjel, fomeny);
+                for (int i = oszlopok == JogviszonyLevonasOszlopok1 ? 1 : 13; r != null && r.Table.Columns.Contains("LEVKOD" + i); i++)
+                {
+                    string kod = r["LEVKOD" + i].ToString().Trim();
+                    if (kod == "" || kod == "0")
+                        continue;
+                    // Az átutalás levonáskódja nem levonás: a bér átutalással fizetendő a megadott számlára.
+                    if (AtutalLevonasKodTextBox.Text.Trim() != "" && KonvertalInt(kod, "levonáskód", 0) == KonvertalInt(AtutalLevonasKodTextBox.Text, "levonáskód", 0))
+                    {
+                        jogviszony.BERFIZMOD = Allando.BerfizetesModja.Atutalas2;
+                        if (szemely.BANKSZ.NullOrEmpty())
+                            szemely.BANKSZ = Levag(r["LEVBANK" + i].ToString(), "BANKSZ", szemely);
+                        continue;
+                    }
+                    int? levAzon = UjKod(Allando.TorzsTipus.Levonas, kod);
+                    if (levAzon == null)
+                    {
+                        Hibauzenet("Ismeretlen levonáskód (" + kod + "), a levonás nem kerül átvételre.");
+                        continue;
+                    }
+                    JOGLEVON l = new JOGLEVON
+                    {
+                        LEVAZON = (int)levAzon,
+                        LEVFT = KonvertalDecimal(r["LEVFT" + i].ToString(), "Levonás összege", 0),
+                        LEVSZAZ = KonvertalDecimal(r["LEVSZAZ" + i].ToString(), "Levonás százaléka", 0),
+                        LEVSZMIN = KonvertalDecimal(r["LEVSZMI" + i].ToString(), "Levonás minimuma", 0),
+                        LEVMAX = KonvertalDecimal(r["LEVMAX" + i].ToString(), "Levonás maximuma", 0),
+                        Sorrend = ++sorrend,
+                        MODDATE = DateTime.Now,
+                        MODNEV = Globalis.Felhasznalo.Nev,
+                    };
+                    l.LEVHAT = Levag(r["LEVHAT" + i].ToString(), "LEVHAT", l);
+                    l.LEVNEV = Levag(r["LEVKEDV" + i].ToString(), "LEVNEV", l);
+                    jogviszony.JOGLEVON.Add(l);
+                }
+            }
+        }
+
+        private void AtveszJogviszonyBerpotlek(JOGVISZONY jogviszony, string szemszam, string fogjel, string fomeny)
+        {
+            DataRow r = JogviszonySor(JogviszonyBerpotlekOszlopok, szemszam, fogjel, fomeny);
+            for (int i = 1; r != null && r.Table.Columns.Contains("POTKOD" + i); i++)
+            {
+                string kod = r["POTKOD" + i].ToString().Trim();
+                if (kod == "" || kod == "0")
+                    continue;
+                int? potAzon = UjKod(Allando.TorzsTipus.Berpotlek, kod);
+                if (potAzon == null)
+                    Hibauzenet("Ismeretlen bérpótlékkód (" + kod + "), a bérpótlék nem kerül átvételre.");
+                else
+                    jogviszony.JOGPOTLEK.Add(new JOGPOTLEK { POTAZON = (int)potAzon, POTMERT = KonvertalDecimal(r["POTMERT" + i].ToString(), "Bérpótlék mértéke", 0), MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev });
+            }
+        }
+
+        private void AtveszJogviszonyEgyebJuttatas(JOGVISZONY jogviszony, string szemszam, string fogjel, string fomeny)
+        {
+            DataRow r = JogviszonySor(JogviszonyEgyebJuttatasOszlopok, szemszam, fogjel, fomeny);
+            for (int i = 1; r != null && r.Table.Columns.Contains("KTGKOD" + i); i++)
+            {
+                string kod = r["KTGKOD" + i].ToString().Trim();
+                if (kod == "" || kod == "0")
+                    continue;
+                int? egyebAzon = UjKod(Allando.TorzsTipus.EgyebJuttatas, kod);
+                if (egyebAzon == null)
+                {
+                    Hibauzenet("Ismeretlen egyéb juttatás kód (" + kod + "), a juttatás nem kerül átvételre.");
+                    continue;
+                }
+                JOGEJUT j = new JOGEJUT { EGYEBAZ = (int)egyebAzon, OSSZEG = KonvertalDecimal(r["KTGOSSZ" + i].ToString(), "Egyéb juttatás összege", 0), MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev };
+                j.Bankszamlaszam = Levag(r["SZEPBANK" + i].ToString(), "Bankszamlaszam", j);
+                jogviszony.JOGEJUT.Add(j);
+            }
+        }
+
+        private void AtveszJogviszonyTBEllatas(JOGVISZONY jogviszony, string szemszam, string fogjel, string fomeny, SZEMELY szemely)
+        {
+            DataRow r = JogviszonySor(JogviszonyTBEllatasOszlopok, szemszam, fogjel, fomeny);
+            for (int i = 1; r != null && r.Table.Columns.Contains("ELLKOD" + i); i++)
+            {
+                string kod = r["ELLKOD" + i].ToString().Trim();
+                if (kod == "" || kod == "0")
+                    continue;
+                int? ellAzon = UjKod(Allando.TorzsTipus.TBellatas, kod);
+                if (ellAzon == null)
+                {
+                    Hibauzenet("Ismeretlen TB ellátás kód (" + kod + "), az ellátás nem kerül átvételre.");
+                    continue;
+                }
+                string taj = r["ELLTAJ" + i].ToString().Trim();
+                jogviszony.JOGTBELL.Add(new JOGTBELL
+                {
+                    ELLAZON = (int)ellAzon,
+                    ELLATAS = KonvertalDecimal(r["ELLATAS" + i].ToString(), "TB ellátás összege", 0),
+                    ELTARTAZ = taj == "" ? null : szemely.ELTARTOTT.FirstOrDefault(el => el.TAJ == taj)?.ELTARTAZ,
+                    MODDATE = DateTime.Now,
+                    MODNEV = Globalis.Felhasznalo.Nev,
+                });
+            }
+        }
+
+        /// <summary>Az eltartottak havi kódjai (EKARTYA ELTKOD01-12) a jogviszonyhoz, és a nyilatkozat dátumai.</summary>
+        private void EltartotakAtveszt(DataRow regiJogviszony, JOGVISZONY jogviszony, SZEMELY szemely)
+        {
+            foreach (ELTARTOTT eltartott in szemely.ELTARTOTT)
+            {
+                if (!eltartottKodokCache.TryGetValue(eltartott.ELTARTAZ, out string[] kodok))
+                    continue;
+                for (int ho = 1; ho <= 12; ho++)
+                    if (kodok[ho - 1].Trim() != "")
+                        jogviszony.JOGEltartott.Add(new JOGEltartott { ELTARTAZ = eltartott.ELTARTAZ, Honap = ho, Tipus = KonvertalKod<Allando.EltartottTipus>(kodok[ho - 1], Allando.EltartottTipus.Kedvezmenyezett1, "Eltartott típusa"), MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev });
+            }
+            jogviszony.EltartottKedvNyilatDatum = eltartottNyilatkozatNyilatkozatDatum;
+            jogviszony.EltartottKedvNyilatBekovDatum = eltartottNyilatkozatValtozasDatum;
+        }
+
+        /// <summary>
+        /// A távolléti díj, a táppénz és az álláskeresési járadék igazolásához szükséges előző évi adatok:
+        /// havi járulékalapok (BERADAT) és távollétek (TAVOLLET). Csak számfejtési adatok átvételekor a már meglévő jogviszonyhoz.
+        /// </summary>
+        private void AtveszSzamfejtesiAdatok(DataRow regiSzemely, JOGVISZONY jogviszony, ref VALLAL vallalat)
+        {
+            string szemszam = regiSzemely["SZEMSZAM"].ToString(), fogjel = regiSzemely["FOGJEL"].ToString();
+            if (jogviszony == null)
+            {
+                string adoazon = szemszam.Left(10);
+                DateTime? belepes = KonvertalDatum(regiSzemely["BELEPES"].ToString(), "Belépés");
+                jogviszony = vallalat.SZEMELY.Where(s => s.ADOAZON == adoazon).SelectMany(s => s.JOGVISZONY).FirstOrDefault(j => j.BELEPES == belepes);
+                if (jogviszony == null)
+                {
+                    Hibauzenet("Nincs ilyen jogviszony az adatbázisban, a számfejtési adatok nem kerülnek átvételre.");
+                    return;
+                }
+            }
+            string feltetel = " WHERE SZEMSZAM = '" + szemszam.Replace("'", "''") + "' AND FOGJEL = '" + fogjel.Replace("'", "''") + "'";
+            foreach (DataRow r in Segedeszkoz.BeolvasDFBTable(vallalatPath, "select HO,JARALAP FROM beradat" + feltetel + " ORDER BY HO").Rows)
+            {
+                int? ho = KonvertalInt(r["HO"].ToString(), "Hónap", 1);
+                if (ho == null || ho > 12)
+                    continue;
+                foreach (EGBiztJarulekElozoEv regi in jogviszony.EGBiztJarulekElozoEv.Where(x => x.Ho == ho).ToList())
+                    jogviszony.EGBiztJarulekElozoEv.Remove(regi);
+                jogviszony.EGBiztJarulekElozoEv.Add(new EGBiztJarulekElozoEv { Ho = (int)ho, RendszeresJarulekAlap = KonvertalDecimal(r["JARALAP"].ToString(), "Járulékalap", 0) ?? 0 });
+            }
+            foreach (DataRow r in Segedeszkoz.BeolvasDFBTable(vallalatPath, "select TAVKOD,TOL,IG,NAPOK FROM tavollet" + feltetel + " ORDER BY TOL").Rows)
+            {
+                int? kod = KonvertalInt(r["TAVKOD"].ToString(), "Távollét kódja", 0);
+                DateTime? tol = KonvertalDatum(r["TOL"].ToString(), "Távollét kezdete"), ig = KonvertalDatum(r["IG"].ToString(), "Távollét vége");
+                if (kod == null || tol == null || ig == null || !Adatbazis.DB.DbForintBer.TAVOK.Any(t => t.TAVOKAZ == kod))
+                {
+                    Hibauzenet("Érvénytelen távollét (" + r["TAVKOD"] + "), nem kerül átvételre.");
+                    continue;
+                }
+                jogviszony.ElozoTavollet.Add(new ElozoTavollet { TAVOKAZ = (int)kod, TavolletOKAzonosito = (int)kod, DatumTol = (DateTime)tol, DatumIg = (DateTime)ig, Napok = KonvertalDecimal(r["NAPOK"].ToString(), "Távollét napjai", 0) });
+            }
+        }
+
+        /// <summary>Az előző évben kivett szabadságnapok (SZABKIV) összege.</summary>
+        private decimal OsszesKivettSzabadsag(JOGVISZONY jogviszony, string szemszam)
+        {
+            return Segedeszkoz.BeolvasDFBTable(vallalatPath, "select NAPOK FROM szabkiv WHERE SZEMSZAM = '" + szemszam.Replace("'", "''") + "'").Rows
+                .Cast<DataRow>().Sum(r => KonvertalDecimal(r["NAPOK"].ToString(), "Kivett szabadság", 0) ?? 0);
+        }
+
+        /// <summary>Az éves alapszabadság a belépés napjától az előző év végéig eltelt időre arányosítva.</summary>
+        private short? IdoaranyosSzabadsagIdeiglenes(short? alap, DateTime? belepes)
+        {
+            DateTime evEleje = Allando.EvElsoNapja.AddYears(-1), evVege = Allando.EvElsoNapja.AddDays(-1);
+            if (alap == null || belepes == null || belepes <= evEleje)
+                return alap;
+            if (belepes > evVege)
+                return 0;
+            return (short)Math.Round((decimal)alap * ((evVege - belepes.Value).Days + 1) / ((evVege - evEleje).Days + 1), MidpointRounding.AwayFromZero);
+        }
+        #endregion
+
+        #region Konverziók
+        /// <summary>
+        /// A szöveget a megadott entitás mezőjének adatbázisbeli hosszára vágja; ha vágni kellett és uzenet, hibaüzenetet ad.
+        /// </summary>
+        private string Levag(string ertek, string mezo, object entitas, bool uzenet = true)
+        {
+            ertek = (ertek ?? "").Trim();
+            int hossz = Segedeszkoz.GetMaxLengthFromDBForintber(entitas.GetType().Name, mezo);
+            if (ertek.Length <= hossz)
+                return ertek;
+            if (uzenet)
+                Hibauzenet("A(z) " + mezo + " mező túl hosszú, " + hossz + " karakterre vágva: " + ertek);
+            return ertek.Left(hossz);
+        }
+
+        /// <summary>A régi kód, ha a kódkészletben szerepel; különben az alapértelmezett (nem üres régi kódnál hibaüzenettel).</summary>
+        private string KonvertalKod<T>(string regi, string alapertelmezett, string mezo) where T : ListBoxDataSourceSet, new()
+        {
+            regi = (regi ?? "").Trim();
+            if (new T().ToList().Any(k => k.Azon == regi))
+                return regi;
+            if (regi != "" && mezo != null)
+                Hibauzenet("Érvénytelen érték (" + mezo + ": " + regi + "), az alapértelmezett lett beállítva.");
+            return alapertelmezett;
+        }
+
+        private DateTime? KonvertalDatum(string regi, string mezo)
+        {
+            regi = (regi ?? "").Trim();
+            if (regi == "")
+                return null;
+            if (DateTime.TryParse(regi, out DateTime d) || DateTime.TryParseExact(regi, new[] { "yyyyMMdd", "yyyy.MM.dd", "yyyy.MM.dd." }, CultureInfo.InvariantCulture, DateTimeStyles.None, out d))
+                return d.Date;
+            if (mezo != null)
+                Hibauzenet("Érvénytelen dátum (" + mezo + ": " + regi + "), nem kerül átvételre.");
+            return null;
+        }
+
+        /// <summary>Év és hónap (ééééhh, éééé.hh) a hónap első napjaként.</summary>
+        private DateTime? KonvertalRovidDatum(string regi, string mezo)
+        {
+            string szamok = new string((regi ?? "").Where(char.IsDigit).ToArray());
+            if (szamok.Length == 6 && int.TryParse(szamok.Substring(4), out int ho) && ho >= 1 && ho <= 12)
+                return new DateTime(int.Parse(szamok.Substring(0, 4)), ho, 1);
+            return KonvertalDatum(regi, mezo);
+        }
+
+        /// <summary>Szám a mezőből; üresen null, nem szám vagy also alatti érték esetén hibaüzenettel null.</summary>
+        private decimal? KonvertalDecimal(string regi, string mezo, int also)
+        {
+            regi = (regi ?? "").Trim();
+            if (regi == "")
+                return null;
+            if ((decimal.TryParse(regi, NumberStyles.Number, CultureInfo.CurrentCulture, out decimal d) || decimal.TryParse(regi, NumberStyles.Number, CultureInfo.InvariantCulture, out d)) && d >= also)
+                return d;
+            Hibauzenet("Érvénytelen szám (" + mezo + ": " + regi + "), nem kerül átvételre.");
+            return null;
+        }
+
+        private int? KonvertalInt(string regi, string mezo, int also)
+        {
+            decimal? d = KonvertalDecimal(regi, mezo, also);
+            return d == null ? (int?)null : (int)Math.Round((decimal)d);
+        }
+
+        private short? KonvertalShort(string regi, string mezo, int also)
+        {
+            decimal? d = KonvertalDecimal(regi, mezo, also);
+            return d == null ? (short?)null : (short)Math.Round((decimal)d);
+        }
+
+        /// <summary>
+        /// Foglalkoztatás jellege és módja a régi jelleg (FOGJEL), mennyiség (FOMENY: F/M/N vagy kód) és egyszerűsített foglalkoztatás (EGYSZFOGL) kódjából.
+        /// </summary>
+        private void KonvertalFoglalkoztatas(string fogjel, string fomeny, string egyszFogl, bool bedolgozo, bool kozcelu, ref string foglJelleg, ref string fogMod)
+        {
+            egyszFogl = egyszFogl.Trim();
+            fomeny = fomeny.Trim().ToUpper();
+            if (egyszFogl != "" && egyszFogl != "0")
+            {
+                foglJelleg = Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6;
+                fogMod = egyszFogl == Allando.EgyszFoglKodja.MezogazdIdeny3 ? Allando.FoglalkoztatasModja.MezogazdIdeny7
+                    : egyszFogl == Allando.EgyszFoglKodja.TurisztIdeny5 ? Allando.FoglalkoztatasModja.TurisztIdeny8
+                    : egyszFogl == Allando.EgyszFoglKodja.FilmipariStatiszta7 ? (string)Allando.FoglalkoztatasModja.FilmipariStatiszta9 : Allando.FoglalkoztatasModja.Alkalmi6;
+                return;
+            }
+            foglJelleg = bedolgozo ? Allando.FoglalkoztatasJellege.Bedolgozo7 : kozcelu ? (string)Allando.FoglalkoztatasJellege.Kozfoglalkoztatott4
+                : KonvertalKod<Allando.FoglalkoztatasJellege>(fogjel, Allando.FoglalkoztatasJellege.Alkalmazott2, "Foglalkoztatás jellege");
+            fogMod = fomeny == "F" ? Allando.FoglalkoztatasModja.FoFoglalkozas1 : fomeny == "M" ? Allando.FoglalkoztatasModja.MellekFoglalkozas2
+                : fomeny == "N" ? (string)Allando.FoglalkoztatasModja.Nyugdijas3 : KonvertalKod<Allando.FoglalkoztatasModja>(fomeny, Allando.FoglalkoztatasModja.FoFoglalkozas1, "Foglalkoztatás módja");
+        }
+
+        private int? KonvertalKilepesOk(string regi)
+        {
+            return regi.Trim() == "" ? (int?)null : int.Parse(KonvertalKod<Allando.KilepesOk>(KonvertalInt(regi, "Kilépés oka", 0)?.ToString(), Allando.KilepesOk.Egyeb9, "Kilépés oka"));
+        }
+
+        private int? KonvertalHuzamosTavollet(string regi)
+        {
+            int? kod = regi.Trim() == "" ? null : KonvertalInt(regi, "Huzamos távollét oka", 1);
+            if (kod != null && !Adatbazis.DB.DbForintBer.TAVOK.Any(t => t.TAVOKAZ == kod))
+            {
+                Hibauzenet("Ismeretlen huzamos távollét ok (" + regi + "), nem kerül átvételre.");
+                return null;
+            }
+            return kod;
+        }
+
+        /// <summary>A munkaidőkeret kezdete: hónap száma (az előző év hónapja helyett a számfejtési évé) vagy dátum.</summary>
+        private DateTime? KonvertalKerteHoKezdet(string regi)
+        {
+            int ho;
+            if (int.TryParse(regi.Trim(), out ho) && ho >= 1 && ho <= 12)
+                return Segedeszkoz.HonapEleje(ho);
+            return KonvertalDatum(regi, "Munkaidőkeret kezdete");
+        }
+
+        private int? KonvertalKoltseghelyKod(string regi, VALLAL vallalat)
+        {
+            regi = regi.Trim();
+            if (regi == "")
+                return null;
+            KTGHELY k = vallalat.KTGHELY.FirstOrDefault(x => x.Kod == regi);
+            if (k == null)
+                Hibauzenet("Ismeretlen költséghely (" + regi + "), nem kerül átvételre.");
+            return k?.KTGHELYAZON;
+        }
+
+        private string KonvertalBerezesiForma(string regi, JOGVISZONY jogviszony) => KonvertalKod<Allando.BerezesiForma>(regi, Allando.BerezesiForma.Ido1, "Bérezési forma");
+        private string KonvertalKoltsegelszamolasiNyilatkozat(string regi) => KonvertalKod<Allando.KoltsegelszamoloasiNyilatkozat>(regi, Allando.KoltsegelszamoloasiNyilatkozat.NincsNyil0, "Költségelszámolási nyilatkozat");
+        private string KonvertalEgyeniVallSZJAMod(string regi) => KonvertalKod<Allando.EgyeniSZJAFizetesModja>(regi, null, "Egyéni vállalkozó SZJA módja");
+        private string KonvertalTavolletiDijSzamMod(string regi, JOGVISZONY jogviszony) => KonvertalKod<Allando.TavolletiDijSzamMod>(regi, Allando.TavolletiDijSzamMod.AModszerA, "Távolléti díj számítási módja");
+        private string KonvertalCsaladiKedvErvMod(string regi) => KonvertalKod<Allando.CsaladiKedvErvenyesitesMod>(regi, Allando.CsaladiKedvErvenyesitesMod.Egyedul1, "Családi kedvezmény érvényesítése");
+        private string KonvertalNyugKod08(string regi) => KonvertalKod<Allando.NyugdijKod08>(regi, Allando.NyugdijKod08.NemReszesul0, "Nyugdíjas kód");
+        private bool? KonvertalKozceluFogl(string regi, string foglJelleg) => regi.Trim() == "I" && foglJelleg == Allando.FoglalkoztatasJellege.Kozfoglalkoztatott4;
+
+        private string KonvertalSzakmunkJarulekFizetes(string regi, bool szakmunkasTanulo)
+        {
+            return szakmunkasTanulo ? KonvertalKod<Allando.SzakmunkasTanJarulekFiz>(regi, Allando.SzakmunkasTanJarulekFiz.ElsoFelevtol1, "Szakmunkástanuló járulékfizetése") : null;
+        }
+
+        private int? KonvertalOstermeloMEgemeltJarNegyedev(string regi, JOGVISZONY jogviszony)
+        {
+            int? negyedev = regi.Trim() == "" ? null : KonvertalInt(regi, "Őstermelő emelt járulék negyedéve", 1);
+            return negyedev > 4 ? null : negyedev;
+        }
+
+        private string KonvertalJogCimAzonosito(string regi)
+        {
+            regi = regi.Trim();
+            if (regi == "" || Konstans.CSVReader.JOGCIM.Any(j => j.JOGCIMAZON == regi))
+                return regi == "" ? null : regi;
+            Hibauzenet("Ismeretlen jogcímkód (" + regi + "), nem kerül átvételre.");
+            return null;
+        }
+
+        private string KonvertalAlkalmazasMinosege(string regi, string foglJelleg)
+        {
+            int? kod = regi.Trim() == "" ? null : KonvertalInt(regi, "Alkalmazás minősége", 0);
+            if (kod == null || Konstans.CSVReader.NYENYI.Any(n => n.NYENYIAZ == kod))
+                return kod?.ToString();
+            Hibauzenet("Ismeretlen alkalmazás minősége kód (" + regi + "), nem kerül átvételre.");
+            return null;
+        }
+
+        /// <summary>A közterület jellege a kódtábla szerinti alakban (kisbetűvel); ismeretlen jellegnél a régi szöveg.</summary>
+        private string KonvertalUtca(string regi)
+        {
+            regi = (regi ?? "").Trim().TrimEnd('.');
+            return Konstans.CSVReader.Kozterulet.FirstOrDefault(k => string.Equals(k.Nev, regi, StringComparison.CurrentCultureIgnoreCase))?.Nev ?? regi.ToLower();
+        }
+
+        private string KonvertalAllampolgarsag(string regi)
+        {
+            regi = (regi ?? "").Trim();
+            if (regi == "")
+                return "HUN";
+            Konstans.Orszag o = Konstans.CSVReader.Orszag.FirstOrDefault(x => x.OrszagAzon == regi.ToUpper() || x.ISO3166 == regi.ToUpper() || string.Equals(x.AllamNev, regi, StringComparison.CurrentCultureIgnoreCase));
+            if (o == null)
+                Hibauzenet("Ismeretlen állampolgárság (" + regi + "), magyar lett beállítva.");
+            return o?.OrszagAzon ?? "HUN";
+        }
+
+        private string KonvertalKulfoldiIlletoseg(string regi)
+        {
+            regi = (regi ?? "").Trim();
+            return regi == "" ? null : KonvertalAllampolgarsag(regi);
+        }
+
+        private decimal KonvertalEKHOMaximum(string regi) => KonvertalDecimal(regi, "EKHO felső határa", 0) ?? 0;
+        #endregion
     }
 }

@@ -14,6 +14,7 @@ namespace Ber {
     public partial class VERZIO : EntityObject {
         private int _Verzio1;
         private int _Ev;
+        private int _UtolsoLekezeltUzenetSzama;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
         public int Verzio1 {
@@ -30,11 +31,13 @@ namespace Ber {
         [DataMemberAttribute()]
         public int Ev {
             get { return this._Ev; }
-            set {
-                this.ReportPropertyChanging("Ev");
-                this._Ev = StructuralObject.SetValidValue(value);
-                this.ReportPropertyChanged("Ev");
-            }
+            set { this.ReportPropertyChanging("Ev"); this._Ev = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("Ev"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public int UtolsoLekezeltUzenetSzama {
+            get { return this._UtolsoLekezeltUzenetSzama; }
+            set { this.ReportPropertyChanging("UtolsoLekezeltUzenetSzama"); this._UtolsoLekezeltUzenetSzama = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("UtolsoLekezeltUzenetSzama"); }
         }
     }
 }

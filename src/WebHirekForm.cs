@@ -14,7 +14,7 @@ namespace Ber
         public bool Megjelenjen { get; private set; }
 
         private readonly int MAX_MEGJELENES = 3;
-        private readonly string BASE_URL = "https://payroll-site.example/hir/";
+        private readonly string BASE_URL = Properties.Settings.Default.HirekUrl;
 
 
         public WebHirekForm()

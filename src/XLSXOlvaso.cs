@@ -155,8 +155,8 @@ namespace Ber
 
             // Az URL-t megkapjuk – általában Type = "http://schemas.openxmlformats.org/officeDocument/2006/relationships/worksheet"
             string target = (string)rel.Attribute("Target");
-            // Relatív útvonal a spreadsheet gyökerétől
-            return new Uri("/xl/" + target, UriKind.Relative);
+            // Relatív útvonal az xl mappától, vagy (más programok írásmódjával) abszolút útvonal
+            return new Uri(target.StartsWith("/") ? target : "/xl/" + target, UriKind.Relative);
         }
 
         public bool OlvasXLSX(string fileNev, int sheetIndex = 1)

@@ -15,6 +15,8 @@ namespace Ber.CustomControls
             public decimal Osszeg { get; set; }
             public string Kozlemeny { get; set; } = "";
             public DateTime? MegbizasKelte { get; set; }
+            public string tipus { get; set; } = "";
+            public string FizetoSzamlaszamFormazott { get; set; } = "";
         }
 
         private readonly GridViewControl GridView;

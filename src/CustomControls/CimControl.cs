@@ -205,6 +205,11 @@ namespace Ber.CustomControls
         public CimControl()
         {
             InitializeComponent();
+            foreach (Control c in new Control[] { irszamTextBox, ajtoTextBox, HRSZTextBox, helysegTextBox, koztNevTextBox, hazszamTextBox, epuletTextBox, lepcsohazTextBox, emeletTextBox })
+            {
+                c.Validating += TextBox_Validating;
+            }
+            Load += CimControl_Load;
 
             // Ids are hidden, so only names are shown.
             koztJellListaControl.AzonositoLatszik = false;

@@ -1,3 +1,4 @@
+using ClassExtensions;
 using Ber;
 using log4net;
 using System;

@@ -268,7 +268,8 @@ namespace Ber.CustomControls
 
                     // The company id is passed as a parameter. A null current id becomes an empty
                     // string, which matches no company rows only if no row has that id.
-                    ObjectQuery<DbDataRecord> dataReader = new ObjectQuery<DbDataRecord>(sql, Adatbazis.DB.DbForintBer, new ObjectParameter("vazon", Globalis.AktualisVAzon ?? ""));
+                    ObjectQuery<DbDataRecord> dataReader = new ObjectQuery<DbDataRecord>(sql, Adatbazis.DB.DbForintBer);
+                    dataReader.Parameters.Add(new ObjectParameter("vazon", Globalis.AktualisVAzon ?? ""));
                     // Rows are cleared inside the try block. The query runs lazily in the foreach
                     // below, so a failing query leaves the grid empty rather than showing stale
                     // rows.

@@ -1,3 +1,4 @@
+using ClassExtensions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

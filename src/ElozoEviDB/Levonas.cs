@@ -13,6 +13,15 @@ namespace Ber.ElozoEviDB {
     [DataContractAttribute(IsReference=true)]
     public partial class Levonas : EntityObject {
         private int _LEVAZON;
+        private string _ADLAPSOR;
+        private string _LEVNEV;
+        private bool _Vht63szerint;
+        private bool _AdoalapotCsokkenti;
+        private bool _BerelolegLevonasa;
+        private string _BruttoNettoKifiz;
+        private Nullable<bool> _CsaladiKedvezmenyMentesseg;
+        private bool _NemKevesebbOregNyugdij;
+        private string _VAzon;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
         public int LEVAZON {
@@ -24,6 +33,60 @@ namespace Ber.ElozoEviDB {
                     this.ReportPropertyChanged("LEVAZON");
                 }
             }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string ADLAPSOR {
+            get { return this._ADLAPSOR; }
+            set { this.ReportPropertyChanging("ADLAPSOR"); this._ADLAPSOR = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("ADLAPSOR"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string LEVNEV {
+            get { return this._LEVNEV; }
+            set { this.ReportPropertyChanging("LEVNEV"); this._LEVNEV = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("LEVNEV"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool Vht63szerint {
+            get { return this._Vht63szerint; }
+            set { this.ReportPropertyChanging("Vht63szerint"); this._Vht63szerint = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("Vht63szerint"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool AdoalapotCsokkenti {
+            get { return this._AdoalapotCsokkenti; }
+            set { this.ReportPropertyChanging("AdoalapotCsokkenti"); this._AdoalapotCsokkenti = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("AdoalapotCsokkenti"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool BerelolegLevonasa {
+            get { return this._BerelolegLevonasa; }
+            set { this.ReportPropertyChanging("BerelolegLevonasa"); this._BerelolegLevonasa = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("BerelolegLevonasa"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string BruttoNettoKifiz {
+            get { return this._BruttoNettoKifiz; }
+            set { this.ReportPropertyChanging("BruttoNettoKifiz"); this._BruttoNettoKifiz = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("BruttoNettoKifiz"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public Nullable<bool> CsaladiKedvezmenyMentesseg {
+            get { return this._CsaladiKedvezmenyMentesseg; }
+            set { this.ReportPropertyChanging("CsaladiKedvezmenyMentesseg"); this._CsaladiKedvezmenyMentesseg = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("CsaladiKedvezmenyMentesseg"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public bool NemKevesebbOregNyugdij {
+            get { return this._NemKevesebbOregNyugdij; }
+            set { this.ReportPropertyChanging("NemKevesebbOregNyugdij"); this._NemKevesebbOregNyugdij = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("NemKevesebbOregNyugdij"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string VAzon {
+            get { return this._VAzon; }
+            set { this.ReportPropertyChanging("VAzon"); this._VAzon = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("VAzon"); }
         }
     }
 }

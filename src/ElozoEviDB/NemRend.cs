@@ -13,6 +13,9 @@ namespace Ber.ElozoEviDB {
     [DataContractAttribute(IsReference=true)]
     public partial class NemRend : EntityObject {
         private int _NEMRAZ;
+        private string _ADLAPSOR;
+        private string _NEMRNEV;
+        private string _VAzon;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
         public int NEMRAZ {
@@ -24,6 +27,24 @@ namespace Ber.ElozoEviDB {
                     this.ReportPropertyChanged("NEMRAZ");
                 }
             }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string ADLAPSOR {
+            get { return this._ADLAPSOR; }
+            set { this.ReportPropertyChanging("ADLAPSOR"); this._ADLAPSOR = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("ADLAPSOR"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string NEMRNEV {
+            get { return this._NEMRNEV; }
+            set { this.ReportPropertyChanging("NEMRNEV"); this._NEMRNEV = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("NEMRNEV"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string VAzon {
+            get { return this._VAzon; }
+            set { this.ReportPropertyChanging("VAzon"); this._VAzon = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("VAzon"); }
         }
     }
 }

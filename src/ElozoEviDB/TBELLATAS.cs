@@ -13,6 +13,8 @@ namespace Ber.ElozoEviDB {
     [DataContractAttribute(IsReference=true)]
     public partial class TBELLATAS : EntityObject {
         private int _ELLAZON;
+        private string _ELLNEV;
+        private string _BevallasKod;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
         public int ELLAZON {
@@ -24,6 +26,18 @@ namespace Ber.ElozoEviDB {
                     this.ReportPropertyChanged("ELLAZON");
                 }
             }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string ELLNEV {
+            get { return this._ELLNEV; }
+            set { this.ReportPropertyChanging("ELLNEV"); this._ELLNEV = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("ELLNEV"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string BevallasKod {
+            get { return this._BevallasKod; }
+            set { this.ReportPropertyChanging("BevallasKod"); this._BevallasKod = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("BevallasKod"); }
         }
     }
 }

@@ -1,6 +1,32 @@
 namespace NAVM2MAdozo
 {
-    public partial class GetTetelesAdoszamlaResult
+    using System.Runtime.Serialization;
+
+    /// <summary>A szolgáltatás eredménykódjai; a JSON az EnumMember szöveget hordozza.</summary>
+    public enum GetTetelesAdoszamlaResult
     {
+        [EnumMember(Value = @"OK")]
+        OK = 0,
+
+        [EnumMember(Value = @"ADAT_NEM_ERHETO_EL")]
+        ADAT_NEM_ERHETO_EL = 1,
+
+        [EnumMember(Value = @"EGYEB_HIBA")]
+        EGYEB_HIBA = 2,
+
+        [EnumMember(Value = @"ERVENYTELEN_ADOALANY_AZONOSITO")]
+        ERVENYTELEN_ADOALANY_AZONOSITO = 3,
+
+        [EnumMember(Value = @"ERVENYTELEN_ALAIRAS")]
+        ERVENYTELEN_ALAIRAS = 4,
+
+        [EnumMember(Value = @"ERVENYTELEN_TETEL_TIPUS")]
+        ERVENYTELEN_TETEL_TIPUS = 5,
+
+        [EnumMember(Value = @"JOGOSULTSAG_ELLENORZES_PROBLEMA")]
+        JOGOSULTSAG_ELLENORZES_PROBLEMA = 6,
+
+        [EnumMember(Value = @"NINCS_JOGOSULTSAG")]
+        NINCS_JOGOSULTSAG = 7,
     }
 }

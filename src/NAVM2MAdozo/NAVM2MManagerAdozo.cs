@@ -439,7 +439,7 @@ namespace NAVM2MAdozo
                             state.requestId = task.Result.RequestData?.RequestId;
                             // Set to 0 when the response carries no request data.
                             state.pageNumber = task.Result.RequestData?.PageNumber ?? 0;
-                            if (task.Result.ResultCode == GetBiztositottiJogviszonyFoglalkoztatoAdatResult.OK)
+                            if (task.Result.ResultCode == GetBiztositottiJogviszonyFoglalkoztatoAdatResult.SIKERES)
                             {
                                 state.result = true;
                                 foglalkoztatottak = task.Result.Foglalkoztatottak != null ? new List<BiztositottiJogviszonyFoglalkoztatoAdatai>(task.Result.Foglalkoztatottak) : new List<BiztositottiJogviszonyFoglalkoztatoAdatai>();
@@ -478,7 +478,7 @@ namespace NAVM2MAdozo
         {
             string hiba = "";
 
-            if (result == GetBiztositottiJogviszonyFoglalkoztatoAdatResult.OK)
+            if (result == GetBiztositottiJogviszonyFoglalkoztatoAdatResult.SIKERES)
                 hiba = "Sikeres művelet.";     //OK,             
             else if (result == GetBiztositottiJogviszonyFoglalkoztatoAdatResult.ERVENYTELEN_ALAIRAS)
                 hiba = "Érvénytelen aláírás.";          //ERVENYTELEN_ALAIRAS

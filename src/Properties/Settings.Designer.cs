@@ -166,5 +166,47 @@ namespace Ber.Properties
             get { return (string)this["ANYKImportMappa"]; }
             set { this["ANYKImportMappa"] = value; }
         }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8765/navm2m/")]
+        public string NAVM2MUrl
+        {
+            get { return (string)this["NAVM2MUrl"]; }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("127.0.0.1")]
+        public string SMTPHost
+        {
+            get { return (string)this["SMTPHost"]; }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("2525")]
+        public int SMTPPort
+        {
+            get { return (int)this["SMTPPort"]; }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("berprogram@localhost")]
+        public string SMTPFeladoCim
+        {
+            get { return (string)this["SMTPFeladoCim"]; }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8766/ServiceFS.svc")]
+        public string SzolgaltatasUrl
+        {
+            get { return (string)this["SzolgaltatasUrl"]; }
+        }
+
+        [global::System.Configuration.ApplicationScopedSettingAttribute()]
+        [global::System.Configuration.DefaultSettingValueAttribute("http://127.0.0.1:8766/hir/")]
+        public string HirekUrl
+        {
+            get { return (string)this["HirekUrl"]; }
+        }
     }
 }

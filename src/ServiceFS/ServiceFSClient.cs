@@ -3,12 +3,13 @@ using System.ServiceModel;
 namespace GaltaRen.ServiceFS
 {
     /// <summary>
-    /// A szolgáltató licenc- és regisztrációs szolgáltatásának kliense (IServiceFS szerződés).
+    /// A szolgáltató licenc- és regisztrációs szolgáltatásának kliense (IServiceFS szerződés), SOAP 1.1
+    /// (BasicHttpBinding) a megadott címre; a kötés a konfiguráció nevét viseli, beállítása kódban van.
     /// </summary>
     public class ServiceFSClient : ClientBase<IServiceFS>
     {
         public ServiceFSClient(string endpointConfigurationName, string remoteAddress)
-            : base(endpointConfigurationName, remoteAddress)
+            : base(new BasicHttpBinding { Name = endpointConfigurationName }, new EndpointAddress(remoteAddress))
         {
         }
 

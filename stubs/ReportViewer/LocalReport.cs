@@ -81,6 +81,9 @@ namespace Microsoft.Reporting.WinForms
             using (var doc = new PdfDocument())
             {
                 doc.Info.Title = Cim;
+                // Mono's deflate writes a stream some readers reject: the document is left uncompressed.
+                doc.Options.NoCompression = true;
+                doc.Options.CompressContentStreams = false;
                 new PdfTablaIro(doc).Ir(Cim, parameterek, DataSources);
                 using (var ms = new MemoryStream())
                 {

@@ -7,6 +7,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Data.Objects;
 using System.IO;
+using System.Linq;
 using System.Linq.Expressions;
 using System.Reflection;
 using System.Xml.Schema;
@@ -23,7 +24,9 @@ namespace SqlServerCeStandIn
         internal static void Apply()
         {
             if (Entity.GetManifestResourceInfo("System.Data.Resources.CSDLSchema_2.xsd") != null) return;
-            string ef6 = Path.Combine(Path.GetDirectoryName(typeof(EdmSchemaMend).Assembly.Location), "EntityFramework.dll");
+            // Beside this assembly (CodeBase: its place before any shadow copy), else beside the program.
+            string ef6 = new[] { Path.GetDirectoryName(new Uri(typeof(EdmSchemaMend).Assembly.CodeBase).LocalPath), AppDomain.CurrentDomain.BaseDirectory }
+                .Select(d => Path.Combine(d, "EntityFramework.dll")).First(File.Exists);
             xsdForras = Assembly.ReflectionOnlyLoadFrom(ef6);
 
             // Schema.SomSchemaSetHelper._cachedSchemaSets = new Memoizer<SchemaDataModelOption, XmlSchemaSet>(SchemaSet, EqualityComparer.Default)

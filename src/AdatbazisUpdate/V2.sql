@@ -1,0 +1,4 @@
+-- Adatbázis frissítés a 2. verzióra (Adatbazis.FrissitScriptFuttat).
+-- Soronként egy parancs; a "--" és "GO" kezdetű és az üres sorok kimaradnak.
+-- A 2. verzió sémája a DBForintBer.sql-ben van; ennél a lépésnél csak a verziószám
+-- frissül, amit a futtató maga fűz a parancsok végére.

@@ -1,0 +1,7 @@
+namespace Ber
+{
+    partial class AdatokAtveteleElozoEvForm
+    {
+        private System.ComponentModel.IContainer components = null;
+    }
+}

@@ -1,0 +1,25 @@
+using System;
+using System.Collections.Generic;
+using static Ber.CustomControls.AtutalasiMegbizasControl;
+
+namespace Ber
+{
+    /// <summary>
+    /// Magnet Bank tömeges átutalási állomány. A bank saját rekordképe nem szerepel a programban: a sorok a
+    /// TagoltUtalas tagolt (CSV) rekordképét követik, a felületen jelzett kiterjesztéssel.
+    /// </summary>
+    internal class MagnetBankUtalas : TagoltUtalas
+    {
+        public MagnetBankUtalas(List<AtutalandoElem> atutalandok) : base(atutalandok)
+        {
+            Kiterjesztes = ".csv";
+        }
+
+        /// <summary>Az esedékesség (üres dátumnál a tétel saját dátuma) minden sorba.</summary>
+        public string Elkeszit(string MentesiUtvonal, DateTime esedekes)
+        {
+            Esedekes = esedekes == DateTime.MinValue ? (DateTime?)null : esedekes;
+            return Elkeszit(MentesiUtvonal);
+        }
+    }
+}

@@ -1,0 +1,80 @@
+using Ber.CustomControls;
+using Microsoft.Reporting.WinForms;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Ber
+{
+    /// <summary>
+    /// M30 igazolás (FoForm menüje): a személyek kiválasztása, a kijelölt személy igazolásának
+    /// megjelenítése az SZJA adatlap adataiból (SZJAAdatlapAdat), és a kiválasztottak igazolásának
+    /// küldése e-mailben (SZJAAdatM30EmailForm).
+    /// </summary>
+    public class SZJAM30Form : RiportValasztoForm
+    {
+        private readonly SzemelyGrid GridView = new SzemelyGrid();
+        private readonly Button emailButton = new Button { Text = "E-mail küldés", Size = new Size(180, 27), Location = new Point(620, 6), Anchor = AnchorStyles.Top | AnchorStyles.Right };
+
+        /// <summary>Egy személy M30 igazolásának tételei: az SZJA adatlap mezői címke szerint.</summary>
+        private class M30Riport : RiportAlap
+        {
+            private readonly int szemelyAz;
+
+            public M30Riport(int szemelyAz)
+            {
+                this.szemelyAz = szemelyAz;
+                DefinicioNev = "M30Report.rdlc";
+                AdatForrasNev = "DataSet";
+            }
+
+            public override List<ReportDataSource> AdatForras()
+            {
+                SZEMELY sz = Adatbazis.DB.DbForintBer.SZEMELY.First(s => s.SZEMELYAZ == szemelyAz);
+                FileNev = Segedeszkoz.CegDatumosString("M30_igazolas_" + Segedeszkoz.TeljesNev(sz, Segedeszkoz.NevTipus.Mostani));
+                ParameterHozzaad(new ReportParameter("ExtraString2", Segedeszkoz.TeljesNev(sz, Segedeszkoz.NevTipus.Mostani)));
+                ParameterHozzaad(new ReportParameter("ExtraString3", "Adóazonosító: " + sz.ADOAZON));
+                var sorok = sz.SZJAAdatlapAdat.OrderBy(a => a.Cimke)
+                    .Select(a => (object)new { Sor = a.Cimke, Ertek = a.SzamErtek?.ToString("#,0") ?? a.StringErtek }).ToList();
+                return new List<ReportDataSource> { new ReportDataSource(AdatForrasNev, sorok) };
+            }
+        }
+
+        public SZJAM30Form() : base("M30 igazolás")
+        {
+            Tartalom(GridView);
+            gombPanel.Controls.Add(emailButton);
+            GridView.Kivalasztas = true;
+            GridView.GridBetoltese();
+            emailButton.Click += (s, e) => EmailKuldes();
+            ActiveControl = GridView;
+        }
+
+        private static RiportKeretVallalati Keret() => new RiportKeretVallalati("IGAZOLÁS A " + Globalis.szamfejtesiEv + ". ÉVBEN KIFIZETETT JÖVEDELEMRŐL (M30)", eves: true);
+
+        protected override void Megjelenit()
+        {
+            SZEMELY sz = GridView.AktualisSzemelyObjektum();
+            if (sz != null) RiportMutat(Keret(), new M30Riport(sz.SZEMELYAZ));
+        }
+
+        private void EmailKuldes()
+        {
+            var nyomtatando = new List<SZJAAdatM30EmailForm.SzemelyNyomtatando>();
+            using (new HourGlass())
+            {
+                foreach (SZEMELY sz in GridView.KivalsztottVagyAktivSzemelyObjektumok().Where(s => s != null))
+                    using (RiportNyomtatas nyomtatas = new RiportNyomtatas(Keret(), new M30Riport(sz.SZEMELYAZ), false))
+                        nyomtatando.Add(new SZJAAdatM30EmailForm.SzemelyNyomtatando(sz, nyomtatas.Print(1, NyomtatasBeallitasForm.KimenetTipus.PDF, "", true)));
+            }
+            if (nyomtatando.Count == 0) return;
+            SZJAAdatM30EmailForm emailForm = new SZJAAdatM30EmailForm(nyomtatando);
+            Enabled = false;
+            PopupFormBeallitas(emailForm, MegjelenitesiMod.Lentrol, false);
+            emailForm.VarAmigKeszenlesz();
+            Enabled = true;
+            GridView.GridBetoltese();
+        }
+    }
+}
