@@ -369,7 +369,7 @@ namespace Ber
         {
             foreach (Control c in szulo.Controls.Cast<Control>().OrderBy(c => c.TabIndex))
             {
-                if (!string.IsNullOrEmpty(errorProvider.GetError(c)))
+                if (!(c is TabPage) && !string.IsNullOrEmpty(errorProvider.GetError(c)))
                 {
                     return c;
                 }

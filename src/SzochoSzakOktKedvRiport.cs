@@ -80,7 +80,7 @@ namespace Ber
                 {
                     // Ratio of actual training hours to the maximum working hours, with 0 when the
                     // maximum is missing or zero to avoid dividing by zero. Example: 60 / 174
-                    // gives 0.34482758 after rounding to 8 places.
+                    // gives 0.34482759 after rounding to 8 places.
                     decimal m = 
                         sz.SzakOktMaxMunkaora != 0 && sz.SzakOktMaxMunkaora != null ? (sz.SzakOktTenylegesOrakSzama ?? 0) / (sz.SzakOktMaxMunkaora ?? 0) : 0;
                     m = System.Math.Round(m, 8, System.MidpointRounding.AwayFromZero);

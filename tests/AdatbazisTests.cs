@@ -26,14 +26,22 @@ namespace Ber.Tests
             Adatbazis.DB.AdatbazisContextFelepitese(ref Adatbazis.DB.DbForintBer);
         }
 
+        /// <summary>Új adatbázis egy céggel, amely az aktuális vállalat lesz.</summary>
+        internal static void UjCeg(string vazon)
+        {
+            UjAdatbazis();
+            Adatbazis.DB.DbForintBer.VALLAL.AddObject(new VALLAL { VAzon = vazon, VNEV = "Teszt Kft.", VTIPUS = Allando.VallalkozasTipusa.Tarsas1, MEP = "",
+                BevEllenjegyzNev = "", BevEllenjegyzAdoszm = "", BevEllenjegyzIgszam = "", ADOSZAM = "12345676-2-41", IRSZAM = "1011", HELYSEG = "Budapest" });
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            Assert.True(Adatbazis.DB.AktualisVallalatBeallitasa(vazon));
+        }
+
         [Fact]
         public void Indulaskor_a_demo_adatbazishoz_kapcsolodik_es_ment()
         {
             UjAdatbazis();
             Assert.True(Adatbazis.DB.VanAdatbaziskapcsolat());
-            Adatbazis.DB.DbForintBer.VALLAL.AddObject(new VALLAL { VAzon = "1001", VNEV = "Teszt Kft." });
-            Assert.True(Adatbazis.DB.SaveDB(false));
-            Assert.True(Adatbazis.DB.AktualisVallalatBeallitasa("1001"));
+            UjCeg("1001");
             Assert.Equal("Teszt Kft.", Adatbazis.DB.vallalat.VNEV);
         }
     }

@@ -120,7 +120,7 @@ namespace Ber.Tests
             figyelo.Stop();
             Assert.Contains("ceg@example.com", level.Result);
             Assert.Contains("atutalasok", level.Result);
-            Assert.Equal(2, level.Result.Split(new[] { "Content-Disposition: attachment" }, StringSplitOptions.None).Length - 1); // PDF + CSV
+            Assert.Equal(2, level.Result.ToLowerInvariant().Split(new[] { "content-disposition: attachment" }, StringSplitOptions.None).Length - 1); // PDF + CSV
         }
 
         /// <summary>Egyetlen levelet fogadó SMTP párbeszéd; a DATA szövegét adja vissza.</summary>

@@ -13,7 +13,16 @@ namespace Ber.Tests
     public class JogviszonyTests
     {
         static T Mezo<T>(object o, string nev) => (T)o.GetType().GetField(nev, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
-        static object Hiv(object o, string nev) => o.GetType().GetMethod(nev, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, null);
+        static object Hiv(object o, string nev, params object[] p) => o.GetType().GetMethod(nev, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, p.Length == 0 ? null : p);
+
+        static System.Collections.Generic.IEnumerable<string> HibaLista(Form form)
+        {
+            var ep = ((OsForm)form).errorProviderAll;
+            var lista = new System.Collections.Generic.List<string>();
+            void Bejar(Control c) { foreach (Control g in c.Controls) { if (!(g is TabPage) && ep.GetError(g) != "") lista.Add(g.Name + ": " + ep.GetError(g)); Bejar(g); } }
+            Bejar(form);
+            return lista;
+        }
 
         [Fact]
         public void Betoltes_es_mentes_a_formon_at()
@@ -25,7 +34,10 @@ namespace Ber.Tests
 
             using (var form = new JogviszonyTorzsForm(j, null))
             {
-                Assert.True((bool)Hiv(form, "AdatokBetoltese"));
+                bool bezart = false;
+                form.JogviszonyTorzsBezarEvent += () => bezart = true;
+                form.Show();
+                Application.DoEvents();
                 Assert.Equal("2026.01.01", Mezo<MaskedTextBox>(form, "belepDatumTextBox").Text);
                 Assert.Equal("Könyvelő", Mezo<TextBox>(form, "munkaKorTextBox").Text);
                 Assert.Equal(500000m, CalcBox.Ertelmez(Mezo<CalcBox>(form, "haviberTextBox").Value));
@@ -33,7 +45,10 @@ namespace Ber.Tests
                 Mezo<TextBox>(form, "munkaKorTextBox").Text = "Bérszámfejtő";
                 Mezo<CalcBox>(form, "haviberTextBox").Value = "612000";
                 Mezo<MaskedTextBox>(form, "kilepDatumTextBox").Text = "2026.06.30";
-                Assert.True((bool)Hiv(form, "AdatokMentese"));
+                Hiv(form, "OKButton_Click", form, EventArgs.Empty);
+                Assert.Equal("", string.Join(";", HibaLista(form)));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+                Assert.True(bezart);
             }
 
             Adatbazis.DB.Ujratolt(j);

@@ -96,6 +96,14 @@ namespace Ber.Tests
             using (var pdf = viewer.Print(1, NyomtatasBeallitasForm.KimenetTipus.PDF, null, true))
                 Assert.Equal((byte)'%', (byte)pdf.ReadByte());
 
+            // Biztosítotti bejelentés (C5): kilépésnél a heti munkaidő a régi oldalon.
+            j.KILEPES = new DateTime(2026, 1, 31);
+            j.HETIMIDO = 40;
+            var bejelentes = new BejelentesBiztositottakrol(new BejelentesBiztositottakrol.Valtozas { tipus = BejelentesBiztositottakrol.ValtozasTipus.Kilepes, jogviszony = j });
+            bejelentes.Letrehoz();
+            Assert.Equal("40,00", ((string)bejelentes.MezoErtekek.dict["HETI_MUNKAIDO_R"]).Trim());
+            Assert.DoesNotContain("[!#", bejelentes.Kitolt(RTFRiportAlap.SablonBetolt(bejelentes.RiportFileNev)));
+
             // Törzskarton (C16): a személy és a jogviszony adatai a sablonban.
             var karton = new TorzsKarton(j);
             karton.Letrehoz();
