@@ -44,5 +44,30 @@ namespace Ber.Tests
             UjCeg("1001");
             Assert.Equal("Teszt Kft.", Adatbazis.DB.vallalat.VNEV);
         }
+
+        [Fact]
+        public void Ceg_torlese_athelyezi_es_visszaallitas_visszahozza()
+        {
+            UjCeg("0005");
+            Assert.True(Adatbazis.DB.CegTorlese("0005"));
+            Assert.Null(Adatbazis.DB.DbForintBer.VALLAL.FirstOrDefault(v => v.VAzon == "0005"));
+            Assert.NotNull(Adatbazis.DB.DbForintBer.VALLAL.FirstOrDefault(v => v.VAzon == "1005"));
+            Assert.False(Adatbazis.DB.CegVisszaallitasa("5"));
+            Assert.True(Adatbazis.DB.CegVisszaallitasa("1005"));
+            Assert.Equal("Teszt Kft.", Adatbazis.DB.DbForintBer.VALLAL.First(v => v.VAzon == "0005").VNEV);
+        }
+
+        [Fact]
+        public void Gyorsmentes_az_adatbazist_tomoriti_a_mappaba()
+        {
+            UjCeg("1002");
+            string mappa = Path.Combine(Path.GetTempPath(), "bermentes_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(mappa);
+            Assert.Equal("", new Mentes(mappa, null, true).GyorsMentes());
+            string zip = Directory.GetFiles(mappa, "*.zip").Single();
+            using (var z = Ionic.Zip.ZipFile.Read(zip))
+                Assert.Equal("ForintBer_Demo.sdf", z.Entries.Single().FileName);
+            Assert.StartsWith("A mentés nem sikerült", new Mentes(Path.Combine(mappa, "nincs"), null, true).GyorsMentes());
+        }
     }
 }

@@ -11,18 +11,7 @@ namespace Ber.Tests
     public class SzamfejtesTests
     {
         const short Honap = 3;
-        // Az adatbázis a folyamatban egyszer épül fel: minden teszt saját céget kap.
-        static int cegSzam = 2000;
-        static string VAzon;
-
-        static void UjAdatbazis()
-        {
-            AdatbazisTests.UjAdatbazis();
-            if (Globalis.Felhasznalo == null) Globalis.Felhasznalo = new FelhasznaloKezelo();
-            // A FoForm csak az első tesztben épül fel: a kapcsolat a tesztenként új adatbázisfájlra áll át.
-            Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false);
-            Assert.True(Adatbazis.DB.VanAdatbaziskapcsolat());
-        }
+        const string VAzon = "2001";
 
         static void Ment()
         {
@@ -33,13 +22,7 @@ namespace Ber.Tests
         /// <summary>Új cég egy jogviszonnyal; a céges naptár a hónapokra.</summary>
         static JOGVISZONY UjJogviszony(string jelleg, decimal haviBer, DateTime szuletett, DateTime? belepes = null, DateTime? kilepes = null)
         {
-            UjAdatbazis();
-            var db = Adatbazis.DB.DbForintBer;
-            VAzon = (++cegSzam).ToString();
-            db.VALLAL.AddObject(new VALLAL { VAzon = VAzon, VNEV = "Bér Kft.", VTIPUS = Allando.VallalkozasTipusa.Tarsas1, MEP = "", AdofizetesModja = 1,
-                BevEllenjegyzNev = "", BevEllenjegyzAdoszm = "", BevEllenjegyzIgszam = "", KELLKTG = Allando.KoltseghelyTipusa.Nincs1 });
-            Ment();
-            Assert.True(Adatbazis.DB.AktualisVallalatBeallitasa(VAzon));
+            AdatbazisTests.UjCeg(VAzon);
             Globalis.AktualisHonapInt = Honap;
             var szemely = new SZEMELY { VAzon = VAzon, VEZNEV = "Teszt", UTONEV = "Elek", ADOAZON = "8123456789", SZULIDO = szuletett, ALLAMPOLG = "348", NEME = true };
             var j = new JOGVISZONY { BELEPES = belepes ?? new DateTime(2026, 1, 1), KILEPES = kilepes, HAVIBER = haviBer, HETIMIDO = 40,
@@ -126,7 +109,7 @@ namespace Ber.Tests
             // Megbízási díj 200 000 Ft, 10% költséghányad: 180 000 Ft alap, SZJA 27 000, TB-járulék 33 300, szocho 23 400.
             JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Egyeb5, 0, new DateTime(1980, 5, 5));
             j.ONALLSZAZ = 10;
-            var jut = new EGYEBJUT { EGYEBAZ = cegSzam, EGYEBNEV = "Megbízási díj", VAzon = VAzon, SzamitasiMod = Allando.EgyebjutSzamitasiMod.Osszevon1,
+            var jut = new EGYEBJUT { EGYEBAZ = 1, EGYEBNEV = "Megbízási díj", VAzon = VAzon, SzamitasiMod = Allando.EgyebjutSzamitasiMod.Osszevon1,
                 EgyeniJarulekKoteles = true, SzocialisHozAdoKoteles = true, KifizetendoOsszegben = true, Rendszeres = true };
             Adatbazis.DB.DbForintBer.EGYEBJUT.AddObject(jut);
             Ment();
@@ -148,7 +131,7 @@ namespace Ber.Tests
         [Fact]
         public void P4_szazalekos_es_fix_levonas_vedett_minimummal()
         {
-            UjAdatbazis();
+            AdatbazisTests.UjAdatbazis();
             var sz = new SZAMFEJT();
             var szazalekos = new SZLEVON { Sorrend = 1, LEVSZAZ = 33, BruttoNettoKifiz = Allando.LevonasBNK.NetoobolN };
             var fix = new SZLEVON { Sorrend = 2, LEVFT = 50000, NemKevesebbOregNyugdij = true };
