@@ -452,11 +452,11 @@ namespace Ber
         }
         public class TBKif_BevallasKod : ListBoxDataSourceSet
         {
-            public static ListBoxDataSource CSED_1 = L("1", "CSED");
-            public static ListBoxDataSource GYED_2 = L("2", "GYED");
-            public static ListBoxDataSource Hallgatoi_GYED_3 = L("3", "Hallgatói GYED");
-            public static ListBoxDataSource NevSzul_GYED_4 = L("4", "Nevelőszülői GYED");
-            public static ListBoxDataSource OFO_5 = L("5", "Örökbefogadói díj");
+            public static ListBoxDataSource CSED_1 = L("MAKTotalCSED", "CSED");
+            public static ListBoxDataSource GYED_2 = L("MAKTotalGYED", "GYED");
+            public static ListBoxDataSource Hallgatoi_GYED_3 = L("MAKTotalStudentGYED", "Hallgatói GYED");
+            public static ListBoxDataSource NevSzul_GYED_4 = L("MAKTotalFosterParentGYED", "Nevelőszülői GYED");
+            public static ListBoxDataSource OFO_5 = L("MAKTotalAdoptionFee", "Örökbefogadói díj");
         }
         public class TBKif_MAKBenefitPercent : ListBoxDataSourceSet
         {

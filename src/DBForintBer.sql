@@ -16,7 +16,7 @@ CREATE TABLE [POTLEK] ([POTAZON] int NOT NULL, [POTNEV] nvarchar(100), [POTLJELL
 CREATE TABLE [NemRend] ([NEMRAZ] int NOT NULL, [ADLAPSOR] nvarchar(100), [NEMRNEV] nvarchar(100), [VAzon] nvarchar(100), PRIMARY KEY ([NEMRAZ]), FOREIGN KEY ([VAzon]) REFERENCES [VALLAL] ([VAzon]) ON UPDATE CASCADE);
 CREATE TABLE [Levonas] ([LEVAZON] int NOT NULL, [ADLAPSOR] nvarchar(100), [LEVNEV] nvarchar(100), [Vht63szerint] bit NOT NULL, [AdoalapotCsokkenti] bit NOT NULL, [BerelolegLevonasa] bit NOT NULL, [BruttoNettoKifiz] nvarchar(100), [CsaladiKedvezmenyMentesseg] bit, [NemKevesebbOregNyugdij] bit NOT NULL, [VAzon] nvarchar(100), PRIMARY KEY ([LEVAZON]), FOREIGN KEY ([VAzon]) REFERENCES [VALLAL] ([VAzon]) ON UPDATE CASCADE);
 CREATE TABLE [TBELLATAS] ([ELLAZON] int NOT NULL, [ELLNEV] nvarchar(100), [BevallasKod] nvarchar(100), PRIMARY KEY ([ELLAZON]));
-CREATE TABLE [Biztosito] ([Azon] int NOT NULL, PRIMARY KEY ([Azon]));
+CREATE TABLE [Biztosito] ([Azon] int NOT NULL, [Nev] nvarchar(100), PRIMARY KEY ([Azon]));
 CREATE TABLE [TAVOK] ([TAVOKAZ] int NOT NULL, [FIZETETT] bit, [NEV] nvarchar(100), [JOGSZABALY] nvarchar(100), [RNEV] nvarchar(100), PRIMARY KEY ([TAVOKAZ]));
 CREATE TABLE [ELTARTOTT] ([ELTARTAZ] INTEGER PRIMARY KEY AUTOINCREMENT, [ACSNEV] nvarchar(100), [ADOAZON] nvarchar(100), [AJTO] nvarchar(100), [AUTONEV1] nvarchar(100), [AUTONEV2] nvarchar(100), [Anyak4Kedvezmenybe] bit, [ELTKOD] nvarchar(100), [EMELET] nvarchar(100), [EPULET] nvarchar(100), [FogyatekkalElo] bit, [HAZSZAM] nvarchar(100), [HELYSEG] nvarchar(100), [IRSZAM] nvarchar(100), [JogosultsagJogcim] nvarchar(100), [KNEV] nvarchar(100), [KOZTER] nvarchar(100), [KOZTJEL] nvarchar(100), [LEPCSO] nvarchar(100), [MODDATE] datetime, [MODNEV] nvarchar(100), [Orokbefogadott] bit, [SZULHELY] nvarchar(100), [SZULIDO] datetime, [TAJ] nvarchar(100), [VNEV] nvarchar(100), [SZEMELYAZ] int NOT NULL, FOREIGN KEY ([SZEMELYAZ]) REFERENCES [SZEMELY] ([SZEMELYAZ]) ON UPDATE CASCADE ON DELETE CASCADE);
 CREATE TABLE [JOGEltartott] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [ELTARTAZ] int NOT NULL, [Honap] int NOT NULL, [MODDATE] datetime, [MODNEV] nvarchar(100), [Tipus] nvarchar(100), [JOGAZON] int NOT NULL, FOREIGN KEY ([ELTARTAZ]) REFERENCES [ELTARTOTT] ([ELTARTAZ]) ON UPDATE CASCADE ON DELETE CASCADE, FOREIGN KEY ([JOGAZON]) REFERENCES [JOGVISZONY] ([JOGAZON]) ON UPDATE CASCADE ON DELETE CASCADE);
@@ -35,7 +35,7 @@ CREATE TABLE [Felhasznalo] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [Felhasznalo
 CREATE TABLE [FelhasznaloCege] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [VAzon] nvarchar(100), [FelhasznaloID] int NOT NULL, FOREIGN KEY ([FelhasznaloID]) REFERENCES [Felhasznalo] ([ID]) ON UPDATE CASCADE ON DELETE CASCADE);
 CREATE TABLE [NAPTAR] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [HONAP] int NOT NULL, [NAPOK] nvarchar(100), [VAzon] nvarchar(100) NOT NULL, FOREIGN KEY ([VAzon]) REFERENCES [VALLAL] ([VAzon]) ON UPDATE CASCADE ON DELETE CASCADE);
 CREATE TABLE [BANKSZAM] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [VAzon] nvarchar(100) NOT NULL, FOREIGN KEY ([VAzon]) REFERENCES [VALLAL] ([VAzon]) ON UPDATE CASCADE ON DELETE CASCADE);
-CREATE TABLE [KontirElem] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [Azonosito] nvarchar(100), [Megnevezes] nvarchar(100), [Fejlecsor] bit, [Adatbevitel] bit, [Dinamikus] bit, [AdonemKod] nvarchar(100));
+CREATE TABLE [KontirElem] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [Azonosito] nvarchar(100), [Megnevezes] nvarchar(200), [Fejlecsor] bit, [Adatbevitel] bit, [Dinamikus] bit, [AdonemKod] nvarchar(20));
 CREATE TABLE [KontirElemAdat] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [KovetelKoltseghelyBontva] bit, [KovetelSzamla] nvarchar(100), [Szoveg] nvarchar(100), [TartozikKoltseghelyBontva] bit, [TartozikSzamla] nvarchar(100), [VAzon] nvarchar(100) NOT NULL, [KontirElemID] int, FOREIGN KEY ([VAzon]) REFERENCES [VALLAL] ([VAzon]) ON UPDATE CASCADE ON DELETE CASCADE, FOREIGN KEY ([KontirElemID]) REFERENCES [KontirElem] ([ID]) ON UPDATE CASCADE);
 CREATE TABLE [KontirElemAdatErtek] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [KTGHELYAZON] int, FOREIGN KEY ([KTGHELYAZON]) REFERENCES [KTGHELY] ([KTGHELYAZON]) ON UPDATE CASCADE);
 CREATE TABLE [JegybankiAlapKamat] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [Datumig] datetime, [Kamat] decimal(18,4) NOT NULL);
@@ -51,12 +51,12 @@ CREATE TABLE [CegAutoAdo] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [Ig] datetime
 CREATE TABLE [KilepoAdatlapAdat] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [Cimke] nvarchar(100), [StringErtek] nvarchar(100), [SzamErtek] decimal(18,4), [JOGAZON] int NOT NULL, FOREIGN KEY ([JOGAZON]) REFERENCES [JOGVISZONY] ([JOGAZON]) ON UPDATE CASCADE ON DELETE CASCADE);
 CREATE TABLE [SZJAAdatlapAdat] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [Cimke] nvarchar(100), [SzamErtek] decimal(18,4), [StringErtek] nvarchar(100), [SZEMELYAZ] int NOT NULL, FOREIGN KEY ([SZEMELYAZ]) REFERENCES [SZEMELY] ([SZEMELYAZ]) ON UPDATE CASCADE ON DELETE CASCADE);
 CREATE TABLE [OnellenorzesAdatlapAdat] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [Idoszak] int NOT NULL, [Nyomtatvany] nvarchar(100), [Cimke] nvarchar(100), [StringErtek] nvarchar(100), [SzamErtek] decimal(18,4), [VAzon] nvarchar(100) NOT NULL, FOREIGN KEY ([VAzon]) REFERENCES [VALLAL] ([VAzon]) ON UPDATE CASCADE ON DELETE CASCADE);
-CREATE TABLE [ParamRiportMezoTipus] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT);
+CREATE TABLE [ParamRiportMezoTipus] ([Azonosito] int NOT NULL, [LekerdzesAzonosito] nvarchar(100), [OszlopSQL] nvarchar(500), [ListabanLatszik] bit NOT NULL, [MegjelenitettNev] nvarchar(200), [Tipus] nvarchar(1), [ASNev] nvarchar(100), PRIMARY KEY ([Azonosito]));
 CREATE TABLE [Vegzettseg] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [IntezmenyNev] nvarchar(100), [MODDATE] datetime, [MODNEV] nvarchar(100), [Megnevezes] nvarchar(100), [OkiratSzam] nvarchar(100), [SZEMELYAZ] int NOT NULL, FOREIGN KEY ([SZEMELYAZ]) REFERENCES [SZEMELY] ([SZEMELYAZ]) ON UPDATE CASCADE ON DELETE CASCADE);
 CREATE TABLE [EMLEKEZ] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [AKTIV] bit, [EMLEKD] datetime, [EMLEKSZ] nvarchar(100), [SZEMELYAZ] int NOT NULL, FOREIGN KEY ([SZEMELYAZ]) REFERENCES [SZEMELY] ([SZEMELYAZ]) ON UPDATE CASCADE ON DELETE CASCADE);
 CREATE TABLE [NORA] ([SZAMFAZON] int NOT NULL, PRIMARY KEY ([SZAMFAZON]), FOREIGN KEY ([SZAMFAZON]) REFERENCES [SZAMFEJT] ([SZAMFAZON]) ON UPDATE CASCADE ON DELETE CASCADE);
 CREATE TABLE [BerstatisztikaBellaitas] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [VAzon] nvarchar(100) NOT NULL, FOREIGN KEY ([VAzon]) REFERENCES [VALLAL] ([VAzon]) ON UPDATE CASCADE ON DELETE CASCADE);
-CREATE TABLE [NemMaganszemely] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [VAzon] nvarchar(100) NOT NULL, FOREIGN KEY ([VAzon]) REFERENCES [VALLAL] ([VAzon]) ON UPDATE CASCADE ON DELETE CASCADE);
+CREATE TABLE [NemMaganszemely] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [Nev] nvarchar(100), [VAzon] nvarchar(100) NOT NULL, FOREIGN KEY ([VAzon]) REFERENCES [VALLAL] ([VAzon]) ON UPDATE CASCADE ON DELETE CASCADE);
 CREATE TABLE [OLMImportBeallitas] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [VAzon] nvarchar(100) NOT NULL, FOREIGN KEY ([VAzon]) REFERENCES [VALLAL] ([VAzon]) ON UPDATE CASCADE ON DELETE CASCADE);
 CREATE TABLE [TorzsKodSzotar] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [RegiAzon] int NOT NULL, [TorzsTipus] int NOT NULL, [UjAzon] int);
 CREATE TABLE [JOGLevonasReszlet] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [JOGLEVAZ] int NOT NULL, FOREIGN KEY ([JOGLEVAZ]) REFERENCES [JOGLEVON] ([JOGLEVAZ]) ON UPDATE CASCADE ON DELETE CASCADE);
@@ -64,7 +64,90 @@ CREATE TABLE [SZLEVONReszletFizetes] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [E
 CREATE TABLE [SzemelySZJAAdat] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [K91Hatar60N1] decimal(18,4) NOT NULL, [K91Hatar60N2] decimal(18,4) NOT NULL, [K91Hatar60N3] decimal(18,4) NOT NULL, [K91Hatar60N4] decimal(18,4) NOT NULL, [K91Hatar250N1] decimal(18,4) NOT NULL, [K91Hatar250N2] decimal(18,4) NOT NULL, [K91Hatar250N3] decimal(18,4) NOT NULL, [K91Hatar250N4] decimal(18,4) NOT NULL, [K91Hatar500N1] decimal(18,4) NOT NULL, [K91Hatar500N2] decimal(18,4) NOT NULL, [K91Hatar500N3] decimal(18,4) NOT NULL, [K91Hatar500N4] decimal(18,4) NOT NULL, [SZEMELYAZ] int NOT NULL, FOREIGN KEY ([SZEMELYAZ]) REFERENCES [SZEMELY] ([SZEMELYAZ]) ON UPDATE CASCADE ON DELETE CASCADE);
 CREATE TABLE [EGBiztJarulekElozoEv] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [Ho] int NOT NULL, [RendszeresJarulekAlap] decimal(18,4) NOT NULL, [JOGAZON] int NOT NULL, FOREIGN KEY ([JOGAZON]) REFERENCES [JOGVISZONY] ([JOGAZON]) ON UPDATE CASCADE ON DELETE CASCADE);
 -- Bank transfers: only renumbered by raw SQL (Adatbazis.VallalatAtsorszamoazasa).
-CREATE TABLE [Atutalas] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [NVAzon] nvarchar(4));
+CREATE TABLE [Atutalas] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [NVAzon] nvarchar(100));
 -- Version row checked at connect (Adatbazis.AdatbazisVerzioEllenorzes): year * 100 + schema version 2.
 INSERT INTO [VERZIO] ([Verzio], [Ev], [UtolsoLekezeltUzenetSzama]) VALUES (202602, 2026, 0);
+-- Summary (ledger) items of KonstansKontirElem.csv ("Összesítő def." compares them); the three
+-- home-support items are added by the one-time step SpecialisUzenetek.OTTHONTAMOGATAS.
+INSERT INTO [KontirElem] ([Azonosito], [Megnevezes]) VALUES
+('g_egal293', 'g_egal293'),
+('g_egjarmm', 'g_egjarmm'),
+('g_egjarmp', 'g_egjarmp'),
+('g_egjarmt', 'g_egjarmt'),
+('g_ekhoegt', 'g_ekhoegt'),
+('g_ekhomag', 'g_ekhomag'),
+('g_ekhomag_tb_jarulek', 'g_ekhomag_tb_jarulek'),
+('g_ekhonyug', 'g_ekhonyug'),
+('g_euszj_uj', 'g_euszj_uj'),
+('g_kckedv', 'g_kckedv'),
+('g_kutat_tev_szocho_kedv', 'g_kutat_tev_szocho_kedv'),
+('g_nyualap', 'g_nyualap'),
+('g_nyujar', 'g_nyujar'),
+('g_nyujarg', 'g_nyujarg'),
+('g_nyujarm', 'g_nyujarm'),
+('g_osztelo', 'g_osztelo'),
+('g_szjakula', 'g_szjakula'),
+('g_szjavont', 'g_szjavont'),
+('g_szocho', 'g_szocho'),
+('g_szocho_egysz', 'g_szocho_egysz'),
+('g_szochokn', 'g_szochokn'),
+('g_tb_jarulek_kif_osszeg', 'g_tb_jarulek_kif_osszeg'),
+('g_tb_jarulek_osszeg', 'g_tb_jarulek_osszeg'),
+('k_egal293', 'k_egal293'),
+('k_eho_ossz_adozo', 'k_eho_ossz_adozo'),
+('k_ekhoegt', 'k_ekhoegt'),
+('k_ekhomag', 'k_ekhomag'),
+('k_ekhonyug', 'k_ekhonyug'),
+('k_euszj_uj', 'k_euszj_uj'),
+('k_femker', 'k_femker'),
+('k_kamatjovado', 'k_kamatjovado'),
+('k_kulfoszt', 'k_kulfoszt'),
+('k_maskift', 'k_maskift'),
+('k_nyualap', 'k_nyualap'),
+('k_repi', 'k_repi'),
+('k_szja_lakhatasi_bkiv', 'k_szja_lakhatasi_bkiv'),
+('k_szja_lakhatasi_egym', 'k_szja_lakhatasi_egym'),
+('k_szja_szepkartya_bkiv', 'k_szja_szepkartya_bkiv'),
+('k_szja_szepkartya_egym', 'k_szja_szepkartya_egym'),
+('k_szjamag', 'k_szjamag'),
+('k_szjamlev', 'k_szjamlev'),
+('k_szjanmg', 'k_szjanmg'),
+('k_szjaterm', 'k_szjaterm'),
+('k_szocho', 'k_szocho'),
+('k_tarshaz', 'k_tarshaz'),
+('k_tb_jarulek_kif_osszeg', 'k_tb_jarulek_kif_osszeg'),
+('k_tb_jarulek_osszeg', 'k_tb_jarulek_osszeg'),
+('k_term25', 'k_term25'),
+('k_vadongyujt', 'k_vadongyujt');
+-- Absence types by the codes the payroll and the reports test (FIZETETT: paid absence).
+INSERT INTO [TAVOK] ([TAVOKAZ], [NEV], [RNEV], [FIZETETT]) VALUES
+(1, 'Táppénz', 'TP', 0),
+(2, 'Csecsemőgondozási díj', 'CSED', 0),
+(3, 'Gyermekgondozási díj', 'GYED', 0),
+(4, 'Gyermekgondozást segítő ellátás', 'GYES', 0),
+(6, 'Fizetés nélküli szabadság', 'FNSZ', 0),
+(7, 'Gyermekápolási táppénz', 'GYAP', 0),
+(8, 'Baleseti táppénz', 'BTP', 0),
+(13, 'Gyermeknevelési támogatás', 'GYET', 0),
+(16, 'Betegszabadság', 'BSZ', 1),
+(17, 'Szabadság', 'SZAB', 1),
+(21, 'Apasági szabadság', 'APA', 1),
+(48, 'Örökbefogadói díj', 'ORFD', 0),
+(51, 'Szülői szabadság', 'SZSZ', 1),
+(52, 'Apasági szabadság (2)', 'APA2', 1),
+(1000, 'Vállalkozás szüneteltetése', 'SZÜN', 0);
+-- TB benefits; BevallasKod is the TB kifizetőhely label the benefit is totalled under (TBKifhelyAdatImport).
+INSERT INTO [TBELLATAS] ([ELLAZON], [ELLNEV], [BevallasKod]) VALUES
+(1, 'Táppénz', 'MAKTotalSickpay'),
+(2, 'Csecsemőgondozási díj', 'MAKTotalCSED'),
+(3, 'Gyermekgondozási díj', 'MAKTotalGYED'),
+(4, 'Hallgatói gyermekgondozási díj', 'MAKTotalStudentGYED'),
+(5, 'Nevelőszülői gyermekgondozási díj', 'MAKTotalFosterParentGYED'),
+(6, 'Örökbefogadói díj', 'MAKTotalAdoptionFee'),
+(7, 'Gyermekápolási táppénz', 'MAKTotalGYAP'),
+(8, 'Baleseti táppénz', 'MAKTotalAccidentalSickpay'),
+(9, 'Postaköltség', 'MAKTotalPostalCharges');
+
+-- A program etalon (példa) cége: a közös naptár (FoForm "Közös naptár") és Adatbazis.PeldaCegVAzon ezt nevezi.
+INSERT INTO [VALLAL] ([VAzon], [VNEV], [VTIPUS], [MEP], [AdofizetesModja], [VanBevEllenjegyz], [BevEllenjegyzNev], [BevEllenjegyzAdoszm], [BevEllenjegyzIgszam], [UtolsoLekezeltUzenetSzama]) VALUES ('1000', 'Példa cég', '1', '', 0, 0, '', '', '', 0);
 

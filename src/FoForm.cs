@@ -215,11 +215,11 @@ namespace Ber
             if (Program.TestMod)
             {
                 backgroundWorkerTeszt = new BackgroundWorker();
+                backgroundWorkerTeszt.DoWork += new DoWorkEventHandler(backgroundWorkerTeszt_DoWork);
                 if (Program.TestMod)
                 {
                     backgroundWorkerTeszt.RunWorkerAsync();
                 }
-                backgroundWorkerTeszt.DoWork += new DoWorkEventHandler(backgroundWorkerTeszt_DoWork);
             }
         }
         private BackgroundWorker backgroundWorkerTeszt;
@@ -1616,7 +1616,7 @@ namespace Ber
                 // node's Tag must hold an int.
                 MenuKivalasztas(menuForm.menuTreeView.SelectedNode.Text, ((int)menuForm.menuTreeView.SelectedNode.Tag), !menuForm.menuTreeView.SelectedNode.ForeColor.Equals(SystemColors.GrayText));
             }
-            else if (e.KeyCode == Keys.Control | e.KeyCode == Keys.Alt | e.KeyCode == Keys.T)
+            else if (e.Control && e.Alt && e.KeyCode == Keys.T)
             {
                 Program.TestMod = !Program.TestMod;
                 Program.foForm.CaptionEsStatuszSavFrissites();

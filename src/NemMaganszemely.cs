@@ -13,6 +13,7 @@ namespace Ber {
     [DataContractAttribute(IsReference=true)]
     public partial class NemMaganszemely : EntityObject {
         private int _ID;
+        private string _Nev;
         private string _VAzon;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -25,6 +26,12 @@ namespace Ber {
                     this.ReportPropertyChanged("ID");
                 }
             }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string Nev {
+            get { return this._Nev; }
+            set { this.ReportPropertyChanging("Nev"); this._Nev = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("Nev"); }
         }
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]

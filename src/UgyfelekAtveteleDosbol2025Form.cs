@@ -543,7 +543,7 @@ namespace Ber
         {
             AtveszKodtabla("biztosit", Allando.TorzsTipus.Biztosito, nev =>
             {
-                Biztosito b = new Biztosito { Azon = (Adatbazis.DB.DbForintBer.Biztosito.Select(x => (int?)x.Azon).Max() ?? 0) + 1 };
+                Biztosito b = new Biztosito { Azon = (Adatbazis.DB.DbForintBer.Biztosito.Select(x => (int?)x.Azon).Max() ?? 0) + 1, Nev = Levag(nev, "Nev", new Biztosito()) };
                 Adatbazis.DB.DbForintBer.Biztosito.AddObject(b);
                 return b.Azon;
             });
@@ -618,7 +618,7 @@ namespace Ber
         private void AtveszNemMaganszemelyek(ref VALLAL vallalat)
         {
             foreach (DataRow r in Segedeszkoz.BeolvasDFBTable(vallalatPath, "select * FROM nemmagan").Rows)
-                vallalat.NemMaganszemely.Add(new NemMaganszemely());
+                vallalat.NemMaganszemely.Add(new NemMaganszemely { Nev = Levag(r["NEV"].ToString(), "Nev", new NemMaganszemely()) });
             Adatbazis.DB.SaveDB(true, true, false);
         }
         #endregion

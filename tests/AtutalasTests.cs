@@ -22,12 +22,7 @@ namespace Ber.Tests
     {
         internal static string UjCeg(string vazon)
         {
-            AdatbazisTests.UjAdatbazis();
-            if (Globalis.Felhasznalo == null) Globalis.Felhasznalo = new FelhasznaloKezelo();
-            Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false); // az új adatbázisfájlra
-            Adatbazis.DB.DbForintBer.VALLAL.AddObject(new VALLAL { VAzon = vazon, VNEV = "Utaló Kft.", VTIPUS = "", MEP = "", BevEllenjegyzNev = "", BevEllenjegyzAdoszm = "", BevEllenjegyzIgszam = "" });
-            Assert.True(Adatbazis.DB.SaveDB(false));
-            Assert.True(Adatbazis.DB.AktualisVallalatBeallitasa(vazon));
+            AdatbazisTests.UjCeg(vazon);
             Globalis.AktualisHonap = "01";
             Globalis.AktualisHonapInt = 1;
             string mappa = Path.Combine(Path.GetTempPath(), "bertest_" + Guid.NewGuid().ToString("N"));

@@ -28,7 +28,6 @@ namespace Ber.Tests
         public void DOS_atvetel_a_ceget_a_szemelyt_es_a_jogviszonyt_menti()
         {
             AdatbazisTests.UjAdatbazis();
-            if (Globalis.Felhasznalo == null) Globalis.Felhasznalo = new FelhasznaloKezelo();
             string gyoker = AppDomain.CurrentDomain.BaseDirectory;
             while (!Directory.Exists(Path.Combine(gyoker, "tests", "Data", "DOS"))) gyoker = Path.GetDirectoryName(gyoker);
             string ujtb = Path.Combine(Path.GetTempPath(), "ujtb_" + Guid.NewGuid().ToString("N"));

@@ -15,17 +15,6 @@ namespace Ber.Tests
     /// </summary>
     public class ImportTests
     {
-        private static void UjCeg(string vazon)
-        {
-            AdatbazisTests.UjAdatbazis();
-            // A közös kapcsolat ennek a tesztnek az új adatbázisára áll át.
-            Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false);
-            if (Globalis.Felhasznalo == null) Globalis.Felhasznalo = new FelhasznaloKezelo();
-            Adatbazis.DB.DbForintBer.VALLAL.AddObject(new VALLAL { VAzon = vazon, VNEV = "Teszt Kft.", VTIPUS = Allando.VallalkozasTipusa.Tarsas1, MEP = "", BevEllenjegyzNev = "", BevEllenjegyzAdoszm = "", BevEllenjegyzIgszam = "", ADOSZAM = "12345676-2-41", IRSZAM = "1011", HELYSEG = "Budapest" });
-            Assert.True(Adatbazis.DB.SaveDB(false));
-            Assert.True(Adatbazis.DB.AktualisVallalatBeallitasa(vazon));
-        }
-
         private static string UjFile(string kiterjesztes) => Path.Combine(Path.GetTempPath(), "berimport_" + Guid.NewGuid().ToString("N") + kiterjesztes);
 
         private static string Csv(params string[] sorok)
@@ -38,7 +27,7 @@ namespace Ber.Tests
         [Fact]
         public void CSV_atvetel_a_jo_sort_menti_a_hibas_sor_hibajat_listazza()
         {
-            UjCeg("4101");
+            AdatbazisTests.UjCeg("4101");
             string f = Csv("Vezetéknév;Utónév;Adóazonosító;TAJ;Nem;SzületésiIdő;KözterületJellege;HázastársTípus;Belépés;FoglalkozásJellege;FoglalkozásMódja;FEOR08;AlkalmazásMinőségeKód;Havibér",
                            "Minta;Anna;8390054329;123456788;nő;1976.10.20;utca;0;2026.01.05;2;1;1321;1;500000",
                            "Hibás;Béla;8360012342;000000017;férfi;1965.03.02;utca;0;;2;1;1321;1;400000");
@@ -78,7 +67,7 @@ namespace Ber.Tests
         [Fact]
         public void EFO_XLSX_sorai_beolvasva_osszevonva_hibaval()
         {
-            UjCeg("4102");
+            AdatbazisTests.UjCeg("4102");
             string f = UjFile(".xlsx");
             using (var wb = new XLWorkbook())
             {
@@ -120,7 +109,7 @@ namespace Ber.Tests
         [Fact]
         public void EFO_CSV_sora_a_ceg_adoszamaval()
         {
-            UjCeg("4103");
+            AdatbazisTests.UjCeg("4103");
             string f = Csv("Adószám;Név;Születési név;Nem;Adóazonosító;TAJ;Állampolgárság;Anyja neve;Születési hely;Születési idő;Jel;Kezdete;Vége;Napok;Bér",
                            "12345676-2-41;Minta Anna;Minta Anna;2;8390054329;123456788;magyar;Anya Mária;Pécs;1976.10.20;06;2026.05.04;2026.05.04;1;12000");
             var sor = new EFOOlvaso(f, EFOOlvaso.ForrasTipus.CSV).Beolvas(f, false).Single();
@@ -133,7 +122,7 @@ namespace Ber.Tests
         [Fact]
         public void TB_kifizetohelyi_adatlap_a_szamfejtesbol_SiebelMessage_XML()
         {
-            UjCeg("4104");
+            AdatbazisTests.UjCeg("4104");
             int honap = Globalis.AktualisHonapInt;
             var szemely = new SZEMELY { VEZNEV = "Minta", UTONEV = "Anna", ADOAZON = "8390054329", TAJ = "123456788", NEME = false, BANKSZ = "117730160000000000000000" };
             Adatbazis.DB.vallalat.SZEMELY.Add(szemely);

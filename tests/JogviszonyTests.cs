@@ -15,15 +15,6 @@ namespace Ber.Tests
         static T Mezo<T>(object o, string nev) => (T)o.GetType().GetField(nev, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         static object Hiv(object o, string nev, params object[] p) => o.GetType().GetMethod(nev, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, p.Length == 0 ? null : p);
 
-        static System.Collections.Generic.IEnumerable<string> HibaLista(Form form)
-        {
-            var ep = ((OsForm)form).errorProviderAll;
-            var lista = new System.Collections.Generic.List<string>();
-            void Bejar(Control c) { foreach (Control g in c.Controls) { if (!(g is TabPage) && ep.GetError(g) != "") lista.Add(g.Name + ": " + ep.GetError(g)); Bejar(g); } }
-            Bejar(form);
-            return lista;
-        }
-
         [Fact]
         public void Betoltes_es_mentes_a_formon_at()
         {
@@ -46,7 +37,8 @@ namespace Ber.Tests
                 Mezo<CalcBox>(form, "haviberTextBox").Value = "612000";
                 Mezo<MaskedTextBox>(form, "kilepDatumTextBox").Text = "2026.06.30";
                 Hiv(form, "OKButton_Click", form, EventArgs.Empty);
-                Assert.Equal("", string.Join(";", HibaLista(form)));
+                OsForm.VaneHiba(form, form.errorProviderAll, out Control hibas);
+                Assert.Equal("", hibas == null ? "" : hibas.Name + ": " + form.errorProviderAll.GetError(hibas));
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.True(bezart);
             }

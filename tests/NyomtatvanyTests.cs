@@ -20,7 +20,6 @@ namespace Ber.Tests
         internal static SZAMFEJT CegEgySzamfejtessel(string vazon, short honap, string fogjel = null)
         {
             AdatbazisTests.UjAdatbazis();
-            if (Globalis.Felhasznalo == null) Globalis.Felhasznalo = new FelhasznaloKezelo();
             Adatbazis.DB.DbForintBer.VALLAL.AddObject(new VALLAL { VAzon = vazon, VNEV = "Bevalló Kft.", VTIPUS = Allando.VallalkozasTipusa.Tarsas1, MEP = "", BevEllenjegyzNev = "", BevEllenjegyzAdoszm = "", BevEllenjegyzIgszam = "", ADOSZAM = "12345676-2-41", IRSZAM = "1011", HELYSEG = "Budapest" });
             Assert.True(Adatbazis.DB.SaveDB(false));
             Assert.True(Adatbazis.DB.AktualisVallalatBeallitasa(vazon));

@@ -18,7 +18,6 @@ namespace Ber.Tests
         /// <summary>Új cég egy alkalmazott januári számfejtésével (alapbér 300 000).</summary>
         static SZAMFEJT Ceg(string vazon)
         {
-            if (Globalis.Felhasznalo == null) Globalis.Felhasznalo = new FelhasznaloKezelo();
             AtutalasTests.UjCeg(vazon);
             SZAMFEJT sz = FokonyvTests.HaviSzamfejtes(vazon, "Kiss", "Anna", 250000m, Allando.BerfizetesModja.Atutalas2);
             JOGVISZONY j = sz.JOGVISZONY;

@@ -143,7 +143,6 @@ namespace Ber.Tests
         public void Berlap_emailek_az_SMTP_fogadohoz_erkeznek_a_hianyzo_cimet_jelzi()
         {
             AdatbazisTests.UjAdatbazis();
-            if (Globalis.Felhasznalo == null) Globalis.Felhasznalo = new FelhasznaloKezelo();
             Adatbazis.DB.DbForintBer.VALLAL.AddObject(new VALLAL { VAzon = "2001", VNEV = "Levél Kft.", ADOSZAM = "12345678-2-41", VTIPUS = "", MEP = "", BevEllenjegyzNev = "", BevEllenjegyzAdoszm = "", BevEllenjegyzIgszam = "" });
             Assert.True(Adatbazis.DB.SaveDB(false));
             Assert.True(Adatbazis.DB.AktualisVallalatBeallitasa("2001"));

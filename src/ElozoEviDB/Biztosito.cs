@@ -13,6 +13,7 @@ namespace Ber.ElozoEviDB {
     [DataContractAttribute(IsReference=true)]
     public partial class Biztosito : EntityObject {
         private int _Azon;
+        private string _Nev;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
         public int Azon {
@@ -24,6 +25,12 @@ namespace Ber.ElozoEviDB {
                     this.ReportPropertyChanged("Azon");
                 }
             }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=true)]
+        [DataMemberAttribute()]
+        public string Nev {
+            get { return this._Nev; }
+            set { this.ReportPropertyChanging("Nev"); this._Nev = StructuralObject.SetValidValue(value, true); this.ReportPropertyChanged("Nev"); }
         }
     }
 }
