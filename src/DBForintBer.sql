@@ -151,3 +151,5 @@ INSERT INTO [TBELLATAS] ([ELLAZON], [ELLNEV], [BevallasKod]) VALUES
 -- A program etalon (példa) cége: a közös naptár (FoForm "Közös naptár") és Adatbazis.PeldaCegVAzon ezt nevezi.
 INSERT INTO [VALLAL] ([VAzon], [VNEV], [VTIPUS], [MEP], [AdofizetesModja], [VanBevEllenjegyz], [BevEllenjegyzNev], [BevEllenjegyzAdoszm], [BevEllenjegyzIgszam], [UtolsoLekezeltUzenetSzama]) VALUES ('1000', 'Példa cég', '1', '', 0, 0, '', '', '', 0);
 
+-- A kézzel módosítható számított adatok (Számított adatok módosítása): MezoNev a SZAMFEJT tulajdonsága.
+INSERT INTO [SzamfejtModosithatoMezo] ([KepernyoSorrend], [MezoHosszuNev], [MezoNev]) VALUES (1, 'SZJA-alap', 'SZJAAlap'), (2, 'SZJA-előleg', 'SZJAMerteke'), (3, 'TB járulék alapja', 'TbJarulekAlap'), (4, 'TB járulék', 'TbJarulekOsszeg'), (5, 'Nyugdíjjárulék', 'NyugdijjJarulekOsszeg'), (6, 'Kifizetendő összeg', 'KifizetedoOsszeg');

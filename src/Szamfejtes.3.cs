@@ -371,7 +371,7 @@ namespace Ber
         public decimal FelhasznalhatoSzabadsag()
         {
             decimal kivett = elozoSzamfejtesek.Where(s => !s.HOKOZI).ToList().SelectMany(s => s.SZTAVOL).Concat(szDB.SZTAVOL)
-                .Where(t => t.TAVOKAZ == 21 || t.TAVOKAZ == 52).Sum(t => t.KeziNapokSzama ?? t.NapokSzama ?? 0);
+                .Where(t => t.TAVOKAZ == 17).Sum(t => t.KeziNapokSzama ?? t.NapokSzama ?? 0);
             return szDB.OsszesLehetsegesSzabadsag - kivett;
         }
 

@@ -318,7 +318,7 @@ namespace Ber
             szDB.ElozolegIgenybeNemVettEltartottKedv = elozok.Sum(s => s.EltartottKedvIgenybeNemVettErteke);
             szDB.ElozolegIgenybeNemVettHazasKedv = elozok.Sum(s => s.HazasKedvIgenybeNemVettErteke);
             szDB.ElozolegIgenybeNemVettSzemelyiKedv = elozok.Sum(s => s.SzemelyiKedvIgenybeNemVettErteke);
-            szDB.ElozolegKivettSzabadsagNapok = elozok.SelectMany(s => s.SZTAVOL).Where(t => t.TAVOKAZ == 21 || t.TAVOKAZ == 52).Sum(t => t.KeziNapokSzama ?? t.NapokSzama ?? 0);
+            szDB.ElozolegKivettSzabadsagNapok = elozok.SelectMany(s => s.SZTAVOL).Where(t => t.TAVOKAZ == 17).Sum(t => t.KeziNapokSzama ?? t.NapokSzama ?? 0);
             szDB.ElozolegKivettBetegszabadsagNapok = elozok.SelectMany(s => s.SZTAVOL).Where(t => t.TAVOKAZ == 16).Sum(t => t.KeziNapokSzama ?? t.NapokSzama ?? 0);
         }
         #endregion

@@ -29,7 +29,7 @@ namespace Ber.Tests
             SZEMELY szemely = new SZEMELY { VAzon = vazon, VEZNEV = "Minta", UTONEV = "Anna", ADOAZON = "8390054329", TAJ = "123456788", NEME = false,
                 SZULIDO = new DateTime(1976, 10, 15), SZULHELY = "Pécs", AVEZNEV = "Anya", AUTONEV = "Mária" };
             JOGVISZONY jogviszony = new JOGVISZONY { VAzon = vazon, SZEMELY = szemely, FoglalkozasJellege = fogjel ?? Allando.FoglalkoztatasJellege.Alkalmazott2, FOGMOD = "1",
-                BELEPES = new DateTime(2026, 1, 1), HAVIBER = 500000m, ALKMINAZON = "20", JOGCIMAZON = "1101", FEORSZAM = "1321", MUNKATR = Allando.MunkaidoTipus.TeljesT, HETIMIDO = 40 };
+                BELEPES = new DateTime(2026, 1, 1), HAVIBER = 500000m, ALKMINAZON = "20", JOGCIMAZON = "1101", JOGCIMDAT = new DateTime(2026, 1, 1), FEORSZAM = "1321", MUNKATR = Allando.MunkaidoTipus.TeljesT, HETIMIDO = 40 };
             SZAMFEJT sz = new SZAMFEJT { JOGVISZONY = jogviszony, GyorsVAzon = vazon, AKTUALIS = true, HOKOZI = false, IDOSZAK = honap, FOGJEL = jogviszony.FoglalkozasJellege,
                 AlkMinAzonosito = "20", SzamfejtesKezdet = Segedeszkoz.HonapEleje(honap), SzamfejtesVeg = Segedeszkoz.HonapVege(honap),
                 OsszesBer = 500000m, SZJAAlap = 500000m, OsszevontAdoAlap = 500000m, SZJAMerteke = 75000m, TbJarulekAlap = 500000m, TbJarulekOsszeg = 92500m,
