@@ -9,7 +9,7 @@ namespace Ber
     /// </summary>
     public class BejelentesEgyszFoglForm : RiportValasztoForm
     {
-        private readonly JogviszonyGrid GridView = new JogviszonyGrid();
+        private readonly JogviszonyGrid GridView = new JogviszonyGrid(new System.ComponentModel.Container());
 
         public BejelentesEgyszFoglForm() : base("Bejelentés egyszerűsített foglalkoztatottról")
         {

@@ -12,7 +12,7 @@ namespace Ber
     /// </summary>
     public class IgazolasokForm : RiportValasztoForm
     {
-        private readonly JogviszonyGrid GridView = new JogviszonyGrid();
+        private readonly JogviszonyGrid GridView = new JogviszonyGrid(new System.ComponentModel.Container());
         private readonly ComboBox igazolasComboBox = new ComboBox { Dock = DockStyle.Top, DropDownStyle = ComboBoxStyle.DropDownList };
         private readonly FoglalkoztatoiAdatokControl foglalkoztatoiAdatok = new FoglalkoztatoiAdatokControl { Dock = DockStyle.Bottom, Height = 220 };
 

@@ -10,7 +10,7 @@ namespace Ber
     /// </summary>
     public class JarulekIgazolasForm : RiportValasztoForm
     {
-        private readonly JogviszonyGrid GridView = new JogviszonyGrid();
+        private readonly JogviszonyGrid GridView = new JogviszonyGrid(new System.ComponentModel.Container());
         private readonly Button emailButton = new Button { Text = "E-mail küldés", Size = new Size(180, 27), Location = new Point(620, 6), Anchor = AnchorStyles.Top | AnchorStyles.Right };
 
         public JarulekIgazolasForm(Szamfejtes.Tipus tipus) : base("Járulékigazolás")

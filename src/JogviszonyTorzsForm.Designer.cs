@@ -1939,7 +1939,6 @@ namespace Ber
             this.GYESMelletiMunkavegzesDatumTolTextBox.Name = "GYESMelletiMunkavegzesDatumTolTextBox";
             this.GYESMelletiMunkavegzesDatumTolTextBox.Size = new Size(90, 22);
             this.GYESMelletiMunkavegzesDatumTolTextBox.TabIndex = 94;
-            this.GYESMelletiMunkavegzesDatumTolTextBox.Validating += new CancelEventHandler(this.MTextBoxKotelezo_Validating);
             this.GYESMelletiMunkavegzesDatumTolLabel.Location = new Point(538, 141);
             this.GYESMelletiMunkavegzesDatumTolLabel.Size = new Size(270, 18);
             this.GYESMelletiMunkavegzesDatumTolLabel.Text = "-tól";
@@ -1966,7 +1965,6 @@ namespace Ber
             this.GYEDMelletiMunkavegzesDatumTolTextBox.Name = "GYEDMelletiMunkavegzesDatumTolTextBox";
             this.GYEDMelletiMunkavegzesDatumTolTextBox.Size = new Size(90, 22);
             this.GYEDMelletiMunkavegzesDatumTolTextBox.TabIndex = 91;
-            this.GYEDMelletiMunkavegzesDatumTolTextBox.Validating += new CancelEventHandler(this.MTextBoxKotelezo_Validating);
             this.GYEDMelletiMunkavegzesDatumTolLabel.Location = new Point(538, 89);
             this.GYEDMelletiMunkavegzesDatumTolLabel.Size = new Size(270, 18);
             this.GYEDMelletiMunkavegzesDatumTolLabel.Text = "-tól";
@@ -2391,7 +2389,6 @@ namespace Ber
             this.OrokdijMelletiMunkavegzesDatumTolTextBox.Name = "OrokdijMelletiMunkavegzesDatumTolTextBox";
             this.OrokdijMelletiMunkavegzesDatumTolTextBox.Size = new Size(90, 22);
             this.OrokdijMelletiMunkavegzesDatumTolTextBox.TabIndex = 97;
-            this.OrokdijMelletiMunkavegzesDatumTolTextBox.Validating += new CancelEventHandler(this.MTextBoxKotelezo_Validating);
             this.OrokdijMelletiMunkavegzesDatumTolLabel.Location = new Point(538, 193);
             this.OrokdijMelletiMunkavegzesDatumTolLabel.Size = new Size(270, 18);
             this.OrokdijMelletiMunkavegzesDatumTolLabel.Text = "-tól";
@@ -2426,7 +2423,6 @@ namespace Ber
             this.JarFizAlsoHatarNemDatumTolTextBox.Name = "JarFizAlsoHatarNemDatumTolTextBox";
             this.JarFizAlsoHatarNemDatumTolTextBox.Size = new Size(90, 22);
             this.JarFizAlsoHatarNemDatumTolTextBox.TabIndex = 85;
-            this.JarFizAlsoHatarNemDatumTolTextBox.Validating += new CancelEventHandler(this.MTextBoxKotelezo_Validating);
             this.JarFizAlsoHatarNemDatumTolLabel.Location = new Point(8, 271);
             this.JarFizAlsoHatarNemDatumTolLabel.Size = new Size(270, 18);
             this.JarFizAlsoHatarNemDatumTolLabel.Text = "-tól";
@@ -2467,7 +2463,6 @@ namespace Ber
             this.MegvaltozottMunkakepessegTipusDatumTolTextBox.Name = "MegvaltozottMunkakepessegTipusDatumTolTextBox";
             this.MegvaltozottMunkakepessegTipusDatumTolTextBox.Size = new Size(90, 22);
             this.MegvaltozottMunkakepessegTipusDatumTolTextBox.TabIndex = 82;
-            this.MegvaltozottMunkakepessegTipusDatumTolTextBox.Validating += new CancelEventHandler(this.MTextBoxKotelezo_Validating);
             this.MegvaltozottMunkakepessegTipusDatumTolLabel.Location = new Point(8, 219);
             this.MegvaltozottMunkakepessegTipusDatumTolLabel.Size = new Size(270, 18);
             this.MegvaltozottMunkakepessegTipusDatumTolLabel.Text = "-tól";
@@ -2659,7 +2654,6 @@ namespace Ber
             this.CSEDMelletiMunkavegzesDatumTolTextBox.Name = "CSEDMelletiMunkavegzesDatumTolTextBox";
             this.CSEDMelletiMunkavegzesDatumTolTextBox.Size = new Size(90, 22);
             this.CSEDMelletiMunkavegzesDatumTolTextBox.TabIndex = 88;
-            this.CSEDMelletiMunkavegzesDatumTolTextBox.Validating += new CancelEventHandler(this.MTextBoxKotelezo_Validating);
             this.CSEDMelletiMunkavegzesDatumTolLabel.Location = new Point(538, 37);
             this.CSEDMelletiMunkavegzesDatumTolLabel.Size = new Size(270, 18);
             this.CSEDMelletiMunkavegzesDatumTolLabel.Text = "-tól";

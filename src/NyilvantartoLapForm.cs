@@ -7,7 +7,7 @@ namespace Ber
     /// </summary>
     public class NyilvantartoLapForm : RiportValasztoForm
     {
-        private readonly JogviszonyGrid GridView = new JogviszonyGrid();
+        private readonly JogviszonyGrid GridView = new JogviszonyGrid(new System.ComponentModel.Container());
         private readonly NyilvantartoLap.Tipus lapTipus;
 
         public NyilvantartoLapForm(Szamfejtes.Tipus tipus) : base("Nyilvántartó lap")

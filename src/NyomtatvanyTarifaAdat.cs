@@ -374,7 +374,7 @@ namespace Ber
 
                 // These sums cover payrolls from month 1 to 12, the whole year, unlike the
                 // October-only figures above.
-                var cx0133 = Adatbazis.DB.AktualisSzamfejtesekJogviszony(sz.JOGVISZONY.JOGAZON, 1, 12, false);
+                var cx0133 = Adatbazis.DB.AktualisSzamfejtesekJogviszony(sz.JOGVISZONY.JOGAZON, 1, 12, false).ToList();
                 decimal Orvosi0133JogcimO = cx0133.SelectMany(o => o.SZEJUT).Sum(sze => sze.KeziOsszeg ?? sze.OSSZEG);
                 UjAdat("LIAA120", Orvosi0133JogcimO.toStringOsszegUres(0, true), adatok, false, true);
 

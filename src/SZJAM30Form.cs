@@ -14,7 +14,7 @@ namespace Ber
     /// </summary>
     public class SZJAM30Form : RiportValasztoForm
     {
-        private readonly SzemelyGrid GridView = new SzemelyGrid();
+        private readonly SzemelyGrid GridView = new SzemelyGrid(new System.ComponentModel.Container());
         private readonly Button emailButton = new Button { Text = "E-mail küldés", Size = new Size(180, 27), Location = new Point(620, 6), Anchor = AnchorStyles.Top | AnchorStyles.Right };
 
         /// <summary>Egy személy M30 igazolásának tételei: az SZJA adatlap mezői címke szerint.</summary>

@@ -25,7 +25,7 @@ namespace Ber
         }
 
         public static string JellegekTipusbolSQL(Tipus? tipus)
-            => tipus == null ? "" : " AND JOGVISZONY.FoglalkozasJellege IN (" + string.Join(",", JellegekTipusbol(tipus).Select(j => "'" + j + "'")) + ")";
+            => tipus == null ? "" : " AND JOGVISZONY.FoglalkozasJellege IN {" + string.Join(",", JellegekTipusbol(tipus).Select(j => "'" + j + "'")) + "}";
 
         public static Tipus TipusJellegbol(string jelleg)
         {

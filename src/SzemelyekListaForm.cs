@@ -5,7 +5,7 @@ namespace Ber
     /// </summary>
     public partial class SzemelyekListaForm : RiportValasztoForm
     {
-        private readonly CustomControls.JogviszonyGrid GridView = new CustomControls.JogviszonyGrid();
+        private readonly CustomControls.JogviszonyGrid GridView = new CustomControls.JogviszonyGrid(new System.ComponentModel.Container());
 
         public delegate void BezarasEventHandler();
         public event BezarasEventHandler BezarasEvent;

@@ -25,8 +25,6 @@ namespace Ber.Tests
 
             using (var form = new JogviszonyTorzsForm(j, null))
             {
-                bool bezart = false;
-                form.JogviszonyTorzsBezarEvent += () => bezart = true;
                 form.Show();
                 Application.DoEvents();
                 Assert.Equal("2026.01.01", Mezo<MaskedTextBox>(form, "belepDatumTextBox").Text);
@@ -37,10 +35,11 @@ namespace Ber.Tests
                 Mezo<CalcBox>(form, "haviberTextBox").Value = "612000";
                 Mezo<MaskedTextBox>(form, "kilepDatumTextBox").Text = "2026.06.30";
                 Hiv(form, "OKButton_Click", form, EventArgs.Empty);
+                Application.DoEvents();
                 OsForm.VaneHiba(form, form.errorProviderAll, out Control hibas);
                 Assert.Equal("", hibas == null ? "" : hibas.Name + ": " + form.errorProviderAll.GetError(hibas));
                 Assert.Equal(DialogResult.OK, form.DialogResult);
-                Assert.True(bezart);
+                Assert.True(form.IsDisposed);
             }
 
             Adatbazis.DB.Ujratolt(j);

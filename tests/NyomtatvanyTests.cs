@@ -20,20 +20,20 @@ namespace Ber.Tests
         internal static SZAMFEJT CegEgySzamfejtessel(string vazon, short honap, string fogjel = null)
         {
             AdatbazisTests.UjAdatbazis();
-            Adatbazis.DB.DbForintBer.VALLAL.AddObject(new VALLAL { VAzon = vazon, VNEV = "Bevalló Kft.", VTIPUS = Allando.VallalkozasTipusa.Tarsas1, MEP = "", BevEllenjegyzNev = "", BevEllenjegyzAdoszm = "", BevEllenjegyzIgszam = "", ADOSZAM = "12345676-2-41", IRSZAM = "1011", HELYSEG = "Budapest" });
+            Adatbazis.DB.DbForintBer.VALLAL.AddObject(new VALLAL { VAzon = vazon, VNEV = "Bevalló Kft.", VTIPUS = Allando.VallalkozasTipusa.Tarsas1, MEP = "", BevEllenjegyzNev = "", BevEllenjegyzAdoszm = "", BevEllenjegyzIgszam = "", ADOSZAM = "12345676-2-41", IRSZAM = "1011", HELYSEG = "Budapest", KSHSZAM = "12345676-6920-113-01" });
             Assert.True(Adatbazis.DB.SaveDB(false));
             Assert.True(Adatbazis.DB.AktualisVallalatBeallitasa(vazon));
             Globalis.AktualisHonap = honap.ToString("D2");
             Globalis.AktualisHonapInt = honap;
 
             SZEMELY szemely = new SZEMELY { VAzon = vazon, VEZNEV = "Minta", UTONEV = "Anna", ADOAZON = "8390054329", TAJ = "123456788", NEME = false,
-                SZULIDO = new DateTime(1976, 10, 15), SZULHELY = "Pécs", AVEZNEV = "Anya", AUTONEV = "Mária" };
+                SZULIDO = new DateTime(1976, 10, 15), SZULHELY = "Pécs", TELEFON = "", BANKSZ = "", EPULET = "", LEPCSO = "", EMELET = "", AJTO = "", AVEZNEV = "Anya", AUTONEV = "Mária" };
             JOGVISZONY jogviszony = new JOGVISZONY { VAzon = vazon, SZEMELY = szemely, FoglalkozasJellege = fogjel ?? Allando.FoglalkoztatasJellege.Alkalmazott2, FOGMOD = "1",
-                BELEPES = new DateTime(2026, 1, 1), HAVIBER = 500000m, ALKMINAZON = "20", JOGCIMAZON = "1101", JOGCIMDAT = new DateTime(2026, 1, 1), FEORSZAM = "1321", MUNKATR = Allando.MunkaidoTipus.TeljesT, HETIMIDO = 40 };
+                BELEPES = new DateTime(2026, 1, 1), HAVIBER = 500000m, ALKMINAZON = "1", JOGCIMAZON = "1101", JOGCIMDAT = new DateTime(2026, 1, 1), FEORSZAM = "1321", MUNKATR = Allando.MunkaidoTipus.TeljesT, HETIMIDO = 40 };
             SZAMFEJT sz = new SZAMFEJT { JOGVISZONY = jogviszony, GyorsVAzon = vazon, AKTUALIS = true, HOKOZI = false, IDOSZAK = honap, FOGJEL = jogviszony.FoglalkozasJellege,
                 AlkMinAzonosito = "20", SzamfejtesKezdet = Segedeszkoz.HonapEleje(honap), SzamfejtesVeg = Segedeszkoz.HonapVege(honap),
                 OsszesBer = 500000m, SZJAAlap = 500000m, OsszevontAdoAlap = 500000m, SZJAMerteke = 75000m, TbJarulekAlap = 500000m, TbJarulekOsszeg = 92500m,
-                NyugdijJarulekAlap = 500000m, SzocHoOsszeg = 65000m, KifizetedoOsszeg = 332500m, SzuletesiIdo = szemely.SZULIDO.Value };
+                NyugdijJarulekAlap = 500000m, SzocHoOsszeg = 65000m, KifizetedoOsszeg = 332500m, HETIMIDO = 40, Belepes = new DateTime(2026, 1, 1), SzuletesiIdo = szemely.SZULIDO.Value };
             Adatbazis.DB.DbForintBer.SZAMFEJT.AddObject(sz);
             Assert.True(Adatbazis.DB.SaveDB(false));
             return sz;
@@ -70,6 +70,70 @@ namespace Ber.Tests
             Assert.Equal("75000", m["levont_adoeloleg"]);
             Assert.Equal("65000", m["szocho_osszeg"]);
             Assert.Equal("92500", m["tbjarulek_osszege_0902"]);
+        }
+
+        [Fact]
+        public void R3_53_szemelyre_es_R4_OEP_foglalkoztatoi_resz()
+        {
+            SZAMFEJT sz = CegEgySzamfejtessel("5003", 1);
+            var ny53 = new Nyomtatvany53(sz.JOGVISZONY.SZEMELY);
+            ny53.Letrehoz();
+            var lap53 = Ment(ny53).Single();
+            Assert.Equal("2653", ny53.nyomtatvanyLista.Single().nyomtatvanyinformacio.nyomtatvanyazonosito);
+            Assert.Equal("8390054329", ny53.nyomtatvanyLista.Single().nyomtatvanyinformacio.adozo.adoazonosito);
+            Assert.Equal("Minta", lap53["csaladi_vnev"]);
+            Assert.Equal("8390054329", lap53["adoazonosito_jel"]);
+
+            var oep = new NyomtatvanyOEPFoglalkoztatoi(sz.JOGVISZONY, Allando.OEPIgazolasTipus.TP);
+            oep.Letrehoz();
+            var lapOep = Ment(oep).Single();
+            Assert.Equal("ONYFEBPENZ_MAK_fogl_ig", oep.nyomtatvanyLista.Single().nyomtatvanyinformacio.nyomtatvanyazonosito);
+            Assert.Contains("123456788", lapOep.Values);
+        }
+
+        [Fact]
+        public void R5_KIVA_negyedev_a_Demo_mogul()
+        {
+            SZAMFEJT sz = CegEgySzamfejtessel("5005", 1);
+            sz.KIVAAlap = 500000m;
+            Adatbazis.DB.vallalat.AdofizetesModja = 5;
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            var ny = new NyomtatvanyKIVA(Allando.KIVABevallasIdoszak.Negyedev_N1);
+            Assert.Equal(0, ny.Letrehoz());
+            var m = Ment(ny).Single();
+            Assert.Equal("500000", m["szemelyi_jellegu_kifizetes"]);
+            Assert.Equal("50000", m["kiva_ado"]);
+        }
+
+        [Fact]
+        public void R6_VHJOV_a_levonas_havi_osszegeivel()
+        {
+            SZAMFEJT sz = CegEgySzamfejtessel("5006", 1);
+            var kod = new Levonas { LEVAZON = 7, LEVNEV = "Végrehajtás", VAzon = "5006" };
+            var levonas = new JOGLEVON { JOGVISZONY = sz.JOGVISZONY, Levonas = kod, LEVHAT = "VH-123/2026", LEVNEV = "NAV", Sorrend = 1 };
+            sz.SZLEVON.Add(new SZLEVON { Levonas = kod, JOGLEVON = levonas, TENYLEV = 33000m, Sorrend = 1 });
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            var ny = new NyomtatvanyVHJOV(levonas);
+            Assert.Equal(0, ny.Letrehoz());
+            var m = Ment(ny).Single();
+            Assert.Equal("VH-123/2026", m["hatarozat_szama"]);
+            Assert.Equal("33000", m["levont_osszeg_01"]);
+            Assert.Equal("33000", m["levont_osszeg_osszesen"]);
+        }
+
+        [Fact]
+        public void R7_Tarifa_1405_XML_az_oktoberi_szamfejtesbol()
+        {
+            CegEgySzamfejtessel("5007", 10);
+            string f = UjFile();
+            var ny = new NyomtatvanyTarifaAdat();
+            Assert.True(ny.Letrehoz(Allando.TarifaKollektiv.Nem2, Allando.TarifaEleri50Fo.Nem2, Allando.TarifaNyomtatanyTipus.NTobbmint4Fos1405_1, out string hibak));
+            Assert.Equal("", ny.LemezreMent(f));
+            Tarifa.form form;
+            using (var r = File.OpenText(f))
+                form = (Tarifa.form)new XmlSerializer(typeof(Tarifa.form)).Deserialize(r);
+            Assert.Equal("1405", form.templateKeys.Single(k => k.name == "mc01").value);
+            Assert.Equal(3, form.chapter.Length);
         }
     }
 }

@@ -16,7 +16,7 @@ namespace Ber.Tests
     public class RiportTests
     {
         /// <summary>Új cég egy alkalmazott januári számfejtésével (alapbér 300 000).</summary>
-        static SZAMFEJT Ceg(string vazon)
+        internal static SZAMFEJT Ceg(string vazon)
         {
             AtutalasTests.UjCeg(vazon);
             SZAMFEJT sz = FokonyvTests.HaviSzamfejtes(vazon, "Kiss", "Anna", 250000m, Allando.BerfizetesModja.Atutalas2);

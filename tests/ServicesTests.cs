@@ -96,7 +96,7 @@ namespace Ber.Tests
         }
 
         /// <summary>Egyszerű SMTP fogadó: minden levél nyers szövegét gyűjti.</summary>
-        private sealed class SmtpFogado
+        internal sealed class SmtpFogado
         {
             public readonly List<string> Levelek = new List<string>();
             public readonly int Port;

@@ -163,7 +163,9 @@ namespace Ber.CustomControls
                             }
                         }
                         var sor = new DataGridViewRow() { Tag = sz.SZEMELYAZ, };
-                        sor.CreateCells(this, $"{Segedeszkoz.TeljesNev(sz, Segedeszkoz.NevTipus.Mostani)}", $"{sz.ADOAZON}", $"{sz.TAJ}", $"{sz.SZULIDO.toStringSpecHu(false)}", jogviszony);
+                        var ertekek = new List<object> { $"{Segedeszkoz.TeljesNev(sz, Segedeszkoz.NevTipus.Mostani)}", $"{sz.ADOAZON}", $"{sz.TAJ}", $"{sz.SZULIDO.toStringSpecHu(false)}", jogviszony };
+                        if (Kivalasztas) ertekek.Insert(0, false);
+                        sor.CreateCells(this, ertekek.ToArray());
                         if (sz.JOGVISZONY != null && sz.JOGVISZONY.Count > 0)
                         { 
                             // A row turns grey only when every employment has a KILEPES on or
@@ -209,8 +211,7 @@ namespace Ber.CustomControls
                         var sor = new DataGridViewRow() { Tag = item.SZEMELYAZ, };
                         List<object> ertekek = new List<object>();
                         // The select column has no value in CreateCells unless a leading false is
-                        // added here; without it every value would shift one column left. The
-                        // unfiltered branch passes no such value.
+                        // added here; without it every value would shift one column left.
                         if (Kivalasztas) ertekek.Add(false);
                         ertekek.Add(nev);
                         ertekek.Add(item.ADOAZON);

@@ -1,0 +1,93 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Ber.Tests
+{
+    /// <summary>
+    /// A keret munkái: a GridViewControl eszközei (S4) és a kontír elemek egyeztetése (S6).
+    /// A napló fájlok mentése (S2) csak mappaválasztó ablakkal fut, nincs tesztje.
+    /// </summary>
+    public class KeretrendszerTests
+    {
+        /// <summary>A közben nyíló üzenetablakok szövegei; az ablakokat a tesztidőzítő zárja be.</summary>
+        internal static List<string> Uzenetek(Action muvelet)
+        {
+            var uzenetek = new List<string>();
+            using (var idozito = new Timer { Interval = 200 })
+            {
+                idozito.Tick += (s, e) =>
+                {
+                    foreach (Form ablak in Application.OpenForms.Cast<Form>().Where(a => a.Modal).ToList())
+                    {
+                        uzenetek.Add(string.Join(" ", Vezerlok(ablak).OfType<Label>().Select(l => l.Text)));
+                        ablak.Close();
+                    }
+                };
+                idozito.Start();
+                muvelet();
+            }
+            return uzenetek;
+        }
+
+        internal static IEnumerable<Control> Vezerlok(Control c) => c.Controls.Cast<Control>().SelectMany(g => new[] { g }.Concat(Vezerlok(g)));
+
+        static bool Billentyu(Control c, Keys billentyu)
+        {
+            var m = c.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(Message).MakeByRefType(), typeof(Keys) }, null);
+            return (bool)m.Invoke(c, new object[] { Message.Create(c.Handle, 0x100, (IntPtr)(int)(billentyu & Keys.KeyCode), IntPtr.Zero), billentyu });
+        }
+
+        [Fact]
+        public void S4_Ctrl_K_keres_a_Delete_torol_a_szamellenorzes_a_hibasat_jeloli()
+        {
+            using (var form = new Form())
+            {
+                var grid = new GridViewControl { Dock = DockStyle.Fill, AllowUserToAddRows = false, CsakSzamTipusuMezok = true };
+                grid.Columns.Add("NEV", "Név");
+                grid.Columns.Add("OSSZEG", "Összeg");
+                grid.NemKEllEllenorizniSzamraOszlop.Add(grid.Columns["NEV"]);
+                grid.Rows.Add("Kiss Anna", "100");
+                grid.Rows.Add("Nagy Béla", "200");
+                form.Controls.Add(grid);
+                form.Show();
+
+                Assert.True(Billentyu(grid, Keys.Control | Keys.K));
+                Assert.True(grid.KeresesAktiv);
+                grid.Controls.Find("KeresesTextBox", false)[0].Text = "NAGY";
+                Assert.Equal("Nagy Béla", grid.Rows.Cast<DataGridViewRow>().Single().Cells["NEV"].Value);
+                Billentyu(grid, Keys.Return);
+                Assert.False(grid.KeresesAktiv);
+                Assert.Equal(2, grid.Rows.Count);
+                Assert.Equal("Nagy Béla", grid.CurrentRow.Cells["NEV"].Value);
+
+                grid.CurrentCell = grid.Rows[1].Cells["OSSZEG"];
+                Billentyu(grid, Keys.Delete);
+                Assert.Equal("", grid.Rows[1].Cells["OSSZEG"].Value);
+
+                grid.Rows[0].Cells["OSSZEG"].Value = "12a";
+                grid.ValidateAllCell();
+                Assert.Equal("Hibás érték!", grid.Rows[0].Cells["OSSZEG"].ErrorText);
+                Assert.False(grid.NincsSorHiba(0));
+                Assert.True(grid.NincsSorHiba(1));
+            }
+        }
+
+        [Fact]
+        public void S6_Osszesito_def_uj_adatbazison_rendben_hianyzo_kontir_elemet_jelez()
+        {
+            AdatbazisTests.UjAdatbazis();
+            SpecialisUzenetek.CegfuggetlenUzenetek(); // a FoForm_Shown egyszeri lépései (otthontámogatás kontír elemei)
+            Assert.Equal(new[] { "OK :)" }, Uzenetek(() => Program.foForm.MenuKivalasztas("Összesítő def.", 0, true)));
+
+            KontirElem elem = Adatbazis.DB.DbForintBer.KontirElem.OrderBy(k => k.Azonosito).First();
+            string azonosito = elem.Azonosito;
+            Adatbazis.DB.DbForintBer.DeleteObject(elem);
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            Assert.Equal(new[] { azonosito + " hiányzik az adatbázisból\n" }, Uzenetek(() => Program.foForm.MenuKivalasztas("Összesítő def.", 0, true)));
+        }
+    }
+}
