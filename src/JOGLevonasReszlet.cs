@@ -13,6 +13,8 @@ namespace Ber {
     [DataContractAttribute(IsReference=true)]
     public partial class JOGLevonasReszlet : EntityObject {
         private int _ID;
+        private DateTime _Datum;
+        private decimal _Osszeg;
         private int _JOGLEVAZ;
         [EdmScalarPropertyAttribute(EntityKeyProperty=true, IsNullable=false)]
         [DataMemberAttribute()]
@@ -25,6 +27,18 @@ namespace Ber {
                     this.ReportPropertyChanged("ID");
                 }
             }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public DateTime Datum {
+            get { return this._Datum; }
+            set { this.ReportPropertyChanging("Datum"); this._Datum = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("Datum"); }
+        }
+        [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
+        [DataMemberAttribute()]
+        public decimal Osszeg {
+            get { return this._Osszeg; }
+            set { this.ReportPropertyChanging("Osszeg"); this._Osszeg = StructuralObject.SetValidValue(value); this.ReportPropertyChanged("Osszeg"); }
         }
         [EdmScalarPropertyAttribute(EntityKeyProperty=false, IsNullable=false)]
         [DataMemberAttribute()]

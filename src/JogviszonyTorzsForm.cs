@@ -976,7 +976,7 @@ namespace Ber
             if (jelleg == Allando.FoglalkoztatasJellege.Alkalmazott2 || jelleg == Allando.FoglalkoztatasJellege.Kozfoglalkoztatott4)
             {
                 jogcimListaControl.KivalasztottAzon = "1101";
-                nyenyiListaControl.KivalasztottAzon = SzakkepzesiSzerzChBox.Text == "I" ? "46" : "20";
+                nyenyiListaControl.KivalasztottAzon = SzakkepzesiSzerzChBox.Text == "I" ? "46" : "1";
             }
         }
 

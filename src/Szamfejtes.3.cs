@@ -490,9 +490,9 @@ namespace Ber
             sz.LEVSZAZ = jog.LEVSZAZ;
             sz.LEVFT = jog.LEVFT;
             sz.MinLevonando = jog.LEVSZMIN;
-            sz.MaxLevonhato = jog.LEVMAX;
-            sz.HaviOsszesLevonhatoNettoSzaz = jog.SZAZMAX;
-            sz.OsszesenLevonando = jog.LEVTILTMER;
+            sz.MaxLevonhato = jog.SZAZMAX;
+            sz.HaviOsszesLevonhatoNettoSzaz = jog.LEVTILTMER;
+            sz.OsszesenLevonando = jog.LEVMAX;
             Levonas l = jog.Levonas;
             if (l != null)
             {
@@ -504,6 +504,14 @@ namespace Ber
                 sz.BerelolegLevonasa = l.BerelolegLevonasa;
             }
             if (string.IsNullOrEmpty(sz.BruttoNettoKifiz)) sz.BruttoNettoKifiz = Allando.LevonasBNK.NetoobolN;
+            // The instalments due up to the end of the payroll month and not yet paid get a payment row.
+            DateTime kovHo = Segedeszkoz.HonapEleje(sz.SZAMFEJT.IDOSZAK).AddMonths(1);
+            foreach (JOGLevonasReszlet r in jog.JOGLevonasReszlet.Where(r => r.Datum < kovHo).OrderBy(r => r.Datum))
+            {
+                decimal esedekes = r.Osszeg - Fizetve(r);
+                if (esedekes > 0) sz.SZLEVONReszletFizetes.Add(new SZLEVONReszletFizetes { JOGLevonasReszlet = r, Esedekes = esedekes });
+            }
+            if (sz.SZLEVONReszletFizetes.Count > 0) sz.TENYLEV = sz.SZLEVONReszletFizetes.Sum(f => f.Esedekes);
             sz.MODDATE = DateTime.Now;
             sz.MODNEV = Globalis.Felhasznalo.Nev;
         }
@@ -522,6 +530,9 @@ namespace Ber
             nemAdoAlap = szDB.SZLEVON.Where(l => !l.AdoalapotCsokkenti).Sum(l => N(l.TENYLEV));
         }
 
+        /// <summary>The part of an instalment paid by the current payroll records.</summary>
+        public static decimal Fizetve(JOGLevonasReszlet r) => r.SZLEVONReszletFizetes.Where(f => f.SZLEVON?.SZAMFEJT?.AKTUALIS == true).Sum(f => f.Osszeg);
+
         /// <summary>Splits the deducted amounts onto the instalment rows of each deduction, oldest first.</summary>
         protected void LevonasSzetosztas()
         {
@@ -534,6 +545,8 @@ namespace Ber
                     r.Osszeg = resz;
                     maradek -= resz;
                 }
+                if (l.JOGLEVON != null && l.SZLEVONReszletFizetes.Count > 0)
+                    l.JOGLEVON.Hatralek = l.JOGLEVON.OsszesFizetendoOsszeg - l.JOGLEVON.JOGLevonasReszlet.Sum(Fizetve);
             }
         }
 

@@ -5,7 +5,6 @@ using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using Ber.CustomControls;
-using Microsoft.Reporting.WinForms;
 using Xunit;
 
 namespace Ber.Tests
@@ -52,7 +51,7 @@ namespace Ber.Tests
         /// A gazdaablak e-mail gombját futtatja: a felugró TEmail ablakban elindítja a küldést, majd bezárja;
         /// a közben nyíló üzenetablakokra az alapgombbal válaszol. A fogadott levelek nyers szövegét adja.
         /// </summary>
-        static List<string> EmailKuldes<TEmail>(Form gazda) where TEmail : OsForm
+        static List<string> EmailKuldes<TEmail>(Func<Form> gazdaAblak) where TEmail : OsForm
         {
             var fogado = new ServicesTests.SmtpFogado();
             Properties.Settings.Default["SMTPPort"] = fogado.Port;
@@ -70,8 +69,17 @@ namespace Ber.Tests
             };
             valaszolo.Start();
             indito.Start();
-            try { gazda.GetType().GetMethod("EmailKuldes", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gazda, null); }
-            finally { valaszolo.Stop(); indito.Stop(); fogado.Leallit(); }
+            // A főablak nem látszik a tesztben: MDI gyermekként a felugró ablak sem látszana.
+            Program.foForm.IsMdiContainer = false;
+            try
+            {
+                using (Form gazda = gazdaAblak())
+                {
+                    ((OsForm)gazda).Show(false);
+                    gazda.GetType().GetMethod("EmailKuldes", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(gazda, null);
+                }
+            }
+            finally { valaszolo.Stop(); indito.Stop(); fogado.Leallit(); Program.foForm.IsMdiContainer = true; }
             Assert.True(elinditva);
             return fogado.Levelek;
         }
@@ -80,19 +88,55 @@ namespace Ber.Tests
         public void Jarulekigazolas_es_M30_igazolas_e_mailben()
         {
             SZAMFEJT sz = RiportTests.Ceg("5002");
-            sz.TbJarulekAlap = 300000;
             sz.JOGVISZONY.SZEMELY.EMAIL = "anna@pelda.hu";
             Assert.True(Adatbazis.DB.SaveDB(false));
 
-            using (var form = new JarulekIgazolasForm(Szamfejtes.Tipus.Alkalmazott))
-            {
-                form.Show(false);
-                var levelek = EmailKuldes<JarulekIgazolasEmailForm>(form);
-                System.IO.File.WriteAllText("/tmp/htest2_level.txt", string.Join("\n=====\n", levelek));
-                Assert.Contains("anna@pelda.hu", levelek.Single());
-                Assert.Contains("application/pdf", levelek.Single());
-                Assert.NotNull(sz.JOGVISZONY.JarulekIgEmailbanElkuldveDatum);
-            }
+            string level = EmailKuldes<JarulekIgazolasEmailForm>(() => new JarulekIgazolasForm(Szamfejtes.Tipus.Alkalmazott)).Single();
+            Assert.Contains("To: anna@pelda.hu", level);
+            Assert.Contains("filename=\"jarulekigazolas_Kiss Anna.pdf\"", level);
+            Assert.NotNull(sz.JOGVISZONY.JarulekIgEmailbanElkuldveDatum);
+
+            string m30 = EmailKuldes<SZJAAdatM30EmailForm>(() => new SZJAM30Form()).Single();
+            Assert.Contains("To: anna@pelda.hu", m30);
+            Assert.Contains("application/pdf", m30);
+        }
+
+        [Fact(Skip = "Az SQLite helyettesítő EF szolgáltatója nem tud APPLY joint: a SZAMFEJT.SZTAVOL és SZAMFEJT.SZNEMREND együttes Include-ja elbukik.")]
+        public void Szabadsag_havi_bontasban_a_kivett_napok_a_honapjukban()
+        {
+            SZAMFEJT sz = RiportTests.Ceg("5003");
+            sz.JOGVISZONY.ALAPSZAB = 20;
+            sz.SZTAVOL.Add(new SZTAVOL { TAVOKAZ = 17, TOL = 12, IG = 14, NapokSzama = 3, KeziNapokSzama = 2 });
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            object sor = ((System.Collections.IEnumerable)new SzabadsagHaviBontasRiport(false, true, false) { TavolletAzon = 17 }.AdatForras()[0].Value).Cast<object>().Single();
+            Func<string, object> ertek = nev => sor.GetType().GetProperty(nev).GetValue(sor);
+            Assert.Equal("Szabadság", ertek("Jogcim"));
+            Assert.Equal(new object[] { 2m, 0m, 2m, 18m }, new[] { "Honap1", "Honap2", "Kivet", "Maradek" }.Select(ertek));
+        }
+
+        [Fact]
+        public void Tobbceges_csaladi_es_egyeb_kedvezmenyek_havonta()
+        {
+            JOGVISZONY j = RiportTests.Ceg("5004").JOGVISZONY;
+            j.JOGEltartott.Add(new JOGEltartott { ELTARTOTT = new ELTARTOTT { SZEMELY = j.SZEMELY }, Honap = 3, Tipus = Allando.EltartottTipus.Kedvezmenyezett1 });
+            j.JOGEltartott.Add(new JOGEltartott { ELTARTOTT = new ELTARTOTT { SZEMELY = j.SZEMELY }, Honap = 3, Tipus = Allando.EltartottTipus.Felvaltva3 });
+            j.JOGEltartottKedvezmeny.Add(new JOGEltartottKedvezmeny { Honap = 3, CsaladiKedvJarulekokbol = true });
+            j.JarAnya4GyermekKedvezmeny = true;
+            j.AnyaGyermekKedvTipus = Allando.AnyakGyermekKedvezmenyTipus.Harom3;
+            j.Anya4GyermekKedvKezdete = new DateTime(2026, 1, 1);
+            j.Anya4GyermekKedvVege = new DateTime(2026, 12, 31);
+            j.AnyaGyermek34ValtasDatum = new DateTime(2026, 5, 1);
+            Assert.True(Adatbazis.DB.SaveDB(false));
+
+            // Családi (C14): márciusban két eltartott, a felváltva gondozott fél kedvezményezettnek számít.
+            Assert.True(TobbcegesCsaladiKedvEllRiport.KellaRiportba("5004"));
+            var csaladi = ((List<TobbcegesCsaladiKedvEllRiport.CsaladiKedvezmenyEllSor>)new TobbcegesCsaladiKedvEllRiport(Adatbazis.DB.vallalat).AdatForras()[0].Value).Single();
+            Assert.Equal(new object[] { 2m, 1.5m, "I", 0m, "N" }, new object[] { csaladi.EltartottFo03, csaladi.KEdvEltartottFo03, csaladi.JarulekKedvezmeny03, csaladi.EltartottFo04, csaladi.JarulekKedvezmeny04 });
+
+            // Egyéb (C15): a hármas kedvezmény előtt a váltás előtti hónapig a kettes.
+            var egyeb = ((List<TobbcegesEgyebKedvRiport.EgyebKedvezmenySor>)new TobbcegesEgyebKedvRiport(Adatbazis.DB.vallalat).AdatForras()[0].Value).Single();
+            Assert.Equal("Két gyermeket nevelő anyák kedvezménye:  2026.01 -tól 2026.04 -ig\nHárom gyermeket nevelő anyák kedvezménye:  2026.05 -tól 2026.12 -ig", egyeb.Anyak3Gyermek);
+            Assert.Null(egyeb.Anyak4Gyermek);
         }
     }
 }

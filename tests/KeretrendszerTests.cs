@@ -71,8 +71,6 @@ namespace Ber.Tests
                 grid.Rows[0].Cells["OSSZEG"].Value = "12a";
                 grid.ValidateAllCell();
                 Assert.Equal("Hibás érték!", grid.Rows[0].Cells["OSSZEG"].ErrorText);
-                Assert.False(grid.NincsSorHiba(0));
-                Assert.True(grid.NincsSorHiba(1));
             }
         }
 

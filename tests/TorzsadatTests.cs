@@ -15,9 +15,6 @@ namespace Ber.Tests
     /// </summary>
     public class TorzsadatTests
     {
-        static System.Collections.Generic.List<string> Futtat(object o, string metodus) =>
-            KeretrendszerTests.Uzenetek(() => o.GetType().GetMethod(metodus, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, new object[] { null, EventArgs.Empty }));
-
         static JOGVISZONY Dolgozo(string vazon, string vezeteknev, DateTime? kilepes = null)
         {
             var sz = new SZEMELY { VAzon = vazon, VEZNEV = vezeteknev, UTONEV = "Anna", ADOAZON = "8390054329", TITULUS = "", SZULIDO = new DateTime(1980, 5, 5) };
@@ -134,7 +131,8 @@ namespace Ber.Tests
                 Ber.ElozoEviDB.DBForintBerElozoEvEntities elozoEviDB = null;
                 Assert.True(Adatbazis.AdatbazisContextFelepiteseElozoEvi(ref elozoEviDB, new KozoasApplikaciosAdatok { SQLCEDBEleresiUt = elozoDb }));
                 typeof(AdatokAtveteleElozoEvForm).GetField("elozoEviDB", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, elozoEviDB);
-                Assert.Empty(Futtat(form, "OKButton_Click"));
+                Assert.Empty(KeretrendszerTests.Uzenetek(() => typeof(AdatokAtveteleElozoEvForm)
+                    .GetMethod("OKButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty })));
                 var uzenetek = ((DataGridView)form.Controls.Find("HibaGridView", true)[0]).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToList();
                 Assert.Equal(new[] { "A(z) 1 kódú bérpótlék(Éjszakai pótlék) bejegyzés új kódja:3", "Az átvétel befejeződött." }, uzenetek);
             }

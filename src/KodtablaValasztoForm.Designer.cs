@@ -1,6 +1,6 @@
 namespace Ber
 {
-    partial class BerpotlekokForm
+    partial class KodtablaValasztoForm
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -32,7 +32,6 @@ namespace Ber
             this.labelFH90.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(238)));
             this.labelFH90.Name = "labelFH90";
             this.labelFH90.Size = new System.Drawing.Size(600, 35);
-            this.labelFH90.Text = "Bérpótlékok";
             this.labelFH90.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // GridView
@@ -61,7 +60,6 @@ namespace Ber
             // 
             // NEV
             // 
-            this.NEV.HeaderText = "Pótlék megnevezése";
             this.NEV.Name = "NEV";
             // 
             // OKButton
@@ -83,7 +81,7 @@ namespace Ber
             this.MegseButton.Text = "Mégse (Esc)";
             this.MegseButton.Click += new System.EventHandler(this.MegseButton_Click);
             // 
-            // BerpotlekokForm
+            // KodtablaValasztoForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -92,9 +90,8 @@ namespace Ber
             this.Controls.Add(this.labelFH90);
             this.Controls.Add(this.OKButton);
             this.Controls.Add(this.MegseButton);
-            this.Name = "BerpotlekokForm";
-            this.Text = "Bérpótlékok";
-            this.Load += new System.EventHandler(this.BerpotlekokForm_Load);
+            this.Name = "KodtablaValasztoForm";
+            this.Load += new System.EventHandler(this.KodtablaValasztoForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.GridView)).EndInit();
             this.ResumeLayout(false);
 
