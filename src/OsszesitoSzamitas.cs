@@ -10,26 +10,59 @@ namespace Ber
     /// </summary>
     public class OsszesitoSzamitas
     {
+        /// <summary>
+        /// Forint totals by code. A "k_" code is the thousands-rounded ("kerekítve") form: those listed here are
+        /// rounded as they are, and every "g_" code also gives its "k_" pair (Szamol).
+        /// </summary>
         static readonly Dictionary<string, (string Nev, Func<SZAMFEJT, decimal> Ertek)> Kodok = new Dictionary<string, (string, Func<SZAMFEJT, decimal>)>
         {
             ["brutto"] = ("Bruttó bér", s => s.OsszesBer + s.NemRendszeresJovedelemDija + s.EgyebJuttatasokDijaAdoAlap),
             ["kifizetendo"] = ("Kifizetendő", s => s.KifizetedoOsszeg ?? 0),
-            ["k_szjamlev"] = ("Levont SZJA", s => s.SZJAMerteke + s.NemOsszevonandoSZJA_),
-            ["k_tbjar"] = ("TB járulék", s => s.TbJarulekOsszeg - s.CsaladiKedvTbJarulekOsszeg),
-            ["k_nyugdjar"] = ("Nyugdíjjárulék", s => s.NyugdijjJarulekOsszeg),
-            ["g_szocho"] = ("Szociális hozzájárulási adó", s => s.SzocHoOsszeg + s.SzochjMunkaltatoOsszevonandoOsszeg),
-            // A '08 bevallás 08A összesítő mezőinek kódjai.
+            // SZJA
             ["g_szjavont"] = ("Összevont adóalap levont adóelőlege", s => s.SZJAMerteke),
-            ["g_nyujar"] = ("Nyugdíjjárulék", s => s.NyugdijjJarulekOsszeg),
-            ["g_tb_jarulek_osszeg"] = ("Biztosítottat terhelő TB járulék", s => s.TbJarulekOsszeg - s.CegetTerheloTbJarulekOsszeg),
-            ["g_tb_jarulek_kif_osszeg"] = ("Kifizetőt terhelő TB járulék", s => s.CegetTerheloTbJarulekOsszeg),
-            ["g_szocho_egysz"] = ("Egyszerűsített foglalkoztatás közterhe", s => s.EgyszerusitettKozteher),
-            ["g_kiva"] = ("KIVA", s => s.KIVAAdoOsszeg ?? 0),
-            ["k_levonas"] = ("Levonások", s => s.LevonasokDijaAdoAlap + s.LevonasokDijaNemAdoAlap),
-            ["k_ekho"] = ("EKHO", s => s.EKHOSZJAMaganszemelyOszeg + s.EKHOTbJarulekMaganszemelyOsszeg + s.EKHOEGTOsszeg + s.EKHONyugdijasOssszeg),
+            ["g_szjakula"] = ("Különadózó jövedelmek adója", s => s.NemOsszevonandoSZJA_ + s.NemOsszevonandoOsztalekSZJA),
+            ["g_osztelo"] = ("Osztalékelőleg adója", s => s.NemOsszevonandoOsztalekElolegSZJA),
+            ["k_szjamag"] = ("Magánszemélytől levont SZJA összesen", s => s.SZJAMerteke + s.NemOsszevonandoSZJA_ + s.NemOsszevonandoOsztalekSZJA + s.NemOsszevonandoOsztalekElolegSZJA),
+            ["k_szjamlev"] = ("Levont SZJA", s => s.SZJAMerteke + s.NemOsszevonandoSZJA_ + s.NemOsszevonandoOsztalekSZJA + s.NemOsszevonandoOsztalekElolegSZJA),
+            ["k_szjanmg"] = ("Magánszemélyhez nem köthető SZJA", s => s.SZJAMunkaltatoBerenKivuli + s.SZJAMunkaltatoNemBerenKivuli),
             ["k_szjaterm"] = ("Egyes meghatározott juttatások SZJA", s => s.SZJAMunkaltatoNemBerenKivuli),
             ["k_term25"] = ("Béren kívüli juttatások SZJA", s => s.SZJAMunkaltatoBerenKivuli),
+            // Járulékok
+            ["g_tb_jarulek_osszeg"] = ("Biztosítottat terhelő TB járulék", s => s.TbJarulekOsszeg - s.CegetTerheloTbJarulekOsszeg),
+            ["g_tb_jarulek_kif_osszeg"] = ("Kifizetőt terhelő TB járulék", s => s.CegetTerheloTbJarulekOsszeg),
+            ["g_nyujar"] = ("Nyugdíjjárulék", s => s.NyugdijjJarulekOsszeg),
+            ["g_nyujarg"] = ("Nyugdíjjárulék GYES, GYED után", s => s.TBEllatas_GYEDNyugdijjarulekOsszeg),
+            ["g_nyualap"] = ("Nyugdíjjárulék adónem összesen", s => s.NyugdijjJarulekOsszeg + s.TBEllatas_GYEDNyugdijjarulekOsszeg),
+            ["g_egjarmt"] = ("Természetbeni egészségbiztosítási járulék", s => s.TermEgeszsegBiztJarulekOsszeg),
+            ["g_egjarmp"] = ("Pénzbeli egészségbiztosítási járulék", s => s.PenzbeliEgeszsegBiztJarulekOsszeg),
+            ["g_egjarmm"] = ("Munkaerő-piaci járulék", s => s.MunkaeroPiaciJarulekOsszeg),
+            ["g_egal293"] = ("Egészségbiztosítási és munkaerő-piaci járulék", s => s.TermEgeszsegBiztJarulekOsszeg + s.PenzbeliEgeszsegBiztJarulekOsszeg + s.MunkaeroPiaciJarulekOsszeg),
+            ["g_euszj_uj"] = ("EU szolgáltatási járulék", s => s.EUSzolgaltatasiJarulekOsszeg ?? 0),
+            // EKHO (a jogviszony egyéb juttatásaiéval)
+            ["g_ekhoegt"] = ("EKHO EGT", s => s.EKHOEGTOsszeg + s.SZEJUT.Sum(e => e.EKHOEGTOsszeg)),
+            ["g_ekhonyug"] = ("EKHO nyugdíjas", s => s.EKHONyugdijasOssszeg + s.SZEJUT.Sum(e => e.EKHONyugdijasOssszeg)),
+            ["g_ekhomag"] = ("EKHO magánszemély", s => s.EKHOSZJAMaganszemelyOszeg + s.EKHOTbJarulekMaganszemelyOsszeg + s.SZEJUT.Sum(e => e.EKHOSZJAMaganszemelyOszeg + e.EKHOTbJarulekMaganszemelyOsszeg)),
+            ["g_ekhomag_tb_jarulek"] = ("EKHO magánszemély TB járulék", s => s.EKHOTbJarulekMaganszemelyOsszeg + s.SZEJUT.Sum(e => e.EKHOTbJarulekMaganszemelyOsszeg)),
+            // Szociális hozzájárulási adó és kedvezményei
+            ["g_szocho"] = ("Szociális hozzájárulási adó", s => s.SzocHoOsszeg + s.SzochjMunkaltatoOsszevonandoOsszeg + s.SzochjMunkaltatoSzakmunkasTanuloOsszeg + s.SzochjMaganszemelyOsszeg),
+            ["g_szochokn"] = ("Szociális hozzájárulási adó kedvezmény nélkül", s => Szamfejtes.VaneIgenybevettSzochoKedv(s) ? 0 : s.SzocHoOsszeg + s.SzochjMunkaltatoOsszevonandoOsszeg + s.SzochjMunkaltatoSzakmunkasTanuloOsszeg + s.SzochjMaganszemelyOsszeg),
+            ["k_eho_ossz_adozo"] = ("Magánszemélyhez nem köthető szociális hozzájárulási adó", s => s.SzochjMunkaltatoBerenKivuliOsszeg + s.SzochjMunkaltatoNEMBerenKivuliOsszeg),
+            ["g_szocho_egysz"] = ("Egyszerűsített foglalkoztatás közterhe", s => s.EgyszerusitettKozteher),
+            ["g_kutat_tev_szocho_kedv"] = ("Kutatók utáni szociális hozzájárulási adó kedvezmény", s => (s.KutatokUtaniKedvOsszeg ?? 0) + (s.DoktorjeloltUtaniKedvOsszeg ?? 0)),
+            ["szoch_kedv_FEOR"] = ("Szakképzettséget nem igénylő munkakör kedvezménye", s => s.SzakkepzNemIgenyloMunkKedvOsszeg ?? 0),
+            ["szoch_kedv_Mgmunk"] = ("Megváltozott munkaképességűek kedvezménye", s => s.MegvaltozottMunkakepessegKedvOsszeg ?? 0),
+            ["szoch_kedv_piacralepo"] = ("Munkaerőpiacra lépők kedvezménye", s => s.MunkaeroPiacraKedvOsszeg ?? 0),
+            ["szoch_kedv_piacralepo3gyer"] = ("Munkaerőpiacra lépő 3 gyermekes anyák kedvezménye", s => s.MunkaeroPiacra3GyerKedvOsszeg ?? 0),
+            ["szocho_okt_szakirany"] = ("Szakirányú oktatás kedvezménye", s => s.SzakOktKedvOsszeg ?? 0),
+            ["szocho_okt_szakirany_fo"] = ("Szakirányú oktatás kedvezménye (fő)", s => (s.SzakOktKedvOsszeg ?? 0) != 0 ? 1 : 0),
+            ["szocho_okt_dualis"] = ("Duális képzés kedvezménye", s => s.SzakOktDualKedvOsszeg ?? 0),
+            ["szocho_okt_dualis_fo"] = ("Duális képzés kedvezménye (fő)", s => (s.SzakOktDualKedvOsszeg ?? 0) != 0 ? 1 : 0),
+            ["szocho_okt_vizsga"] = ("Vizsga kedvezménye", s => s.SzakOktVizsgaKedvOsszeg ?? 0),
+            ["szocho_okt_vizsga_fo"] = ("Vizsga kedvezménye (fő)", s => (s.SzakOktVizsgaKedvOsszeg ?? 0) != 0 ? 1 : 0),
+            ["szocho_okt_osszesen"] = ("Szakképzési kedvezmények összesen", s => (s.SzakOktKedvOsszeg ?? 0) + (s.SzakOktDualKedvOsszeg ?? 0) + (s.SzakOktVizsgaKedvOsszeg ?? 0)),
         };
+
+        static decimal Ezerre(decimal d) => Math.Round(d / 1000, 0, MidpointRounding.AwayFromZero) * 1000;
 
         Dictionary<string, decimal> osszegek = new Dictionary<string, decimal>();
 
@@ -49,7 +82,10 @@ namespace Ber
                 lista = lista.Where(s => azonok.Contains(s.JOGVISZONY.SZEMELY) || azonok.Contains(s.JOGVISZONY.SZEMELYAZ));
             }
             var l = lista.ToList();
-            osszegek = Kodok.ToDictionary(k => k.Key, k => l.Sum(k.Value.Ertek));
+            var alap = Kodok.ToDictionary(k => k.Key, k => l.Sum(k.Value.Ertek));
+            osszegek = alap.ToDictionary(k => k.Key, k => k.Key.StartsWith("k_") ? Ezerre(k.Value) : k.Value);
+            foreach (var g in alap.Where(k => k.Key.StartsWith("g_"))) osszegek["k_" + g.Key.Substring(2)] = Ezerre(g.Value);
+            osszegek["szocho_okt_osszesen_ker"] = osszegek["szocho_okt_csok_osszes_ker"] = Ezerre(alap["szocho_okt_osszesen"]);
         }
 
         public decimal? AdatLekerdez(string kod, int honap) => osszegek.TryGetValue(kod ?? "", out decimal d) ? d : 0;
@@ -61,6 +97,10 @@ namespace Ber
         }
 
         public string MegnevezesLekerdez(KontirElemAdat kontir)
-            => Kodok.TryGetValue(kontir.KontirElem?.Azonosito ?? "", out var k) ? k.Nev : kontir.KontirElem?.Azonosito ?? "";
+        {
+            string kod = kontir.KontirElem?.Azonosito ?? "";
+            if (Kodok.TryGetValue(kod, out var k)) return k.Nev;
+            return kod.StartsWith("k_") && Kodok.TryGetValue("g_" + kod.Substring(2), out k) ? k.Nev + " kerekítve" : kod;
+        }
     }
 }

@@ -8,6 +8,8 @@ namespace Ber
         private System.Windows.Forms.Label honapLabel;
         private System.Windows.Forms.Button belepesButton;
         private System.Windows.Forms.Button ugyfeltorzsButton;
+        private System.Windows.Forms.TextBox ujCegNevTextBox;
+        private System.Windows.Forms.Button ujCegButton;
 
         protected override void Dispose(bool disposing)
         {
@@ -22,6 +24,8 @@ namespace Ber
             this.honapLabel = new System.Windows.Forms.Label();
             this.belepesButton = new System.Windows.Forms.Button();
             this.ugyfeltorzsButton = new System.Windows.Forms.Button();
+            this.ujCegNevTextBox = new System.Windows.Forms.TextBox();
+            this.ujCegButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // cegekGridView
@@ -70,14 +74,32 @@ namespace Ber
             this.ugyfeltorzsButton.Text = "Ügyféltörzs";
             this.ugyfeltorzsButton.Click += new System.EventHandler(this.ugyfeltorzsButton_Click);
             // 
+            // ujCegNevTextBox
+            // 
+            this.ujCegNevTextBox.Location = new System.Drawing.Point(12, 356);
+            this.ujCegNevTextBox.Name = "ujCegNevTextBox";
+            this.ujCegNevTextBox.Size = new System.Drawing.Size(350, 20);
+            this.ujCegNevTextBox.TabIndex = 4;
+            // 
+            // ujCegButton
+            // 
+            this.ujCegButton.Location = new System.Drawing.Point(368, 354);
+            this.ujCegButton.Name = "ujCegButton";
+            this.ujCegButton.Size = new System.Drawing.Size(100, 24);
+            this.ujCegButton.TabIndex = 5;
+            this.ujCegButton.Text = "Új cég";
+            this.ujCegButton.Click += new System.EventHandler(this.ujCegButton_Click);
+            // 
             // UgyfelKivalasztForm
             // 
-            this.ClientSize = new System.Drawing.Size(480, 356);
+            this.ClientSize = new System.Drawing.Size(480, 390);
             this.Controls.Add(this.cegekGridView);
             this.Controls.Add(this.honapLabel);
             this.Controls.Add(this.honapNumericUpDown);
             this.Controls.Add(this.belepesButton);
             this.Controls.Add(this.ugyfeltorzsButton);
+            this.Controls.Add(this.ujCegNevTextBox);
+            this.Controls.Add(this.ujCegButton);
             this.Name = "UgyfelKivalasztForm";
             this.Text = "Ügyfél, hónap kiválasztása";
             this.ResumeLayout(false);

@@ -5,8 +5,8 @@ using System.Windows.Forms;
 namespace Ber
 {
     /// <summary>
-    /// Ügyfél (cég) és hónap választása. Enterre vagy a Belépés gombra a kiválasztott céggel és
-    /// hónappal a céges menü nyílik.
+    /// Ügyfél (cég) és hónap választása, új cég felvétele. Enterre vagy a Belépés gombra a
+    /// kiválasztott céggel és hónappal a céges menü nyílik.
     /// </summary>
     public partial class UgyfelKivalasztForm : OsForm
     {
@@ -22,10 +22,32 @@ namespace Ber
             InitializeComponent();
             honapNumericUpDown.Value = Globalis.AktualisHonapInt;
             if (Adatbazis.DB.DbForintBer == null || Adatbazis.DB.DbForintBer.Connection.State != System.Data.ConnectionState.Open) return;
+            CegekBetoltese(VAzon);
+        }
+
+        private void CegekBetoltese(string VAzon)
+        {
             cegekGridView.DataSource = Adatbazis.DB.DbForintBer.VALLAL.OrderBy(v => v.VAzon).ToList()
                 .Select(v => new { Azonosító = v.VAzon, Név = v.VNEV }).ToList();
             foreach (DataGridViewRow sor in cegekGridView.Rows)
                 if ((string)sor.Cells[0].Value == VAzon) cegekGridView.CurrentCell = sor.Cells[0];
+        }
+
+        /// <summary>
+        /// Új cég a megadott névvel, a következő szabad élő azonosítóval ("0" + három számjegy; az
+        /// "1", "2" kezdetűek a törölt cégeké).
+        /// </summary>
+        private void ujCegButton_Click(object sender, EventArgs e)
+        {
+            if (ujCegNevTextBox.Text.Trim() == "") return;
+            int utolso = Adatbazis.DB.DbForintBer.VALLAL.Where(v => v.VAzon.StartsWith("0")).ToList()
+                .Select(v => int.TryParse(v.VAzon, out int n) ? n : 0).DefaultIfEmpty(0).Max();
+            string vazon = (utolso + 1).ToString("D4");
+            Adatbazis.DB.DbForintBer.VALLAL.AddObject(new VALLAL { VAzon = vazon, VNEV = ujCegNevTextBox.Text.Trim(), VTIPUS = Allando.VallalkozasTipusa.Tarsas1,
+                MEP = "", BevEllenjegyzNev = "", BevEllenjegyzAdoszm = "", BevEllenjegyzIgszam = "" });
+            if (!Adatbazis.DB.SaveDB()) return;
+            ujCegNevTextBox.Text = "";
+            CegekBetoltese(vazon);
         }
 
         private string KivalasztottVAzon => cegekGridView.CurrentRow?.Cells[0].Value as string;

@@ -69,5 +69,23 @@ namespace Ber.Tests
                 Assert.Equal("ForintBer_Demo.sdf", z.Entries.Single().FileName);
             Assert.StartsWith("A mentés nem sikerült", new Mentes(Path.Combine(mappa, "nincs"), null, true).GyorsMentes());
         }
+
+        [Fact]
+        public void Dolgozo_jogviszonnyal_visszaolvashato_es_a_cegevel_atsorszamozodik()
+        {
+            UjCeg("0007");
+            var szemely = new SZEMELY { VAzon = "0007", VEZNEV = "Minta", UTONEV = "Anna", ADOAZON = "8390054329" };
+            Adatbazis.DB.DbForintBer.JOGVISZONY.AddObject(new JOGVISZONY { VAzon = "0007", SZEMELY = szemely, FOGMOD = "1", BELEPES = new DateTime(2026, 1, 1) });
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            int azon = szemely.SZEMELYAZ;
+
+            Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer);
+            SZEMELY olvasott = Adatbazis.DB.DbForintBer.SZEMELY.Include("JOGVISZONY").Single(s => s.SZEMELYAZ == azon);
+            Assert.Equal(new DateTime(2026, 1, 1), olvasott.JOGVISZONY.Single().BELEPES);
+
+            Assert.True(Adatbazis.DB.VallalatAtsorszamoazasa("0007", "0008"));
+            Assert.Null(Adatbazis.DB.DbForintBer.VALLAL.FirstOrDefault(v => v.VAzon == "0007"));
+            Assert.Equal("0008", Adatbazis.DB.DbForintBer.SZEMELY.Single(s => s.SZEMELYAZ == azon).VAzon);
+        }
     }
 }
