@@ -48,8 +48,8 @@ namespace Ber.Tests
         {
             Assert.Equal(new[] { Tuple.Create("Első", MsgBoxDialogResult.CustomButton1), Tuple.Create("Második", MsgBoxDialogResult.CustomButton2), Tuple.Create("Harmadik", MsgBoxDialogResult.CustomButton3) },
                 MsgBox.Gombok(MsgButtons.Custom3Buttons, "Első", "Második", "Harmadik"));
-            Assert.Equal(new[] { MsgBoxDialogResult.Yes, MsgBoxDialogResult.No, MsgBoxDialogResult.Cancel }, MsgBox.Gombok(MsgButtons.YesNoCancel).Select(g => g.Item2));
-            Assert.Equal(new[] { "Igen", "Nem", "Mégse" }, MsgBox.Gombok(MsgButtons.YesNoCancel).Select(g => g.Item1));
+            Assert.Equal(new[] { Tuple.Create("Igen", MsgBoxDialogResult.Yes), Tuple.Create("Nem", MsgBoxDialogResult.No), Tuple.Create("Mégse", MsgBoxDialogResult.Cancel) },
+                MsgBox.Gombok(MsgButtons.YesNoCancel));
         }
     }
 }
