@@ -293,8 +293,10 @@ namespace Ber
 
     private void GridView_SizeChanged(object sender, EventArgs e)
     {
-      foreach (DataGridViewColumn col in GridView.Columns)
-        col.MinimumWidth = (int)(col.MinimumWidth * GridView.Width / GridViewElozoWidth);
+      // The layout inside InitializeComponent resizes the grid before the baseline is set.
+      if (GridViewElozoWidth != 0)
+        foreach (DataGridViewColumn col in GridView.Columns)
+          col.MinimumWidth = (int)(col.MinimumWidth * GridView.Width / GridViewElozoWidth);
       GridViewElozoWidth = GridView.Width;
     }
 
