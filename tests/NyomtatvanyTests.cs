@@ -73,6 +73,28 @@ namespace Ber.Tests
         }
 
         [Fact]
+        public void R2_58_negyedeves_bevallas_a_vallalkozo_jarulekaival()
+        {
+            SZAMFEJT sz = CegEgySzamfejtessel("5002", 3, Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1);
+            Adatbazis.DB.DbForintBer.SZAMFEJT.AddObject(new SZAMFEJT { JOGVISZONY = sz.JOGVISZONY, GyorsVAzon = "5002", AKTUALIS = true, HOKOZI = false, IDOSZAK = 1, FOGJEL = sz.FOGJEL,
+                AlkMinAzonosito = "20", SzamfejtesKezdet = Segedeszkoz.HonapEleje(1), SzamfejtesVeg = Segedeszkoz.HonapVege(1), TbJarulekAlap = 100000m, TbJarulekOsszeg = 18500m,
+                SzocHoOsszeg = 13000m, HETIMIDO = 40, Belepes = sz.Belepes, SzuletesiIdo = sz.SzuletesiIdo });
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            var ny = new Nyomtatvany58(Segedeszkoz.HonapEleje(1), Segedeszkoz.HonapVege(3), NyomtatvanyAlap.BevallasTipus.eredeti);
+            Assert.Equal(0, ny.Letrehoz());
+            var m = Ment(ny).Single();
+            Assert.Equal("2658", ny.nyomtatvanyLista.Single().nyomtatvanyinformacio.nyomtatvanyazonosito);
+            Assert.Equal("8390054329", m["adoazonosito_jel"]);
+            Assert.Equal("X", m["egyeni_vallakozo"]);
+            Assert.Equal("65000", m["szocho_ado_osszeg_AT3"]);
+            Assert.Equal("500000", m["tbjarulek_alapja_AT3"]);
+            Assert.Equal("92500", m["tbjarulek_osszeg_AT3"]);
+            Assert.Equal("13000", m["szocho_ado_osszeg_AT1"]);
+            Assert.Equal("18500", m["tbjarulek_osszeg_AT1"]);
+            Assert.False(m.ContainsKey("tbjarulek_osszeg_AT2"));
+        }
+
+        [Fact]
         public void R3_53_szemelyre_es_R4_OEP_foglalkoztatoi_resz()
         {
             SZAMFEJT sz = CegEgySzamfejtessel("5003", 1);
