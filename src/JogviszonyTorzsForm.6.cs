@@ -729,7 +729,7 @@ namespace Ber
                 // Dashes and spaces are removed before the check. A valid number is then written
                 // back in the standard format.
                 string bsz = mezo.FormattedValue.ToString().Replace("-", "").Replace(" ", "");
-                if (!bsz.BankszamlaEllenorzes(true, false))
+                if (bsz != "" && !bsz.BankszamlaEllenorzes(true, false))
                 {
                     mezo.ErrorText = "Hibás bankszámlaszám!";
                 }

@@ -16,7 +16,7 @@ namespace Ber
             juttatas = szamfejtes.szDB.SZEJUT.FirstOrDefault();
             if (juttatas == null)
             {
-                juttatas = new SZEJUT { MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev };
+                juttatas = new SZEJUT { OsszegSzamitasiMod = "-", MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev };
                 szamfejtes.szDB.SZEJUT.Add(juttatas);
                 UresLegyenaJogcim = true;
             }
@@ -52,7 +52,7 @@ namespace Ber
             if (int.TryParse(EgyebJuttatasokListaControl.KivalasztottAzon, out int azon) && azon != juttatas.EGYEBAZ)
             {
                 juttatas.EGYEBJUT = Adatbazis.DB.DbForintBer.EGYEBJUT.FirstOrDefault(e => e.EGYEBAZ == azon);
-                juttatas.SzamitasiMod = null;
+                juttatas.SzamitasiMod = "";
                 UresLegyenaJogcim = false;
             }
             juttatas.OSSZEG = BruttoJovedelemCalcBox.ValueDecimal;

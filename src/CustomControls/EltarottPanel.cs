@@ -163,7 +163,7 @@ namespace Ber.CustomControls
                 for (int honap = 1; honap <= 12; honap++)
                 {
                     GridView.Rows[Sor[Sorok.Jarkedv]].Cells[honap].Value = LetiltasIoVagyN;
-                    GridView.Rows[Sor[Sorok.Megosztas]].Cells[honap].Value = Allando.EltartottMegosztasMod.Nincs1;
+                    GridView.Rows[Sor[Sorok.Megosztas]].Cells[honap].Value = (string)Allando.EltartottMegosztasMod.Nincs1;
                     GridView.Rows[Sor[Sorok.AttvettKedv]].Cells[honap].Value = 0;
                 }
 
