@@ -101,7 +101,7 @@ namespace Ber.Tests
             Assert.Contains("application/pdf", m30);
         }
 
-        [Fact(Skip = "Az SQLite helyettesítő EF szolgáltatója nem tud APPLY joint: a SZAMFEJT.SZTAVOL és SZAMFEJT.SZNEMREND együttes Include-ja elbukik.")]
+        [Fact]
         public void Szabadsag_havi_bontasban_a_kivett_napok_a_honapjukban()
         {
             SZAMFEJT sz = RiportTests.Ceg("5003");

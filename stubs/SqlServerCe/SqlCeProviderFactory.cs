@@ -79,6 +79,10 @@ namespace SqlServerCeStandIn
         public override DbParameter CreateParameter() => SQLite.CreateParameter();
 
         // Entity Framework asks for DbProviderServices here: SQLiteFactory loads System.Data.SQLite.Linq's SQLiteProviderServices.
-        public object GetService(Type serviceType) => ((IServiceProvider)SQLite).GetService(serviceType);
+        public object GetService(Type serviceType)
+        {
+            object szolgaltatas = ((IServiceProvider)SQLite).GetService(serviceType);
+            return szolgaltatas is DbProviderServices s ? new SqlCeProviderServices(s) : szolgaltatas;
+        }
     }
 }
