@@ -51,15 +51,16 @@ namespace Ber
             InitializeComponent();
             menuTipus = tipus;
             Text = tipus == MenuTipus.FoMenu ? "Főmenü" : "Céges menü";
-            int kod = 0;
+            // A menüpont kódját a FoForm a számfejtés típusaként adja tovább (nyilvántartó lap, igazolások): az alkalmazottaké.
+            int kod = (int)Szamfejtes.Tipus.Alkalmazott;
             foreach (string[] csoport in tipus == MenuTipus.FoMenu ? foMenu : cegesMenu)
             {
                 TreeNode szulo = menuTreeView.Nodes.Add(csoport[0]);
-                szulo.Tag = kod++;
+                szulo.Tag = kod;
                 szulo.ForeColor = SystemColors.GrayText;
                 for (int i = 1; i < csoport.Length; i++)
                 {
-                    szulo.Nodes.Add(new TreeNode(csoport[i]) { Tag = kod++ });
+                    szulo.Nodes.Add(new TreeNode(csoport[i]) { Tag = kod });
                 }
             }
             menuTreeView.ExpandAll();
