@@ -14,7 +14,7 @@ namespace Ber
         public event BezarEventHandler BezarEvent;
 
         protected readonly Label cimLabel = new Label { Dock = DockStyle.Top, Height = 35, Font = new Font("Verdana", 12F, FontStyle.Bold), TextAlign = ContentAlignment.MiddleCenter };
-        protected readonly Panel gombPanel = new Panel { Dock = DockStyle.Bottom, Height = 40 };
+        protected readonly Panel gombPanel = new Panel { Dock = DockStyle.Bottom, Size = new Size(1003, 40) };
         protected readonly Button megjelenitButton = new Button { Text = "Megjelenít (Ctrl-Ent)", Size = new Size(180, 27), Location = new Point(810, 6), Anchor = AnchorStyles.Top | AnchorStyles.Right };
         protected readonly Button bezarButton = new Button { Text = "Bezár (Esc)", Size = new Size(139, 27), Location = new Point(12, 6) };
 
@@ -28,6 +28,7 @@ namespace Ber
             Controls.Add(cimLabel);
             EscGomb = bezarButton;
             CtrlEnterGomb = megjelenitButton;
+            BillentyukezelesOsFormon = true;
             megjelenitButton.Click += (s, e) => { using (new HourGlass()) Megjelenit(); };
             bezarButton.Click += (s, e) => { BezarEvent?.Invoke(); Close(); };
         }
