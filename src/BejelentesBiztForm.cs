@@ -12,7 +12,7 @@ namespace Ber
     /// </summary>
     public class BejelentesBiztForm : RiportValasztoForm
     {
-        private readonly JogviszonyGrid GridView = new JogviszonyGrid { Dock = DockStyle.Fill };
+        private readonly JogviszonyGrid GridView = new JogviszonyGrid(new System.ComponentModel.Container()) { Dock = DockStyle.Fill };
         private readonly ComboBox tipusComboBox = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Location = new Point(10, 8), Size = new Size(220, 24) };
         private readonly DateTimePicker kezdetPicker = new DateTimePicker { Location = new Point(240, 8), Size = new Size(130, 24), Format = DateTimePickerFormat.Short };
         private readonly DateTimePicker vegePicker = new DateTimePicker { Location = new Point(380, 8), Size = new Size(130, 24), Format = DateTimePickerFormat.Short };

@@ -11,7 +11,7 @@ namespace Ber
     /// </summary>
     public class HozottKilepoAdatlapForm : RiportValasztoForm
     {
-        private readonly JogviszonyGrid GridView = new JogviszonyGrid { Dock = DockStyle.Fill };
+        private readonly JogviszonyGrid GridView = new JogviszonyGrid(new System.ComponentModel.Container()) { Dock = DockStyle.Fill };
         private readonly DataGridView adatGrid = new DataGridView { Dock = DockStyle.Bottom, Height = 250 };
         private readonly Button mentesButton = new Button { Text = "Mentés", Size = new Size(139, 27), Location = new Point(400, 6) };
         private int jogAzon;
