@@ -192,13 +192,13 @@ namespace Ber
 
             string csaladikedv = "nincs";
             // The sharing mode is compared as a string, so the Allando.EltartottMegosztasMod
-            // members must be strings that match the ToString() form of the stored mode. Any mode
-            // other than the three listed prints "nincs".
-            if (jogviszony.EltartottKedvMegosztasMod.ToString() == Allando.EltartottMegosztasMod.Osszeg2)
+            // members must be strings that match the stored mode. Any mode other than the three
+            // listed, or none stored, prints "nincs".
+            if (jogviszony.EltartottKedvMegosztasMod == Allando.EltartottMegosztasMod.Osszeg2)
                 csaladikedv = "összeg -" + jogviszony.EltartottKedvMegosztasErteke.toStringHu();
-            else if (jogviszony.EltartottKedvMegosztasMod.ToString() == Allando.EltartottMegosztasMod.GyerekekSzama3)
+            else if (jogviszony.EltartottKedvMegosztasMod == Allando.EltartottMegosztasMod.GyerekekSzama3)
                 csaladikedv = "gyermekek száma -" + jogviszony.EltartottKedvMegosztasErteke.toStringHu();
-            else if (jogviszony.EltartottKedvMegosztasMod.ToString() == Allando.EltartottMegosztasMod.OsszegSajatJogv4)
+            else if (jogviszony.EltartottKedvMegosztasMod == Allando.EltartottMegosztasMod.OsszegSajatJogv4)
                 csaladikedv = "saját jogv. -" + jogviszony.EltartottKedvMegosztasErteke.toStringHu();
 
             MezoHozzaad("CSKEDVMEG", csaladikedv);
