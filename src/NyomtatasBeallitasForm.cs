@@ -29,6 +29,7 @@ namespace Ber
             InitializeComponent();
             EscGomb = megseButton;
             CtrlEnterGomb = OKButton;
+            BillentyukezelesOsFormon = true;
             nyomtatoRadioButton.Enabled = nyomtato;
             pdfRadioButton.Enabled = pdf || !nyomtato;
             pdfRadioButton.Checked = pdfRadioButton.Enabled;

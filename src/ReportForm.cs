@@ -19,6 +19,7 @@ namespace Ber
             InitializeComponent();
             EscGomb = bezarButton;
             CtrlEnterGomb = nyomtatasButton;
+            BillentyukezelesOsFormon = true;
             this.keret = keret;
             this.tartalom = tartalom;
             using (new HourGlass())
