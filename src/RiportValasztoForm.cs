@@ -28,6 +28,7 @@ namespace Ber
             Controls.Add(cimLabel);
             EscGomb = bezarButton;
             CtrlEnterGomb = megjelenitButton;
+            BillentyukezelesOsFormon = true;
             megjelenitButton.Click += (s, e) => { using (new HourGlass()) Megjelenit(); };
             bezarButton.Click += (s, e) => { BezarEvent?.Invoke(); Close(); };
         }
