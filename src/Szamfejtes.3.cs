@@ -493,6 +493,8 @@ namespace Ber
             sz.MaxLevonhato = jog.SZAZMAX;
             sz.HaviOsszesLevonhatoNettoSzaz = jog.LEVTILTMER;
             sz.OsszesenLevonando = jog.LEVMAX;
+            // No commission or interest is kept on the employment: the total to deduct is LEVMAX alone.
+            sz.OsszesFizetnedoJutalek = sz.OsszesFizetnedoKamat = 0;
             Levonas l = jog.Levonas;
             if (l != null)
             {

@@ -75,5 +75,21 @@ namespace Ber.Tests
             Assert.Equal(10000m, f.Osszeg);
             Assert.Equal(20000m, levonas.Hatralek);
         }
+
+        [Fact]
+        public void A_levonas_a_teljes_osszegnel_megall()
+        {
+            JOGLEVON levonas = UjLevonas("7003", 20000m, 30000m);
+            NaptarForm.CegesNaptarLetrehozasa();
+            foreach (var (honap, vart) in new[] { (2, 20000m), (3, 10000m) })
+            {
+                Globalis.AktualisHonapInt = honap;
+                var sz = new SZAMFEJT { IDOSZAK = (short)honap, AKTUALIS = true, HOKOZI = false, FOGJEL = levonas.JOGVISZONY.FoglalkozasJellege };
+                levonas.JOGVISZONY.SZAMFEJT.Add(sz);
+                Assert.True(new SzamfejtesAlkalmazott(sz, (short)honap).Szamol());
+                Assert.True(Adatbazis.DB.SaveDB(false));
+                Assert.Equal(vart, sz.SZLEVON.Single(x => x.JOGLEVON == levonas).TENYLEV);
+            }
+        }
     }
 }
