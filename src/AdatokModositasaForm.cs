@@ -30,6 +30,7 @@ namespace Ber
             Controls.Add(szamfejtesek);
             Controls.Add(bezar);
             EscGomb = bezar;
+            BillentyukezelesOsFormon = true;
         }
     }
 }

@@ -93,6 +93,7 @@ namespace Ber
                 Close(MegjelenitesiMod.Lentrol);
             };
             EscGomb = OKButton;
+            BillentyukezelesOsFormon = true;
         }
     }
 }

@@ -16,6 +16,7 @@ namespace Ber
         {
             InitializeComponent();
             EscGomb = megseButton;
+            BillentyukezelesOsFormon = true;
             CtrlEnterGomb = OKButton;
             honapTolUpDown.Value = honapTol ?? Globalis.AktualisHonapInt;
             honapIgUpDown.Value = Globalis.AktualisHonapInt;

@@ -167,6 +167,7 @@ namespace Ber
             ClientSize = new Size(910, 646);
             Text = "Számfejtés";
             EscGomb = BezarButton;
+            BillentyukezelesOsFormon = true;
             ResumeLayout(false);
         }
     }

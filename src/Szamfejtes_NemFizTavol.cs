@@ -29,6 +29,7 @@ namespace Ber
             Controls.Add(OKButton);
             OKButton.Click += (s, e) => { GridView.EndEdit(); if (!csakMegtekintes) Adatbazis.DB.SaveDB(); BezarEvent?.Invoke(); };
             EscGomb = OKButton;
+            BillentyukezelesOsFormon = true;
         }
     }
 }

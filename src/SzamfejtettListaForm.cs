@@ -42,6 +42,7 @@ namespace Ber
             BerlapEmailButton.Click += (s, e) => BerlapEmail();
             BezarButton.Click += (s, e) => { SzamfejtettListaFormBezarEvent?.Invoke(); Close(MegjelenitesiMod.Lentrol); };
             EscGomb = BezarButton;
+            BillentyukezelesOsFormon = true;
             Frissit();
         }
 
