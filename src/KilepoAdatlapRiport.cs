@@ -466,7 +466,7 @@ namespace Ber
             {
                 // The sharing mode of the chosen employment overrides a carried-over "n" whenever
                 // there is a dependant allowance.
-                Mezok["n"] = (jv.EltartottKedvMegosztasMod.ToString() == Allando.EltartottMegosztasMod.Nincs1 || jv.EltartottKedvMegosztasMod.ToString() == Allando.EltartottMegosztasMod.OsszegSajatJogv4 ? Allando.CsaladVHazasMegosztasAdatlap.Egyedul1 :
+                Mezok["n"] = ((jv.EltartottKedvMegosztasMod ?? Allando.EltartottMegosztasMod.Nincs1) == Allando.EltartottMegosztasMod.Nincs1 || (jv.EltartottKedvMegosztasMod ?? Allando.EltartottMegosztasMod.Nincs1) == Allando.EltartottMegosztasMod.OsszegSajatJogv4 ? Allando.CsaladVHazasMegosztasAdatlap.Egyedul1 :
                           Allando.CsaladVHazasMegosztasAdatlap.Megosztva2);
             }
 

@@ -110,6 +110,7 @@ namespace Ber.Tests
             Assert.Contains("8390054329", rtf);
             Assert.DoesNotContain("[!#", rtf);
         }
+
         [Fact]
         public void Kilepo_igazolasok_a_jogviszony_szamfejtesebol()
         {
@@ -119,6 +120,8 @@ namespace Ber.Tests
             sz.SZJAMerteke = 45000;
             sz.TbJarulekOsszeg = 55500;
             sz.NyugdijjJarulekOsszeg = 30000;
+            sz.EltartottKedvezmenyErteke = 66670;
+            j.EltartottKedvMegosztasMod = null;
             Assert.True(Adatbazis.DB.SaveDB(false));
             var jogviszonyok = new List<int> { j.JOGAZON };
 
@@ -126,6 +129,8 @@ namespace Ber.Tests
             var adatlap = new KilepoAdatlapRiport(jogviszonyok);
             adatlap.Szamol(true);
             Assert.Equal(45000m, adatlap.MezoErtekek["65-B"]);
+            // Családi kedvezménnyel, megosztás rögzítése nélkül: egyedül érvényesíti.
+            Assert.Equal((string)Allando.CsaladVHazasMegosztasAdatlap.Egyedul1, adatlap.Mezok["n"]);
 
             // Foglalkoztatói igazolás (C8): a levont járulékok összege.
             var igazolas = new FoglalkoztatoiIgazolasRiport(j.JOGAZON, jogviszonyok, 0, 0, new List<BirosagiVegzesMILRiport.Hatarozat>());
