@@ -58,6 +58,8 @@ namespace Ber
             elonezet.Controls.Add(viewer);
             elonezet.Controls.Add(pdfButton);
             viewer.Betolt(true, true);
+            elonezet.KeyPreview = true;
+            elonezet.KeyDown += (s, e) => { if (e.KeyData == (Keys.Control | Keys.Enter)) pdfButton.PerformClick(); };
             pdfButton.Click += (s, e) =>
             {
                 var beallitas = new NyomtatasBeallitasForm(true, true, false) { FileNev = Segedeszkoz.CegDatumosString(fileNev) + ".pdf" };
