@@ -70,27 +70,24 @@ namespace SqlServerCeStandIn
                     DbExpression bal = Szetvalaszt(u.Left, kulsoValtozo, kulsoOszlopok), jobb = Szetvalaszt(u.Right, kulsoValtozo, jobbOszlopok);
                     return bal == null || jobb == null || !kulsoOszlopok.SequenceEqual(jobbOszlopok) ? null : bal.UnionAll(jobb);
                 }
-                if (!(kifejezes is DbProjectExpression p && p.Input.Expression is DbFilterExpression f && p.Projection is DbNewInstanceExpression sor)) return null;
+                if (!(kifejezes is DbProjectExpression p && p.Input.Expression is DbFilterExpression f && p.Projection is DbNewInstanceExpression sor && sor.ResultType.EdmType is RowType rt)) return null;
                 var maradek = new List<DbExpression>();
                 var belsoOszlopok = new List<string>();
                 foreach (DbExpression tag in Tagok(f.Predicate))
                 {
-                    string kulso = null, belso = null;
-                    if (tag is DbComparisonExpression c && c.ExpressionKind == DbExpressionKind.Equals)
+                    if (tag is DbComparisonExpression c && c.ExpressionKind == DbExpressionKind.Equals
+                        && Ut(c.Left, out string balValtozo) is string balUt && Ut(c.Right, out string jobbValtozo) is string jobbUt)
                     {
-                        string b = Ut(c.Left, kulsoValtozo, out bool balKulso), j = Ut(c.Right, kulsoValtozo, out bool jobbKulso);
-                        if (balKulso != jobbKulso && b != null && j != null) { kulso = balKulso ? b : j; belso = balKulso ? j : b; }
+                        if (balValtozo == kulsoValtozo && jobbValtozo == f.Input.VariableName) { kulsoOszlopok.Add(balUt); belsoOszlopok.Add(jobbUt); continue; }
+                        if (jobbValtozo == kulsoValtozo && balValtozo == f.Input.VariableName) { kulsoOszlopok.Add(jobbUt); belsoOszlopok.Add(balUt); continue; }
                     }
-                    if (kulso != null && belso.StartsWith(f.Input.VariableName + ".")) { kulsoOszlopok.Add(kulso); belsoOszlopok.Add(belso.Substring(f.Input.VariableName.Length + 1)); }
-                    else if (Hivatkozik(tag, kulsoValtozo)) return null;
-                    else maradek.Add(tag);
+                    if (Hivatkozik(tag, kulsoValtozo)) return null;
+                    maradek.Add(tag);
                 }
                 if (kulsoOszlopok.Count == 0 || Hivatkozik(p.Projection, kulsoValtozo)) return null;
                 DbExpression forras = maradek.Count == 0 ? f.Input.Expression : f.Input.Filter(maradek.Aggregate((a, b) => a.And(b)));
                 DbExpressionBinding kotes = forras.BindAs(p.Input.VariableName);
-                var oszlopok = sor.ResultType.EdmType is RowType rt
-                    ? rt.Properties.Select((o, i) => new KeyValuePair<string, DbExpression>(o.Name, sor.Arguments[i])).ToList() : null;
-                if (oszlopok == null) return null;
+                var oszlopok = rt.Properties.Select((o, i) => new KeyValuePair<string, DbExpression>(o.Name, sor.Arguments[i])).ToList();
                 oszlopok.AddRange(belsoOszlopok.Select((o, i) => new KeyValuePair<string, DbExpression>(Kulcs + i, Utvonal(kotes.Variable, o))));
                 return kotes.Project(DbExpressionBuilder.NewRow(oszlopok));
             }
@@ -98,15 +95,15 @@ namespace SqlServerCeStandIn
             static IEnumerable<DbExpression> Tagok(DbExpression e) =>
                 e is DbAndExpression a ? Tagok(a.Left).Concat(Tagok(a.Right)) : new[] { e };
 
-            // "Var.A.B" for a property chain over a variable; kulso tells whether the variable is the outer one.
-            static string Ut(DbExpression e, string kulsoValtozo, out bool kulso)
+            // The path "A.B" of a property chain over a variable, and the variable's name; null for another form.
+            static string Ut(DbExpression e, out string valtozo)
             {
-                kulso = false;
+                valtozo = null;
                 var nevek = new List<string>();
                 while (e is DbPropertyExpression pe) { nevek.Insert(0, pe.Property.Name); e = pe.Instance; }
                 if (!(e is DbVariableReferenceExpression v) || nevek.Count == 0) return null;
-                kulso = v.VariableName == kulsoValtozo;
-                return kulso ? string.Join(".", nevek) : v.VariableName + "." + string.Join(".", nevek);
+                valtozo = v.VariableName;
+                return string.Join(".", nevek);
             }
 
             static DbExpression Utvonal(DbExpression e, string ut) => ut.Split('.').Aggregate(e, (x, nev) => x.Property(nev));
