@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 
 namespace Ber
@@ -10,7 +11,14 @@ namespace Ber
     {
         private Felhasznalo felhasznalo;
 
-        public string Nev => felhasznalo?.Nev ?? "Rendszergazda";
+        /// <summary>A belépési név (FelhasznaloNev): ezzel keresi a felhasználót a DOS-os átvétel is.</summary>
+        public string Nev => felhasznalo?.FelhasznaloNev ?? "Rendszergazda";
+
+        /// <summary>A belépett felhasználó cégei (FelhasznaloCege); belépés nélkül null: minden cég látszik.</summary>
+        public List<string> Cegei => felhasznalo?.FelhasznaloCege.Select(c => c.VAzon).ToList();
+
+        /// <summary>Az új cég a belépett felhasználó cégei közé kerül, hogy az ügyfélválasztóban lássa.</summary>
+        public void CegFelvetele(string vazon) => felhasznalo?.FelhasznaloCege.Add(new FelhasznaloCege { VAzon = vazon });
 
         /// <summary>A riportkészítő csak olvashat: mentései nem íródnak az adatbázisba.</summary>
         public bool Riportkeszito => felhasznalo?.Riportkeszito ?? false;
@@ -26,7 +34,7 @@ namespace Ber
 
         public bool Belepes(string nev, string jelszo)
         {
-            Felhasznalo f = Adatbazis.DB.DbForintBer.Felhasznalo.FirstOrDefault(x => x.Nev == nev);
+            Felhasznalo f = Adatbazis.DB.DbForintBer.Felhasznalo.FirstOrDefault(x => x.FelhasznaloNev == nev);
             if (f == null || (f.Jelszo ?? "") != (jelszo ?? "")) return false;
             felhasznalo = f;
             return true;

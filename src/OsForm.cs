@@ -267,6 +267,12 @@ namespace Ber
             {
                 return true;
             }
+            if (keyData == Keys.Escape && Controls.Count == 0)
+            {
+                // Az üres ablak (gomb nélkül) Esc-re bezárul.
+                Close();
+                return true;
+            }
             if (FoTabControl != null && (keyData == (Keys.Control | Keys.PageDown) || keyData == (Keys.Control | Keys.PageUp)) && FoTabControl.TabCount > 0)
             {
                 int irany = keyData == (Keys.Control | Keys.PageDown) ? 1 : -1;

@@ -59,7 +59,7 @@ namespace Ber
             elonezet.Controls.Add(pdfButton);
             viewer.Betolt(true, true);
             elonezet.KeyPreview = true;
-            elonezet.KeyDown += (s, e) => { if (e.KeyData == (Keys.Control | Keys.Enter)) pdfButton.PerformClick(); };
+            elonezet.KeyDown += (s, e) => { if (e.KeyData == (Keys.Control | Keys.Enter)) pdfButton.PerformClick(); else if (e.KeyData == Keys.Escape) elonezet.Close(); };
             pdfButton.Click += (s, e) =>
             {
                 var beallitas = new NyomtatasBeallitasForm(true, true, false) { FileNev = Segedeszkoz.CegDatumosString(fileNev) + ".pdf" };

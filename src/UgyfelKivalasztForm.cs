@@ -1,12 +1,14 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
 namespace Ber
 {
     /// <summary>
-    /// Ügyfél (cég) és hónap választása, új cég felvétele. Enterre vagy a Belépés gombra a
-    /// kiválasztott céggel és hónappal a céges menü nyílik.
+    /// Ügyfél (cég) és hónap választása, új cég felvétele. Az élő cégek (Vallalatok) közül a belépett
+    /// felhasználó a sajátjait látja. Enterre vagy a Belépés gombra a kiválasztott céggel és hónappal
+    /// a céges menü nyílik.
     /// </summary>
     public partial class UgyfelKivalasztForm : OsForm
     {
@@ -27,7 +29,8 @@ namespace Ber
 
         private void CegekBetoltese(string VAzon)
         {
-            cegekGridView.DataSource = Adatbazis.DB.DbForintBer.VALLAL.OrderBy(v => v.VAzon).ToList()
+            List<string> sajat = Globalis.Felhasznalo?.Cegei;
+            cegekGridView.DataSource = Adatbazis.DB.Vallalatok().ToList().Where(v => sajat == null || sajat.Contains(v.VAzon))
                 .Select(v => new { Azonosító = v.VAzon, Név = v.VNEV }).ToList();
             foreach (DataGridViewRow sor in cegekGridView.Rows)
                 if ((string)sor.Cells[0].Value == VAzon) cegekGridView.CurrentCell = sor.Cells[0];
@@ -45,6 +48,7 @@ namespace Ber
             string vazon = (utolso + 1).ToString("D4");
             Adatbazis.DB.DbForintBer.VALLAL.AddObject(new VALLAL { VAzon = vazon, VNEV = ujCegNevTextBox.Text.Trim(), VTIPUS = Allando.VallalkozasTipusa.Tarsas1,
                 MEP = "", BevEllenjegyzNev = "", BevEllenjegyzAdoszm = "", BevEllenjegyzIgszam = "" });
+            Globalis.Felhasznalo.CegFelvetele(vazon);
             if (!Adatbazis.DB.SaveDB()) return;
             ujCegNevTextBox.Text = "";
             CegekBetoltese(vazon);

@@ -14,6 +14,7 @@ namespace Ber
             Text = "Változások";
             Controls.Add(new TextBox { Dock = DockStyle.Fill, Multiline = true, ReadOnly = true,
                 Text = "Bérszámfejtés " + Globalis.szamfejtesiEv + ", verzió " + Assembly.GetExecutingAssembly().GetName().Version });
+            KeyDown += (s, e) => { if (e.KeyCode == Keys.Escape) Close(); };
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

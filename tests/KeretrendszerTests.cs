@@ -8,7 +8,8 @@ using Xunit;
 namespace Ber.Tests
 {
     /// <summary>
-    /// A keret munkái: a GridViewControl eszközei (S4) és a kontír elemek egyeztetése (S6).
+    /// A keret munkái: főmenü, ügyfélválasztó és céges menü, felhasználók és belépés (S1), az üres
+    /// ablak Esc-re zárul, a GridViewControl eszközei (S4) és a kontír elemek egyeztetése (S6).
     /// A napló fájlok mentése (S2) csak mappaválasztó ablakkal fut, nincs tesztje.
     /// </summary>
     public class KeretrendszerTests
@@ -34,6 +35,85 @@ namespace Ber.Tests
         }
 
         internal static IEnumerable<Control> Vezerlok(Control c) => c.Controls.Cast<Control>().SelectMany(g => new[] { g }.Concat(Vezerlok(g)));
+
+        static T Vezerlo<T>(Control c, string nev) where T : Control => (T)c.Controls.Find(nev, true).Single();
+
+        static List<string> MenuPontok(MenuForm.MenuTipus tipus)
+        {
+            using (var menu = new MenuForm(tipus))
+                return Vezerlok(menu).OfType<TreeView>().Single().Nodes.Cast<TreeNode>().SelectMany(n => n.Nodes.Cast<TreeNode>()).Select(n => n.Text).ToList();
+        }
+
+        /// <summary>Új cég az ügyfélválasztóban, ahogy a felhasználó: név, "Új cég"; a lista azonosítóit adja.</summary>
+        static List<string> UjCegValasztoban(string nev)
+        {
+            using (var valaszto = new UgyfelKivalasztForm("", false))
+            {
+                valaszto.Show();
+                Vezerlo<TextBox>(valaszto, "ujCegNevTextBox").Text = nev;
+                Vezerlo<Button>(valaszto, "ujCegButton").PerformClick();
+                return Vezerlo<DataGridView>(valaszto, "cegekGridView").Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToList();
+            }
+        }
+
+        [Fact]
+        public void S1_csv_atvetel_a_ceges_menuben_a_valaszto_az_uj_cegeket_listazza_a_mintaceg_nelkul()
+        {
+            AdatbazisTests.UjAdatbazis();
+            Assert.DoesNotContain("Átvétel csv állományból", MenuPontok(MenuForm.MenuTipus.FoMenu));
+            Assert.Contains("Átvétel csv állományból", MenuPontok(MenuForm.MenuTipus.CegesMenu));
+            UjCegValasztoban("Alfa Kft");
+            Assert.Equal(new[] { "0001", "0002" }, UjCegValasztoban("Beta Bt"));
+        }
+
+        [Fact]
+        public void S1_felhasznalokezelesben_felvett_felhasznalo_belepesi_nevvel_es_jelszoval_lep_be_a_cegeit_latja()
+        {
+            AdatbazisTests.UjAdatbazis();
+            UjCegValasztoban("Alfa Kft");
+            UjCegValasztoban("Beta Bt");
+            var kezelo = new FelhasznaloKezelo();
+            Assert.False(kezelo.KellBeleptetes());
+            using (var form = new FelhasznalokezelesForm())
+            {
+                form.Show();
+                Vezerlo<Button>(form, "ujButton").PerformClick();
+                Vezerlo<TextBox>(form, "felhasznaloNevTextBox").Text = "kiss";
+                Vezerlo<TextBox>(form, "nevTextBox").Text = "Kiss Anna";
+                Vezerlo<TextBox>(form, "jelszoTextBox").Text = "titok";
+                Vezerlo<CheckedListBox>(form, "cegekCheckedListBox").SetItemChecked(0, true);
+                Vezerlo<Button>(form, "mentesButton").PerformClick();
+                Vezerlo<Button>(form, "ujButton").PerformClick();
+                Vezerlo<TextBox>(form, "felhasznaloNevTextBox").Text = "kiss";
+                Assert.Equal(new[] { "Ilyen felhasználónév már van!" }, Uzenetek(() => Vezerlo<Button>(form, "mentesButton").PerformClick()));
+            }
+            Assert.True(kezelo.KellBeleptetes());
+            Assert.False(kezelo.Belepes("kiss", "rossz"));
+            Assert.False(kezelo.Belepes("Kiss Anna", "titok"));
+            Assert.True(kezelo.Belepes("kiss", "titok"));
+            Assert.Equal("kiss", kezelo.Nev);
+            try
+            {
+                Globalis.Felhasznalo = kezelo;
+                Assert.Equal(new[] { "0001", "0003" }, UjCegValasztoban("Gamma Zrt"));
+            }
+            finally
+            {
+                Globalis.Felhasznalo = new FelhasznaloKezelo();
+            }
+        }
+
+        [Fact]
+        public void Ures_ablak_Esc_re_bezarul_es_jelzi()
+        {
+            bool bezarva = false;
+            var form = new NAVM2MDokumentumStatuszForm();
+            form.BezarEvent += () => bezarva = true;
+            form.Show();
+            Assert.True(Billentyu(form, Keys.Escape));
+            Assert.True(bezarva);
+            Assert.True(form.IsDisposed);
+        }
 
         static bool Billentyu(Control c, Keys billentyu)
         {
