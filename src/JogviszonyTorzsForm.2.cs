@@ -33,7 +33,7 @@ namespace Ber
                 // The field is cleared explicitly so a new record starts with an empty value in
                 // this box.
                 kifNapTextBox.Text = "";
-                jogvSorszamTextBox.Text = jogviszony.JogviszonySorszama?.ToString();
+                jogvSorszamTextBox.Text = jogviszony.JogviszonySorszama?.ToString() ?? "";
                 nevLabel.Text = Segedeszkoz.TeljesNev(szemely, Segedeszkoz.NevTipus.Mostani);
                 // The young-person allowance defaults to "I" when the person turns 25 on or after
                 // the first day of the year; a missing birth date falls back to a date in the
@@ -110,7 +110,7 @@ namespace Ber
             }
 
             utolsoMnapTextBox.Text = jogviszony.UTMUNKNAP.toStringSpecHu();
-            jogvSorszamTextBox.Text = jogviszony.JogviszonySorszama?.ToString();
+            jogvSorszamTextBox.Text = jogviszony.JogviszonySorszama?.ToString() ?? "";
             munkaKorTextBox.Text = jogviszony.MUNKAKOR;
             try
             {
@@ -132,8 +132,8 @@ namespace Ber
                 hetiMunkaidoTextBox.ValueDecimal = jogviszony.HETIMIDO;
             }
 
-            mIdoKezdTextBox.Text = jogviszony.NAPKEZD;
-            mIdoVegTextBox.Text = jogviszony.NAPVEG;
+            mIdoKezdTextBox.Text = jogviszony.NAPKEZD ?? "";
+            mIdoVegTextBox.Text = jogviszony.NAPVEG ?? "";
             // A missing yearly overtime limit is shown as an empty box, so it stays
             // distinguishable from a limit of zero.
             if (jogviszony.MaximalisEvesTulorakSzama == null)
@@ -239,7 +239,7 @@ namespace Ber
 
             AdoLevonChBox.Text = jogviszony.ELLEVONMOD;
             masholTagTextBox.Text = jogviszony.MASHOLTAG == true ? "I" : "N";
-            masikVallAdoTextBox.Text = jogviszony.MASHOLASZ;
+            masikVallAdoTextBox.Text = jogviszony.MASHOLASZ ?? "";
             masikVallNevTextBox.Text = jogviszony.MASHOLNEV;
             mas36TextBox.Text = jogviszony.MASHOL36 == true ? "I" : "N";
             try

@@ -598,7 +598,32 @@ namespace Ber
             }
             eltarottPanel.Frissit(jogviszony, foglJellListaControl.KivalasztottAzon, foglModListaControl.KivalasztottAzon, szocSzovTextBox.Text == "I");
             ActiveControl = UjJogviszony ? (Control)foglJellListaControl : belepDatumTextBox;
+            // A Mono táblázata a RowValidated eseményt nem váltja ki, a CellValidated eseményt pedig
+            // a szerkesztett érték tárolása előtt: ott a cella ellenőrzése a tárolás után
+            // (CellEndEdit) fut újra, a sor ellenőrzése és átvétele pedig a sor elhagyásakor, ahogy
+            // Windows alatt.
+            if (Type.GetType("Mono.Runtime") != null)
+            {
+                foreach (var (racs, cellaEllenorzes, sorEllenorzes) in SorosRacsok)
+                {
+                    racs.CellEndEdit += cellaEllenorzes;
+                    racs.RowLeave += (s, ev) => { if (ev.RowIndex < racs.Rows.Count) sorEllenorzes(s, ev); };
+                }
+            }
         }
+
+        /// <summary>A soronként mentett táblázatok a cella- és a sorellenőrzésükkel.</summary>
+        private (GridViewControl, DataGridViewCellEventHandler, DataGridViewCellEventHandler)[] SorosRacsok => new (GridViewControl, DataGridViewCellEventHandler, DataGridViewCellEventHandler)[]
+        {
+            (LevGridView, LevGridView_CellValidated, LevGridView_RowValidated),
+            (TBEllatasDataGridView, TBEllatasDataGridView_CellValidated, TBEllatasDataGridView_RowValidated),
+            (HTavolGridView, HTavolGridView_CellValidated, HTavolGridView_RowValidated),
+            (BerpotlekDataGridView, BerpotlekDataGridView_CellValidated, BerpotlekDataGridView_RowValidated),
+            (EgyebJutDataGridView, EgyebJutDataGridView_CellValidated, EgyebJutDataGridView_RowValidated),
+            (ElozoHaviBerDataGridView, ElozoHaviBerDataGridView_CellValidated, ElozoHaviBerDataGridView_RowValidated),
+            (ElozoMunkKorDataGridView, ElozoMunkKorDataGridView_CellValidated, ElozoMunkKorDataGridView_RowValidated),
+            (ElozoMunkIdoDataGridView, ElozoMunkIdoDataGridView_CellValidated, ElozoMunkIdoDataGridView_RowValidated),
+        };
 
         /// <summary>
         /// A lapok billentyűkezelői (Ctrl+T, Ctrl+A, F1, F2) az aktív lap szerint kapják a
@@ -625,6 +650,13 @@ namespace Ber
 
         private void OKButton_Click(object sender, EventArgs e)
         {
+            // A szerkesztés alatti cella tárolása, majd minden táblázatsor ellenőrzése és átvétele
+            // (az utoljára szerkesztett sort Mono alatt semmi más nem veszi át).
+            foreach (var (racs, _, _) in SorosRacsok)
+            {
+                racs.EndEdit();
+                racs.ValidateAllRows();
+            }
             ValidateChildren(tabControl);
             ValidateChildren(this);
             string uzenet = TobbJogviszonyOsszefuggesSzabalyok(!UjJogviszony, foglJellListaControl.KivalasztottAzon, foglModListaControl.KivalasztottAzon,
@@ -649,15 +681,15 @@ namespace Ber
         private void MegseButton_Click(object sender, EventArgs e)
         {
             if (MsgBox.Kerdes("Kilép mentés nélkül?", "Kilépés", MessageBoxDefaultButton.Button2) == MsgBoxDialogResult.No) return;
-            // Az új jogviszony és a rácsokban felvett, még nem mentett sorok eldobása, a többi
-            // módosítás felülírása a tárolt értékekkel.
-            foreach (var bejegyzes in Adatbazis.DB.DbForintBer.ObjectStateManager.GetObjectStateEntries(System.Data.EntityState.Added).ToList())
+            // Az új jogviszony és a rácsokban felvett, még nem mentett sorok eldobása, a jogviszony
+            // és a sorai többi módosításának felülírása a tárolt értékekkel (a hívó számfejtés
+            // függő változásai maradnak).
+            var ctx = Adatbazis.DB.DbForintBer;
+            foreach (var bejegyzes in ctx.ObjectStateManager.GetObjectStateEntries(System.Data.EntityState.Added | System.Data.EntityState.Modified)
+                .Where(b => b.Entity == jogviszony || (!(b.Entity is SZAMFEJT) && b.Entity?.GetType().GetProperty("JOGVISZONY")?.GetValue(b.Entity) == jogviszony)).ToList())
             {
-                if (bejegyzes.Entity != null) Adatbazis.DB.DbForintBer.Detach(bejegyzes.Entity);
-            }
-            if (!UjJogviszony)
-            {
-                Adatbazis.DB.DbForintBer.Refresh(System.Data.Objects.RefreshMode.StoreWins, jogviszony);
+                if (bejegyzes.State == System.Data.EntityState.Added) ctx.Detach(bejegyzes.Entity);
+                else ctx.Refresh(System.Data.Objects.RefreshMode.StoreWins, bejegyzes.Entity);
             }
             DialogResult = DialogResult.Cancel;
             Close();
@@ -688,8 +720,8 @@ namespace Ber
                 j.MUNKAKOR = munkaKorTextBox.Text;
                 j.MUNKATR = munkaidoListaControl.KivalasztottAzon;
                 j.HETIMIDO = hetiMunkaidoTextBox.ValueDecimal;
-                j.NAPKEZD = mIdoKezdTextBox.Text;
-                j.NAPVEG = mIdoVegTextBox.Text;
+                j.NAPKEZD = OraPerc(mIdoKezdTextBox);
+                j.NAPVEG = OraPerc(mIdoVegTextBox);
                 j.MaximalisEvesTulorakSzama = Tizedes(maxTuloraCalcBox.Value);
                 j.ELTERO = eltMunkrnTextBox.Text == "X";
                 j.KERETHO = (short?)Szam(eltKeretTextBox.Value);
@@ -703,7 +735,7 @@ namespace Ber
                 j.SzochoTvCsokkKedv = SzochoCsokkentettLista.KivalasztottAzon;
                 j.BERFIZMOD = berfizListaControl.KivalasztottAzon;
                 j.UtalasKozlemeny = KozlemenyTextBox.Text;
-                j.MunkKeretKezdete = DatumDBFormara(MunkKeretKezdetTextBox.Text);
+                j.MunkKeretKezdete = DatumDBFormara(MunkKeretKezdetTextBox.Text + ".01");
                 j.BeosztasNelkOrakKezelese = BeosztasNelkOrakKezeleseChBox.Text == "I";
                 j.EgyszKotelezoenFizBer = KotelezoenFizBerLista.KivalasztottAzon;
                 j.NEBIHTevekenysegAzon = NEBIHTevekenysegAzonTextBox.Text;
@@ -880,6 +912,8 @@ namespace Ber
 
         private static int? Szam(string szoveg) => int.TryParse(szoveg?.Trim(), out int ertek) ? ertek : (int?)null;
         private static decimal? Tizedes(string szoveg) => CalcBox.Ertelmez(szoveg);
+        /// <summary>Óra:perc mező szövege; üresen (csak a maszk írásjele) üres.</summary>
+        private static string OraPerc(MaskedTextBox mezo) => mezo.Text.Trim(' ', ':') == "" ? "" : mezo.Text;
         #endregion
 
         #region Listák, vezérlők beállítása

@@ -72,12 +72,12 @@ namespace Ber
             szDB.KifizetesNapjaString = szDB.JOGVISZONY.KIFNAP ?? "";
             szDB.EgyszKotelezoenFizBer = szDB.JOGVISZONY.EgyszKotelezoenFizBer;
             szDB.BetegszabadsagSzorzo = szDB.JOGVISZONY.SZEMELY.VALLAL.BETSZABSZ ?? 0;
-            szDB.EltartottakSzama = szDB.JOGVISZONY.EltartottakSzama;
-            szDB.KedvezEltartottakSzama = szDB.JOGVISZONY.KedvezEltartottakSzama;
+            szDB.EltartottakSzama = szDB.JOGVISZONY.EltartottakSzamaH(Honap);
+            szDB.KedvezEltartottakSzama = szDB.JOGVISZONY.KedvezEltartottakSzamaH(Honap);
             szDB.KedvezBetegEltartottakSzama = szDB.JOGVISZONY.KedvezBetegEltartottakSzama;
-            szDB.CsaladiKedvJarulekokbol = szDB.JOGVISZONY.CsaladiKedvJarulekokbol;
-            szDB.EltartottKedvMegosztasMod = szDB.JOGVISZONY.EltartottKedvMegosztasMod;
-            szDB.EltartottKedvMegosztasErteke = szDB.JOGVISZONY.EltartottKedvMegosztasErteke;
+            szDB.CsaladiKedvJarulekokbol = szDB.JOGVISZONY.CsaladiKedvJarulekokbolH(Honap);
+            szDB.EltartottKedvMegosztasMod = szDB.JOGVISZONY.EltartottKedvMegosztasModH(Honap);
+            szDB.EltartottKedvMegosztasErteke = szDB.JOGVISZONY.EltartottKedvMegosztasErtekeH(Honap);
             szDB.JarSzemelyiKedv = szDB.JOGVISZONY.JarSzemelyiKedv ?? false;
             szDB.SzemelyiKedvKezdete = szDB.JOGVISZONY.SzemelyiKedvKezdete;
             szDB.SzemelyiKedvVege = szDB.JOGVISZONY.SzemelyiKedvVege;

@@ -71,7 +71,11 @@ namespace Ber.Tests
         public void Csaladi_kedvezmeny_fel_nem_hasznalt_resze_a_TB_jarulekot_csokkenti()
         {
             // Két gyermek: 2 × 266 660 Ft adóalap-kedvezmény; a 33 320 Ft maradék 15%-a (4 998 Ft) a járulékból jön le.
-            SZAMFEJT sz = Alkalmazott(500000, new DateTime(1980, 5, 5), j => { j.EltartottakSzama = 2; j.KedvezEltartottakSzama = 2; });
+            SZAMFEJT sz = Alkalmazott(500000, new DateTime(1980, 5, 5), j =>
+            {
+                for (int i = 0; i < 2; i++)
+                    j.JOGEltartott.Add(new JOGEltartott { ELTARTOTT = new ELTARTOTT { SZEMELY = j.SZEMELY }, Honap = Honap, Tipus = Allando.EltartottTipus.Kedvezmenyezett1 });
+            });
             Assert.Equal(500000m, sz.EltartottKedvezmenyErteke);
             Assert.Equal(0m, sz.SZJAMerteke);
             Assert.Equal(4998m, sz.CsaladiKedvTbJarulekOsszeg);

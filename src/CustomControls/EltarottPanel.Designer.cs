@@ -463,6 +463,7 @@ namespace Ber.CustomControls
             this.GridView.UresCellabolEnterreKovetkezoCella = false;
             this.GridView.CellEnter += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridView_CellEnter);
             this.GridView.CellValidated += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridView_CellValidated);
+            this.GridView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridView_CellValidated);
             this.GridView.Leave += new System.EventHandler(this.GridView_Leave);
             this.GridView.Validating += new System.ComponentModel.CancelEventHandler(this.GridView_Validating);
             // 
