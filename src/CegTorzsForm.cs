@@ -1,19 +1,139 @@
+using System;
+using System.Drawing;
+using System.Globalization;
+using System.Linq;
+using System.Windows.Forms;
+
 namespace Ber
 {
     /// <summary>
-    /// A FoForm menüjéből nyíló ablak. Saját funkciója nem része ennek a kódnak: a FoForm által
-    /// használt tagjai vannak meg (cím, konstruktor, bezárás esemény).
+    /// Cégadatok: a cég (VALLAL) azon adatai, amelyeket a bevallások, a statisztikai adatszolgáltatás,
+    /// a főkönyvi feladás, a NAV M2M lekérdezés és a számfejtés olvasnak, adat–érték listában; a kódolt
+    /// adatoknál a lehetséges értékek is látszanak. Mentés: Ctrl+Enter, kilépés mentés nélkül: Esc.
     /// </summary>
     public partial class CegTorzsForm : OsForm
     {
         public delegate void BezarEventHandler();
         public event BezarEventHandler BezarEvent;
+
+        /// <summary>A lista sorai: tulajdonság, felirat, és ha kódolt, a kódkészlete.</summary>
+        private static readonly (string Mezo, string Felirat, ListBoxDataSourceSet Kodok)[] Mezok =
+        {
+            ("VNEV", "Cég neve", null), ("VTIPUS", "Vállalkozás típusa", new Allando.VallalkozasTipusa()),
+            ("AdofizetesModja", "Adózás módja", new Allando.AdofizetesModja()), ("ADOSZAM", "Adószám", null),
+            ("KSHSZAM", "KSH statisztikai számjel", null), ("IRSZAM", "Irányítószám", null), ("HELYSEG", "Helység", null),
+            ("UTCA", "Közterület neve", null), ("KOZTER", "Közterület jellege", null), ("HAZSZAM", "Házszám", null),
+            ("EPULET", "Épület", null), ("LEPCSO", "Lépcsőház", null), ("EMELET", "Emelet", null), ("AJTO", "Ajtó", null),
+            ("TELEFON", "Telefon", null), ("EMAIL", "E-mail", null), ("UGYINT", "Ügyintéző", null),
+            ("MJNEV", "Munkáltatói jogkör gyakorlója", null), ("MJBEOSZT", "Munkáltatói jogkör gyakorlójának beosztása", null),
+            ("MunkaltatoiJogkTelefon", "Munkáltatói jogkör gyakorlójának telefonja", null), ("MunkaltatoiJogkEMail", "Munkáltatói jogkör gyakorlójának e-mail címe", null),
+            ("TBKIFHELY", "TB kifizetőhely", new Allando.TBKifizetoHely()), ("TBj56ATipus", "Tbj. 56/A. szerinti foglalkoztatás", new Allando.Tbj56A()),
+            ("ALAKUL", "Alakulás dátuma", null), ("CEGVEGE", "Megszűnés dátuma", null),
+            ("FELVEG", "Felszámolás, végelszámolás", new Allando.FelszamolasTipus()), ("FELSZKOD", "Bevallás fajtája (kód)", null),
+            ("KELLKTG", "Költséghely", new Allando.KoltseghelyTipusa()), ("KtghelyFelosztasMasolas", "Költséghely-felosztás másolása előző hónapról", null),
+            ("BETSZABSZ", "Betegszabadság szorzója", null),
+        };
+
+        private readonly VALLAL vallalat;
+        private readonly GridViewControl GridView = new GridViewControl { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false,
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, KeresesEngedelyezett = true };
+        private readonly Button OKButton = new Button { Text = "Mentés (Ctrl-Ent)", Size = new Size(150, 27) };
+        private readonly Button MegseButton = new Button { Text = "Mégse (Esc)", Size = new Size(150, 27) };
+
         public CegTorzsForm(string VAzon)
         {
             Text = "Cégadatok";
+            ClientSize = new Size(1000, 640);
+            vallalat = Adatbazis.DB.DbForintBer.VALLAL.First(v => v.VAzon == VAzon);
+            GridView.Columns.Add(new DataGridViewTextBoxColumn { Name = "ADAT", HeaderText = "Adat", ReadOnly = true, FillWeight = 30 });
+            GridView.Columns.Add(new DataGridViewTextBoxColumn { Name = "ERTEK", HeaderText = "Érték", FillWeight = 30 });
+            GridView.Columns.Add(new DataGridViewTextBoxColumn { Name = "KODOK", HeaderText = "Lehetséges értékek", ReadOnly = true, FillWeight = 40 });
+            foreach (var m in Mezok)
+                GridView.Rows.Add(m.Felirat, Szoveg(typeof(VALLAL).GetProperty(m.Mezo).GetValue(vallalat, null)),
+                    m.Kodok == null ? "" : KodLista(m.Kodok));
+            var gombok = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
+            gombok.Controls.AddRange(new Control[] { OKButton, MegseButton });
+            Controls.Add(GridView);
+            Controls.Add(gombok);
+            Controls.Add(new Label { Text = "Cégadatok: " + vallalat.VAzon, Dock = DockStyle.Top, Height = 35, Font = new Font("Verdana", 12F, FontStyle.Bold), TextAlign = ContentAlignment.MiddleCenter });
+
+            BillentyukezelesOsFormon = true;
+            EscGomb = MegseButton;
+            CtrlEnterGomb = OKButton;
+            OKButton.Click += (s, e) => Ment();
+            MegseButton.Click += (s, e) => Close();
+            Load += (s, e) => GridView.CurrentCell = GridView.Rows[0].Cells["ERTEK"];
+            ActiveControl = GridView;
         }
 
-        protected override void OnFormClosed(System.Windows.Forms.FormClosedEventArgs e)
+        /// <summary>A kódkészlet a felhasználónak: "kód = szöveg, ...".</summary>
+        internal static string KodLista(ListBoxDataSourceSet kodok) => string.Join(", ", kodok.ToList().Where(k => k.Azon != "").Select(k => k.Azon + " = " + k.Szoveg));
+
+        /// <summary>Az érték a listában: dátum ÉÉÉÉ.HH.NN, logikai Igen/Nem, szám pont tizedesjellel.</summary>
+        internal static string Szoveg(object ertek)
+        {
+            switch (ertek)
+            {
+                case null: return "";
+                case DateTime d: return d.ToString("yyyy.MM.dd");
+                case bool b: return b ? "Igen" : "Nem";
+                case decimal d: return d.ToString("0.####", CultureInfo.InvariantCulture);
+                default: return ertek.ToString();
+            }
+        }
+
+        /// <summary>
+        /// A beírt érték a tulajdonság típusára alakítva: szövegnél a levágott szöveg, egyébként üres
+        /// beírásra null (nem nullázható típusnál 0, ill. hamis); dátum ÉÉÉÉ.HH.NN, logikai Igen/Nem (I/N, 1/0). Hibás beírásra FormatException.
+        /// </summary>
+        internal static object Ertek(Type tipus, object beirt)
+        {
+            if (beirt is bool logikai) return logikai;
+            string szoveg = (beirt?.ToString() ?? "").Trim();
+            if (tipus == typeof(string)) return szoveg;
+            Type alap = Nullable.GetUnderlyingType(tipus);
+            if (szoveg == "") return alap != null ? null : Activator.CreateInstance(tipus);
+            alap = alap ?? tipus;
+            if (alap == typeof(DateTime)) return OsForm.DatumDBFormara(szoveg) ?? throw new FormatException();
+            if (alap == typeof(bool))
+            {
+                int i = Array.IndexOf(new[] { "igen", "i", "1", "nem", "n", "0" }, szoveg.ToLower());
+                return i < 0 ? throw new FormatException() : i < 3;
+            }
+            return Convert.ChangeType(szoveg.Replace(" ", "").Replace(',', '.'), alap, CultureInfo.InvariantCulture);
+        }
+
+        private void Ment()
+        {
+            GridView.EndEdit();
+            var ertekek = new object[Mezok.Length];
+            for (int i = 0; i < Mezok.Length; i++)
+            {
+                try
+                {
+                    ertekek[i] = Ertek(typeof(VALLAL).GetProperty(Mezok[i].Mezo).PropertyType, GridView.Rows[i].Cells["ERTEK"].Value);
+                }
+                catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is InvalidCastException)
+                {
+                    GridView.CurrentCell = GridView.Rows[i].Cells["ERTEK"];
+                    MsgBox.Hiba("Hibás érték: " + Mezok[i].Felirat, "Hiba!");
+                    return;
+                }
+            }
+            if ((string)ertekek[0] == "")
+            {
+                GridView.CurrentCell = GridView.Rows[0].Cells["ERTEK"];
+                MsgBox.Hiba("A cég neve nem lehet üres!", "Hiba!");
+                return;
+            }
+            for (int i = 0; i < Mezok.Length; i++)
+                typeof(VALLAL).GetProperty(Mezok[i].Mezo).SetValue(vallalat, ertekek[i], null);
+            vallalat.MODDATE = DateTime.Now;
+            vallalat.MODNEV = Globalis.Felhasznalo?.Nev;
+            if (Adatbazis.DB.SaveDB()) Close();
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
         {
             base.OnFormClosed(e);
             BezarEvent?.Invoke();
