@@ -20,6 +20,10 @@ namespace Ber
                 return Adatbazis.DB.DbForintBer.POTLEK.Where(p => p.VAzon == vazon || p.VAzon == null).ToList().Select(p => new KeyValuePair<int, string>(p.POTAZON, p.POTNEV));
             })
         {
+            // Szerkesztve: a közös (cég nélküli) sorok.
+            Szerkesztheto(Adatbazis.DB.DbForintBer.POTLEK, p => p.VAzon == null, p => { },
+                ("POTAZON", "Kód"), ("POTNEV", "Pótlék megnevezése"), ("POTLJELL", "Jelleg (" + CegTorzsForm.KodLista(new Allando.BerpotlekJelleg()) + ")"),
+                ("SzamitasiMod", "Számítási mód (" + CegTorzsForm.KodLista(new Allando.BerpotlekSzamitasModja()) + ")"));
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

@@ -20,6 +20,14 @@ namespace Ber
                 return Adatbazis.DB.DbForintBer.EGYEBJUT.Where(p => p.VAzon == vazon || p.VAzon == null).ToList().Select(p => new KeyValuePair<int, string>(p.EGYEBAZ, p.EGYEBNEV));
             })
         {
+            // Szerkesztve: a közös (cég nélküli) sorok.
+            Szerkesztheto(Adatbazis.DB.DbForintBer.EGYEBJUT, p => p.VAzon == null, p => { },
+                ("EGYEBAZ", "Kód"), ("EGYEBNEV", "Juttatás megnevezése"), ("SzamitasiMod", "Számítási mód (" + CegTorzsForm.KodLista(new Allando.EgyebjutSzamitasiMod()) + ")"),
+                ("TermeszetbeniTipus", "Természetbeni típus (" + CegTorzsForm.KodLista(new Allando.TermeszetbeniTipus()) + ")"), ("Rendszeres", "Rendszeres"),
+                ("KifizetendoOsszegben", "Kifizetendő összegben"), ("EgyeniJarulekKoteles", "Egyéni járulékköteles"), ("SzocialisHozAdoKoteles", "Szocho köteles"),
+                ("SzochjMaganszemelyKoteles", "Magánszemély szochója"), ("OsztalekTipus", "Osztalék"), ("LevonasAlapja", "Levonás alapja"),
+                ("LevonhatoFT", "Adómentes Ft"), ("LevonhatoSzazalek", "Adómentes %"), ("BerenKivuliErthatFT", "Béren kívüli határ Ft"),
+                ("BerenKivuliErthatSzaz", "Béren kívüli határ %"), ("LevonhatoEUR", "Levonható EUR"), ("EUROradij", "Euró napidíj"), ("Biztosito", "Biztosító kódja"));
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

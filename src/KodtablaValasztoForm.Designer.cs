@@ -37,6 +37,7 @@ namespace Ber
             // GridView
             // 
             this.GridView.AllowUserToAddRows = false;
+            this.GridView.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
             this.GridView.AllowUserToDeleteRows = false;
             this.GridView.AutoSizeColumnsMode = System.Windows.Forms.DataGridViewAutoSizeColumnsMode.Fill;
             this.GridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
@@ -64,6 +65,7 @@ namespace Ber
             // 
             // OKButton
             // 
+            this.OKButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
             this.OKButton.Location = new System.Drawing.Point(453, 429);
             this.OKButton.Name = "OKButton";
             this.OKButton.Size = new System.Drawing.Size(135, 27);
@@ -73,6 +75,7 @@ namespace Ber
             // 
             // MegseButton
             // 
+            this.MegseButton.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
             this.MegseButton.Location = new System.Drawing.Point(12, 429);
             this.MegseButton.Name = "MegseButton";
             this.MegseButton.Size = new System.Drawing.Size(135, 27);

@@ -1,5 +1,8 @@
 using System;
 using System.Collections.Generic;
+using System.Data;
+using System.Data.Objects;
+using System.Data.Objects.DataClasses;
 using System.Linq;
 using System.Windows.Forms;
 using log4net;
@@ -9,7 +12,8 @@ namespace Ber
     /// <summary>
     /// Egy kódtábla sorainak listája (bérpótlékok, egyéb juttatások, levonások, TB ellátások).
     /// Választó módban (a jogviszony törzs F1-re nyitja) a kiválasztott sor kódját adja vissza az
-    /// Aktualis tulajdonságban, Mégse esetén -1-et.
+    /// Aktualis tulajdonságban, Mégse esetén -1-et. Nem választó módban, ha a leszármazott megadja a
+    /// tábla oszlopait (Szerkesztheto), a sorok szerkeszthetők és újak vehetők fel; a Mentés (Ctrl+Enter) ment.
     /// </summary>
     public partial class KodtablaValasztoForm : OsForm
     {
@@ -17,6 +21,14 @@ namespace Ber
 
         private readonly bool valaszto;
         private readonly Func<IEnumerable<KeyValuePair<int, string>>> sorok;
+
+        // Szerkesztő mód: a tábla típusa, oszlopai (az első a kód), a szerkesztett sorok, új sor, felvétel, a tábla összes kódja.
+        private Type tipus;
+        private (string Mezo, string Fejlec)[] oszlopok;
+        private Func<IEnumerable<EntityObject>> szerkesztettSorok;
+        private Func<EntityObject> ujSor;
+        private Action<EntityObject> felvesz;
+        private Func<IEnumerable<int>> kodok;
 
         /// <summary>
         /// A kiválasztott kód; -1 ha nincs választás. Megnyitás előtt beállítva arra a sorra áll.
@@ -37,12 +49,99 @@ namespace Ber
             OKButton.Text = valaszto ? "Választ (Ent)" : "OK (Ent)";
         }
 
+        /// <summary>
+        /// Szerkesztő mód (csak nem választó módban): a tábla sajat sorai a megadott oszlopokkal (az első a
+        /// kód, meglévő sornál nem írható); az új sor az uj szerint kap alapértékeket (pl. a cég azonosítóját).
+        /// </summary>
+        protected void Szerkesztheto<T>(ObjectSet<T> tabla, Func<T, bool> sajat, Action<T> uj, params (string Mezo, string Fejlec)[] oszlopok) where T : EntityObject, new()
+        {
+            if (valaszto) return;
+            tipus = typeof(T);
+            this.oszlopok = oszlopok;
+            szerkesztettSorok = () => tabla.ToList().Where(sajat);
+            ujSor = () => { T t = new T(); uj(t); return t; };
+            felvesz = t => tabla.AddObject((T)t);
+            kodok = () => tabla.ToList().Select(t => (int)tipus.GetProperty(oszlopok[0].Mezo).GetValue(t, null));
+            EnterGomb = null;
+            CtrlEnterGomb = OKButton;
+            OKButton.Text = "Mentés (Ctrl-Ent)";
+            ClientSize = new System.Drawing.Size(Math.Min(1000, Math.Max(600, 90 * oszlopok.Length)), ClientSize.Height);
+        }
+
+        private void SzerkesztesBetoltese()
+        {
+            GridView.ReadOnly = false;
+            GridView.AllowUserToAddRows = true;
+            GridView.SelectionMode = DataGridViewSelectionMode.CellSelect;
+            GridView.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.None;
+            // A hosszú fejléc (a kódok listájával) a cellába lépve az állapotsorban olvasható.
+            GridView.CellEnter += (s, e) => Program.foForm.InfoSav = GridView.Columns[e.ColumnIndex].ToolTipText;
+            FormClosed += (s, e) => Program.foForm.InfoSav = "";
+            GridView.DuplaKattGomb = null;
+            GridView.Columns.Clear();
+            foreach (var o in oszlopok)
+            {
+                Type t = tipus.GetProperty(o.Mezo).PropertyType;
+                DataGridViewColumn oszlop = t == typeof(bool) || t == typeof(bool?) ? (DataGridViewColumn)new DataGridViewCheckBoxColumn() : new DataGridViewTextBoxColumn();
+                oszlop.Name = o.Mezo;
+                oszlop.HeaderText = oszlop.ToolTipText = o.Fejlec;
+                oszlop.Width = GridView.Columns.Count == 0 ? 60 : GridView.Columns.Count == 1 ? 220 : 110;
+                GridView.Columns.Add(oszlop);
+            }
+            foreach (EntityObject sor in szerkesztettSorok().OrderBy(s => tipus.GetProperty(oszlopok[0].Mezo).GetValue(s, null)))
+            {
+                int i = GridView.Rows.Add(oszlopok.Select(o => tipus.GetProperty(o.Mezo).GetValue(sor, null)).Select(v => v is bool ? v : CegTorzsForm.Szoveg(v)).ToArray());
+                GridView.Rows[i].Tag = sor;
+                GridView.Rows[i].Cells[0].ReadOnly = true;
+            }
+        }
+
+        /// <summary>A rács sorainak mentése: a kód egész szám, új sornál a táblában még nem létező.</summary>
+        private bool SzerkesztesMentese()
+        {
+            GridView.EndEdit();
+            var foglalt = new HashSet<int>(kodok());
+            var ujak = new List<EntityObject>();
+            foreach (DataGridViewRow sor in GridView.Rows)
+            {
+                if (sor.IsNewRow || sor.Tag == null && !sor.Cells.Cast<DataGridViewCell>().Any(c => c.Value is bool b ? b : !string.IsNullOrWhiteSpace(c.Value as string))) continue;
+                EntityObject entitas = sor.Tag as EntityObject ?? ujSor();
+                foreach (DataGridViewCell cella in sor.Cells)
+                {
+                    var tulajdonsag = tipus.GetProperty(oszlopok[cella.ColumnIndex].Mezo);
+                    object ertek;
+                    try
+                    {
+                        ertek = CegTorzsForm.Ertek(tulajdonsag.PropertyType, cella.Value);
+                    }
+                    catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is InvalidCastException)
+                    {
+                        GridView.CurrentCell = cella;
+                        MsgBox.Hiba("Hibás érték: " + (sor.Index + 1) + ". sor, " + oszlopok[cella.ColumnIndex].Fejlec, "Hiba!");
+                        return false;
+                    }
+                    if (cella.ColumnIndex == 0 && sor.Tag == null && ((int)ertek <= 0 || !foglalt.Add((int)ertek)))
+                    {
+                        GridView.CurrentCell = cella;
+                        MsgBox.Hiba("A(z) " + ertek + " kód nem vehető fel: már létezik, vagy nem pozitív szám!", "Hiba!");
+                        return false;
+                    }
+                    tulajdonsag.SetValue(entitas, ertek, null);
+                }
+                if (sor.Tag == null) ujak.Add(entitas);
+            }
+            ujak.ForEach(felvesz);
+            return Adatbazis.DB.SaveDB();
+        }
+
         private void KodtablaValasztoForm_Load(object sender, EventArgs e)
         {
             try
             {
                 GridView.Rows.Clear();
-                foreach (var sor in sorok().OrderBy(s => s.Key))
+                if (tipus != null)
+                    SzerkesztesBetoltese();
+                else foreach (var sor in sorok().OrderBy(s => s.Key))
                 {
                     int i = GridView.Rows.Add(sor.Key, sor.Value);
                     GridView.Rows[i].Tag = sor.Key;
@@ -60,6 +159,7 @@ namespace Ber
 
         private void OKButton_Click(object sender, EventArgs e)
         {
+            if (tipus != null && !SzerkesztesMentese()) return;
             Aktualis = -1;
             if (valaszto && GridView.CurrentRow != null && GridView.CurrentRow.Tag != null)
                 Aktualis = (int)GridView.CurrentRow.Tag;
@@ -68,6 +168,9 @@ namespace Ber
 
         private void MegseButton_Click(object sender, EventArgs e)
         {
+            // Egy félbehagyott mentés már beírt értékei elvesznek.
+            foreach (EntityObject sor in GridView.Rows.Cast<DataGridViewRow>().Select(r => r.Tag).OfType<EntityObject>().Where(s => s.EntityState == EntityState.Modified))
+                Adatbazis.DB.DbForintBer.Refresh(RefreshMode.StoreWins, sor);
             Aktualis = -1;
             Close();
         }

@@ -20,6 +20,12 @@ namespace Ber
                 return Adatbazis.DB.DbForintBer.Levonas.Where(p => p.VAzon == vazon || p.VAzon == null).ToList().Select(p => new KeyValuePair<int, string>(p.LEVAZON, p.LEVNEV));
             })
         {
+            // Szerkesztve: céges módban a cég saját sorai, különben a közös sorok.
+            string sajatVAzon = Ceges ? Adatbazis.DB.vallalat?.VAzon : null;
+            Szerkesztheto(Adatbazis.DB.DbForintBer.Levonas, l => l.VAzon == sajatVAzon, l => l.VAzon = sajatVAzon,
+                ("LEVAZON", "Kód"), ("LEVNEV", "Levonás megnevezése"), ("Vht63szerint", "Bírósági végzés (Vht. 63.)"), ("AdoalapotCsokkenti", "Adóalapot csökkenti"),
+                ("BerelolegLevonasa", "Bérelőleg"), ("BruttoNettoKifiz", "Miből (" + CegTorzsForm.KodLista(new Allando.LevonasBNK()) + ")"),
+                ("CsaladiKedvezmenyMentesseg", "Családi kedvezmény mentes"), ("NemKevesebbOregNyugdij", "Öregségi nyugdíjminimum marad"));
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)
