@@ -22,19 +22,21 @@ namespace Ber
         {
             private readonly int szemelyAz;
 
+            /// <summary>A név és az adóazonosító paraméter már itt kell: a riport az adatforrások előtt olvassa a paramétereket.</summary>
             public M30Riport(int szemelyAz)
             {
                 this.szemelyAz = szemelyAz;
                 DefinicioNev = "M30Report.rdlc";
                 AdatForrasNev = "DataSet";
+                SZEMELY sz = Adatbazis.DB.DbForintBer.SZEMELY.First(s => s.SZEMELYAZ == szemelyAz);
+                FileNev = Segedeszkoz.CegDatumosString("M30_igazolas_" + Segedeszkoz.TeljesNev(sz, Segedeszkoz.NevTipus.Mostani));
+                ParameterHozzaad(new ReportParameter("ExtraString2", Segedeszkoz.TeljesNev(sz, Segedeszkoz.NevTipus.Mostani)));
+                ParameterHozzaad(new ReportParameter("ExtraString3", "Adóazonosító: " + sz.ADOAZON));
             }
 
             public override List<ReportDataSource> AdatForras()
             {
                 SZEMELY sz = Adatbazis.DB.DbForintBer.SZEMELY.First(s => s.SZEMELYAZ == szemelyAz);
-                FileNev = Segedeszkoz.CegDatumosString("M30_igazolas_" + Segedeszkoz.TeljesNev(sz, Segedeszkoz.NevTipus.Mostani));
-                ParameterHozzaad(new ReportParameter("ExtraString2", Segedeszkoz.TeljesNev(sz, Segedeszkoz.NevTipus.Mostani)));
-                ParameterHozzaad(new ReportParameter("ExtraString3", "Adóazonosító: " + sz.ADOAZON));
                 var sorok = sz.SZJAAdatlapAdat.OrderBy(a => a.Cimke)
                     .Select(a => (object)new { Sor = a.Cimke, Ertek = a.SzamErtek?.ToString("#,0") ?? a.StringErtek }).ToList();
                 return new List<ReportDataSource> { new ReportDataSource(AdatForrasNev, sorok) };
