@@ -1,17 +1,23 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
+using System.Text;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Ber.CustomControls;
+using Microsoft.Reporting.WinForms;
+using Newtonsoft.Json.Linq;
 using Xunit;
 
 namespace Ber.Tests
 {
     /// <summary>
     /// Törzsadatok: számított mezők kézi módosítása (M3), kilépő negyedéves járulékalapjai (M4),
-    /// személy- és jogviszonyválasztó rácsok (M5), előző évi kódtáblák átvétele (I2).
+    /// személy- és jogviszonyválasztó rácsok (M5), előző évi kódtáblák átvétele (I2), és a jobok
+    /// által olvasott adatok képernyői: cégadatok, kódtáblák, SZJA adatlap, főkönyvi kontírozás, NAV M2M felhasználó.
     /// </summary>
     public class TorzsadatTests
     {
@@ -139,6 +145,170 @@ namespace Ber.Tests
             Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false);
             Assert.Equal(new[] { "1 Éjszakai pótlék", "2 Veszélyességi pótlék", "3 Műszakpótlék" },
                 Adatbazis.DB.DbForintBer.POTLEK.OrderBy(t => t.POTAZON).ToList().Select(t => t.POTAZON + " " + t.POTNEV));
+        }
+            static GridViewControl Racs(Form form) => KeretrendszerTests.Vezerlok(form).OfType<GridViewControl>().Single(g => !(g is SzemelyGrid));
+
+        static List<string> Gomb(Form form, string felirat) =>
+            KeretrendszerTests.Uzenetek(KeretrendszerTests.Vezerlok(form).OfType<Button>().Single(b => b.Text.StartsWith(felirat)).PerformClick);
+
+        [Fact]
+        public void Cegadatok_a_cegbe_mentodnek_hibas_ertek_eseten_semmi()
+        {
+            AdatbazisTests.UjCeg("5301");
+            using (var form = new CegTorzsForm("5301"))
+            {
+                form.Show();
+                GridViewControl racs = Racs(form);
+                DataGridViewCell Ertek(string adat) => racs.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ADAT"].Value == adat).Cells["ERTEK"];
+                Assert.Equal("12345676-2-41", Ertek("Adószám").Value);
+                Ertek("KSH statisztikai számjel").Value = "12345676620111301";
+                Ertek("Adózás módja").Value = "5";
+                Ertek("Alakulás dátuma").Value = "2020.13.01";
+                Ertek("Költséghely-felosztás másolása előző hónapról").Value = "igen";
+                Ertek("Betegszabadság szorzója").Value = "0,7";
+                Assert.Contains("Hibás érték: Alakulás dátuma", Gomb(form, "Mentés").Single());
+                Assert.Null(Adatbazis.DB.vallalat.KSHSZAM);
+                Ertek("Alakulás dátuma").Value = "2020.01.15";
+                Assert.Empty(Gomb(form, "Mentés"));
+                Assert.False(form.Visible);
+            }
+            Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false);
+            VALLAL ceg = Adatbazis.DB.DbForintBer.VALLAL.Single(v => v.VAzon == "5301");
+            Assert.Equal("12345676620111301", ceg.KSHSZAM);
+            Assert.Equal(5, ceg.AdofizetesModja);
+            Assert.Equal(new DateTime(2020, 1, 15), ceg.ALAKUL);
+            Assert.True(ceg.KtghelyFelosztasMasolas);
+            Assert.Equal(0.7m, ceg.BETSZABSZ);
+            Assert.Equal("", ceg.TELEFON);
+        }
+
+        [Fact]
+        public void Levonas_jogcim_a_ceg_sajat_sora_foglalt_kod_nem_veheto_fel_valaszto_a_kozoset_is_adja()
+        {
+            AdatbazisTests.UjCeg("5302");
+            Adatbazis.DB.DbForintBer.Levonas.AddObject(new Levonas { LEVAZON = 7, LEVNEV = "Tagdíj" });
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            using (var form = new LevonasokForm(false, true))
+            {
+                form.Show();
+                GridViewControl racs = Racs(form);
+                Assert.Equal(1, racs.Rows.Count);
+                DataGridViewRow sor = racs.Rows[racs.Rows.Add()];
+                sor.Cells["LEVAZON"].Value = "7";
+                sor.Cells["LEVNEV"].Value = "Letiltás";
+                sor.Cells["Vht63szerint"].Value = true;
+                sor.Cells["BruttoNettoKifiz"].Value = "N";
+                Assert.Contains("7 kód nem vehető fel", Gomb(form, "Mentés").Single());
+                sor.Cells["LEVAZON"].Value = "8";
+                Assert.Empty(Gomb(form, "Mentés"));
+            }
+            Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false);
+            Levonas uj = Adatbazis.DB.DbForintBer.Levonas.Single(l => l.LEVAZON == 8);
+            Assert.Equal(new object[] { "5302", "Letiltás", true, "N", false }, new object[] { uj.VAzon, uj.LEVNEV, uj.Vht63szerint, uj.BruttoNettoKifiz, uj.AdoalapotCsokkenti });
+            Assert.Null(Adatbazis.DB.DbForintBer.Levonas.Single(l => l.LEVAZON == 7).VAzon);
+
+            Assert.True(Adatbazis.DB.AktualisVallalatBeallitasa("5302"));
+            using (var valaszto = new LevonasokForm(true, true))
+            {
+                valaszto.Show();
+                GridViewControl racs = Racs(valaszto);
+                Assert.Equal(new[] { 7, 8 }, racs.Rows.Cast<DataGridViewRow>().Select(r => (int)r.Tag));
+                racs.CurrentCell = racs.Rows[1].Cells[0];
+                Gomb(valaszto, "Választ");
+                Assert.Equal(8, valaszto.AktualisLevonasAzon);
+            }
+        }
+
+        [Fact]
+        public void SZJA_adatlap_ertekei_a_53_bevallasba_es_az_M30_igazolasba_kerulnek()
+        {
+            SZAMFEJT sz = NyomtatvanyTests.CegEgySzamfejtessel("5303", 1);
+            using (var form = new SZJAAdatSzListaForm())
+            {
+                form.Show();
+                GridViewControl racs = Racs(form);
+                DataGridViewCell Ertek(string cimke) => racs.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["CIMKE"].Value == cimke).Cells["ERTEK"];
+                Ertek("1-D").Value = "7 944 360";
+                Ertek("175-A").Value = "X";
+                Ertek("2-B").Value = "12a";
+                Assert.Contains("Hibás szám: 2-B", Gomb(form, "Mentés").Single());
+                Ertek("2-B").Value = "120000";
+                Assert.Empty(Gomb(form, "Mentés"));
+                Ertek("2-B").Value = "";
+                Assert.Empty(Gomb(form, "Mentés"));
+            }
+            Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false);
+            SZEMELY szemely = Adatbazis.DB.DbForintBer.SZEMELY.Include("SZJAAdatlapAdat").Single(s => s.SZEMELYAZ == sz.JOGVISZONY.SZEMELYAZ);
+            Assert.Equal(new[] { "175-A  X", "1-D 7944360 " }, szemely.SZJAAdatlapAdat.OrderBy(a => a.Cimke).Select(a => a.Cimke + " " + a.SzamErtek?.ToString("0") + " " + a.StringErtek));
+
+            var ny53 = new Nyomtatvany53(szemely);
+            ny53.Letrehoz();
+            string f = Path.Combine(Path.GetTempPath(), "ber53_" + Guid.NewGuid().ToString("N") + ".xml");
+            Assert.Equal("", ny53.LemezreMent(f));
+            var mezok = XDocument.Load(f).Descendants().Where(e => e.Name.LocalName == "mezo").ToDictionary(m => (string)m.Attribute("eazon"), m => m.Value);
+            Assert.Equal("7944360", mezok["[A]D1"]);
+
+            // Az M30 igazoláson a név és az adóazonosító paraméter is ott van a sorok mellett.
+            var m30 = (RiportAlap)Activator.CreateInstance(typeof(SZJAM30Form).GetNestedType("M30Riport", BindingFlags.NonPublic), szemely.SZEMELYAZ);
+            var report = new LocalReport();
+            RiportNyomtatas.Feltolt(report, new RiportKeretVallalati("M30", eves: true), m30);
+            string szoveg = report.Szovegkent();
+            Assert.Contains("ExtraString2: Minta Anna", szoveg);
+            Assert.Contains("ExtraString3: Adóazonosító: 8390054329", szoveg);
+            Assert.Contains("1-D\t", szoveg);
+            Assert.Contains("175-A\tX", szoveg);
+        }
+
+        [Fact]
+        public void Fokonyvi_kontirozas_a_Fontis_feladasba_kerul_ures_sorbol_nem_lesz_adat()
+        {
+            string mappa = AtutalasTests.UjCeg("5304");
+            SZAMFEJT sz = FokonyvTests.HaviSzamfejtes("5304", "Kiss", "Anna", 123456m, Allando.BerfizetesModja.Atutalas2);
+            sz.SzocHoOsszeg = 86064m;
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            using (var form = new AtadasFokonyvbeForm())
+            {
+                form.Show();
+                DataGridViewRow sor = Racs(form).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ELEM"].Value == "g_szocho");
+                sor.Cells["TARTOZIK"].Value = "561";
+                sor.Cells["KOVETEL"].Value = "4633";
+                Assert.Empty(Gomb(form, "Mentés"));
+            }
+            KontirElemAdat adat = Adatbazis.DB.DbForintBer.KontirElemAdat.Include("KontirElem").Where(k => k.VAzon == "5304").ToList().Single();
+            Assert.Equal(new object[] { "g_szocho", "561", false, "4633", false, "" },
+                new object[] { adat.KontirElem.Azonosito, adat.TartozikSzamla, adat.TartozikKoltseghelyBontva, adat.KovetelSzamla, adat.KovetelKoltseghelyBontva, adat.Szoveg });
+
+            Properties.Settings.Default.FokonyvAtadFontisMentesiUtvonal = mappa;
+            using (var form = new AtadasFokonyvbeFontisForm())
+                FokonyvTests.Futtat(form, "Atad");
+            string[] sorok = File.ReadAllLines(Directory.GetFiles(mappa, "*.TXT").Single(), Encoding.GetEncoding("IBM852"));
+            Assert.Equal(new[] { "561", "4633" }, sorok.Select(s => s.Substring(19, 15).Trim()));
+            Assert.Equal("86 064", sorok[0].Substring(34, 22).Trim());
+        }
+
+        [Fact]
+        public void NAV_M2M_jelszoval_a_demo_adatbazis_felhasznaloja_es_a_helyettesito_alairokulcsa()
+        {
+            AdatbazisTests.UjAdatbazis();
+            string gyoker = AppDomain.CurrentDomain.BaseDirectory;
+            while (!Directory.Exists(Path.Combine(gyoker, "stubs"))) gyoker = Path.GetDirectoryName(gyoker);
+            File.Copy(Path.Combine(gyoker, "stubs", "NAVM2M", "KozosParameter.xml"),
+                Path.Combine(Path.GetDirectoryName(Globalis.kozoasApplikaciosAdatok.SQLCEDBEleresiUt), "KozosParameter.xml"));
+            JObject felhasznalo = (JObject)JObject.Parse(File.ReadAllText(Path.Combine(gyoker, "stubs", "NAVM2M", "adatok.json")))["felhasznalok"][KozosParameter.Lekerdez("NAVM2MFelhasznaloNev")];
+            Assert.Equal("m2mteszt", NAVM2MCmd.NAVM2MCredentials.FelhasznaloNev);
+            NAVM2MCmd.NAVM2MCredentials.FelhasznaloJelszo = NAVM2MCmd.NAVM2MCredentials.AlairoKulcs = null;
+            using (var form = new NAVM2MJelszoForm())
+            {
+                form.Show();
+                TextBox jelszo = (TextBox)form.Controls.Find("FelhasznaloJelszoTextBox", true)[0];
+                jelszo.Text = "rossz";
+                Assert.Contains("Helytelen jelszó!", Gomb(form, "OK").Single());
+                Assert.Null(NAVM2MCmd.NAVM2MCredentials.FelhasznaloJelszo);
+                jelszo.Text = "Jelszo123";
+                Assert.Empty(Gomb(form, "OK"));
+            }
+            Assert.Equal((string)felhasznalo["jelszo"], NAVM2MCmd.NAVM2MCredentials.FelhasznaloJelszo);
+            Assert.Equal((string)felhasznalo["alairoKulcs"], NAVM2MCmd.NAVM2MCredentials.AlairoKulcs);
         }
     }
 }
