@@ -1,4 +1,3 @@
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -14,15 +13,11 @@ namespace Ber
         public delegate void BezarEventHandler();
         public event BezarEventHandler BezarEvent;
 
-        private readonly GridViewControl GridView = new GridViewControl { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false,
-            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, KeresesEngedelyezett = true, SelectionMode = DataGridViewSelectionMode.CellSelect };
-        private readonly Button OKButton = new Button { Text = "Mentés (Ctrl-Ent)", Size = new Size(150, 27) };
-        private readonly Button MegseButton = new Button { Text = "Mégse (Esc)", Size = new Size(150, 27) };
+        private readonly GridViewControl GridView = CegTorzsForm.Racs();
 
         public AtadasFokonyvbeForm()
         {
             Text = "Átadás a főkönyvbe";
-            ClientSize = new Size(1000, 640);
             GridView.Columns.Add(new DataGridViewTextBoxColumn { Name = "ELEM", HeaderText = "Összesítő elem", ReadOnly = true, FillWeight = 30 });
             GridView.Columns.Add(new DataGridViewTextBoxColumn { Name = "TARTOZIK", HeaderText = "Tartozik számla", FillWeight = 15 });
             GridView.Columns.Add(new DataGridViewCheckBoxColumn { Name = "TBONTVA", HeaderText = "T. ktgh. bontás", FillWeight = 10 });
@@ -36,17 +31,7 @@ namespace Ber
                 int i = GridView.Rows.Add(elem.Azonosito, adat?.TartozikSzamla, adat?.TartozikKoltseghelyBontva == true, adat?.KovetelSzamla, adat?.KovetelKoltseghelyBontva == true, adat?.Szoveg);
                 GridView.Rows[i].Tag = elem;
             }
-            var gombok = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
-            gombok.Controls.AddRange(new Control[] { OKButton, MegseButton });
-            Controls.Add(GridView);
-            Controls.Add(gombok);
-            Controls.Add(new Label { Text = "Átadás a főkönyvbe: kontírozás", Dock = DockStyle.Top, Height = 35, Font = new Font("Verdana", 12F, FontStyle.Bold), TextAlign = ContentAlignment.MiddleCenter });
-
-            BillentyukezelesOsFormon = true;
-            EscGomb = MegseButton;
-            CtrlEnterGomb = OKButton;
-            OKButton.Click += (s, e) => Ment();
-            MegseButton.Click += (s, e) => Close();
+            CegTorzsForm.Keret(this, "Átadás a főkönyvbe: kontírozás", GridView, Ment, Close);
             Load += (s, e) => { if (GridView.Rows.Count > 0) GridView.CurrentCell = GridView.Rows[0].Cells["TARTOZIK"]; };
             ActiveControl = GridView;
         }

@@ -35,15 +35,11 @@ namespace Ber
         };
 
         private readonly VALLAL vallalat;
-        private readonly GridViewControl GridView = new GridViewControl { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false,
-            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, KeresesEngedelyezett = true };
-        private readonly Button OKButton = new Button { Text = "Mentés (Ctrl-Ent)", Size = new Size(150, 27) };
-        private readonly Button MegseButton = new Button { Text = "Mégse (Esc)", Size = new Size(150, 27) };
+        private readonly GridViewControl GridView = Racs();
 
         public CegTorzsForm(string VAzon)
         {
             Text = "Cégadatok";
-            ClientSize = new Size(1000, 640);
             vallalat = Adatbazis.DB.DbForintBer.VALLAL.First(v => v.VAzon == VAzon);
             GridView.Columns.Add(new DataGridViewTextBoxColumn { Name = "ADAT", HeaderText = "Adat", ReadOnly = true, FillWeight = 30 });
             GridView.Columns.Add(new DataGridViewTextBoxColumn { Name = "ERTEK", HeaderText = "Érték", FillWeight = 30 });
@@ -51,20 +47,36 @@ namespace Ber
             foreach (var m in Mezok)
                 GridView.Rows.Add(m.Felirat, Szoveg(typeof(VALLAL).GetProperty(m.Mezo).GetValue(vallalat, null)),
                     m.Kodok == null ? "" : KodLista(m.Kodok));
-            var gombok = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
-            gombok.Controls.AddRange(new Control[] { OKButton, MegseButton });
-            Controls.Add(GridView);
-            Controls.Add(gombok);
-            Controls.Add(new Label { Text = "Cégadatok: " + vallalat.VAzon, Dock = DockStyle.Top, Height = 35, Font = new Font("Verdana", 12F, FontStyle.Bold), TextAlign = ContentAlignment.MiddleCenter });
-
-            BillentyukezelesOsFormon = true;
-            EscGomb = MegseButton;
-            CtrlEnterGomb = OKButton;
-            OKButton.Click += (s, e) => Ment();
-            MegseButton.Click += (s, e) => Close();
+            Keret(this, "Cégadatok: " + vallalat.VAzon, GridView, Ment, Close);
             Load += (s, e) => GridView.CurrentCell = GridView.Rows[0].Cells["ERTEK"];
             ActiveControl = GridView;
         }
+
+        /// <summary>
+        /// Az adatbeviteli ablakok (cégadatok, SZJA adatlap, kontírozás) kerete: cím felül, alatta a
+        /// tartalom, alul a gombsor; Ctrl+Enter a mentés, Esc a megse.
+        /// </summary>
+        internal static void Keret(OsForm form, string cim, Control tartalom, Action ment, Action megse, string megseFelirat = "Mégse (Esc)")
+        {
+            var okButton = new Button { Text = "Mentés (Ctrl-Ent)", Size = new Size(150, 27) };
+            var megseButton = new Button { Text = megseFelirat, Size = new Size(150, 27) };
+            var gombok = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
+            gombok.Controls.AddRange(new Control[] { okButton, megseButton });
+            tartalom.Dock = DockStyle.Fill;
+            form.ClientSize = new Size(1000, 640);
+            form.Controls.Add(tartalom);
+            form.Controls.Add(gombok);
+            form.Controls.Add(new Label { Text = cim, Dock = DockStyle.Top, Height = 35, Font = new Font("Verdana", 12F, FontStyle.Bold), TextAlign = ContentAlignment.MiddleCenter });
+            form.BillentyukezelesOsFormon = true;
+            form.EscGomb = megseButton;
+            form.CtrlEnterGomb = okButton;
+            okButton.Click += (s, e) => ment();
+            megseButton.Click += (s, e) => megse();
+        }
+
+        /// <summary>Az adatbeviteli ablakok rácsa: sort nem vesz fel és nem töröl, cellát jelöl ki.</summary>
+        internal static GridViewControl Racs() => new GridViewControl { AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false,
+            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, KeresesEngedelyezett = true, SelectionMode = DataGridViewSelectionMode.CellSelect };
 
         /// <summary>A kódkészlet a felhasználónak: "kód = szöveg, ...".</summary>
         internal static string KodLista(ListBoxDataSourceSet kodok) => string.Join(", ", kodok.ToList().Where(k => k.Azon != "").Select(k => k.Azon + " = " + k.Szoveg));

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Ber.CustomControls;
@@ -29,36 +28,25 @@ namespace Ber
         private static readonly string[] SzovegesCimkek = { "175-A" };
 
         private readonly SzemelyGrid SzemelyekGrid = new SzemelyGrid(new System.ComponentModel.Container()) { Dock = DockStyle.Left, Width = 430 };
-        private readonly GridViewControl GridView = new GridViewControl { Dock = DockStyle.Fill, AllowUserToAddRows = false, AllowUserToDeleteRows = false, RowHeadersVisible = false,
-            AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill, KeresesEngedelyezett = true, SelectionMode = DataGridViewSelectionMode.CellSelect };
-        private readonly Button OKButton = new Button { Text = "Mentés (Ctrl-Ent)", Size = new Size(150, 27) };
-        private readonly Button MegseButton = new Button { Text = "Bezár (Esc)", Size = new Size(150, 27) };
+        private readonly GridViewControl GridView = CegTorzsForm.Racs();
         private SZEMELY szemely;
         private bool modosult;
 
         public SZJAAdatSzListaForm()
         {
             Text = "Adatbevitel, módosítás";
-            ClientSize = new Size(1000, 640);
             GridView.Columns.Add(new DataGridViewTextBoxColumn { Name = "CIMKE", HeaderText = "Címke", ReadOnly = true, FillWeight = 40 });
             GridView.Columns.Add(new DataGridViewTextBoxColumn { Name = "ERTEK", HeaderText = "Érték", FillWeight = 60 });
             foreach (string cimke in Cimkek) GridView.Rows.Add(cimke, "");
-            var gombok = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 40, FlowDirection = FlowDirection.RightToLeft };
-            gombok.Controls.AddRange(new Control[] { OKButton, MegseButton });
-            Controls.Add(GridView);
-            Controls.Add(SzemelyekGrid);
-            Controls.Add(gombok);
-            Controls.Add(new Label { Text = "SZJA adatlap: adatbevitel, módosítás", Dock = DockStyle.Top, Height = 35, Font = new Font("Verdana", 12F, FontStyle.Bold), TextAlign = ContentAlignment.MiddleCenter });
-
-            BillentyukezelesOsFormon = true;
-            EscGomb = MegseButton;
-            CtrlEnterGomb = OKButton;
-            OKButton.Click += (s, e) => Ment();
-            MegseButton.Click += (s, e) =>
+            var tartalom = new Panel();
+            tartalom.Controls.Add(GridView);
+            tartalom.Controls.Add(SzemelyekGrid);
+            GridView.Dock = DockStyle.Fill;
+            CegTorzsForm.Keret(this, "SZJA adatlap: adatbevitel, módosítás", tartalom, Ment, () =>
             {
                 if (modosult && MsgBox.Kerdes("Az adatok módosultak. Menti?", "Kérdés") == MsgBoxDialogResult.Yes) Ment();
                 Close();
-            };
+            }, "Bezár (Esc)");
             GridView.CellValueChanged += (s, e) => modosult = true;
             SzemelyekGrid.GridBetoltese();
             SzemelyekGrid.CurrentCellChanged += (s, e) => SzemelyValtas();
