@@ -17,7 +17,7 @@ namespace Ber
         {
             new[] { "Adataink karbantartása", "Ügyfél, hónap kiválasztása", "Ügyféltörzs", "Pótlék jogcímek", "Egyéb juttatások", "Levonás jogcímek",
                 "TB ellátás jogcímek", "Euró árfolyam", "Jegybanki alapkamat", "Biztosítók adatai", "Nem rendszeres jogcímek", "Átvétel az előző évi programból",
-                "Átvétel 2025-ös DOS-os programból", "Átvétel '08-as nyomtatványból", "Átvétel csv állományból", "Napló fájlok mentése",
+                "Átvétel 2025-ös DOS-os programból", "Átvétel '08-as nyomtatványból", "Napló fájlok mentése",
                 "Mentés készítése", "Mentés visszatöltése", "Cég törlés", "Beállítások", "Felhasználókezelés" },
             new[] { "Rendes év", "Változások megjelenítése", "Összesítő kimutatás nyomtatása", "Járulékbevallás '08", "Járulékbevallás '58", "Számfejtett létszám",
                 "Nem számfejtett jogviszonyok", "Családi kedvezmény lista", "Egyéb kedvezmények lista", "Személy keresése", "Közös naptár", "Regisztráció", "Kilépés" },
@@ -26,7 +26,7 @@ namespace Ber
         private static readonly string[][] cegesMenu =
         {
             new[] { "Adataink karbantartása", "Személytörzs", "Cégadatok", "Naptár", "Levonás jogcímek ", "Nem magánszemélyek", "Email-küldés beállítások",
-                "Költséghelyek", "Összesítő def.", "Új ügyfél/hónap választás" },
+                "Költséghelyek", "Összesítő def.", "Átvétel csv állományból", "Új ügyfél/hónap választás" },
             new[] { "Számfejtés", "Hó végi számfejtés", "Hó végi számfejtési jegyzék", "Bérelőleg", "Bérelőleg számfejtési jegyzék", "Számfejtési jegyzék",
                 "Nyilvántartó lap", "Vállalkozók jövedelem számfejtés", "Egyéb jövedelem számfejtése", "Egysz. fogl. jövedelem számfejtés", "Táblázatos rögzítés",
                 "Számított adatok módosítása" },
