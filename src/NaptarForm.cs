@@ -25,19 +25,14 @@ namespace Ber
             return AltalanosNaptar(Globalis.SzamfejtesiEvInt, naptar.HONAP);
         }
 
-        /// <summary>General schedule: Monday-Friday work days, the public holidays of Mt. 102. § (2).</summary>
+        /// <summary>General schedule: Monday-Friday work days, the public holidays of Mt. 102. § (2) (Segedeszkoz.Munkaszunetinap).</summary>
         public static string AltalanosNaptar(int ev, int honap)
         {
-            int a = ev % 19, b = ev / 100, c = ev % 100, d = b / 4, e = b % 4, f = (b + 8) / 25, g = (b - f + 1) / 3, h = (19 * a + b - d - g + 15) % 30,
-                i = c / 4, k = c % 4, l = (32 + 2 * e + 2 * i - h - k) % 7, m = (a + 11 * h + 22 * l) / 451;
-            DateTime husvet = new DateTime(ev, (h + l - 7 * m + 114) / 31, (h + l - 7 * m + 114) % 31 + 1);
-            var unnepek = new[] { new DateTime(ev, 1, 1), new DateTime(ev, 3, 15), husvet.AddDays(-2), husvet.AddDays(1), new DateTime(ev, 5, 1), husvet.AddDays(50),
-                new DateTime(ev, 8, 20), new DateTime(ev, 10, 23), new DateTime(ev, 11, 1), new DateTime(ev, 12, 25), new DateTime(ev, 12, 26) };
             var sb = new System.Text.StringBuilder();
             for (int nap = 1; nap <= DateTime.DaysInMonth(ev, honap); nap++)
             {
                 DateTime datum = new DateTime(ev, honap, nap);
-                sb.Append(unnepek.Contains(datum) ? 'U' : datum.DayOfWeek == DayOfWeek.Sunday ? 'P' : datum.DayOfWeek == DayOfWeek.Saturday ? 'S' : 'M');
+                sb.Append(Segedeszkoz.Munkaszunetinap(datum) ? 'U' : datum.DayOfWeek == DayOfWeek.Sunday ? 'P' : datum.DayOfWeek == DayOfWeek.Saturday ? 'S' : 'M');
             }
             return sb.ToString();
         }

@@ -136,7 +136,8 @@ namespace Ber
             return d;
         }
 
-        private static bool Munkaszunetinap(DateTime d)
+        /// <summary>Public holiday (Mt. 102. § (2)): the fixed days, 24 December among them, Good Friday, Easter and Whit Monday.</summary>
+        public static bool Munkaszunetinap(DateTime d)
         {
             int[,] fix = { { 1, 1 }, { 3, 15 }, { 5, 1 }, { 8, 20 }, { 10, 23 }, { 11, 1 }, { 12, 24 }, { 12, 25 }, { 12, 26 } };
             for (int i = 0; i < fix.GetLength(0); i++) if (d.Month == fix[i, 0] && d.Day == fix[i, 1]) return true;
