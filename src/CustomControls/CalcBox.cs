@@ -25,6 +25,13 @@ namespace Ber
             TextAlign = HorizontalAlignment.Right;
         }
 
+        /// <summary>A program által beírt szöveg nem számít a felhasználó módosításának.</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { base.Text = value; Modified = false; }
+        }
+
         /// <summary>A mező szövege.</summary>
         [Browsable(false), DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
         public string Value
@@ -71,10 +78,15 @@ namespace Ber
             ValueDecimal_Kezi = null;
         }
 
+        /// <summary>A begépelt szám kézi érték lesz, a kiürített mező visszaáll a számított értékre.</summary>
         protected override void OnValidating(CancelEventArgs e)
         {
             decimal? szam = Ertelmez(Text);
-            if (szam.HasValue)
+            if (Modified && (szam.HasValue || Text.Trim() == ""))
+            {
+                ValueDecimal_Kezi = szam;
+            }
+            else if (szam.HasValue)
             {
                 Text = Formaz(szam.Value);
             }
