@@ -704,7 +704,7 @@ namespace Ber
                     Hibauzenet("Ismeretlen egyéb juttatás kód (" + kod + "), a juttatás nem kerül átvételre.");
                     continue;
                 }
-                JOGEJUT j = new JOGEJUT { EGYEBAZ = (int)egyebAzon, OSSZEG = KonvertalDecimal(r["KTGOSSZ" + i].ToString(), "Egyéb juttatás összege", 0), MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev };
+                JOGEJUT j = new JOGEJUT { EGYEBAZ = (int)egyebAzon, OSSZEG = KonvertalDecimal(r["KTGOSSZ" + i].ToString(), "Egyéb juttatás összege", 0), OsszegSzamitasiMod = "-", MODDATE = DateTime.Now, MODNEV = Globalis.Felhasznalo.Nev };
                 j.Bankszamlaszam = Levag(r["SZEPBANK" + i].ToString(), "Bankszamlaszam", j);
                 jogviszony.JOGEJUT.Add(j);
             }
