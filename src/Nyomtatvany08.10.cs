@@ -213,7 +213,7 @@ namespace Ber
         /// A non-positive arany marks a remainder: its absolute value is the share already given
         /// elsewhere, and what is left is returned. For example, 1000 with -0.3 gives 1000 - 300 =
         /// 700. Zero also lands here and returns the whole value. A positive share is multiplied
-        /// and left unrounded.
+        /// and rounded to forints, the same part the remainder leaves out.
         /// </summary>
         private decimal AranytSzamol(decimal ertek, decimal arany)
         {
@@ -223,7 +223,7 @@ namespace Ber
                 return ertek - (ertek * arany).Kerekit();
             }
             else
-                return ertek * arany;
+                return (ertek * arany).Kerekit();
         }
 
         private List<Segedeszkoz.OsszefuzottHistory> Osszefuz08Munkaido(SZAMFEJT sz)

@@ -552,14 +552,21 @@ namespace Ber
             }
         }
 
-        /// <summary>Shares of the month's time parts for the 08 return (worked, paid absence, unpaid absence).</summary>
+        /// <summary>
+        /// Shares of the month's working-time periods for the 08 return (Segedeszkoz.OsszefuzMunkaido, by calendar days):
+        /// MIdo08Arany1..3 belong to the first periods, the last period has none and takes what is left
+        /// (Nyomtatvany08.Osszefuz08Munkaido), so a month of one working time has no share at all.
+        /// </summary>
         protected void Szetoszt08hoz()
         {
-            decimal osszes = szDB.MunkanapokSzamaSzemelyes == 0 ? 0 : szDB.MunkanapokSzamaSzemelyes;
-            if (osszes == 0) { szDB.MIdo08Arany1 = 1; szDB.MIdo08Arany2 = szDB.MIdo08Arany3 = 0; return; }
-            szDB.MIdo08Arany2 = Math.Round(Math.Min(1, szDB.FizTavolletNapokSzama / osszes), 4);
-            szDB.MIdo08Arany3 = Math.Round(Math.Min(1 - szDB.MIdo08Arany2.Value, szDB.NemFizTavolletNapokSzama / osszes), 4);
-            szDB.MIdo08Arany1 = 1 - szDB.MIdo08Arany2 - szDB.MIdo08Arany3;
+            var idoszakok = Segedeszkoz.OsszefuzMunkaido(szDB.JOGVISZONY, szDB.SzamfejtesKezdet, szDB.SzamfejtesVeg);
+            decimal napok = (szDB.SzamfejtesVeg - szDB.SzamfejtesKezdet).Days + 1;
+            decimal?[] aranyok = new decimal?[3];
+            for (int i = 0; i < Math.Min(idoszakok.Count - 1, aranyok.Length); i++)
+                aranyok[i] = Math.Round(((idoszakok[i].Veg - idoszakok[i].Kezdet).Days + 1) / napok, 4);
+            szDB.MIdo08Arany1 = aranyok[0];
+            szDB.MIdo08Arany2 = aranyok[1];
+            szDB.MIdo08Arany3 = aranyok[2];
         }
 
         /// <summary>A wage advance paid earlier in the month is taken back as a deduction of the month's payroll.</summary>

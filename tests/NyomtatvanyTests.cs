@@ -72,6 +72,34 @@ namespace Ber.Tests
             Assert.Equal("92500", m["tbjarulek_osszege_0902"]);
         }
 
+        /// <summary>A '08 egy személyének biztosítási időszakai (kezdet, TB-járulék) a hónap kiszámolt számfejtéséből.</summary>
+        static List<(string tol, string jarulek)> Idoszakok08(string vazon, Action<JOGVISZONY> beallit = null)
+        {
+            SZAMFEJT sz = CegEgySzamfejtessel(vazon, 1);
+            sz.JOGVISZONY.SZEMELY.ALLAMPOLG = "348";
+            beallit?.Invoke(sz.JOGVISZONY);
+            NaptarForm.CegesNaptarLetrehozasa();
+            Assert.True(new SzamfejtesAlkalmazott(sz, 1).Szamol());
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            var ny = new Nyomtatvany08(new List<SZEMELY> { sz.JOGVISZONY.SZEMELY }, Segedeszkoz.HonapEleje(1), Segedeszkoz.HonapVege(1), NyomtatvanyAlap.BevallasTipus.eredeti);
+            ny.Letrehoz();
+            string f = UjFile();
+            Assert.Equal("", ny.LemezreMent(f));
+            var mezok = XDocument.Load(f).Descendants(ns + "mezo").ToList();
+            // A további időszakok mezőinek neve a sorszámmal folytatódik (..._002).
+            List<string> Ertekek(string eazon) => mezok.Where(m => ((string)m.Attribute("eazon")).StartsWith(eazon)).Select(m => m.Value).ToList();
+            return Ertekek("biztositas_tol_fejlec_0902").Zip(Ertekek("tbjarulek_osszege_0902"), (tol, jarulek) => (tol, jarulek)).ToList();
+        }
+
+        [Fact]
+        public void R1_08_teljes_honap_egy_idoszak_munkaido_valtasnal_ketto()
+        {
+            Assert.Equal(new[] { ("20260101", "92500") }, Idoszakok08("5008"));
+            // Január 15-ig heti 20 óra: a 15 napos első időszak arányos járulékot kap, a második a maradékot.
+            Assert.Equal(new[] { ("20260101", "44761"), ("20260116", "47739") },
+                Idoszakok08("5009", j => j.EMUNKAIDO.Add(new EMUNKAIDO { MEDDIG = new DateTime(2026, 1, 15), HETIMIDO = 20, MUNKATR = Allando.MunkaidoTipus.ReszR })));
+        }
+
         [Fact]
         public void R2_58_negyedeves_bevallas_a_vallalkozo_jarulekaival()
         {
