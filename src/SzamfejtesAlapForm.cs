@@ -126,7 +126,18 @@ namespace Ber
         {
             if (!CsakMegtekintes && szamfejtes != null)
             {
+                // A new record never saved with Mentés (no MODDATE) was only written by the calculation: it goes, so that
+                // reopening does not copy the employment's items again.
+                int eldobott = UjSzamfejtes && szamfejtes.szDB.MODDATE == null ? szamfejtes.szDB.SZAMFAZON : 0;
+                // Closing still validates the boxes: without the calculator their handlers neither recalculate nor touch the dropped context.
+                szamfejtes = null;
                 Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer);
+                SZAMFEJT sz = Adatbazis.DB.DbForintBer.SZAMFEJT.FirstOrDefault(x => x.SZAMFAZON == eldobott);
+                if (sz != null)
+                {
+                    Adatbazis.DB.DbForintBer.DeleteObject(sz);
+                    Adatbazis.DB.SaveDB();
+                }
             }
             BezarEvent?.Invoke();
             Close(MegjelenitesiMod.Lentrol);

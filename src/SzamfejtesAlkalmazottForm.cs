@@ -283,9 +283,9 @@ namespace Ber
             // calendar. View-only mode skips all three.
             if (!CsakMegtekintes)
             {
-                ((SzamfejtesAlkalmazott)szamfejtes).UnnepnapokNaptarbolFizetettTavolletbe();
+                szamfejtes.UnnepnapokNaptarbolFizetettTavolletbe();
                 szamfejtes.NaptarMasolasa();
-                ((SzamfejtesAlkalmazott)szamfejtes).MunkaEsUnnepnapokSzemelyesNaptarbol();
+                szamfejtes.MunkaEsUnnepnapokSzemelyesNaptarbol();
             }
             Enabled = true;
             Szamol();
@@ -296,7 +296,7 @@ namespace Ber
 
         private void FizTavolBezarEvent()
         {
-            ((SzamfejtesAlkalmazott)szamfejtes).MunkaEsUnnepnapokSzemelyesNaptarbol();
+            szamfejtes.MunkaEsUnnepnapokSzemelyesNaptarbol();
             Enabled = true;
             Szamol();
             FizTavolForm.Close();
@@ -417,7 +417,7 @@ namespace Ber
             }
             if (!berEloleg)
             {
-                decimal felhasznaltHibasSzabadsag = ((SzamfejtesAlkalmazott)szamfejtes).FelhasznalhatoSzabadsag();
+                decimal felhasznaltHibasSzabadsag = szamfejtes.FelhasznalhatoSzabadsag();
                 // Overdrawn leave only asks for confirmation on a new pay run. Editing an existing
                 // one saves without asking. A negative result is the number of days over, so -1.5
                 // is shown as 1.5.
@@ -429,7 +429,7 @@ namespace Ber
                     }
                 }
 
-                decimal felhasznaltHibasBetegszabadsag = ((SzamfejtesAlkalmazott)szamfejtes).FelhasznalhatoBetegszabadsag();
+                decimal felhasznaltHibasBetegszabadsag = szamfejtes.FelhasznalhatoBetegszabadsag();
                 if (UjSzamfejtes && felhasznaltHibasBetegszabadsag < 0)
                 {
                     // The default button here is the second one, unlike the leave prompt above, so
