@@ -107,7 +107,7 @@ namespace Ber
                 szDB.SZEJUT.Add(sz);
                 sz.EGYEBAZ = ejut.EGYEBAZ;
                 sz.JogviszonyOsszeg = ejut.OSSZEG;
-                sz.OsszegSzamitasiMod = ejut.OsszegSzamitasiMod;
+                sz.OsszegSzamitasiMod = ejut.OsszegSzamitasiMod ?? "-";
                 sz.Bankszamlaszam = ejut.Bankszamlaszam;
                 sz.Ingatlan = ejut.Ingatlan;
                 EgyebJuttatasTipusMasolasa(sz);
@@ -131,12 +131,12 @@ namespace Ber
             NaptarFrissit(SzamfejtesNaptar.NemFizetettTavollet, -1);
         }
 
-        /// <summary>The type fields of a benefit row come from its code table row (EGYEBJUT).</summary>
-        protected static void EgyebJuttatasTipusMasolasa(SZEJUT sz)
+        /// <summary>The type fields of a benefit row come from its code table row (EGYEBJUT); a row of no stated kind (DOS import) is combined income.</summary>
+        public static void EgyebJuttatasTipusMasolasa(SZEJUT sz)
         {
             EGYEBJUT e = sz.EGYEBJUT ?? Adatbazis.DB.DbForintBer.EGYEBJUT.FirstOrDefault(x => x.EGYEBAZ == sz.EGYEBAZ);
             if (e == null) return;
-            sz.SzamitasiMod = e.SzamitasiMod;
+            sz.SzamitasiMod = e.SzamitasiMod ?? Allando.EgyebjutSzamitasiMod.Osszevon1;
             sz.EgyeniJarulekKoteles = e.EgyeniJarulekKoteles;
             sz.SzocialisHozAdoKoteles = e.SzocialisHozAdoKoteles;
             sz.KifizetendoOsszegben = e.KifizetendoOsszegben;
@@ -291,6 +291,18 @@ namespace Ber
             NaptarFrissit(SzamfejtesNaptar.FizetettTavollet, -1);
         }
 
+        /// <summary>After the absences were edited: their work days and hours from their dates, and both absence calendars refilled.</summary>
+        public void TavolletekFrissitese()
+        {
+            foreach (SZTAVOL t in szDB.SZTAVOL.Where(t => t.TOL != null))
+            {
+                t.NapokSzama = MunkanapokSzama(Segedeszkoz.Kesobbi(Nap(t.TOL), SzamfejtesKezdet), Segedeszkoz.Korabbi(Nap(t.IG ?? t.TOL), SzamfejtesVeg));
+                t.OrakSzama = t.NapokSzama * NapiOraszam;
+            }
+            NaptarFrissit(SzamfejtesNaptar.FizetettTavollet, -1);
+            NaptarFrissit(SzamfejtesNaptar.NemFizetettTavollet, -1);
+        }
+
         /// <summary>Stores the personal calendar's work day and work-and-holiday counts.</summary>
         public void MunkaEsUnnepnapokSzemelyesNaptarbol()
         {
@@ -421,11 +433,13 @@ namespace Ber
             return sorok.Sum(n => n.KeziOsszeg ?? N(n.OSSZEG)).Kerekit();
         }
 
-        /// <summary>Amount of a benefit by its mode: the employment's amount, or a share of the minimum wage when the mode says "M".</summary>
+        /// <summary>Amount of a benefit by its mode (JOGEJUT.OsszegSzamitasiMod): "-" the amount, "%" percent of the base wage,
+        /// "!" percent of the extended base (the month's regular pay), "*" a daily amount for the worked days.</summary>
         protected decimal EgyebuttatasOsszegKiszamitasa(string osszegSzamitasiMod, decimal jogviszonyOsszeg)
         {
-            if (osszegSzamitasiMod == "M") return Allando.MinimalBer(honap) * jogviszonyOsszeg / 100m;
-            if (osszegSzamitasiMod == "N" && szDB.LedolgozottNapokSzama > 0) return jogviszonyOsszeg * (szDB.KeziLedolgozottNapokSzama ?? szDB.LedolgozottNapokSzama);
+            if (osszegSzamitasiMod == "%") return Szazalek(szDB.KeziAlapBer ?? szDB.AlapBer, jogviszonyOsszeg);
+            if (osszegSzamitasiMod == "!") return Szazalek(szDB.OsszesBer, jogviszonyOsszeg);
+            if (osszegSzamitasiMod == "*") return jogviszonyOsszeg * (szDB.KeziLedolgozottNapokSzama ?? szDB.LedolgozottNapokSzama);
             return jogviszonyOsszeg;
         }
 
@@ -495,17 +509,7 @@ namespace Ber
             sz.OsszesenLevonando = jog.LEVMAX;
             // No commission or interest is kept on the employment: the total to deduct is LEVMAX alone.
             sz.OsszesFizetnedoJutalek = sz.OsszesFizetnedoKamat = 0;
-            Levonas l = jog.Levonas;
-            if (l != null)
-            {
-                sz.BruttoNettoKifiz = l.BruttoNettoKifiz;
-                sz.AdoalapotCsokkenti = l.AdoalapotCsokkenti;
-                sz.NemKevesebbOregNyugdij = l.NemKevesebbOregNyugdij;
-                sz.CsaladiKedvezmenyMentesseg = l.CsaladiKedvezmenyMentesseg;
-                sz.Vht63szerint = l.Vht63szerint;
-                sz.BerelolegLevonasa = l.BerelolegLevonasa;
-            }
-            if (string.IsNullOrEmpty(sz.BruttoNettoKifiz)) sz.BruttoNettoKifiz = Allando.LevonasBNK.NetoobolN;
+            LevonasTipusMasolasa(jog.Levonas, sz);
             // The instalments due up to the end of the payroll month and not yet paid get a payment row.
             DateTime kovHo = Segedeszkoz.HonapEleje(sz.SZAMFEJT.IDOSZAK).AddMonths(1);
             foreach (JOGLevonasReszlet r in jog.JOGLevonasReszlet.Where(r => r.Datum < kovHo).OrderBy(r => r.Datum))
@@ -516,6 +520,21 @@ namespace Ber
             if (sz.SZLEVONReszletFizetes.Count > 0) sz.TENYLEV = sz.SZLEVONReszletFizetes.Sum(f => f.Esedekes);
             sz.MODDATE = DateTime.Now;
             sz.MODNEV = Globalis.Felhasznalo.Nev;
+        }
+
+        /// <summary>The kind fields of a deduction row come from its code table row (Levonas); without one it is taken from the net.</summary>
+        public static void LevonasTipusMasolasa(Levonas l, SZLEVON sz)
+        {
+            if (l != null)
+            {
+                sz.BruttoNettoKifiz = l.BruttoNettoKifiz;
+                sz.AdoalapotCsokkenti = l.AdoalapotCsokkenti;
+                sz.NemKevesebbOregNyugdij = l.NemKevesebbOregNyugdij;
+                sz.CsaladiKedvezmenyMentesseg = l.CsaladiKedvezmenyMentesseg;
+                sz.Vht63szerint = l.Vht63szerint;
+                sz.BerelolegLevonasa = l.BerelolegLevonasa;
+            }
+            if (string.IsNullOrEmpty(sz.BruttoNettoKifiz)) sz.BruttoNettoKifiz = Allando.LevonasBNK.NetoobolN;
         }
 
         /// <summary>Net for a percentage deduction: the net plus the non-cash benefits left out of the paid amount.</summary>

@@ -1,5 +1,8 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
 using Xunit;
 
 namespace Ber.Tests
@@ -65,6 +68,189 @@ namespace Ber.Tests
             Assert.Equal(92500m, sz.TbJarulekOsszeg);
             Assert.Equal(65000m, sz.SzocHoOsszeg);
             Assert.Equal(332500m, sz.KifizetedoOsszeg);
+        }
+
+        /// <summary>Tételszerkesztő, ahogy a felhasználó kitölti: sorok oszlopnév = cellaszöveg párokkal, majd OK; igaz, ha átvette (hibaüzenetet az időzítő zár be).</summary>
+        static bool Szerkeszt(Szamfejtes_Levonas form, Action<DataGridView> torles, params (string oszlop, object ertek)[][] sorok)
+        {
+            form.Show();
+            var grid = form.Controls.OfType<DataGridView>().Single();
+            torles?.Invoke(grid);
+            foreach (var sor in sorok)
+            {
+                DataGridViewRow r = grid.Rows[grid.Rows.Add()];
+                foreach (var (oszlop, ertek) in sor) r.Cells[oszlop].Value = ertek;
+            }
+            bool atvette = false;
+            form.BezarEvent += () => atvette = true;
+            using (var idozito = new Timer { Interval = 300 })
+            {
+                idozito.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                idozito.Start();
+                form.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().First().PerformClick();
+            }
+            form.Close();
+            return atvette;
+        }
+
+        static Button Gomb(Form form, string felirat) => form.Controls.OfType<Button>().Single(b => b.Text == felirat);
+
+        static SZAMFEJT Visszaolvas(int azon)
+        {
+            Assert.True(Adatbazis.DB.AktualisVallalatBeallitasa(VAzon));
+            return Adatbazis.DB.DbForintBer.SZAMFEJT.First(x => x.SZAMFAZON == azon);
+        }
+
+        [Fact]
+        public void P1_szabadsag_betegszabadsag_jutalom_es_levonas_a_tetelszerkesztokbol()
+        {
+            JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Alkalmazott2, 500000, new DateTime(1980, 5, 5));
+            Adatbazis.DB.DbForintBer.NemRend.AddObject(new NemRend { NEMRAZ = 1, NEMRNEV = "Jutalom", VAzon = VAzon });
+            Adatbazis.DB.DbForintBer.Levonas.AddObject(new Levonas { LEVAZON = 1, LEVNEV = "Tartozás", VAzon = VAzon, BruttoNettoKifiz = Allando.LevonasBNK.NetoobolN });
+            Ment();
+            SZAMFEJT sz = Szamfejt(j, x => new SzamfejtesAlkalmazott(x, Honap), s =>
+            {
+                Assert.True(Szerkeszt(new Szamfejtes_Levonas(s, false, s.szDB.SZTAVOL, "Fizetett távollétek"), null,
+                    new[] { ("TAVOKAZ", (object)"Szabadság"), ("TOL", "2026.03.09"), ("IG", "10") }, new[] { ("TAVOKAZ", (object)"Betegszabadság"), ("TOL", "11") }));
+                Assert.True(Szerkeszt(new Szamfejtes_Levonas(s, false, s.szDB.SZNEMREND, "Nem rendszeres"), null,
+                    new[] { ("NEMRAZ", (object)"Jutalom"), ("NEMRJELL", "Jutalom"), ("OSSZEG", "50 000") }));
+                Assert.True(Szerkeszt(new Szamfejtes_Levonas(s, false), null, new[] { ("LEVAZON", (object)"Tartozás"), ("LEVFT", "10000") }));
+            });
+            // 22 munkanapból 19 ledolgozott: 500 000 / 22 × 19; szabadság 16 óra távolléti díja, betegszabadság 8 óra 70%-a.
+            Assert.Equal(19m, sz.LedolgozottNapokSzama);
+            Assert.Equal(431818m, sz.AlapBer);
+            Assert.Equal(45977m, sz.FizTavolletBere);
+            Assert.Equal(16092m, sz.BetegSzabEllatasDija);
+            Assert.Equal(50000m, sz.NemRendszeresJovedelemDija);
+            Assert.Equal(81583m, sz.SZJAMerteke);
+            Assert.Equal(100619m, sz.TbJarulekOsszeg);
+            Assert.Equal(10000m, sz.SZLEVON.Single().TENYLEV);
+            Assert.Equal(543887m - 81583m - 100619m - 10000m, sz.KifizetedoOsszeg);
+            Assert.Equal(new decimal?[] { 2m, 1m }, sz.SZTAVOL.OrderBy(t => t.TOL).Select(t => t.NapokSzama));
+        }
+
+        [Fact]
+        public void Tetelszerkeszto_kotelezo_kodja_torles_es_ures_szamitasi_mod()
+        {
+            JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Alkalmazott2, 500000, new DateTime(1980, 5, 5));
+            var jut = new EGYEBJUT { EGYEBAZ = 1, EGYEBNEV = "Munkába járás", VAzon = VAzon, SzamitasiMod = Allando.EgyebjutSzamitasiMod.Adomentes6, KifizetendoOsszegben = true };
+            Adatbazis.DB.DbForintBer.EGYEBJUT.AddObject(jut);
+            Ment();
+            var sz = new SZAMFEJT { IDOSZAK = Honap, AKTUALIS = true, HOKOZI = false, FOGJEL = j.FoglalkozasJellege };
+            j.SZAMFEJT.Add(sz);
+            var s = new SzamfejtesAlkalmazott(sz, Honap);
+            sz.SZEJUT.Add(new SZEJUT { EGYEBJUT = jut, OsszegSzamitasiMod = "-", SzamitasiMod = jut.SzamitasiMod });
+            // Kód nélküli sor: nem veszi át, semmi nem változik.
+            Assert.False(Szerkeszt(new Szamfejtes_Levonas(s, false, sz.SZEJUT, "Egyéb juttatások"), null, new[] { ("JogviszonyOsszeg", (object)"100") }));
+            Assert.Single(sz.SZEJUT);
+            // A régi sor törölve, az új a kódtábla szerinti fajtával, üres számítási móddal összegként.
+            Assert.True(Szerkeszt(new Szamfejtes_Levonas(s, false, sz.SZEJUT, "Egyéb juttatások"), g => g.Rows.RemoveAt(0),
+                new[] { ("EGYEBAZ", (object)"Munkába járás"), ("JogviszonyOsszeg", "15000") }));
+            SZEJUT uj = sz.SZEJUT.Single();
+            Assert.Equal("-", uj.OsszegSzamitasiMod);
+            Assert.Equal(Allando.EgyebjutSzamitasiMod.Adomentes6.Azon, uj.SzamitasiMod);
+            Assert.True(s.Szamol());
+            Assert.Equal(15000m, sz.EgyebJuttatasokDijaNemAdoAlap);
+        }
+
+        [Fact]
+        public void Juttatas_osszege_a_jogviszony_szamitasi_modja_szerint_a_DOS_bol_hozott_mod_nelkul_is()
+        {
+            // A DOS-átvétel a juttatás kódját fajta nélkül, a jogviszony juttatását összegmód nélkül hagyhatja.
+            SZAMFEJT sz = Alkalmazott(500000, new DateTime(1980, 5, 5), j =>
+            {
+                var dos = new EGYEBJUT { EGYEBAZ = 1, EGYEBNEV = "Étkezési hozzájárulás" };
+                j.JOGEJUT.Add(new JOGEJUT { EGYEBJUT = dos, OSSZEG = 12000 });
+                j.JOGEJUT.Add(new JOGEJUT { EGYEBJUT = dos, OSSZEG = 10, OsszegSzamitasiMod = "%" });
+                j.JOGEJUT.Add(new JOGEJUT { EGYEBJUT = dos, OSSZEG = 1000, OsszegSzamitasiMod = "*" });
+            });
+            Assert.Equal(new[] { 12000m, 1000m * 22, 50000m }, sz.SZEJUT.Select(e => e.OSSZEG).OrderBy(o => o));
+            Assert.Equal(500000m + 84000m, sz.OsszevontAdoAlap);
+        }
+
+        [Fact]
+        public void Begepelt_ledolgozott_napok_a_szamfejtes_urlapjan()
+        {
+            JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Alkalmazott2, 500000, new DateTime(1980, 5, 5));
+            var sz = new SZAMFEJT { IDOSZAK = Honap, AKTUALIS = true, HOKOZI = false, FOGJEL = j.FoglalkozasJellege };
+            j.SZAMFEJT.Add(sz);
+            using (var form = new SzamfejtesAlkalmazottForm(new SzamfejtesAlkalmazott(sz, Honap), false, true, false))
+            {
+                form.Show();
+                var napok = (CalcBox)typeof(SzamfejtesAlapForm).GetField("LedolgozottNapokCalcBox", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                void Elhagy()
+                {
+                    foreach (var (esemeny, arg) in new[] { ("OnValidating", (object)new CancelEventArgs()), ("OnValidated", EventArgs.Empty) })
+                        typeof(Control).GetMethod(esemeny, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(napok, new[] { arg });
+                }
+                // A program által beírt (számított) érték nem kézi.
+                Elhagy();
+                Assert.Null(sz.KeziLedolgozottNapokSzama);
+                Assert.Equal(500000m, sz.AlapBer);
+                napok.Text = "17";
+                napok.Modified = true;
+                Elhagy();
+                Assert.Equal(17m, sz.KeziLedolgozottNapokSzama);
+                Assert.Equal(386364m, sz.AlapBer);
+            }
+        }
+
+        [Fact]
+        public void Vallalkozo_szamfejtese_mentve_es_ujranyitva_ugyanaz()
+        {
+            JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1, 400000, new DateTime(1965, 3, 2), new DateTime(2020, 1, 1));
+            var sz = new SZAMFEJT { IDOSZAK = Honap, AKTUALIS = true, HOKOZI = false, FOGJEL = j.FoglalkozasJellege };
+            j.SZAMFEJT.Add(sz);
+            using (var form = new SzamfejtesAlkalmazottForm(new SzamfejtesVallakozo(sz, Honap), false, true, false))
+            {
+                form.Show();
+                Gomb(form, "Mentés").PerformClick();
+            }
+            int azon = sz.SZAMFAZON;
+            SZAMFEJT mentett = Visszaolvas(azon);
+            Assert.NotNull(mentett.MODDATE);
+            var szamok = new[] { mentett.SZJAMerteke, mentett.TbJarulekOsszeg, mentett.SzocHoOsszeg, mentett.KifizetedoOsszeg ?? 0 };
+            Assert.Equal(new[] { 60000m, 74000m, 52000m, 266000m }, szamok);
+            using (var form = new SzamfejtesAlkalmazottForm(new SzamfejtesVallakozo(mentett, Honap), false, false, false))
+            {
+                form.Show();
+                Gomb(form, "Bezár").PerformClick();
+            }
+            SZAMFEJT ujra = Visszaolvas(azon);
+            Assert.Equal(szamok, new[] { ujra.SZJAMerteke, ujra.TbJarulekOsszeg, ujra.SzocHoOsszeg, ujra.KifizetedoOsszeg ?? 0 });
+        }
+
+        [Fact]
+        public void Bereloleg_a_jogcimevel_mentve_a_ho_vegi_szamfejtes_levonja()
+        {
+            JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Alkalmazott2, 500000, new DateTime(1980, 5, 5));
+            Adatbazis.DB.DbForintBer.Levonas.AddObject(new Levonas { LEVAZON = 1, LEVNEV = "Tartozás", VAzon = VAzon });
+            Adatbazis.DB.DbForintBer.Levonas.AddObject(new Levonas { LEVAZON = 2, LEVNEV = "Bérelőleg", VAzon = VAzon, BerelolegLevonasa = true });
+            Ment();
+            var eloleg = new SZAMFEJT { IDOSZAK = Honap, AKTUALIS = true, HOKOZI = true, FOGJEL = j.FoglalkozasJellege, KeziAlapBer = 200000 };
+            j.SZAMFEJT.Add(eloleg);
+            using (var form = new SzamfejtesAlkalmazottForm(new SzamfejtesAlkalmazott(eloleg, Honap, true), false, true, true))
+            {
+                form.Show();
+                Gomb(form, "Mentés").PerformClick();
+            }
+            SZAMFEJT mentett = Visszaolvas(eloleg.SZAMFAZON);
+            Assert.Equal(2, mentett.BerelolegLevonasAzonosito);
+            Assert.Equal(133000m, mentett.KifizetedoOsszeg);
+
+            SZAMFEJT ho = Szamfejt(mentett.JOGVISZONY, x => new SzamfejtesAlkalmazott(x, Honap));
+            SZLEVON levonas = ho.SZLEVON.Single();
+            Assert.Equal(2, levonas.LEVAZON);
+            Assert.Equal(133000m, levonas.TENYLEV);
+            Assert.Equal(332500m - 133000m, ho.KifizetedoOsszeg);
+        }
+
+        [Fact]
+        public void Ceges_naptar_december_24_munkaszuneti_nap()
+        {
+            string december = NaptarForm.AltalanosNaptar(2026, 12);
+            Assert.Equal("UUU", december.Substring(23, 3));
+            Assert.Equal(21, december.Count(c => c == SzamfejtesNaptar.Munkanap));
         }
 
         [Fact]
