@@ -1,13 +1,39 @@
+using Microsoft.Reporting.WinForms;
+using System.Collections.Generic;
+using System.Linq;
+
 namespace Ber
 {
     /// <summary>
-    /// A FoForm menüjéből nyíló lista tartalma. Saját adatgyűjtése nem része ennek a kódnak: a FoForm
-    /// által használt konstruktora van meg.
+    /// Óraszámok hónaptól-hónapig személyenként a számfejtésekből: ledolgozott napok és órák, fizetett távollét órái,
+    /// ebből túlóra (a túlóra jellegű bérpótlékok órái), a fizetett órák összesen és a nem fizetett távollét napjai.
     /// </summary>
     public class OraszamRiport : RiportAlap
     {
+        private readonly int honapTol, honapIg;
+
         public OraszamRiport(int honapTol, int honapIg)
         {
+            this.honapTol = honapTol;
+            this.honapIg = honapIg;
+            DefinicioNev = "OraszamRiport.rdlc";
+            AdatForrasNev = "DataSet";
+        }
+
+        public override List<ReportDataSource> AdatForras()
+        {
+            var sorok = Szemelyenkent(Szamfejtesek(honapTol, honapIg), false).Select(g => new
+            {
+                Nev = Segedeszkoz.TeljesNev(g.First()),
+                g.First().Adoazonosito,
+                LedolgozottNapok = g.Sum(sz => sz.KeziLedolgozottNapokSzama ?? sz.LedolgozottNapokSzama),
+                LedolgozottOrak = g.Sum(sz => sz.KeziLedolgozottOrakSzama ?? sz.LedolgozottOrakSzama),
+                TavolletOrak = g.Sum(sz => sz.FizetettTavolletOrakSzama),
+                Tulorak = g.SelectMany(sz => sz.SZBERPOT).Where(b => b.POTLEK?.POTLJELL == Allando.BerpotlekJelleg.Tulora1).Sum(b => b.ORA ?? 0),
+                NemFizetettNapok = g.Sum(sz => sz.NemFizTavolletNapokSzama)
+            }).Select(s => new { s.Nev, s.Adoazonosito, s.LedolgozottNapok, s.LedolgozottOrak, s.TavolletOrak, s.Tulorak,
+                OsszesOra = s.LedolgozottOrak + s.TavolletOrak, s.NemFizetettNapok });
+            return AdatForras(sorok.ToList());
         }
     }
 }

@@ -1,5 +1,7 @@
 using Microsoft.Reporting.WinForms;
+using System.Collections;
 using System.Collections.Generic;
+using System.Linq;
 
 namespace Ber
 {
@@ -25,5 +27,26 @@ namespace Ber
         {
             return new List<ReportDataSource>();
         }
+
+        /// <summary>A sorok a riport adatforrásaként (AdatForrasNev).</summary>
+        protected List<ReportDataSource> AdatForras(IEnumerable sorok) => new List<ReportDataSource> { new ReportDataSource(AdatForrasNev, sorok) };
+
+        /// <summary>
+        /// A listák közös lekérdezése: a cég hónaptól-hónapig aktuális (nem hóközi) számfejtései névsorban,
+        /// jogviszonyonként hónap szerint.
+        /// </summary>
+        protected static List<SZAMFEJT> Szamfejtesek(int honapTol, int honapIg)
+        {
+            Adatbazis.DB.AlaptablakSzamfejtesekFrissitese(true);
+            return Adatbazis.DB.AktualisSzamfejtesek((short)honapTol, (short)honapIg).ToList()
+                .OrderBy(sz => sz.NevVezeteknev).ThenBy(sz => sz.NevUtonev).ThenBy(sz => sz.JOGAZON).ThenBy(sz => sz.IDOSZAK).ToList();
+        }
+
+        /// <summary>A számfejtés költséghelyének kódja; üres, ha nincs.</summary>
+        protected static string Koltseghely(SZAMFEJT sz) => sz.KTGHELY?.Kod ?? "";
+
+        /// <summary>Személyenkénti csoportok névsorban; költséghelyenként előbb a költséghely kódja szerint.</summary>
+        protected static IEnumerable<IGrouping<(string Koltseghely, int Szemely), SZAMFEJT>> Szemelyenkent(IEnumerable<SZAMFEJT> lista, bool koltseghelyenkent)
+            => lista.GroupBy(sz => (koltseghelyenkent ? Koltseghely(sz) : "", sz.JOGVISZONY.SZEMELYAZ)).OrderBy(g => g.Key.Item1);
     }
 }

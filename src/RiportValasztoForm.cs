@@ -20,6 +20,10 @@ namespace Ber
 
         protected RiportValasztoForm(string cim)
         {
+            // Mint a többi ablak (Designer): a 8×16-os betűhöz tervezett méret a tényleges betűhöz igazodik, így elfér a főablakban.
+            SuspendLayout();
+            AutoScaleDimensions = new SizeF(8F, 16F);
+            AutoScaleMode = AutoScaleMode.Font;
             ClientSize = new Size(1003, 663);
             Text = cimLabel.Text = cim;
             gombPanel.Controls.Add(megjelenitButton);
@@ -31,6 +35,7 @@ namespace Ber
             BillentyukezelesOsFormon = true;
             megjelenitButton.Click += (s, e) => { using (new HourGlass()) Megjelenit(); };
             bezarButton.Click += (s, e) => { BezarEvent?.Invoke(); Close(); };
+            ResumeLayout(false);
         }
 
         /// <summary>A kiválasztott riport elkészítése és megjelenítése.</summary>

@@ -38,6 +38,7 @@ namespace Ber
             // tipusComboBox
             // 
             this.tipusComboBox.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
+            this.tipusComboBox.FormattingEnabled = true;
             this.tipusComboBox.Location = new System.Drawing.Point(3, 40);
             this.tipusComboBox.Name = "tipusComboBox";
             this.tipusComboBox.Size = new System.Drawing.Size(300, 23);
