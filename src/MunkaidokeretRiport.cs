@@ -46,7 +46,7 @@ namespace Ber
                 KeretHonap = g.First().JOGVISZONY.KERETHO,
                 KeretOrak = g.Sum(sz => sz.MunkanapokSzamaSzemelyes * sz.HETIMIDO / 5m),
                 LedolgozottOrak = g.Sum(sz => sz.KeziLedolgozottOrakSzama ?? sz.LedolgozottOrakSzama),
-                TavolletOrak = g.Sum(sz => sz.FizetettTavolletOrakSzama)
+                TavolletOrak = g.Sum(FizetettTavolletOrak)
             }).Select(s => new { s.Koltseghely, s.Nev, s.Adoazonosito, s.KeretKezdete, s.KeretHonap, s.KeretOrak, s.LedolgozottOrak, s.TavolletOrak,
                 Kulonbseg = s.LedolgozottOrak + s.TavolletOrak - s.KeretOrak });
             return AdatForras(sorok.ToList());

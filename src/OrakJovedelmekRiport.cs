@@ -30,7 +30,7 @@ namespace Ber
                 Nev = Segedeszkoz.TeljesNev(sz),
                 sz.Adoazonosito,
                 LedolgozottOrak = sz.KeziLedolgozottOrakSzama ?? sz.LedolgozottOrakSzama,
-                TavolletOrak = sz.FizetettTavolletOrakSzama,
+                TavolletOrak = FizetettTavolletOrak(sz),
                 AlapBer = sz.KeziAlapBer ?? sz.AlapBer,
                 Berpotlek = sz.BerpotlekokBere,
                 TavolletiDij = sz.FizTavolletBere,

@@ -6,7 +6,7 @@ namespace Ber
 {
     /// <summary>
     /// Óraszámok hónaptól-hónapig személyenként a számfejtésekből: ledolgozott napok és órák, fizetett távollét órái,
-    /// ebből túlóra (a túlóra jellegű bérpótlékok órái), a fizetett órák összesen és a nem fizetett távollét napjai.
+    /// ebből túlóra (a túlóra jellegű bérpótlékok órái) és a fizetett órák összesen.
     /// </summary>
     public class OraszamRiport : RiportAlap
     {
@@ -28,11 +28,9 @@ namespace Ber
                 g.First().Adoazonosito,
                 LedolgozottNapok = g.Sum(sz => sz.KeziLedolgozottNapokSzama ?? sz.LedolgozottNapokSzama),
                 LedolgozottOrak = g.Sum(sz => sz.KeziLedolgozottOrakSzama ?? sz.LedolgozottOrakSzama),
-                TavolletOrak = g.Sum(sz => sz.FizetettTavolletOrakSzama),
-                Tulorak = g.SelectMany(sz => sz.SZBERPOT).Where(b => b.POTLEK?.POTLJELL == Allando.BerpotlekJelleg.Tulora1).Sum(b => b.ORA ?? 0),
-                NemFizetettNapok = g.Sum(sz => sz.NemFizTavolletNapokSzama)
-            }).Select(s => new { s.Nev, s.Adoazonosito, s.LedolgozottNapok, s.LedolgozottOrak, s.TavolletOrak, s.Tulorak,
-                OsszesOra = s.LedolgozottOrak + s.TavolletOrak, s.NemFizetettNapok });
+                TavolletOrak = g.Sum(FizetettTavolletOrak),
+                Tulorak = g.SelectMany(sz => sz.SZBERPOT).Where(b => b.POTLEK?.POTLJELL == Allando.BerpotlekJelleg.Tulora1).Sum(b => b.ORA ?? 0)
+            }).Select(s => new { s.Nev, s.Adoazonosito, s.LedolgozottNapok, s.LedolgozottOrak, s.TavolletOrak, s.Tulorak, OsszesOra = s.LedolgozottOrak + s.TavolletOrak });
             return AdatForras(sorok.ToList());
         }
     }

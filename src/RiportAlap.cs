@@ -42,6 +42,9 @@ namespace Ber
                 .OrderBy(sz => sz.NevVezeteknev).ThenBy(sz => sz.NevUtonev).ThenBy(sz => sz.JOGAZON).ThenBy(sz => sz.IDOSZAK).ToList();
         }
 
+        /// <summary>A fizetett távollétek órái a számfejtés távollét-tételeiből (a kézi óraszám elsőbbségével).</summary>
+        protected static decimal FizetettTavolletOrak(SZAMFEJT sz) => sz.SZTAVOL.Where(t => t.FIZETETT == true).Sum(t => t.KeziOrakSzama ?? t.OrakSzama ?? 0);
+
         /// <summary>A számfejtés költséghelyének kódja; üres, ha nincs.</summary>
         protected static string Koltseghely(SZAMFEJT sz) => sz.KTGHELY?.Kod ?? "";
 
