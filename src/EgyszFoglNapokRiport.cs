@@ -10,10 +10,8 @@ namespace Ber
     /// </summary>
     public class EgyszFoglNapokRiport : RiportAlap
     {
-        public EgyszFoglNapokRiport()
+        public EgyszFoglNapokRiport() : base("EgyszFoglNapokRiport.rdlc")
         {
-            DefinicioNev = "EgyszFoglNapokRiport.rdlc";
-            AdatForrasNev = "DataSet";
         }
 
         public override List<ReportDataSource> AdatForras()

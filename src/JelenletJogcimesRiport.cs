@@ -10,10 +10,8 @@ namespace Ber
     /// </summary>
     public class JelenletJogcimesRiport : RiportAlap
     {
-        public JelenletJogcimesRiport()
+        public JelenletJogcimesRiport() : base("JelenletJogcimesRiport.rdlc")
         {
-            DefinicioNev = "JelenletJogcimesRiport.rdlc";
-            AdatForrasNev = "DataSet";
         }
 
         public override List<ReportDataSource> AdatForras()

@@ -13,12 +13,10 @@ namespace Ber
     {
         private readonly int honapTol, honapIg;
 
-        public KIVAKedvRiport(int honapTol, int honapIg)
+        public KIVAKedvRiport(int honapTol, int honapIg) : base("KIVAKedvRiport.rdlc")
         {
             this.honapTol = honapTol;
             this.honapIg = honapIg;
-            DefinicioNev = "KIVAKedvRiport.rdlc";
-            AdatForrasNev = "DataSet";
         }
 
         public override List<ReportDataSource> AdatForras()

@@ -14,13 +14,11 @@ namespace Ber
         private readonly bool kellKoltseghely;
         private readonly int honapTol, honapIg;
 
-        public KimutatasJarulekokSzemelyenkentRiport(bool kellKoltseghely, int honapTol, int honapIg)
+        public KimutatasJarulekokSzemelyenkentRiport(bool kellKoltseghely, int honapTol, int honapIg) : base("KimutatasJarulekokSzemelyenkentRiport.rdlc")
         {
             this.kellKoltseghely = kellKoltseghely;
             this.honapTol = honapTol;
             this.honapIg = honapIg;
-            DefinicioNev = "KimutatasJarulekokSzemelyenkentRiport.rdlc";
-            AdatForrasNev = "DataSet";
         }
 
         public override List<ReportDataSource> AdatForras()

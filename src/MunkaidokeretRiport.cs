@@ -15,11 +15,9 @@ namespace Ber
     {
         private readonly bool kellKoltseghely;
 
-        public MunkaidokeretRiport(bool kellKoltseghely)
+        public MunkaidokeretRiport(bool kellKoltseghely) : base("MunkaidokeretRiport.rdlc")
         {
             this.kellKoltseghely = kellKoltseghely;
-            DefinicioNev = "MunkaidokeretRiport.rdlc";
-            AdatForrasNev = "DataSet";
         }
 
         /// <summary>A jogviszony honap hónapot tartalmazó keretének első napja (null, ha nincs keret vagy később kezdődik).</summary>

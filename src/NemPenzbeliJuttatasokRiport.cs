@@ -11,10 +11,8 @@ namespace Ber
     /// </summary>
     public class NemPenzbeliJuttatasokRiport : RiportAlap
     {
-        public NemPenzbeliJuttatasokRiport()
+        public NemPenzbeliJuttatasokRiport() : base("NemPenzbeliJuttatasokRiport.rdlc")
         {
-            DefinicioNev = "NemPenzbeliJuttatasokRiport.rdlc";
-            AdatForrasNev = "DataSet";
         }
 
         public override List<ReportDataSource> AdatForras()

@@ -14,12 +14,10 @@ namespace Ber
         private readonly bool koltseghelyenkent;
         private readonly string koltseghely;
 
-        public OrakJovedelmekRiport(bool koltseghelyenkent, string koltseghely)
+        public OrakJovedelmekRiport(bool koltseghelyenkent, string koltseghely) : base("OrakJovedelmekRiport.rdlc")
         {
             this.koltseghelyenkent = koltseghelyenkent;
             this.koltseghely = koltseghely ?? "";
-            DefinicioNev = "OrakJovedelmekRiport.rdlc";
-            AdatForrasNev = "DataSet";
         }
 
         public override List<ReportDataSource> AdatForras()

@@ -12,12 +12,10 @@ namespace Ber
     {
         private readonly int honapTol, honapIg;
 
-        public OraszamRiport(int honapTol, int honapIg)
+        public OraszamRiport(int honapTol, int honapIg) : base("OraszamRiport.rdlc")
         {
             this.honapTol = honapTol;
             this.honapIg = honapIg;
-            DefinicioNev = "OraszamRiport.rdlc";
-            AdatForrasNev = "DataSet";
         }
 
         public override List<ReportDataSource> AdatForras()

@@ -16,6 +16,17 @@ namespace Ber
         public string FileNev { get; set; }
         public List<ReportParameter> Parameterek { get; } = new List<ReportParameter>();
 
+        protected RiportAlap()
+        {
+        }
+
+        /// <summary>Egy adatforrású ("DataSet") riport a definíciója nevével.</summary>
+        protected RiportAlap(string definicioNev)
+        {
+            DefinicioNev = definicioNev;
+            AdatForrasNev = "DataSet";
+        }
+
         /// <summary>Azonos nevű paraméter esetén az újabb érvényes.</summary>
         public void ParameterHozzaad(ReportParameter parameter)
         {

@@ -13,12 +13,10 @@ namespace Ber
     {
         private readonly int honapTol, honapIg;
 
-        public SzochoAdoKedvRiport(int honapTol, int honapIg)
+        public SzochoAdoKedvRiport(int honapTol, int honapIg) : base("SzochoAdoKedvRiport.rdlc")
         {
             this.honapTol = honapTol;
             this.honapIg = honapIg;
-            DefinicioNev = "SzochoAdoKedvRiport.rdlc";
-            AdatForrasNev = "DataSet";
         }
 
         /// <summary>Az igénybe vett szocho-kedvezmények neve (Szamfejtes.VaneIgenybevettSzochoKedv mezői).</summary>
