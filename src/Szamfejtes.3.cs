@@ -79,7 +79,7 @@ namespace Ber
         /// <summary>Hours of the worked days (daily hours = weekly hours / 5).</summary>
         protected virtual decimal LedolgozottOrakSzama() => LedolgozottNapokSzama(true) * NapiOraszam;
 
-        /// <summary>Copies the employment's deductions, supplements, benefits, long absences and cost centre into a new record.</summary>
+        /// <summary>Copies the employment's deductions, supplements, benefits, TB benefits, long absences and cost centre into a new record.</summary>
         protected virtual void UjSzamfejtesAdatokMasolasa()
         {
             JOGVISZONY j = szDB.JOGVISZONY;
@@ -114,6 +114,8 @@ namespace Ber
                 sz.MODDATE = DateTime.Now;
                 sz.MODNEV = Globalis.Felhasznalo.Nev;
             }
+            foreach (var tb in j.JOGTBELL)
+                szDB.SZTBEL.Add(new SZTBEL { ELLAZON = tb.ELLAZON, ELLATAS = tb.ELLATAS ?? 0, ELTARTAZ = tb.ELTARTAZ });
             foreach (var ht in j.HuzamosTavollet.Where(h => (h.DATUMTOL ?? DateTime.MinValue) <= SzamfejtesVeg && (h.DATUMIG ?? DateTime.MaxValue) >= SzamfejtesKezdet))
             {
                 var t = new SZTAVOL();
@@ -356,11 +358,10 @@ namespace Ber
             foreach (SZTAVOL t in szDB.SZTAVOL.Where(t => t.FIZETETT == true))
             {
                 if (t.TOL != null)
-                {
                     t.NapokSzama = MunkanapokSzama(Segedeszkoz.Kesobbi(Nap(t.TOL), SzamfejtesKezdet), Segedeszkoz.Korabbi(Nap(t.IG ?? t.TOL), SzamfejtesVeg));
-                    t.OrakSzama = t.NapokSzama * NapiOraszam;
-                }
-                decimal orak = t.KeziOrakSzama ?? t.OrakSzama ?? (t.KeziNapokSzama ?? t.NapokSzama ?? 0) * NapiOraszam;
+                // The item's hours follow its days (typed days too), so the payroll's paid-absence hours count an item given by days alone.
+                t.OrakSzama = (t.KeziNapokSzama ?? t.NapokSzama ?? 0) * NapiOraszam;
+                decimal orak = t.KeziOrakSzama ?? t.OrakSzama.Value;
                 decimal szorzo = t.TAVOKAZ == Betegszabadsag || t.TAVOKAZ == Betegszabadsag2 ? (szDB.BetegszabadsagSzorzo == 0 ? 70 : szDB.BetegszabadsagSzorzo) / 100m : 1m;
                 t.Osszeg = (orak * oradij * szorzo).Kerekit();
             }

@@ -40,12 +40,13 @@ namespace Ber
             AdatokFrissitese?.Invoke();
         }
 
-        /// <summary>Read-only view disables the inputs; the cost centre list shows only when the company uses cost centres.</summary>
+        /// <summary>Read-only view disables the inputs; the cost centre list (the company's cost centres) shows only when the company uses cost centres.</summary>
         protected virtual void KontrollokInitializalasa()
         {
             foreach (Control c in new Control[] { kifnapTextBox, SzamolButton, kltsHelyListaControl, LedolgozottNapokCalcBox, LedolgozottOrakCalcBox, LedolgozotIdoreCalcBox })
                 c.Enabled = !CsakMegtekintes;
             kltsHelyListaControl.Visible = kltsHelyLabel.Visible = Adatbazis.DB.vallalat.KELLKTG != Allando.KoltseghelyTipusa.Nincs1;
+            kltsHelyListaControl.ListaMegadas(Adatbazis.DB.vallalat.KTGHELY.Select(k => new ListBoxDataSource(k.Kod, k.KTGNEV)).ToList());
             MentesButton.Text = CsakMegtekintes ? "Bezár" : "Mentés";
         }
 

@@ -48,7 +48,7 @@ namespace Ber
         /// <summary>Takes over the chosen benefit type and the amounts typed in, then recalculates.</summary>
         private void JuttatasAtvetele()
         {
-            if (CsakMegtekintes) return;
+            if (CsakMegtekintes || szamfejtes == null) return;
             if (int.TryParse(EgyebJuttatasokListaControl.KivalasztottAzon, out int azon) && azon != juttatas.EGYEBAZ)
             {
                 juttatas.EGYEBJUT = Adatbazis.DB.DbForintBer.EGYEBJUT.FirstOrDefault(e => e.EGYEBAZ == azon);

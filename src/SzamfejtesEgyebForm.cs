@@ -523,7 +523,7 @@ namespace Ber
 			DateTime datum = OsForm.DatumValidalas(kifnapTextBox, errorProviderAll, false);
 			// An invalid date returns MinValue and leaves KIFNAP unchanged. The error provider
 			// marks the field.
-			if (datum != DateTime.MinValue) szamfejtes.szDB.KIFNAP = datum;
+			if (datum != DateTime.MinValue && szamfejtes != null) szamfejtes.szDB.KIFNAP = datum;
 		}
 	}
 }

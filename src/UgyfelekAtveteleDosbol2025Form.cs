@@ -573,11 +573,12 @@ namespace Ber
 
         private void AtveszBerpotlek()
         {
+            // The DOS supplement table has no calculation mode: its rate (POTMERT of the employment) is a percentage of the base wage.
             AtveszKodtabla("potlek", Allando.TorzsTipus.Berpotlek, nev =>
             {
                 POTLEK p = Adatbazis.DB.DbForintBer.POTLEK.FirstOrDefault(x => x.POTNEV == nev && x.VAzon == null);
                 if (p == null)
-                    Adatbazis.DB.DbForintBer.POTLEK.AddObject(p = new POTLEK { POTAZON = (Adatbazis.DB.DbForintBer.POTLEK.Select(x => (int?)x.POTAZON).Max() ?? 0) + 1, POTNEV = Levag(nev, "POTNEV", new POTLEK()) });
+                    Adatbazis.DB.DbForintBer.POTLEK.AddObject(p = new POTLEK { POTAZON = (Adatbazis.DB.DbForintBer.POTLEK.Select(x => (int?)x.POTAZON).Max() ?? 0) + 1, POTNEV = Levag(nev, "POTNEV", new POTLEK()), SzamitasiMod = Allando.BerpotlekSzamitasModja.Szazalek2 });
                 return p.POTAZON;
             });
         }

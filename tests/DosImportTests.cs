@@ -72,6 +72,7 @@ namespace Ber.Tests
             Assert.Equal("Szakszervezeti tagdíj", Adatbazis.DB.DbForintBer.Levonas.Single(l => l.LEVAZON == levAzon).LEVNEV);
             Assert.Equal(5000m, j.JOGLEVON.Single().LEVFT);
             Assert.Equal(30m, j.JOGPOTLEK.Single().POTMERT);
+            Assert.Equal(Allando.BerpotlekSzamitasModja.Szazalek2.Azon, j.JOGPOTLEK.Single().POTLEK.SzamitasiMod); // a 30-as mérték az alapbér 30%-a
             Assert.Equal(12000m, j.JOGEJUT.Single().OSSZEG);
             Assert.Equal(eva.ELTARTOTT.Single().ELTARTAZ, j.JOGTBELL.Single().ELTARTAZ);
             Assert.Equal(12, j.JOGEltartott.Count);

@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -310,6 +311,69 @@ namespace Ber.Tests
             Assert.Equal(33300m, sz.TbJarulekOsszeg);
             Assert.Equal(23400m, sz.SzochjMunkaltatoOsszevonandoOsszeg);
             Assert.Equal(139700m, sz.KifizetedoOsszeg);
+        }
+
+        [Fact]
+        public void Uj_szamfejtes_a_jogviszony_TB_ellatasaval_a_napokkal_megadott_szabadsag_oraival()
+        {
+            JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Alkalmazott2, 500000, new DateTime(1980, 5, 5));
+            j.JOGTBELL.Add(new JOGTBELL { ELLAZON = 3, ELLATAS = 15000 });
+            SZAMFEJT sz = Szamfejt(j, x => new SzamfejtesAlkalmazott(x, Honap), s => s.szDB.SZTAVOL.Add(new SZTAVOL { TAVOKAZ = 17, FIZETETT = true, KeziNapokSzama = 2 }));
+            // Két nap szabadság dátum nélkül: 16 óra, annak távolléti díja; a jogviszony GYED-je a kifizetendőbe kerül.
+            Assert.Equal(16m, sz.FizetettTavolletOrakSzama);
+            Assert.Equal(45977m, sz.FizTavolletBere);
+            Assert.Equal(15000m, sz.SZTBEL.Single(t => t.ELLAZON == 3).ELLATAS);
+            Assert.Equal(sz.OsszesBer - sz.SZJAMerteke - sz.TbJarulekOsszeg + 15000m, sz.KifizetedoOsszeg);
+        }
+
+        [Fact]
+        public void Egyeb_jovedelem_urlapja_a_ceg_koltseghelyeivel_a_beirt_kifizetesi_nappal_is_bezarhato()
+        {
+            JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Egyeb5, 0, new DateTime(1980, 5, 5));
+            Adatbazis.DB.vallalat.KTGHELY.Add(new KTGHELY { Kod = "01", KTGNEV = "Iroda" });
+            var jut = new EGYEBJUT { EGYEBAZ = 1, EGYEBNEV = "Megbízási díj", VAzon = VAzon, SzamitasiMod = Allando.EgyebjutSzamitasiMod.Osszevon1 };
+            Adatbazis.DB.DbForintBer.EGYEBJUT.AddObject(jut);
+            Ment();
+            var sz = new SZAMFEJT { IDOSZAK = Honap, AKTUALIS = true, HOKOZI = false, FOGJEL = j.FoglalkozasJellege };
+            j.SZAMFEJT.Add(sz);
+            var szamfejtes = new SzamfejtesEgyeb(sz, Honap);
+            sz.SZEJUT.Add(new SZEJUT { EGYEBJUT = jut, OSSZEG = 100000, OsszegSzamitasiMod = "-" });
+            Exception hiba = null;
+            System.Threading.ThreadExceptionEventHandler kezelo = (s, e) => hiba = e.Exception;
+            Application.ThreadException += kezelo;
+            try
+            {
+                using (var form = new SzamfejtesEgyebForm(szamfejtes, false, true))
+                {
+                    form.Show();
+                    object Mezo(string nev) => typeof(SzamfejtesAlapForm).GetField(nev, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                    var ktg = (ListaUserControl)Mezo("kltsHelyListaControl");
+                    ktg.KivalasztottElem = "Iroda";
+                    Assert.Equal("01", ktg.KivalasztottAzon);
+                    ((Control)Mezo("kifnapTextBox")).Text = "2026.04.05";
+                    Gomb(form, "Bezár").PerformClick();
+                }
+            }
+            finally { Application.ThreadException -= kezelo; }
+            Assert.Null(hiba);
+        }
+
+        [Fact]
+        public void Havi_bevallas_a_beirt_ANYK_mappaba_kerul()
+        {
+            AdatbazisTests.UjCeg(VAzon);
+            Globalis.AktualisHonapInt = Honap;
+            string mappa = Path.Combine(Path.GetTempPath(), "anyk_" + Guid.NewGuid().ToString("N"));
+            using (var form = new HaviJarulekbevallasForm())
+            using (var idozito = new Timer { Interval = 300 })
+            {
+                form.Show();
+                form.Controls.OfType<CustomControls.ANYKControl>().Single().Controls.OfType<TextBox>().Single().Text = mappa;
+                idozito.Tick += (s, e) => Application.OpenForms.Cast<Form>().Where(f => f.Modal).ToList().ForEach(f => f.Close());
+                idozito.Start();
+                form.Controls.OfType<Button>().Single(b => b.Text.StartsWith("Bevallás")).PerformClick();
+            }
+            Assert.Single(Directory.GetFiles(mappa, "2608_03_*.xml"));
         }
 
         class LevonasSzamitas : Szamfejtes

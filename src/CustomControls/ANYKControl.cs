@@ -26,7 +26,7 @@ namespace Ber.CustomControls
         public ANYKControl()
         {
             Label mappaLabel = new Label { Text = "ÁNYK import mappa:", AutoSize = true, Location = new Point(4, 8) };
-            mappaTextBox = new TextBox { ReadOnly = true, Location = new Point(4, 28), Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right };
+            mappaTextBox = new TextBox { Location = new Point(4, 28), Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right };
             tallozButton = new Button { Text = "Tallózás (Z)", AutoSize = true, Anchor = AnchorStyles.Top | AnchorStyles.Right };
             fileLabel = new Label { AutoSize = false, Location = new Point(4, 60), Height = 20, Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right };
             ANYImportButton = new Button { Text = "Importálás ÁNYK-ba (O)", AutoSize = true, Location = new Point(4, 84), Enabled = false };
@@ -36,6 +36,7 @@ namespace Ber.CustomControls
             Controls.AddRange(new Control[] { mappaLabel, mappaTextBox, tallozButton, fileLabel, ANYImportButton, ANYMegnyitButton, ANYEllenorizButton, hibaListBox });
 
             tallozButton.Click += tallozButton_Click;
+            mappaTextBox.Validated += (s, e) => MappaMentese(mappaTextBox.Text.Trim());
             ANYImportButton.Click += (s, e) => Megnyit(fileNev);
             ANYMegnyitButton.Click += (s, e) => Megnyit(ImportMappa());
             ANYEllenorizButton.Click += ANYEllenorizButton_Click;
@@ -77,12 +78,16 @@ namespace Ber.CustomControls
         }
 
         /// <summary>
-        /// Az ÁNYK import mappája (beállítás; ha nincs megadva, a felhasználó abevjava/import mappája).
+        /// Az ÁNYK import mappája (a mezőbe írt, különben a beállítás; ha nincs megadva, a felhasználó abevjava/import mappája).
         /// Ha nem létezik, létrehozza.
         /// </summary>
         public string ImportMappa()
         {
-            string mappa = Properties.Settings.Default.ANYKImportMappa;
+            string mappa = mappaTextBox.Text.Trim();
+            if (mappa == "")
+            {
+                mappa = Properties.Settings.Default.ANYKImportMappa;
+            }
             if (string.IsNullOrEmpty(mappa))
             {
                 mappa = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.UserProfile), "abevjava", "import");
@@ -116,11 +121,17 @@ namespace Ber.CustomControls
             {
                 if (fbd.ShowDialog() == DialogResult.OK)
                 {
-                    Properties.Settings.Default.ANYKImportMappa = fbd.SelectedPath;
-                    Properties.Settings.Default.Save();
-                    mappaTextBox.Text = fbd.SelectedPath;
+                    MappaMentese(fbd.SelectedPath);
                 }
             }
+        }
+
+        /// <summary>A megadott (begépelt vagy tallózott) mappa lesz az import mappa; üresen a szokásos hely.</summary>
+        private void MappaMentese(string mappa)
+        {
+            Properties.Settings.Default.ANYKImportMappa = mappa;
+            Properties.Settings.Default.Save();
+            mappaTextBox.Text = mappa == "" ? ImportMappa() : mappa;
         }
 
         private void ANYEllenorizButton_Click(object sender, EventArgs e)
