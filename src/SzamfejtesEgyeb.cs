@@ -124,7 +124,9 @@ namespace Ber
                 szDB.SZJAMunkaltatoNemBerenKivuli = a5; szDB.SzochjMunkaltatoNEMBerenKivuliOsszeg = a6; szDB.KIVAMunkaltatoNEMBerenKivuliOsszeg = a7; szDB.SzochjNEMBerenKivuliAlap = a8;
                 szDB.SZJAMunkaltatoNemBerenkivuliHatarFelett = a9; szDB.KIVAMunkaltatoNEMBerenKivuliHatarFelettOsszeg = a10; szDB.SzochjNEMBerenKivuliHatarFelettAlap = a11; szDB.SzochjMunkaltatoNEMBerenKivuliHatarFelettOsszeg = a12;
             }
-            szDB.OsszesBer = brutto;
+            // The combined-income tax base is stored as EgyebJuttatasokDijaAdoAlap; the gross (as every
+            // reader adds it: OsszesBer + EgyebJuttatasokDijaAdoAlap) holds it once.
+            szDB.OsszesBer = brutto - szDB.EgyebJuttatasokDijaAdoAlap;
             szDB.KIVAAdoOsszeg = KIVASzemelyes(out decimal? kivaAlap, out _, 0, 0, szDB.TbJarulekAlap).KerekitNull();
             szDB.KIVAAlap = kivaAlap.KerekitNull();
             KifizetendoLevonasElott = brutto - MaganszemelytTerheloJarulekok() + szDB.SZTBEL.Sum(t => t.ELLATAS);

@@ -311,6 +311,8 @@ namespace Ber.Tests
             Assert.Equal(33300m, sz.TbJarulekOsszeg);
             Assert.Equal(23400m, sz.SzochjMunkaltatoOsszevonandoOsszeg);
             Assert.Equal(139700m, sz.KifizetedoOsszeg);
+            // A bruttó, ahogy a listák és a bevallások összeadják, egyszer tartalmazza a díjat.
+            Assert.Equal(200000m, sz.OsszesBer + sz.NemRendszeresJovedelemDija + sz.EgyebJuttatasokDijaAdoAlap);
         }
 
         [Fact]
