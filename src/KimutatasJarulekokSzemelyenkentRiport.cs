@@ -32,7 +32,8 @@ namespace Ber
                 JarulekAlap = g.Sum(sz => sz.TbJarulekAlap),
                 TBJarulek = g.Sum(sz => sz.TbJarulekOsszeg),
                 SZJA = g.Sum(sz => sz.SZJAMerteke),
-                SzochoAlap = g.Sum(sz => sz.SzocHoAdoAlap),
+                // A KIVA szerint adózó hónapnak nincs szocho alapja (a számfejtés a KIVA alapot is ide írja).
+                SzochoAlap = g.Where(sz => !Szamfejtes.KIVASzerintAdozik(sz)).Sum(sz => sz.SzocHoAdoAlap),
                 Szocho = g.Sum(sz => sz.SzocHoOsszeg),
                 EgyszerusitettKozteher = g.Sum(sz => sz.EgyszerusitettKozteher)
             });

@@ -27,7 +27,8 @@ namespace Ber
                 RiportNyomtatas.Feltolt(reportViewer.LocalReport, keret, tartalom);
                 reportViewer.RefreshReport();
             }
-            cimLabel.Text = reportViewer.LocalReport.DisplayName;
+            // Egysoros cím: a kétsoros cím a címke magasságában levágva, ékezetek nélkül látszott.
+            cimLabel.Text = reportViewer.LocalReport.DisplayName?.Replace("\r\n", " ");
         }
 
         private void nyomtatasButton_Click(object sender, EventArgs e)

@@ -228,6 +228,9 @@ namespace Ber.Tests
             // Egyszerűsített foglalkoztatás napjai: csak az egyszerűsített foglalkoztatott, havonta.
             var napok = Sorok(new EgyszFoglNapokRiport()).Single();
             Assert.Equal(("Szabó Péter", "27", "28", "", "55"), (napok["Nev"], napok["Ho01"], napok["Ho02"], napok["Ho03"], napok["Osszesen"]));
+            // A lista ablakának kétsoros címe egy sorban, hogy a címkében ne vágódjon le.
+            using (var form = new ReportForm(new RiportKeretVallalati("EGYSZERŰSÍTETT FOGLALKOZTATÁS NAPJAI\r\n(HAVI BONTÁSBAN)"), new EgyszFoglNapokRiport()))
+                Assert.Equal("EGYSZERŰSÍTETT FOGLALKOZTATÁS NAPJAI (HAVI BONTÁSBAN)", form.Controls["cimLabel"].Text);
 
             // Munkaidőkeret (február, a januári 2 hónapos keret): a keret órái a ledolgozott és a távollét órái mellett.
             Globalis.AktualisHonapInt = 2;
@@ -293,6 +296,8 @@ namespace Ber.Tests
             Assert.Equal(("Kiss Anna", Hu(30000), Hu(9000), "Munkaerőpiacra lépő"), (szocho["Nev"], szocho["Szocho"], szocho["Kedvezmeny"], szocho["KedvezmenyJogcim"]));
             var kivaSor = Sorok(new KIVAKedvRiport(1, 1)).Single();
             Assert.Equal(("Kiss Béla", Hu(200000), Hu(2000), Hu(18000)), (kivaSor["Nev"], kivaSor["KIVAAlap"], kivaSor["Kedvezmeny"], kivaSor["KIVA"]));
+            // Járulékok személyenként: a KIVA-s hónap alapja nem szocho alap.
+            Assert.Equal(Hu(300000), Sorok(new KimutatasJarulekokSzemelyenkentRiport(false, 1, 1)).Single()["SzochoAlap"]);
         }
 
         [Fact]
