@@ -30,7 +30,7 @@ namespace Ber
         {
             using (OpenFileDialog ofd = new OpenFileDialog { Title = "Átvétel csv állományból", Filter = "CSV (*.csv)|*.csv|Minden állomány (*.*)|*.*" })
             {
-                if (ofd.ShowDialog() != DialogResult.OK) return;
+                if (Modalisan(ofd.ShowDialog) != DialogResult.OK) return;
                 Megnyit(ofd.FileName);
             }
         }

@@ -72,7 +72,7 @@ namespace Ber
                 };
 
                 log.InfoFormat("MsgBox: {0} - {1}", cim, szoveg);
-                ablak.ShowDialog(Form.ActiveForm);
+                OsForm.Modalisan(() => ablak.ShowDialog(Form.ActiveForm));
                 return ablak.Tag is MsgBoxDialogResult eredmeny ? eredmeny : MsgBoxDialogResult.None;
             }
         }

@@ -178,13 +178,39 @@ namespace Ber
             form.Activate();
         }
 
-        /// <summary>Addig pörgeti az üzenetsort, amíg az ablak látható (le nem zárják).</summary>
+        /// <summary>
+        /// Addig pörgeti az üzenetsort, amíg az ablak látható (le nem zárják). A Mono DoEvents-e a billentyűket
+        /// előfeldolgozás (ProcessCmdKey, ProcessDialogKey) nélkül adja a vezérlőnek, így az Esc, a Ctrl+Enter és a Tab
+        /// nem hatna: a várakozás alatt ezt a billentyűszűrő végzi, ahogy az Application.Run üzenetciklusa.
+        /// </summary>
         public void VarAmigKeszenlesz()
         {
-            while (!IsDisposed && Visible)
+            bool mono = Type.GetType("Mono.Runtime") != null;
+            if (mono && varakozasok++ == 0) Application.AddMessageFilter(billentyuSzuro);
+            try
             {
-                Application.DoEvents();
-                Thread.Sleep(10);
+                while (!IsDisposed && Visible)
+                {
+                    Application.DoEvents();
+                    Thread.Sleep(10);
+                }
+            }
+            finally
+            {
+                if (mono && --varakozasok == 0) Application.RemoveMessageFilter(billentyuSzuro);
+            }
+        }
+
+        private static int varakozasok;
+        private static readonly BillentyuElofeldolgozo billentyuSzuro = new BillentyuElofeldolgozo();
+
+        /// <summary>A billentyűüzenetek (WM_KEYDOWN..WM_SYSCHAR) előfeldolgozása a címzett vezérlőn.</summary>
+        private class BillentyuElofeldolgozo : IMessageFilter
+        {
+            public bool PreFilterMessage(ref Message m)
+            {
+                Control c = m.Msg >= 0x100 && m.Msg <= 0x106 ? FromHandle(m.HWnd) : null;
+                return c != null && c.PreProcessControlMessage(ref m) == PreProcessControlState.MessageProcessed;
             }
         }
 
@@ -260,6 +286,41 @@ namespace Ber
         #endregion
 
         #region Billentyűkezelés
+
+        /// <summary>
+        /// A felugró ablak bezárásakor az ablakkezelő nélküli X a billentyűfókuszt senkinek nem adja vissza (a
+        /// billentyűk elvesznének): az újra engedélyezett ablakban a letiltáskor aktív vezérlő visszakapja.
+        /// </summary>
+        protected override void OnEnabledChanged(EventArgs e)
+        {
+            base.OnEnabledChanged(e);
+            if (!Enabled)
+            {
+                letiltaskoriFokusz = ActiveControl;
+            }
+            else if (Visible && !ContainsFocus)
+            {
+                (letiltaskoriFokusz ?? this).Focus();
+            }
+        }
+
+        private Control letiltaskoriFokusz;
+
+        /// <summary>
+        /// Modális ablak (üzenet, előnézet, fájlválasztó) megjelenítése; bezárása után a billentyűfókusz visszakerül a
+        /// vezérlőre, ahol volt, amit ablakkezelő nélküli X alatt senki nem adna vissza.
+        /// </summary>
+        public static DialogResult Modalisan(Func<DialogResult> mutat)
+        {
+            Control fokusz = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.ContainsFocus);
+            while (fokusz is ContainerControl cc && cc.ActiveControl != null)
+            {
+                fokusz = cc.ActiveControl;
+            }
+            DialogResult eredmeny = mutat();
+            fokusz?.Focus();
+            return eredmeny;
+        }
 
         protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
         {

@@ -33,7 +33,7 @@ namespace Ber
         private void nyomtatasButton_Click(object sender, EventArgs e)
         {
             var beallitas = new NyomtatasBeallitasForm(true, true, false) { FileNev = (tartalom?.FileNev ?? keret.FileNev ?? "riport") + ".pdf" };
-            beallitas.ShowDialog();
+            Modalisan(beallitas.ShowDialog);
             if (beallitas.DialogResult != DialogResult.OK) return;
             using (new HourGlass())
             using (var nyomtatas = new RiportNyomtatas(keret, tartalom, false))

@@ -51,7 +51,7 @@ namespace Ber
 
         protected void RiportMutat(RiportAlap keret, RiportAlap tartalom)
         {
-            new ReportForm(keret, tartalom).ShowDialog();
+            Modalisan(new ReportForm(keret, tartalom).ShowDialog);
         }
 
         /// <summary>Az RTF igazolás előnézete; a PDF gomb a NyomtatasBeallitasForm szerint menti.</summary>
@@ -68,11 +68,11 @@ namespace Ber
             pdfButton.Click += (s, e) =>
             {
                 var beallitas = new NyomtatasBeallitasForm(true, true, false) { FileNev = Segedeszkoz.CegDatumosString(fileNev) + ".pdf" };
-                if (beallitas.ShowDialog(elonezet) != DialogResult.OK) return;
+                if (Modalisan(() => beallitas.ShowDialog(elonezet)) != DialogResult.OK) return;
                 beallitas.RiportNyomtatasElkeszit(ref viewer, Segedeszkoz.CegDatumosString(fileNev), beallitas.Peldanyszam);
                 beallitas.OsszefuzesElkeszit();
             };
-            elonezet.ShowDialog();
+            Modalisan(elonezet.ShowDialog);
         }
     }
 }

@@ -105,7 +105,7 @@ namespace Ber
         void JelenletiIv()
         {
             var riport = new JelenletiIvRiport(false, true, null, true, honap) { jogviszonyok = Lista().Select(sz => sz.JOGVISZONY).ToList() };
-            new ReportForm(new RiportKeretVallalati("Jelenléti ív", honap, honap), riport).ShowDialog();
+            Modalisan(new ReportForm(new RiportKeretVallalati("Jelenléti ív", honap, honap), riport).ShowDialog);
         }
 
         /// <summary>The listed payslips as PDF by e-mail.</summary>
