@@ -26,6 +26,10 @@ namespace Ber
             this.SzetosztasButton = new System.Windows.Forms.Button();
             this.VHJOVButton = new System.Windows.Forms.Button();
             this.MegseButton = new System.Windows.Forms.Button();
+            this.HatarozatLabel = new System.Windows.Forms.Label();
+            this.HatarozatTextBox = new System.Windows.Forms.TextBox();
+            this.JogosultLabel = new System.Windows.Forms.Label();
+            this.JogosultTextBox = new System.Windows.Forms.TextBox();
             ((System.ComponentModel.ISupportInitialize)(this.GridView)).BeginInit();
             this.SuspendLayout();
             // 
@@ -44,12 +48,12 @@ namespace Ber
             this.GridView.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.DATUM,
             this.OSSZEG});
-            this.GridView.Location = new System.Drawing.Point(12, 38);
+            this.GridView.Location = new System.Drawing.Point(12, 94);
             this.GridView.MultiSelect = false;
             this.GridView.Name = "GridView";
             this.GridView.RowHeadersVisible = false;
-            this.GridView.Size = new System.Drawing.Size(576, 355);
-            this.GridView.TabIndex = 0;
+            this.GridView.Size = new System.Drawing.Size(576, 299);
+            this.GridView.TabIndex = 7;
             this.GridView.CellEndEdit += new System.Windows.Forms.DataGridViewCellEventHandler(this.GridView_CellEndEdit);
             this.GridView.UserDeletingRow += new System.Windows.Forms.DataGridViewRowCancelEventHandler(this.GridView_UserDeletingRow);
             // 
@@ -109,6 +113,36 @@ namespace Ber
             this.MegseButton.Text = "Mégse (Esc)";
             this.MegseButton.Click += new System.EventHandler(this.MegseButton_Click);
             // 
+            // HatarozatLabel
+            // 
+            this.HatarozatLabel.Location = new System.Drawing.Point(12, 41);
+            this.HatarozatLabel.Name = "HatarozatLabel";
+            this.HatarozatLabel.Size = new System.Drawing.Size(150, 22);
+            this.HatarozatLabel.Text = "Határozat száma:";
+            // 
+            // HatarozatTextBox
+            // 
+            this.HatarozatTextBox.Location = new System.Drawing.Point(162, 38);
+            this.HatarozatTextBox.MaxLength = 100;
+            this.HatarozatTextBox.Name = "HatarozatTextBox";
+            this.HatarozatTextBox.Size = new System.Drawing.Size(426, 22);
+            this.HatarozatTextBox.TabIndex = 5;
+            // 
+            // JogosultLabel
+            // 
+            this.JogosultLabel.Location = new System.Drawing.Point(12, 69);
+            this.JogosultLabel.Name = "JogosultLabel";
+            this.JogosultLabel.Size = new System.Drawing.Size(150, 22);
+            this.JogosultLabel.Text = "Jogosult:";
+            // 
+            // JogosultTextBox
+            // 
+            this.JogosultTextBox.Location = new System.Drawing.Point(162, 66);
+            this.JogosultTextBox.MaxLength = 100;
+            this.JogosultTextBox.Name = "JogosultTextBox";
+            this.JogosultTextBox.Size = new System.Drawing.Size(426, 22);
+            this.JogosultTextBox.TabIndex = 6;
+            // 
             // JogviszonyTorzsLevonForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
@@ -121,6 +155,10 @@ namespace Ber
             this.Controls.Add(this.SzetosztasButton);
             this.Controls.Add(this.VHJOVButton);
             this.Controls.Add(this.MegseButton);
+            this.Controls.Add(this.HatarozatLabel);
+            this.Controls.Add(this.HatarozatTextBox);
+            this.Controls.Add(this.JogosultLabel);
+            this.Controls.Add(this.JogosultTextBox);
             this.Name = "JogviszonyTorzsLevonForm";
             this.Text = "Levonás részletezése";
             ((System.ComponentModel.ISupportInitialize)(this.GridView)).EndInit();
@@ -138,5 +176,9 @@ namespace Ber
         private System.Windows.Forms.Button SzetosztasButton;
         private System.Windows.Forms.Button VHJOVButton;
         private System.Windows.Forms.Button MegseButton;
+        private System.Windows.Forms.Label HatarozatLabel;
+        private System.Windows.Forms.TextBox HatarozatTextBox;
+        private System.Windows.Forms.Label JogosultLabel;
+        private System.Windows.Forms.TextBox JogosultTextBox;
     }
 }

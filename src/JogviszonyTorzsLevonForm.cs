@@ -8,8 +8,8 @@ using log4net;
 namespace Ber
 {
     /// <summary>
-    /// Egy jogviszony levonásának részletezése (a jogviszony törzs Ctrl+A-ra nyitja): a részletek
-    /// esedékessége és összege. Ctrl+A az összesen levonandó összeget (LEVMAX) szétosztja a sorokra,
+    /// Egy jogviszony levonásának részletezése (a jogviszony törzs Ctrl+A-ra nyitja): a határozat száma és
+    /// jogosultja (a tartozásigazolás és a VHJOV olvassa), a részletek esedékessége és összege. Ctrl+A az összesen levonandó összeget (LEVMAX) szétosztja a sorokra,
     /// OK a levonás részleteibe írja őket (a jogviszony törzs OK-ja menti).
     /// </summary>
     public partial class JogviszonyTorzsLevonForm : OsForm
@@ -29,6 +29,8 @@ namespace Ber
             CtrlEnterGomb = OKButton;
             EscGomb = MegseButton;
             labelFH90.Text = "Levonás részletezése: " + jogLevon.Levonas?.LEVNEV;
+            HatarozatTextBox.Text = jogLevon.LEVHAT;
+            JogosultTextBox.Text = jogLevon.LEVNEV;
 
             foreach (JOGLevonasReszlet r in jogLevon.JOGLevonasReszlet.OrderBy(r => r.Datum))
             {
@@ -112,6 +114,8 @@ namespace Ber
                 }
                 foreach (JOGLevonasReszlet r in jogLevon.JOGLevonasReszlet.Except(maradnak).ToList())
                     Adatbazis.DB.DbForintBer.DeleteObject(r);
+                jogLevon.LEVHAT = HatarozatTextBox.Text.Trim();
+                jogLevon.LEVNEV = JogosultTextBox.Text.Trim();
                 jogLevon.OsszesFizetendoOsszeg = maradnak.Sum(r => r.Osszeg);
                 jogLevon.Hatralek = jogLevon.OsszesFizetendoOsszeg - maradnak.Sum(Szamfejtes.Fizetve);
             }
