@@ -16,6 +16,8 @@ namespace Ber
         public JarulekIgazolasForm(Szamfejtes.Tipus tipus) : base("Járulékigazolás")
         {
             Tartalom(GridView);
+            // A gombsor a betűmérethez igazodott: a gomb a Megjelenít gomb mellé kerül.
+            emailButton.Left = megjelenitButton.Left - emailButton.Width - 10;
             gombPanel.Controls.Add(emailButton);
             GridView.Tipus = tipus;
             GridView.Kivalasztas = true;

@@ -300,7 +300,7 @@ namespace Ber
             }
             else if (Visible && !ContainsFocus)
             {
-                (letiltaskoriFokusz ?? this).Focus();
+                if (letiltaskoriFokusz?.Focus() != true) Focus();
             }
         }
 
@@ -312,13 +312,14 @@ namespace Ber
         /// </summary>
         public static DialogResult Modalisan(Func<DialogResult> mutat)
         {
-            Control fokusz = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.ContainsFocus);
+            Form elozo = Application.OpenForms.Cast<Form>().LastOrDefault(f => f.ContainsFocus);
+            Control fokusz = elozo;
             while (fokusz is ContainerControl cc && cc.ActiveControl != null)
             {
                 fokusz = cc.ActiveControl;
             }
             DialogResult eredmeny = mutat();
-            fokusz?.Focus();
+            if (fokusz?.Focus() == false) elozo.Focus();
             return eredmeny;
         }
 

@@ -46,6 +46,8 @@ namespace Ber
         public SZJAM30Form() : base("M30 igazolás")
         {
             Tartalom(GridView);
+            // A gombsor a betűmérethez igazodott: a gomb a Megjelenít gomb mellé kerül.
+            emailButton.Left = megjelenitButton.Left - emailButton.Width - 10;
             gombPanel.Controls.Add(emailButton);
             GridView.Kivalasztas = true;
             GridView.GridBetoltese();
