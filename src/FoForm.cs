@@ -2435,6 +2435,15 @@ namespace Ber
 
         private void AdozoInfoTeszt()
         {
+            // Jelszó nélkül előbb a jelszót kéri, ahogy a jogviszonyok lekérdezése; mégsére nem kérdez le.
+            if (NAVM2MCredentials.FelhasznaloJelszo == null)
+            {
+                NAVM2MJelszoForm jelszoForm = new NAVM2MJelszoForm();
+                OsForm.PopupFormBeallitas(jelszoForm, OsForm.MegjelenitesiMod.Lentrol, false);
+                jelszoForm.VarAmigKeszenlesz();
+                if (NAVM2MCredentials.FelhasznaloJelszo == null)
+                    return;
+            }
             NAVM2MAdozo.NAVM2MManagerAdozo f = new NAVM2MAdozo.NAVM2MManagerAdozo();
             List<NAVM2MAdozo.BiztositottiJogviszonyFoglalkoztatoAdatai> l = new List<NAVM2MAdozo.BiztositottiJogviszonyFoglalkoztatoAdatai>();
             NAVM2MCmd.NAVM2MStatusz status = f.GetBiztositottiJogviszonyFoglalkoztatoAdat(NAVM2MCredentials.FelhasznaloNev, NAVM2MCredentials.FelhasznaloJelszo,

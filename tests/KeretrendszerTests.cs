@@ -115,6 +115,24 @@ namespace Ber.Tests
             Assert.True(form.IsDisposed);
         }
 
+        [Fact]
+        public void Varakozo_riport_parameterablak_Esc_re_bezarul()
+        {
+            // Ahogy a FoForm: megjelenítés, majd várakozás (VarAmigKeszenlesz), közben a sorba érkező Esc.
+            using (var form = new RiportParameterForm(false, true))
+            using (var veszfek = new Timer { Interval = 3000 })
+            {
+                form.Show();
+                veszfek.Tick += (s, e) => form.Close();
+                veszfek.Start();
+                Type xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI"), uzenet = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+                xplat.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), uzenet, typeof(IntPtr), typeof(IntPtr) }, null)
+                    .Invoke(null, new object[] { form.Handle, Enum.ToObject(uzenet, 0x100), (IntPtr)(int)Keys.Escape, IntPtr.Zero });
+                form.VarAmigKeszenlesz();
+                Assert.Equal(DialogResult.Cancel, form.DialogResult);
+            }
+        }
+
         static bool Billentyu(Control c, Keys billentyu)
         {
             var m = c.GetType().GetMethod("ProcessCmdKey", BindingFlags.NonPublic | BindingFlags.Instance, null, new[] { typeof(Message).MakeByRefType(), typeof(Keys) }, null);

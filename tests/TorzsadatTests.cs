@@ -220,6 +220,52 @@ namespace Ber.Tests
         }
 
         [Fact]
+        public void Levonas_reszletezeseben_megadott_hatarozat_es_jogosult_a_tartozasigazolasra_kerul()
+        {
+            AdatbazisTests.UjCeg("5306");
+            JOGVISZONY j = Dolgozo("5306", "Letiltott");
+            var jl = new JOGLEVON { Levonas = new Levonas { LEVAZON = 31, LEVNEV = "Letiltás", Vht63szerint = true, VAzon = "5306" }, LEVFT = 10000, LEVMAX = 90000 };
+            j.JOGLEVON.Add(jl);
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            // A jogviszony törzs Ctrl+A-ja: részletezés a határozat számával és a jogosulttal.
+            using (var form = new JogviszonyTorzsLevonForm(jl))
+            {
+                form.Show();
+                form.Controls.Find("HatarozatTextBox", true)[0].Text = "5.Vh.1/2026";
+                form.Controls.Find("JogosultTextBox", true)[0].Text = "NAV Végrehajtás";
+                GridViewControl racs = Racs(form);
+                DataGridViewRow sor = racs.Rows[racs.Rows.Add()];
+                sor.Cells["DATUM"].Value = "2026.01.31";
+                sor.Cells["OSSZEG"].Value = "90000";
+                Assert.Empty(Gomb(form, "OK"));
+            }
+            Assert.True(Adatbazis.DB.SaveDB(false));
+
+            // Igazolások nyomtatása, Tartozásigazolás, Megjelenít: a riport határozat sorai.
+            List<string[]> sorok = null;
+            string[] oszlopok = null;
+            using (var igazolasok = new IgazolasokForm(Szamfejtes.Tipus.Alkalmazott))
+            using (var idozito = new Timer { Interval = 200 })
+            {
+                igazolasok.Show();
+                KeretrendszerTests.Vezerlok(igazolasok).OfType<ComboBox>().First().SelectedIndex = 2;
+                idozito.Tick += (s, e) =>
+                {
+                    foreach (ReportForm riport in Application.OpenForms.OfType<ReportForm>().ToList())
+                    {
+                        var hatarozat = KeretrendszerTests.Vezerlok(riport).OfType<ReportViewer>().Single().LocalReport.DataSources.Single(d => d.Name == "Hatarozat");
+                        sorok = LocalReport.Tablazat(hatarozat.Value, out oszlopok);
+                        riport.Close();
+                    }
+                };
+                idozito.Start();
+                KeretrendszerTests.Vezerlok(igazolasok).OfType<Button>().Single(b => b.Text.StartsWith("Megjelenít")).PerformClick();
+            }
+            string Cella(string oszlop) => sorok.Single()[Array.IndexOf(oszlopok, oszlop)];
+            Assert.Equal(("5.Vh.1/2026", "NAV Végrehajtás", "90000"), (Cella("HatarozatSzam"), Cella("Jogosult"), string.Concat(Cella("HatralekOsszeg").Where(char.IsDigit))));
+        }
+
+        [Fact]
         public void SZJA_adatlap_ertekei_a_53_bevallasba_es_az_M30_igazolasba_kerulnek()
         {
             SZAMFEJT sz = NyomtatvanyTests.CegEgySzamfejtessel("5303", 1);
@@ -309,6 +355,10 @@ namespace Ber.Tests
             }
             Assert.Equal((string)felhasznalo["jelszo"], NAVM2MCmd.NAVM2MCredentials.FelhasznaloJelszo);
             Assert.Equal((string)felhasznalo["alairoKulcs"], NAVM2MCmd.NAVM2MCredentials.AlairoKulcs);
+
+            // Adozó infó jelszó nélkül: a jelszót kéri, és ha nincs, nem kérdez le (nem száll el).
+            NAVM2MCmd.NAVM2MCredentials.FelhasznaloJelszo = NAVM2MCmd.NAVM2MCredentials.AlairoKulcs = null;
+            Program.foForm.MenuKivalasztas("Adozó infó", 0, true);
         }
     }
 }
