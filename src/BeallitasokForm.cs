@@ -37,8 +37,12 @@ namespace Ber
             valtozasokCheckBox.Checked = b.ShowChanges;
             Button ok = new Button { Text = "Alkalmaz", Location = new Point(240, 160) };
             ok.Click += (s, e) => Alkalmaz();
+            Button megse = new Button { Text = "Mégse (Esc)", Location = new Point(15, 160), Width = 100 };
+            megse.Click += (s, e) => Close();
+            EscGomb = megse;
+            BillentyukezelesOsFormon = true;
             Controls.AddRange(new Control[] { new Label { Text = "Téma:", Location = new Point(15, 18) }, temaComboBox, maximizaltCheckBox,
-                frissitesCheckBox, grafikonCheckBox, valtozasokCheckBox, ok });
+                frissitesCheckBox, grafikonCheckBox, valtozasokCheckBox, megse, ok });
         }
 
         private void Alkalmaz()

@@ -104,7 +104,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void Ures_ablak_Esc_re_bezarul_es_jelzi()
+        public void Ures_ablak_es_a_beallitasok_Esc_re_bezarulnak_es_jeleznek()
         {
             bool bezarva = false;
             var form = new NAVM2MDokumentumStatuszForm();
@@ -113,6 +113,13 @@ namespace Ber.Tests
             Assert.True(Billentyu(form, Keys.Escape));
             Assert.True(bezarva);
             Assert.True(form.IsDisposed);
+
+            bezarva = false;
+            var beallitasok = new BeallitasokForm();
+            beallitasok.BezarEvent += () => bezarva = true;
+            beallitasok.Show();
+            Assert.True(Billentyu(beallitasok, Keys.Escape));
+            Assert.True(bezarva);
         }
 
         [Fact]
