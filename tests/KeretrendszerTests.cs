@@ -104,7 +104,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void Ures_ablak_Esc_re_bezarul_es_jelzi()
+        public void Ures_ablak_es_a_beallitasok_Esc_re_bezarulnak_es_jeleznek()
         {
             bool bezarva = false;
             var form = new NAVM2MDokumentumStatuszForm();
@@ -113,6 +113,31 @@ namespace Ber.Tests
             Assert.True(Billentyu(form, Keys.Escape));
             Assert.True(bezarva);
             Assert.True(form.IsDisposed);
+
+            bezarva = false;
+            var beallitasok = new BeallitasokForm();
+            beallitasok.BezarEvent += () => bezarva = true;
+            beallitasok.Show();
+            Assert.True(Billentyu(beallitasok, Keys.Escape));
+            Assert.True(bezarva);
+        }
+
+        [Fact]
+        public void Varakozo_riport_parameterablak_Esc_re_bezarul()
+        {
+            // Ahogy a FoForm: megjelenítés, majd várakozás (VarAmigKeszenlesz), közben a sorba érkező Esc.
+            using (var form = new RiportParameterForm(false, true))
+            using (var veszfek = new Timer { Interval = 3000 })
+            {
+                form.Show();
+                veszfek.Tick += (s, e) => form.Close();
+                veszfek.Start();
+                Type xplat = typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUI"), uzenet = typeof(Control).Assembly.GetType("System.Windows.Forms.Msg");
+                xplat.GetMethod("PostMessage", BindingFlags.Static | BindingFlags.NonPublic, null, new[] { typeof(IntPtr), uzenet, typeof(IntPtr), typeof(IntPtr) }, null)
+                    .Invoke(null, new object[] { form.Handle, Enum.ToObject(uzenet, 0x100), (IntPtr)(int)Keys.Escape, IntPtr.Zero });
+                form.VarAmigKeszenlesz();
+                Assert.Equal(DialogResult.Cancel, form.DialogResult);
+            }
         }
 
         static bool Billentyu(Control c, Keys billentyu)
