@@ -20,26 +20,23 @@ namespace Ber
         /// <summary>Egy személy M30 igazolásának tételei: az SZJA adatlap mezői címke szerint.</summary>
         private class M30Riport : RiportAlap
         {
-            private readonly int szemelyAz;
+            private readonly SZEMELY sz;
 
             /// <summary>A név és az adóazonosító paraméter már itt kell: a riport az adatforrások előtt olvassa a paramétereket.</summary>
-            public M30Riport(int szemelyAz)
+            public M30Riport(int szemelyAz) : base("M30Report.rdlc")
             {
-                this.szemelyAz = szemelyAz;
-                DefinicioNev = "M30Report.rdlc";
-                AdatForrasNev = "DataSet";
-                SZEMELY sz = Adatbazis.DB.DbForintBer.SZEMELY.First(s => s.SZEMELYAZ == szemelyAz);
-                FileNev = Segedeszkoz.CegDatumosString("M30_igazolas_" + Segedeszkoz.TeljesNev(sz, Segedeszkoz.NevTipus.Mostani));
-                ParameterHozzaad(new ReportParameter("ExtraString2", Segedeszkoz.TeljesNev(sz, Segedeszkoz.NevTipus.Mostani)));
+                sz = Adatbazis.DB.DbForintBer.SZEMELY.First(s => s.SZEMELYAZ == szemelyAz);
+                string nev = Segedeszkoz.TeljesNev(sz, Segedeszkoz.NevTipus.Mostani);
+                FileNev = Segedeszkoz.CegDatumosString("M30_igazolas_" + nev);
+                ParameterHozzaad(new ReportParameter("ExtraString2", nev));
                 ParameterHozzaad(new ReportParameter("ExtraString3", "Adóazonosító: " + sz.ADOAZON));
             }
 
             public override List<ReportDataSource> AdatForras()
             {
-                SZEMELY sz = Adatbazis.DB.DbForintBer.SZEMELY.First(s => s.SZEMELYAZ == szemelyAz);
                 var sorok = sz.SZJAAdatlapAdat.OrderBy(a => a.Cimke)
                     .Select(a => (object)new { Sor = a.Cimke, Ertek = a.SzamErtek?.ToString("#,0") ?? a.StringErtek }).ToList();
-                return new List<ReportDataSource> { new ReportDataSource(AdatForrasNev, sorok) };
+                return AdatForras(sorok);
             }
         }
 

@@ -293,12 +293,15 @@ namespace Ber
             NaptarFrissit(SzamfejtesNaptar.FizetettTavollet, -1);
         }
 
+        /// <summary>Work days of an absence item from its dates, within the payroll period.</summary>
+        int TavolletMunkanapjai(SZTAVOL t) => MunkanapokSzama(Segedeszkoz.Kesobbi(Nap(t.TOL), SzamfejtesKezdet), Segedeszkoz.Korabbi(Nap(t.IG ?? t.TOL), SzamfejtesVeg));
+
         /// <summary>After the absences were edited: their work days and hours from their dates, and both absence calendars refilled.</summary>
         public void TavolletekFrissitese()
         {
             foreach (SZTAVOL t in szDB.SZTAVOL.Where(t => t.TOL != null))
             {
-                t.NapokSzama = MunkanapokSzama(Segedeszkoz.Kesobbi(Nap(t.TOL), SzamfejtesKezdet), Segedeszkoz.Korabbi(Nap(t.IG ?? t.TOL), SzamfejtesVeg));
+                t.NapokSzama = TavolletMunkanapjai(t);
                 t.OrakSzama = t.NapokSzama * NapiOraszam;
             }
             NaptarFrissit(SzamfejtesNaptar.FizetettTavollet, -1);
@@ -358,7 +361,7 @@ namespace Ber
             foreach (SZTAVOL t in szDB.SZTAVOL.Where(t => t.FIZETETT == true))
             {
                 if (t.TOL != null)
-                    t.NapokSzama = MunkanapokSzama(Segedeszkoz.Kesobbi(Nap(t.TOL), SzamfejtesKezdet), Segedeszkoz.Korabbi(Nap(t.IG ?? t.TOL), SzamfejtesVeg));
+                    t.NapokSzama = TavolletMunkanapjai(t);
                 // The item's hours follow its days (typed days too), so the payroll's paid-absence hours count an item given by days alone.
                 t.OrakSzama = (t.KeziNapokSzama ?? t.NapokSzama ?? 0) * NapiOraszam;
                 decimal orak = t.KeziOrakSzama ?? t.OrakSzama.Value;
