@@ -505,7 +505,7 @@ namespace Ber
             jogviszony.SzakOktSzakmaSzorzo = ErtekN("SzakirányúOktatásSzakmaszorzó");
             jogviszony.SzakOktEvfolyamiSzorzo = ErtekN("SzakirányúOktatásÉvfolyamiSzorzó");
             jogviszony.SzakOktKepzTerSulySzorzo = ErtekN("DuálisKépzésSúlyszorzó");
-            if (jogviszony.SzakOktStatusz != null || jogviszony.SzakOktSzakmaKod != null  || jogviszony.SzakOktSzakmaSzorzo!=null || jogviszony.SzakOktEvfolyamiSzorzo!=null || jogviszony.SzakOktKepzTerSulySzorzo != null)
+            if (jogviszony.SzakOktStatusz.NotNullOrEmpty() || jogviszony.SzakOktSzakmaKod.NotNullOrEmpty()  || jogviszony.SzakOktSzakmaSzorzo!=null || jogviszony.SzakOktEvfolyamiSzorzo!=null || jogviszony.SzakOktKepzTerSulySzorzo != null)
             {
                 jogviszony.SzakOkSzochoKedv = true;
             }

@@ -1,3 +1,4 @@
+using System;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -81,7 +82,8 @@ namespace Ber
         private void menuTreeView_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
         {
             if (e.Node.Parent == null) return;
-            MenupontInditasa(e.Node);
+            // A kattintás feldolgozása (és a fa egérfogása) után indul: a menüpont felugró ablakra várhat.
+            BeginInvoke((Action)(() => MenupontInditasa(e.Node)));
         }
 
         private void menuTreeView_KeyDown(object sender, KeyEventArgs e)

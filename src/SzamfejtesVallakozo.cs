@@ -59,7 +59,7 @@ namespace Ber
             szDB.SzemelyiKedvErteke = SzemleyiAdoalapKedvezmeny(out _).Kerekit();
             szDB.EltartottKedvezmenyErteke = CsaladiKedvezmeny(0).Kerekit();
             szDB.SZJAAlap = Math.Max(0, szDB.OsszevontAdoAlap - szDB.SzemelyiKedvErteke - szDB.EltartottKedvezmenyErteke);
-            szDB.SZJAMerteke = SZJA(szDB.SZJAAlap).Kerekit();
+            szDB.VallalkozoiSZJAEloleg = szDB.SZJAMerteke = SZJA(szDB.SZJAAlap).Kerekit();
             szDB.KIVAAdoOsszeg = KIVASzemelyes(out decimal? kivaAlap, out _, 0, 0, szDB.TbJarulekAlap).KerekitNull();
             szDB.KIVAAlap = kivaAlap.KerekitNull();
             KifizetendoLevonasElott = kivet - MaganszemelytTerheloJarulekok();

@@ -53,6 +53,21 @@ namespace Ber.Tests
         }
 
         [Fact]
+        public void CSV_szakiranyu_oktatas_szocho_kedvezmenyet_csak_kitoltott_kepzesi_mezo_jelol()
+        {
+            AdatbazisTests.UjCeg("4102");
+            string f = Csv("Vezetéknév;Utónév;Adóazonosító;TAJ;Nem;SzületésiIdő;KözterületJellege;HázastársTípus;Belépés;FoglalkozásJellege;FoglalkozásMódja;FEOR08;AlkalmazásMinőségeKód;Havibér;SzakirányúOktatásStátusz",
+                           "Minta;Anna;8390054329;123456788;nő;1976.10.20;utca;0;2026.01.05;2;1;1321;1;500000;",
+                           "Tanuló;Béla;8360012342;123456788;férfi;2006.03.02;utca;0;2026.01.05;2;1;1321;1;300000;2");
+            var import = new AdatImportCSV(f);
+            Assert.True(import.Megnyit());
+            Assert.Equal(2, import.Atvesz(import.AdozoLista().Select(a => a.Adozonosito).ToList()));
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            Assert.NotEqual(true, Adatbazis.DB.vallalat.SZEMELY.Single(s => s.ADOAZON == "8390054329").JOGVISZONY.Single().SzakOkSzochoKedv);
+            Assert.True(Adatbazis.DB.vallalat.SZEMELY.Single(s => s.ADOAZON == "8360012342").JOGVISZONY.Single().SzakOkSzochoKedv);
+        }
+
+        [Fact]
         public void CSV_ketjegyu_evszam_a_szamfejtesi_ev_utan_harom_evig_2000_utani()
         {
             string f = Csv("Vezetéknév;Utónév;Adóazonosító;Belépés;FoglalkozásJellege;FoglalkozásMódja;SzületésiIdő",

@@ -42,7 +42,7 @@ namespace Ber.Tests
         static string UjFile() => Path.Combine(Path.GetTempPath(), "bernyomt_" + Guid.NewGuid().ToString("N"), "bevallas.xml");
 
         /// <summary>Menti a nyomtatványt, és visszaadja az egyes nyomtatványok mezőit eazon szerint.</summary>
-        static List<Dictionary<string, string>> Ment(NyomtatvanyAlap ny)
+        internal static List<Dictionary<string, string>> Ment(NyomtatvanyAlap ny)
         {
             string f = UjFile();
             Assert.Equal("", ny.LemezreMent(f));

@@ -219,6 +219,10 @@ namespace Ber.Tests
             }
             SZAMFEJT ujra = Visszaolvas(azon);
             Assert.Equal(szamok, new[] { ujra.SZJAMerteke, ujra.TbJarulekOsszeg, ujra.SzocHoOsszeg, ujra.KifizetedoOsszeg ?? 0 });
+            // A negyedéves '58 a hónap adóelőlegét viszi.
+            var ny = new Nyomtatvany58(Segedeszkoz.HonapEleje(1), Segedeszkoz.HonapVege(3), NyomtatvanyAlap.BevallasTipus.eredeti);
+            Assert.Equal(0, ny.Letrehoz());
+            Assert.Equal("60000", NyomtatvanyTests.Ment(ny).Single()["vallakozoi_kivet_havi_adoeloleg_AT3"]);
         }
 
         [Fact]
