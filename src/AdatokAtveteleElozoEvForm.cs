@@ -22,6 +22,8 @@ namespace Ber
         public event BezarEventHandler BezarEvent;
         const int MAXAZON = 1000;
         Ber.ElozoEviDB.DBForintBerElozoEvEntities elozoEviDB;
+        /// <summary>Ugyanaz az előző évi fájl a program saját modelljével: cégek, személyek, jogviszonyok, felhasználók.</summary>
+        DBForintBerEntities elozoEviAdatok;
 
         public AdatokAtveteleElozoEvForm()
         {
@@ -38,19 +40,42 @@ namespace Ber
             // The previous-year database is chosen by its file; without it there is nothing to take over.
             using (OpenFileDialog dlg = new OpenFileDialog { Title = "Előző évi adatbázis", Filter = "Adatbázis (*.sdf)|*.sdf|Minden állomány (*.*)|*.*" })
             {
-                KozoasApplikaciosAdatok adatok = new KozoasApplikaciosAdatok();
                 if (dlg.ShowDialog(this) != DialogResult.OK)
                 {
                     megseButton_Click(this, EventArgs.Empty);
                     return;
                 }
-                adatok.SQLCEDBEleresiUt = dlg.FileName;
-                if (!Adatbazis.AdatbazisContextFelepiteseElozoEvi(ref elozoEviDB, adatok))
+                if (!ElozoEviAdatbazisMegnyitasa(dlg.FileName))
                 {
                     MsgBox.Show("Az előző évi adatbázis nem nyitható meg!", "Hiba", MsgButtons.OK, MsgBoxIcon.Error);
                     megseButton_Click(this, EventArgs.Empty);
                 }
             }
+        }
+
+        /// <summary>
+        /// Megnyitja az előző évi fájlt (kódtáblák: ElozoEviDB; cégek, személyek, jogviszonyok: a program saját
+        /// modellje), élő cégeit a választó táblába teszi; a levonásként kezelt átutalt bér kódja ekkor látszik.
+        /// </summary>
+        bool ElozoEviAdatbazisMegnyitasa(string fajl)
+        {
+            if (!Adatbazis.AdatbazisContextFelepiteseElozoEvi(ref elozoEviDB, new KozoasApplikaciosAdatok { SQLCEDBEleresiUt = fajl }))
+                return false;
+            try
+            {
+                Adatbazis.AdatbazisContextFelepiteseEF(ref elozoEviAdatok, fajl);
+                foreach (VALLAL v in elozoEviAdatok.VALLAL.Where(v => v.VAzon != "0000" && v.VAzon.Substring(0, 1) == "0").OrderBy(v => v.VAzon))
+                    GridView.Rows.Add(false, v.VAzon, v.VNEV, Segedeszkoz.TeljesCim(v), v.ALAKUL.toStringSpecHu(), v.ADOSZAM);
+                foreach (DataGridViewColumn oszlop in new[] { KOD, NEV, ALAKULAS, ADOSZAM })
+                    GridView.AutoResizeColumn(oszlop.Index);
+            }
+            catch (Exception ex)
+            {
+                log.Error(ex);
+                return false;
+            }
+            berLevonasKodLabel.Visible = berLevonasKodLista.Visible = true;
+            return true;
         }
 
         private void megseButton_Click(object sender, EventArgs e)
@@ -61,7 +86,7 @@ namespace Ber
 
         private void OKButton_Click(object sender, EventArgs e)
         {
-            if (elozoEviDB == null || !TorzsadatokChBox.Checked)
+            if (elozoEviDB == null)
                 return;
             OKButton.Enabled = false;
             HibaGridView.Rows.Clear();
@@ -70,7 +95,7 @@ namespace Ber
             Cursor = Cursors.WaitCursor;
             try
             {
-                if (TorzsadatokTolreseChBox.Checked)
+                if (TorzsadatokChBox.Checked && TorzsadatokTolreseChBox.Checked)
                 {
                     var db = Adatbazis.DB.DbForintBer;
                     foreach (var t in db.POTLEK.Where(t => t.VAzon == null).ToList()) db.DeleteObject(t);
@@ -81,12 +106,24 @@ namespace Ber
                     foreach (var t in db.EGYEBJUT.Where(t => t.VAzon == null).ToList()) db.DeleteObject(t);
                     Adatbazis.DB.SaveDB(false, false, false);
                 }
-                foreach (var t in elozoEviDB.POTLEK.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.Berpotlek);
-                foreach (var t in elozoEviDB.NemRend.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.NemRendszeresJovedelem);
-                foreach (var t in elozoEviDB.Levonas.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.Levonas);
-                foreach (var t in elozoEviDB.TBELLATAS.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.TBellatas);
-                foreach (var t in elozoEviDB.Biztosito.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.Biztosito);
-                foreach (var t in elozoEviDB.EGYEBJUT.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.EgyebJuttatas);
+                if (TorzsadatokChBox.Checked)
+                {
+                    foreach (var t in elozoEviDB.POTLEK.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.Berpotlek);
+                    foreach (var t in elozoEviDB.NemRend.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.NemRendszeresJovedelem);
+                    foreach (var t in elozoEviDB.Levonas.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.Levonas);
+                    foreach (var t in elozoEviDB.TBELLATAS.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.TBellatas);
+                    foreach (var t in elozoEviDB.Biztosito.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.Biztosito);
+                    foreach (var t in elozoEviDB.EGYEBJUT.ToList()) HozzaadTorzsBejegyzes(t, Allando.TorzsTipus.EgyebJuttatas);
+                }
+                // A kódok után a cégek, hogy a jogviszonyok az átszámozott kódokra mutassanak; a felhasználók az átvett cégekkel.
+                foreach (DataGridViewRow sor in GridView.Rows)
+                {
+                    string vazon = (string)sor.Cells[KOD.Index].Value;
+                    if (sor.Cells[KIVALASZT.Index].Value as bool? == true)
+                        CegAtvetele(elozoEviAdatok.VALLAL.First(v => v.VAzon == vazon));
+                }
+                if (TorzsadatokChBox.Checked)
+                    FelhasznalokAtvetele();
                 Uzenet("Az átvétel befejeződött.", false);
             }
             catch (Exception ex)
@@ -121,7 +158,7 @@ namespace Ber
         private void berLevonasKodLista_Enter(object sender, EventArgs e)
         {
             if (elozoEviDB != null)
-                berLevonasKodLista.ListaMegadas(elozoEviDB.Levonas.Select(l => l.LEVAZON).ToList().Select(k => k.ToString()).ToList());
+                berLevonasKodLista.ListaMegadas(elozoEviDB.Levonas.ToList(), "LEVAZON", "LEVNEV");
         }
 
         private void HibaListaButton_Click(object sender, EventArgs e)
@@ -148,6 +185,205 @@ namespace Ber
                     if (dlg.ShowDialog(this) == DialogResult.OK)
                         doc.Print();
             }
+        }
+
+        /// <summary>
+        /// Egy kijelölt cég átvétele. Céges törzsadatokkal: a cég, költséghelyei, nem magánszemélyei, a választott személyek
+        /// eltartottjaikkal, végzettségükkel, lakhatási ingatlanaikkal és minden jogviszonyukkal; anélkül a
+        /// már átvett cég meglévő jogviszonyai kapják a számfejtéshez kapcsolódó adatokat.
+        /// </summary>
+        void CegAtvetele(VALLAL regiCeg)
+        {
+            var db = Adatbazis.DB.DbForintBer;
+            string cegNev = "A(z) " + regiCeg.VAzon + " kódú cég (" + regiCeg.VNEV + ")";
+            VALLAL ceg = db.VALLAL.FirstOrDefault(v => v.VAzon == regiCeg.VAzon);
+            var ktghelyek = new Dictionary<int, KTGHELY>();
+            if (cegTorzsadatChBox.Checked)
+            {
+                if (ceg != null)
+                {
+                    Uzenet(cegNev + " már szerepel az adatbázisban, nem kerül átvételre.", true);
+                    return;
+                }
+                ceg = Masolat(regiCeg);
+                db.VALLAL.AddObject(ceg);
+                foreach (KTGHELY k in regiCeg.KTGHELY)
+                    ceg.KTGHELY.Add(ktghelyek[k.KTGHELYAZON] = Masolat(k));
+                foreach (NemMaganszemely n in regiCeg.NemMaganszemely)
+                    ceg.NemMaganszemely.Add(Masolat(n));
+                Globalis.Felhasznalo.CegFelvetele(ceg.VAzon);
+                Adatbazis.DB.SaveDB(false, false, false);
+            }
+            else if (ceg == null)
+            {
+                Uzenet(cegNev + " nem szerepel az adatbázisban, a számfejtési adatai nem kerülnek átvételre.", true);
+                return;
+            }
+            // Aktív az a jogviszony, amely az előző évi fájl évének végén még tart.
+            bool csakAktiv = AtveendoSzemelyekLista.KivalasztottAzon == (string)Allando.AtveendoSzemlyek.AktivJogviszonyesEgysz;
+            DateTime evVege = new DateTime(elozoEviAdatok.VERZIO.First().Ev, 12, 31);
+            int szemelyek = 0;
+            foreach (SZEMELY regiSzemely in regiCeg.SZEMELY.ToList())
+            {
+                if (csakAktiv && !regiSzemely.JOGVISZONY.Any(j => (j.KILEPES ?? Segedeszkoz.TavoliJovo) > evVege
+                    || j.FoglalkozasJellege == (string)Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6))
+                    continue;
+                SZEMELY szemely = cegTorzsadatChBox.Checked ? SzemelyAtvetele(regiSzemely, ceg, ktghelyek)
+                    : ceg.SZEMELY.FirstOrDefault(s => s.ADOAZON == regiSzemely.ADOAZON);
+                if (szemely == null)
+                    continue;
+                szemelyek++;
+                if (SzamfejtesAdatokChBox.Checked)
+                    foreach (JOGVISZONY regiJogviszony in regiSzemely.JOGVISZONY)
+                    {
+                        JOGVISZONY jogviszony = szemely.JOGVISZONY.FirstOrDefault(j => j.BELEPES == regiJogviszony.BELEPES && j.FoglalkozasJellege == regiJogviszony.FoglalkozasJellege);
+                        if (jogviszony != null)
+                            SzamfejtesiAdatokAtvetele(regiJogviszony, jogviszony);
+                    }
+                Adatbazis.DB.SaveDB(false, false, false);
+            }
+            Uzenet(cegNev + " átvéve, személyek száma: " + szemelyek, false);
+        }
+
+        /// <summary>A személy a saját adataival, majd a jogviszonyai; az eltartottak és ingatlanok új azonosítóját a mentés adja.</summary>
+        SZEMELY SzemelyAtvetele(SZEMELY regiSzemely, VALLAL ceg, Dictionary<int, KTGHELY> ktghelyek)
+        {
+            SZEMELY szemely = Masolat(regiSzemely);
+            ceg.SZEMELY.Add(szemely);
+            var eltartottak = new Dictionary<int, ELTARTOTT>();
+            var ingatlanok = new Dictionary<int, LakhatasiTamIngatlan>();
+            foreach (ELTARTOTT e in regiSzemely.ELTARTOTT)
+                szemely.ELTARTOTT.Add(eltartottak[e.ELTARTAZ] = Masolat(e));
+            foreach (LakhatasiTamIngatlan i in regiSzemely.LakhatasiTamIngatlan)
+                szemely.LakhatasiTamIngatlan.Add(ingatlanok[i.ID] = Masolat(i));
+            foreach (Vegzettseg v in regiSzemely.Vegzettseg)
+                szemely.Vegzettseg.Add(Masolat(v));
+            Adatbazis.DB.SaveDB(false, false, false);
+
+            string nev = szemely.TeljesNev(Segedeszkoz.NevTipus.Mostani) + ": a(z) ";
+            foreach (JOGVISZONY regi in regiSzemely.JOGVISZONY)
+            {
+                JOGVISZONY j = Masolat(regi);
+                j.KTGHELY = regi.KTGHELY != null && ktghelyek.TryGetValue(regi.KTGHELY.Value, out KTGHELY k) ? k.KTGHELYAZON : (int?)null;
+                szemely.JOGVISZONY.Add(j);
+                foreach (EHAVIBER x in regi.EHAVIBER) j.EHAVIBER.Add(Masolat(x));
+                foreach (EMUNKAKOR x in regi.EMUNKAKOR) j.EMUNKAKOR.Add(Masolat(x));
+                foreach (EMUNKAIDO x in regi.EMUNKAIDO) j.EMUNKAIDO.Add(Masolat(x));
+                foreach (HuzamosTavollet x in regi.HuzamosTavollet) j.HuzamosTavollet.Add(Masolat(x));
+                foreach (JOGEltartottKedvezmeny x in regi.JOGEltartottKedvezmeny) j.JOGEltartottKedvezmeny.Add(Masolat(x));
+                foreach (KilepoAdatlapAdat x in regi.KilepoAdatlapAdat) j.KilepoAdatlapAdat.Add(Masolat(x));
+                foreach (JOGEltartott x in regi.JOGEltartott.Where(x => eltartottak.ContainsKey(x.ELTARTAZ)))
+                {
+                    JOGEltartott uj = Masolat(x);
+                    uj.ELTARTAZ = eltartottak[x.ELTARTAZ].ELTARTAZ;
+                    j.JOGEltartott.Add(uj);
+                }
+                foreach (JOGLEVON x in regi.JOGLEVON)
+                {
+                    // Az előző évben levonásként kezelt átutalt bér nem levonás: a bér átutalással fizetendő.
+                    if (berLevonasKodLista.KivalasztottAzon == x.LEVAZON.ToString())
+                        j.BERFIZMOD = Allando.BerfizetesModja.Atutalas2;
+                    else if (JogviszonyKod(Allando.TorzsTipus.Levonas, x.LEVAZON, nev, "levonás") is int kod)
+                    {
+                        JOGLEVON uj = Masolat(x);
+                        uj.LEVAZON = kod;
+                        j.JOGLEVON.Add(uj);
+                        foreach (JOGLevonasReszlet r in x.JOGLevonasReszlet) uj.JOGLevonasReszlet.Add(Masolat(r));
+                    }
+                }
+                foreach (JOGPOTLEK x in regi.JOGPOTLEK)
+                    if (JogviszonyKod(Allando.TorzsTipus.Berpotlek, x.POTAZON, nev, "bérpótlék") is int kod)
+                    {
+                        JOGPOTLEK uj = Masolat(x);
+                        uj.POTAZON = kod;
+                        j.JOGPOTLEK.Add(uj);
+                    }
+                foreach (JOGEJUT x in regi.JOGEJUT)
+                    if (JogviszonyKod(Allando.TorzsTipus.EgyebJuttatas, x.EGYEBAZ, nev, "juttatás") is int kod)
+                    {
+                        JOGEJUT uj = Masolat(x);
+                        uj.EGYEBAZ = kod;
+                        uj.Ingatlan = x.Ingatlan != null && ingatlanok.TryGetValue(x.Ingatlan.Value, out LakhatasiTamIngatlan i) ? i.ID : (int?)null;
+                        j.JOGEJUT.Add(uj);
+                    }
+                foreach (JOGTBELL x in regi.JOGTBELL)
+                    if (JogviszonyKod(Allando.TorzsTipus.TBellatas, x.ELLAZON, nev, "TB-ellátás") is int kod)
+                    {
+                        JOGTBELL uj = Masolat(x);
+                        uj.ELLAZON = kod;
+                        uj.ELTARTAZ = x.ELTARTAZ != null && eltartottak.TryGetValue(x.ELTARTAZ.Value, out ELTARTOTT e) ? e.ELTARTAZ : (int?)null;
+                        j.JOGTBELL.Add(uj);
+                    }
+            }
+            return szemely;
+        }
+
+        /// <summary>
+        /// A jogviszony bérpótlékának, juttatásának, levonásának vagy TB-ellátásának kódja a jelenlegi
+        /// törzsben (az átvételkor átszámozott kód, TorzsAzonosito); ha ott nincs, null, és az átvételi riportba kerül.
+        /// </summary>
+        int? JogviszonyKod(Allando.TorzsTipus tipus, int kod, string nev, string tetel)
+        {
+            var db = Adatbazis.DB.DbForintBer;
+            int uj = TorzsAzonosito(tipus, kod);
+            if (tipus == Allando.TorzsTipus.Levonas ? db.Levonas.Any(t => t.LEVAZON == uj)
+                : tipus == Allando.TorzsTipus.Berpotlek ? db.POTLEK.Any(t => t.POTAZON == uj)
+                : tipus == Allando.TorzsTipus.EgyebJuttatas ? db.EGYEBJUT.Any(t => t.EGYEBAZ == uj)
+                : db.TBELLATAS.Any(t => t.ELLAZON == uj))
+                return uj;
+            Uzenet(nev + kod + " kódú " + tetel + " nem szerepel a jelenlegi törzsben, törlődik.", true);
+            return null;
+        }
+
+        /// <summary>
+        /// Amit a program a korábbi hónapokról olvas: az előző év számfejtéseinek havi járulékalapja (táppénz)
+        /// és távollétei, a korábbi távollétek (foglalkoztatói igazolás) és a negyedéves járulékalapok (kilépéskor).
+        /// </summary>
+        void SzamfejtesiAdatokAtvetele(JOGVISZONY regi, JOGVISZONY jogviszony)
+        {
+            int ev = elozoEviAdatok.VERZIO.First().Ev;
+            foreach (var ho in regi.SZAMFEJT.Where(s => s.AKTUALIS).GroupBy(s => (int)s.IDOSZAK))
+            {
+                if (!jogviszony.EGBiztJarulekElozoEv.Any(e => e.Ho == ho.Key))
+                    jogviszony.EGBiztJarulekElozoEv.Add(new EGBiztJarulekElozoEv { Ho = ho.Key, RendszeresJarulekAlap = ho.Sum(s => s.TbJarulekAlap) });
+                foreach (SZTAVOL t in ho.SelectMany(s => s.SZTAVOL).Where(t => t.TOL != null && t.IG != null))
+                    Tavollet(jogviszony, new ElozoTavollet { TAVOKAZ = t.TAVOKAZ, TavolletOKAzonosito = t.TAVOKAZ, DatumTol = new DateTime(ev, ho.Key, t.TOL.Value),
+                        DatumIg = new DateTime(ev, ho.Key, t.IG.Value), Napok = t.KeziNapokSzama ?? t.NapokSzama });
+            }
+            foreach (ElozoTavollet t in regi.ElozoTavollet)
+                Tavollet(jogviszony, Masolat(t));
+            foreach (MunkPJarulekNegyedevek n in regi.MunkPJarulekNegyedevek)
+                if (!jogviszony.MunkPJarulekNegyedevek.Any(x => x.Ev == n.Ev && x.Negyed == n.Negyed))
+                    jogviszony.MunkPJarulekNegyedevek.Add(Masolat(n));
+        }
+
+        static void Tavollet(JOGVISZONY jogviszony, ElozoTavollet t)
+        {
+            if (!jogviszony.ElozoTavollet.Any(x => x.TAVOKAZ == t.TAVOKAZ && x.DatumTol == t.DatumTol))
+                jogviszony.ElozoTavollet.Add(t);
+        }
+
+        /// <summary>A felhasználók név szerint, cégeik közül azokkal, amelyek az adatbázisban vannak.</summary>
+        void FelhasznalokAtvetele()
+        {
+            var db = Adatbazis.DB.DbForintBer;
+            foreach (Felhasznalo regi in elozoEviAdatok.Felhasznalo.ToList())
+            {
+                Felhasznalo f = db.Felhasznalo.FirstOrDefault(x => x.FelhasznaloNev == regi.FelhasznaloNev);
+                if (f == null)
+                    db.Felhasznalo.AddObject(f = Masolat(regi));
+                foreach (FelhasznaloCege c in regi.FelhasznaloCege)
+                    if (db.VALLAL.Any(v => v.VAzon == c.VAzon) && !f.FelhasznaloCege.Any(x => x.VAzon == c.VAzon))
+                        f.FelhasznaloCege.Add(new FelhasznaloCege { VAzon = c.VAzon });
+            }
+            Adatbazis.DB.SaveDB(false, false, false);
+        }
+
+        static T Masolat<T>(T regi) where T : EntityObject, new()
+        {
+            T uj = new T();
+            uj.CopyDifferentType(regi);
+            return uj;
         }
 
         /// <summary>

@@ -133,10 +133,8 @@ namespace Ber.Tests
 
             using (var form = new AdatokAtveteleElozoEvForm())
             {
-                // A megjelenéskor választott állomány helyett (OpenFileDialog) ugyanaz a megnyitás.
-                Ber.ElozoEviDB.DBForintBerElozoEvEntities elozoEviDB = null;
-                Assert.True(Adatbazis.AdatbazisContextFelepiteseElozoEvi(ref elozoEviDB, new KozoasApplikaciosAdatok { SQLCEDBEleresiUt = elozoDb }));
-                typeof(AdatokAtveteleElozoEvForm).GetField("elozoEviDB", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(form, elozoEviDB);
+                // A megjelenéskor választott állomány (OpenFileDialog) megnyitása.
+                Assert.True((bool)typeof(AdatokAtveteleElozoEvForm).GetMethod("ElozoEviAdatbazisMegnyitasa", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { elozoDb }));
                 Assert.Empty(KeretrendszerTests.Uzenetek(() => typeof(AdatokAtveteleElozoEvForm)
                     .GetMethod("OKButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty })));
                 var uzenetek = ((DataGridView)form.Controls.Find("HibaGridView", true)[0]).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToList();
@@ -146,6 +144,71 @@ namespace Ber.Tests
             Assert.Equal(new[] { "1 Éjszakai pótlék", "2 Veszélyességi pótlék", "3 Műszakpótlék" },
                 Adatbazis.DB.DbForintBer.POTLEK.OrderBy(t => t.POTAZON).ToList().Select(t => t.POTAZON + " " + t.POTNEV));
         }
+        /// <summary>Az előző évi átvétel a fájllal: a cég kipipálva, közös törzsadatokkal vagy anélkül, OK; az átvételi riport sorai.</summary>
+        static List<string> ElozoEviAtvetel(string fajl, bool kozosTorzsadatok)
+        {
+            using (var form = new AdatokAtveteleElozoEvForm())
+            {
+                form.Show();
+                FokonyvTests.Futtat(form, "ElozoEviAdatbazisMegnyitasa", fajl);
+                var cegek = (DataGridView)form.Controls.Find("GridView", true)[0];
+                Assert.Equal("0003", cegek.Rows.Cast<DataGridViewRow>().Single().Cells["KOD"].Value);
+                cegek.Rows[0].Cells["KIVALASZT"].Value = true;
+                ((CheckBox)form.Controls.Find("TorzsadatokChBox", true)[0]).Checked = kozosTorzsadatok;
+                FokonyvTests.Futtat(form, "OKButton_Click", null, EventArgs.Empty);
+                return ((DataGridView)form.Controls.Find("HibaGridView", true)[0]).Rows.Cast<DataGridViewRow>().Select(r => (string)r.Cells[0].Value).ToList();
+            }
+        }
+
+        [Fact]
+        public void I2_elozo_evi_ceg_aktiv_dolgozoja_jogviszonyaval_szamfejtesi_adataival_es_a_felhasznalo_atvetele()
+        {
+            // Az előző év: a 900-as saját levonás, az 5-ös juttatás, a dolgozó márciusi számfejtése, egy kilépett dolgozó, egy felhasználó.
+            AdatbazisTests.UjCeg("0003");
+            var db = Adatbazis.DB.DbForintBer;
+            db.Levonas.AddObject(new Levonas { LEVAZON = 900, LEVNEV = "Saját levonás" });
+            db.EGYEBJUT.AddObject(new EGYEBJUT { EGYEBAZ = 5, EGYEBNEV = "Étkezés" });
+            JOGVISZONY j = Dolgozo("0003", "Minta");
+            j.JOGLEVON.Add(new JOGLEVON { LEVAZON = 900, LEVFT = 5000, Sorrend = 1 });
+            j.JOGEJUT.Add(new JOGEJUT { EGYEBAZ = 5, OSSZEG = 12000, OsszegSzamitasiMod = "-" });
+            var sz = new SZAMFEJT { IDOSZAK = 3, AKTUALIS = true, HOKOZI = false, TbJarulekAlap = 500000, SzamfejtesKezdet = new DateTime(2026, 3, 1), SzamfejtesVeg = new DateTime(2026, 3, 31) };
+            sz.SZTAVOL.Add(new SZTAVOL { TAVOKAZ = 6, FIZETETT = false, TOL = 2, IG = 6, NapokSzama = 5 });
+            j.SZAMFEJT.Add(sz);
+            Dolgozo("0003", "Kilépett", new DateTime(2025, 6, 30));
+            var kata = new Felhasznalo { FelhasznaloNev = "kata", Nev = "Kiss Kata", Jelszo = "titok" };
+            kata.FelhasznaloCege.Add(new FelhasznaloCege { VAzon = "0003" });
+            db.Felhasznalo.AddObject(kata);
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            string elozoEv = Path.Combine(Path.GetDirectoryName(Globalis.kozoasApplikaciosAdatok.SQLCEDBEleresiUt), "ForintBer_Demo.sdf");
+
+            // Az új évben a 900-as kód már mást jelent: a levonás átszámozódik, a jogviszony követi.
+            AdatbazisTests.UjAdatbazis();
+            Adatbazis.DB.DbForintBer.Levonas.AddObject(new Levonas { LEVAZON = 900, LEVNEV = "Más levonás" });
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            List<string> riport = ElozoEviAtvetel(elozoEv, true);
+            Assert.Contains(riport, r => r.StartsWith("A(z) 900 kódú levonás bejegyzés új kódja:1"));
+            Assert.Equal("Az átvétel befejeződött.", riport.Last());
+
+            Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false);
+            db = Adatbazis.DB.DbForintBer;
+            JOGVISZONY uj = db.VALLAL.Single(v => v.VAzon == "0003").SZEMELY.Single().JOGVISZONY.Single();
+            Assert.Equal("Minta", uj.SZEMELY.VEZNEV);
+            Assert.Equal(new DateTime(2025, 1, 1), uj.BELEPES);
+            Assert.Equal("Saját levonás", uj.JOGLEVON.Single().Levonas.LEVNEV);
+            Assert.Equal(5000m, uj.JOGLEVON.Single().LEVFT);
+            Assert.Equal(12000m, uj.JOGEJUT.Single().OSSZEG);
+            Assert.Equal(500000m, uj.EGBiztJarulekElozoEv.Single().RendszeresJarulekAlap);
+            Assert.Equal(new DateTime(2026, 3, 2), uj.ElozoTavollet.Single(t => t.TAVOKAZ == 6).DatumTol);
+            Assert.Equal("0003", db.Felhasznalo.Single(f => f.FelhasznaloNev == "kata").FelhasznaloCege.Single().VAzon);
+
+            // Közös törzsadatok nélkül a jelenlegi törzsben nem szereplő levonás és juttatás törlődik, a riport megnevezi.
+            AdatbazisTests.UjAdatbazis();
+            riport = ElozoEviAtvetel(elozoEv, false);
+            Assert.Contains("Minta Anna: a(z) 900 kódú levonás nem szerepel a jelenlegi törzsben, törlődik.", riport);
+            Assert.Contains("Minta Anna: a(z) 5 kódú juttatás nem szerepel a jelenlegi törzsben, törlődik.", riport);
+            Assert.Empty(Adatbazis.DB.DbForintBer.JOGVISZONY.Single().JOGLEVON);
+        }
+
             static GridViewControl Racs(Form form) => KeretrendszerTests.Vezerlok(form).OfType<GridViewControl>().Single(g => !(g is SzemelyGrid));
 
         static List<string> Gomb(Form form, string felirat) =>
