@@ -23,6 +23,7 @@ namespace Ber
             this.NEV = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.OKButton = new System.Windows.Forms.Button();
             this.MegseButton = new System.Windows.Forms.Button();
+            this.TorlesButton = new System.Windows.Forms.Button();
             ((System.ComponentModel.ISupportInitialize)(this.GridView)).BeginInit();
             this.SuspendLayout();
             // 
@@ -84,6 +85,18 @@ namespace Ber
             this.MegseButton.Text = "Mégse (Esc)";
             this.MegseButton.Click += new System.EventHandler(this.MegseButton_Click);
             // 
+            // TorlesButton
+            // 
+            this.TorlesButton.Anchor = System.Windows.Forms.AnchorStyles.Bottom;
+            this.TorlesButton.Location = new System.Drawing.Point(232, 429);
+            this.TorlesButton.Name = "TorlesButton";
+            this.TorlesButton.Size = new System.Drawing.Size(135, 27);
+            this.TorlesButton.TabIndex = 3;
+            this.TorlesButton.TabStop = false;
+            this.TorlesButton.Text = "Törlés (Ctrl-T)";
+            this.TorlesButton.Visible = false;
+            this.TorlesButton.Click += new System.EventHandler(this.TorlesButton_Click);
+            // 
             // KodtablaValasztoForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
@@ -93,6 +106,7 @@ namespace Ber
             this.Controls.Add(this.labelFH90);
             this.Controls.Add(this.OKButton);
             this.Controls.Add(this.MegseButton);
+            this.Controls.Add(this.TorlesButton);
             this.Name = "KodtablaValasztoForm";
             this.Load += new System.EventHandler(this.KodtablaValasztoForm_Load);
             ((System.ComponentModel.ISupportInitialize)(this.GridView)).EndInit();
@@ -107,5 +121,6 @@ namespace Ber
         private System.Windows.Forms.DataGridViewTextBoxColumn NEV;
         private System.Windows.Forms.Button OKButton;
         private System.Windows.Forms.Button MegseButton;
+        private System.Windows.Forms.Button TorlesButton;
     }
 }

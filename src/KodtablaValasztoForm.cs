@@ -13,7 +13,8 @@ namespace Ber
     /// Egy kódtábla sorainak listája (bérpótlékok, egyéb juttatások, levonások, TB ellátások).
     /// Választó módban (a jogviszony törzs F1-re nyitja) a kiválasztott sor kódját adja vissza az
     /// Aktualis tulajdonságban, Mégse esetén -1-et. Nem választó módban, ha a leszármazott megadja a
-    /// tábla oszlopait (Szerkesztheto), a sorok szerkeszthetők és újak vehetők fel; a Mentés (Ctrl+Enter) ment.
+    /// tábla oszlopait (Szerkesztheto), a sorok szerkeszthetők és újak vehetők fel; a Mentés (Ctrl+Enter) ment,
+    /// a Törlés (Ctrl+T) a kiválasztott sort törli (a használt kódot az adatbázis nem engedi törölni).
     /// </summary>
     public partial class KodtablaValasztoForm : OsForm
     {
@@ -28,7 +29,7 @@ namespace Ber
         private Func<IEnumerable<EntityObject>> szerkesztettSorok;
         private Func<EntityObject> ujSor;
         private Action<EntityObject> felvesz;
-        private Func<IEnumerable<int>> kodok;
+        private Func<IEnumerable<object>> kodok;
 
         /// <summary>
         /// A kiválasztott kód; -1 ha nincs választás. Megnyitás előtt beállítva arra a sorra áll.
@@ -61,9 +62,14 @@ namespace Ber
             szerkesztettSorok = () => tabla.ToList().Where(sajat);
             ujSor = () => { T t = new T(); uj(t); return t; };
             felvesz = t => tabla.AddObject((T)t);
-            kodok = () => tabla.ToList().Select(t => (int)tipus.GetProperty(oszlopok[0].Mezo).GetValue(t, null));
+            // A kulcs kód az egész táblában egyedi, a többi (pl. a költséghely kódja) a szerkesztett sorok között.
+            var kod = tipus.GetProperty(oszlopok[0].Mezo);
+            bool kulcs = kod.GetCustomAttributes(typeof(EdmScalarPropertyAttribute), false).Cast<EdmScalarPropertyAttribute>().Any(a => a.EntityKeyProperty);
+            kodok = () => tabla.ToList().Where(t => kulcs || sajat(t)).Select(t => kod.GetValue(t, null));
             EnterGomb = null;
             CtrlEnterGomb = OKButton;
+            CtrlTorlesGomb = TorlesButton;
+            TorlesButton.Visible = true;
             OKButton.Text = "Mentés (Ctrl-Ent)";
             ClientSize = new System.Drawing.Size(Math.Min(1000, Math.Max(600, 90 * oszlopok.Length)), ClientSize.Height);
         }
@@ -96,11 +102,11 @@ namespace Ber
             }
         }
 
-        /// <summary>A rács sorainak mentése: a kód egész szám, új sornál a táblában még nem létező.</summary>
+        /// <summary>A rács sorainak mentése: a kód új sornál még nem létező, nem üres (egész számnál pozitív).</summary>
         private bool SzerkesztesMentese()
         {
             GridView.EndEdit();
-            var foglalt = new HashSet<int>(kodok());
+            var foglalt = new HashSet<object>(kodok());
             var ujak = new List<EntityObject>();
             foreach (DataGridViewRow sor in GridView.Rows)
             {
@@ -120,10 +126,10 @@ namespace Ber
                         MsgBox.Hiba("Hibás érték: " + (sor.Index + 1) + ". sor, " + oszlopok[cella.ColumnIndex].Fejlec, "Hiba!");
                         return false;
                     }
-                    if (cella.ColumnIndex == 0 && sor.Tag == null && ((int)ertek <= 0 || !foglalt.Add((int)ertek)))
+                    if (cella.ColumnIndex == 0 && sor.Tag == null && ((ertek is int k ? k <= 0 : (string)ertek == "") || !foglalt.Add(ertek)))
                     {
                         GridView.CurrentCell = cella;
-                        MsgBox.Hiba("A(z) " + ertek + " kód nem vehető fel: már létezik, vagy nem pozitív szám!", "Hiba!");
+                        MsgBox.Hiba("A(z) " + ertek + " kód nem vehető fel: már létezik, üres, vagy nem pozitív szám!", "Hiba!");
                         return false;
                     }
                     tulajdonsag.SetValue(entitas, ertek, null);
@@ -164,6 +170,29 @@ namespace Ber
             if (valaszto && GridView.CurrentRow != null && GridView.CurrentRow.Tag != null)
                 Aktualis = (int)GridView.CurrentRow.Tag;
             Close();
+        }
+
+        /// <summary>
+        /// A kiválasztott sor törlése kérdés után; a mentett sor azonnal törlődik az adatbázisból. Ha a
+        /// mentés nem sikerül (a kód használatban van), a sor marad, és a mentés hibaüzenete látszik.
+        /// </summary>
+        private void TorlesButton_Click(object sender, EventArgs e)
+        {
+            DataGridViewRow sor = GridView.CurrentRow;
+            if (tipus == null || sor == null || sor.IsNewRow) return;
+            if (sor.Tag is EntityObject entitas)
+            {
+                if (MsgBox.Kerdes("Törli a(z) " + sor.Cells[0].Value + " kódú sort?", "Kérdés") != MsgBoxDialogResult.Yes) return;
+                Adatbazis.DB.DbForintBer.DeleteObject(entitas);
+                if (!Adatbazis.DB.SaveDB())
+                {
+                    // A sikertelen mentés változásai (a törölt sor, a hozzá kötött sorok) az adatbázis szerintire állnak vissza.
+                    foreach (ObjectStateEntry valtozott in Adatbazis.DB.DbForintBer.ObjectStateManager.GetObjectStateEntries(EntityState.Modified | EntityState.Deleted).Where(v => !v.IsRelationship).ToList())
+                        Adatbazis.DB.DbForintBer.Refresh(RefreshMode.StoreWins, valtozott.Entity);
+                    return;
+                }
+            }
+            GridView.Rows.Remove(sor);
         }
 
         private void MegseButton_Click(object sender, EventArgs e)

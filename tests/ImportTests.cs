@@ -17,7 +17,7 @@ namespace Ber.Tests
     {
         private static string UjFile(string kiterjesztes) => Path.Combine(Path.GetTempPath(), "berimport_" + Guid.NewGuid().ToString("N") + kiterjesztes);
 
-        private static string Csv(params string[] sorok)
+        internal static string Csv(params string[] sorok)
         {
             string f = UjFile(".csv");
             File.WriteAllText(f, string.Join("\r\n", sorok), new UTF8Encoding(false));

@@ -14,8 +14,8 @@ namespace Ber.Tests
     /// </summary>
     public class KeretrendszerTests
     {
-        /// <summary>A közben nyíló üzenetablakok szövegei; az ablakokat a tesztidőzítő zárja be.</summary>
-        internal static List<string> Uzenetek(Action muvelet)
+        /// <summary>A közben nyíló üzenetablakok szövegei; az ablakokat a tesztidőzítő zárja be (a valasz feliratú gombbal, ha van ilyen).</summary>
+        internal static List<string> Uzenetek(Action muvelet, string valasz = null)
         {
             var uzenetek = new List<string>();
             using (var idozito = new Timer { Interval = 200 })
@@ -25,7 +25,8 @@ namespace Ber.Tests
                     foreach (Form ablak in Application.OpenForms.Cast<Form>().Where(a => a.Modal).ToList())
                     {
                         uzenetek.Add(string.Join(" ", Vezerlok(ablak).OfType<Label>().Select(l => l.Text)));
-                        ablak.Close();
+                        Button gomb = Vezerlok(ablak).OfType<Button>().FirstOrDefault(b => b.Text == valasz);
+                        if (gomb != null) gomb.PerformClick(); else ablak.Close();
                     }
                 };
                 idozito.Start();

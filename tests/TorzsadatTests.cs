@@ -148,8 +148,8 @@ namespace Ber.Tests
         }
             static GridViewControl Racs(Form form) => KeretrendszerTests.Vezerlok(form).OfType<GridViewControl>().Single(g => !(g is SzemelyGrid));
 
-        static List<string> Gomb(Form form, string felirat) =>
-            KeretrendszerTests.Uzenetek(KeretrendszerTests.Vezerlok(form).OfType<Button>().Single(b => b.Text.StartsWith(felirat)).PerformClick);
+        static List<string> Gomb(Form form, string felirat, string valasz = null) =>
+            KeretrendszerTests.Uzenetek(KeretrendszerTests.Vezerlok(form).OfType<Button>().Single(b => b.Text.StartsWith(felirat)).PerformClick, valasz);
 
         [Fact]
         public void Cegadatok_a_cegbe_mentodnek_hibas_ertek_eseten_semmi()
@@ -217,6 +217,59 @@ namespace Ber.Tests
                 Gomb(valaszto, "Választ");
                 Assert.Equal(8, valaszto.AktualisLevonasAzon);
             }
+        }
+
+        [Fact]
+        public void Koltseghelyek_felvett_koltseghelyet_a_csv_atvetel_kodja_veszi()
+        {
+            AdatbazisTests.UjCeg("5308");
+            using (var form = new KoltseghelyekForm())
+            {
+                form.Show();
+                GridViewControl racs = Racs(form);
+                foreach (var (kod, nev, ksh) in new[] { ("K1", "Iroda", "13578"), ("K2", "Üzem", "") })
+                {
+                    DataGridViewRow sor = racs.Rows[racs.Rows.Add()];
+                    (sor.Cells["Kod"].Value, sor.Cells["KTGNEV"].Value, sor.Cells["KSHTelepulesAzon"].Value) = (kod, nev, ksh);
+                }
+                Assert.Empty(Gomb(form, "Mentés"));
+            }
+            var import = new AdatImportCSV(ImportTests.Csv("Vezetéknév;Utónév;Adóazonosító;TAJ;Nem;SzületésiIdő;KözterületJellege;HázastársTípus;Belépés;FoglalkozásJellege;FoglalkozásMódja;FEOR08;AlkalmazásMinőségeKód;Havibér;KöltséghelyKód",
+                "Minta;Anna;8390054329;123456788;nő;1976.10.20;utca;0;2026.01.05;2;1;1321;1;500000;K2"));
+            Assert.True(import.Megnyit());
+            Assert.Equal(1, import.Atvesz(new List<string> { "8390054329" }));
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false);
+            Assert.Equal(new[] { "5308 K1 Iroda 13578", "5308 K2 Üzem " }, Adatbazis.DB.DbForintBer.KTGHELY.OrderBy(k => k.Kod).ToList().Select(k => $"{k.VAzon} {k.Kod} {k.KTGNEV} {k.KSHTelepulesAzon}"));
+            int? ktghely = Adatbazis.DB.DbForintBer.JOGVISZONY.Single().KTGHELY;
+            Assert.Equal("K2", Adatbazis.DB.DbForintBer.KTGHELY.Single(k => k.KTGHELYAZON == ktghely).Kod);
+        }
+
+        [Fact]
+        public void Kodtabla_nem_hasznalt_sora_torolheto_a_hasznaltat_az_adatbazis_nem_engedi()
+        {
+            AdatbazisTests.UjCeg("5307");
+            JOGVISZONY j = Dolgozo("5307", "Kiss");
+            Adatbazis.DB.DbForintBer.POTLEK.AddObject(new POTLEK { POTAZON = 1, POTNEV = "Éjszakai pótlék", POTLJELL = "E", SzamitasiMod = "SZ" });
+            j.JOGPOTLEK.Add(new JOGPOTLEK { POTLEK = new POTLEK { POTAZON = 2, POTNEV = "Műszakpótlék", POTLJELL = "S", SzamitasiMod = "SZ" }, POTMERT = 15 });
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false);
+            using (var form = new BerpotlekokForm(false))
+            {
+                form.Show();
+                GridViewControl racs = Racs(form);
+                racs.CurrentCell = racs.Rows[1].Cells[1];
+                List<string> uzenetek = Gomb(form, "Törlés", "Igen");
+                Assert.Equal(2, uzenetek.Count);
+                Assert.Contains("Adatbázis hiba!", uzenetek[1]);
+                Assert.Equal(2, racs.Rows.Count - 1);
+                racs.CurrentCell = racs.Rows[0].Cells[1];
+                Assert.Single(Gomb(form, "Törlés", "Igen"));
+                Assert.Equal(new[] { "2" }, racs.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[0].Value));
+                Assert.Empty(Gomb(form, "Mentés"));
+            }
+            Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false);
+            Assert.Equal(new[] { 2 }, Adatbazis.DB.DbForintBer.POTLEK.Select(p => p.POTAZON));
         }
 
         [Fact]
