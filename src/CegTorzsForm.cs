@@ -1,4 +1,5 @@
 using System;
+using System.Data.Objects.DataClasses;
 using System.Drawing;
 using System.Globalization;
 using System.Linq;
@@ -10,6 +11,7 @@ namespace Ber
     /// Cégadatok: a cég (VALLAL) azon adatai, amelyeket a bevallások, a statisztikai adatszolgáltatás,
     /// a főkönyvi feladás, a NAV M2M lekérdezés és a számfejtés olvasnak, adat–érték listában; a kódolt
     /// adatoknál a lehetséges értékek is látszanak. Mentés: Ctrl+Enter, kilépés mentés nélkül: Esc.
+    /// Ugyanígy szerkeszt egy másik rekordot a leszármazott (SzemelyTorzsForm) a saját adatlistájával.
     /// </summary>
     public partial class CegTorzsForm : OsForm
     {
@@ -34,20 +36,27 @@ namespace Ber
             ("BETSZABSZ", "Betegszabadság szorzója", null),
         };
 
-        private readonly VALLAL vallalat;
+        private readonly EntityObject rekord;
+        private readonly (string Mezo, string Felirat, ListBoxDataSourceSet Kodok)[] mezok;
         private readonly GridViewControl GridView = Racs();
 
-        public CegTorzsForm(string VAzon)
+        public CegTorzsForm(string VAzon) : this(Adatbazis.DB.DbForintBer.VALLAL.First(v => v.VAzon == VAzon), "Cégadatok", "Cégadatok: " + VAzon, Mezok)
         {
-            Text = "Cégadatok";
-            vallalat = Adatbazis.DB.DbForintBer.VALLAL.First(v => v.VAzon == VAzon);
+        }
+
+        /// <summary>A rekord adatai (az első nem lehet üres) adat–érték listában.</summary>
+        protected CegTorzsForm(EntityObject rekord, string nev, string cim, (string Mezo, string Felirat, ListBoxDataSourceSet Kodok)[] mezok)
+        {
+            Text = nev;
+            this.rekord = rekord;
+            this.mezok = mezok;
             GridView.Columns.Add(new DataGridViewTextBoxColumn { Name = "ADAT", HeaderText = "Adat", ReadOnly = true, FillWeight = 30 });
             GridView.Columns.Add(new DataGridViewTextBoxColumn { Name = "ERTEK", HeaderText = "Érték", FillWeight = 30 });
             GridView.Columns.Add(new DataGridViewTextBoxColumn { Name = "KODOK", HeaderText = "Lehetséges értékek", ReadOnly = true, FillWeight = 40 });
-            foreach (var m in Mezok)
-                GridView.Rows.Add(m.Felirat, Szoveg(typeof(VALLAL).GetProperty(m.Mezo).GetValue(vallalat, null)),
+            foreach (var m in mezok)
+                GridView.Rows.Add(m.Felirat, Szoveg(rekord.GetType().GetProperty(m.Mezo).GetValue(rekord, null)),
                     m.Kodok == null ? "" : KodLista(m.Kodok));
-            Keret(this, "Cégadatok: " + vallalat.VAzon, GridView, Ment, Close);
+            Keret(this, cim, GridView, Ment, Close);
             Load += (s, e) => GridView.CurrentCell = GridView.Rows[0].Cells["ERTEK"];
             ActiveControl = GridView;
         }
@@ -118,30 +127,30 @@ namespace Ber
         private void Ment()
         {
             GridView.EndEdit();
-            var ertekek = new object[Mezok.Length];
-            for (int i = 0; i < Mezok.Length; i++)
+            var ertekek = new object[mezok.Length];
+            for (int i = 0; i < mezok.Length; i++)
             {
                 try
                 {
-                    ertekek[i] = Ertek(typeof(VALLAL).GetProperty(Mezok[i].Mezo).PropertyType, GridView.Rows[i].Cells["ERTEK"].Value);
+                    ertekek[i] = Ertek(rekord.GetType().GetProperty(mezok[i].Mezo).PropertyType, GridView.Rows[i].Cells["ERTEK"].Value);
                 }
                 catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is InvalidCastException)
                 {
                     GridView.CurrentCell = GridView.Rows[i].Cells["ERTEK"];
-                    MsgBox.Hiba("Hibás érték: " + Mezok[i].Felirat, "Hiba!");
+                    MsgBox.Hiba("Hibás érték: " + mezok[i].Felirat, "Hiba!");
                     return;
                 }
             }
             if ((string)ertekek[0] == "")
             {
                 GridView.CurrentCell = GridView.Rows[0].Cells["ERTEK"];
-                MsgBox.Hiba("A cég neve nem lehet üres!", "Hiba!");
+                MsgBox.Hiba(mezok[0].Felirat + " nem lehet üres!", "Hiba!");
                 return;
             }
-            for (int i = 0; i < Mezok.Length; i++)
-                typeof(VALLAL).GetProperty(Mezok[i].Mezo).SetValue(vallalat, ertekek[i], null);
-            vallalat.MODDATE = DateTime.Now;
-            vallalat.MODNEV = Globalis.Felhasznalo?.Nev;
+            for (int i = 0; i < mezok.Length; i++)
+                rekord.GetType().GetProperty(mezok[i].Mezo).SetValue(rekord, ertekek[i], null);
+            rekord.GetType().GetProperty("MODDATE").SetValue(rekord, DateTime.Now, null);
+            rekord.GetType().GetProperty("MODNEV").SetValue(rekord, Globalis.Felhasznalo?.Nev, null);
             if (Adatbazis.DB.SaveDB()) Close();
         }
 

@@ -183,6 +183,37 @@ namespace Ber.Tests
         }
 
         [Fact]
+        public void Szemelytorzs_a_kivalasztott_szemely_adatait_menti()
+        {
+            AdatbazisTests.UjCeg("5309");
+            int azon = Dolgozo("5309", "Kiss").SZEMELYAZ;
+            using (var lista = new SzemelyekListaForm())
+            {
+                lista.Show();
+                Assert.Empty(Gomb(lista, "Személyi adatok"));
+                Assert.False(lista.Enabled);
+                using (var form = Program.foForm.MdiChildren.OfType<SzemelyTorzsForm>().Single())
+                {
+                    // A felugró ablak a (tesztben rejtett) főablak MDI gyereke: gombja nem nyomható, a mentése közvetlenül fut.
+                    List<string> Ment() => KeretrendszerTests.Uzenetek(() => typeof(CegTorzsForm).GetMethod("Ment", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null));
+                    GridViewControl racs = Racs(form);
+                    DataGridViewCell Ertek(string adat) => racs.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ADAT"].Value == adat).Cells["ERTEK"];
+                    Assert.Equal("1980.05.05", Ertek("Születési idő").Value);
+                    Ertek("E-mail").Value = "kiss.anna@pelda.hu";
+                    Ertek("Bankszámlaszám").Value = "11773016-11111018";
+                    Ertek("Helység").Value = "Szeged";
+                    Ertek("Vezetéknév").Value = "";
+                    Assert.Contains("Vezetéknév nem lehet üres!", Ment().Single());
+                    Ertek("Vezetéknév").Value = "Kissné";
+                    Assert.Empty(Ment());
+                }
+            }
+            Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false);
+            SZEMELY sz = Adatbazis.DB.DbForintBer.SZEMELY.Single(s => s.SZEMELYAZ == azon);
+            Assert.Equal(new[] { "Kissné", "kiss.anna@pelda.hu", "11773016-11111018", "Szeged" }, new[] { sz.VEZNEV, sz.EMAIL, sz.BANKSZ, sz.HELYSEG });
+        }
+
+        [Fact]
         public void Levonas_jogcim_a_ceg_sajat_sora_foglalt_kod_nem_veheto_fel_valaszto_a_kozoset_is_adja()
         {
             AdatbazisTests.UjCeg("5302");
