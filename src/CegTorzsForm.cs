@@ -133,6 +133,8 @@ namespace Ber
                 try
                 {
                     ertekek[i] = Ertek(rekord.GetType().GetProperty(mezok[i].Mezo).PropertyType, GridView.Rows[i].Cells["ERTEK"].Value);
+                    // A KSH számjelet a Tarifa helyenként olvassa (17 számjegy): a nyomtatott alak kötőjelei nélkül.
+                    if (mezok[i].Mezo == "KSHSZAM") ertekek[i] = ((string)ertekek[i]).Replace("-", "").Replace(" ", "");
                 }
                 catch (Exception ex) when (ex is FormatException || ex is OverflowException || ex is InvalidCastException)
                 {

@@ -20,7 +20,7 @@ namespace Ber.Tests
         internal static SZAMFEJT CegEgySzamfejtessel(string vazon, short honap, string fogjel = null)
         {
             AdatbazisTests.UjAdatbazis();
-            Adatbazis.DB.DbForintBer.VALLAL.AddObject(new VALLAL { VAzon = vazon, VNEV = "Bevalló Kft.", VTIPUS = Allando.VallalkozasTipusa.Tarsas1, MEP = "", BevEllenjegyzNev = "", BevEllenjegyzAdoszm = "", BevEllenjegyzIgszam = "", ADOSZAM = "12345676-2-41", IRSZAM = "1011", HELYSEG = "Budapest", KSHSZAM = "12345676-6920-113-01" });
+            Adatbazis.DB.DbForintBer.VALLAL.AddObject(new VALLAL { VAzon = vazon, VNEV = "Bevalló Kft.", VTIPUS = Allando.VallalkozasTipusa.Tarsas1, MEP = "", BevEllenjegyzNev = "", BevEllenjegyzAdoszm = "", BevEllenjegyzIgszam = "", ADOSZAM = "12345676-2-41", IRSZAM = "1011", HELYSEG = "Budapest", KSHSZAM = "12345676692011301" });
             Assert.True(Adatbazis.DB.SaveDB(false));
             Assert.True(Adatbazis.DB.AktualisVallalatBeallitasa(vazon));
             Globalis.AktualisHonap = honap.ToString("D2");
@@ -184,6 +184,9 @@ namespace Ber.Tests
                 form = (Tarifa.form)new XmlSerializer(typeof(Tarifa.form)).Deserialize(r);
             Assert.Equal("1405", form.templateKeys.Single(k => k.name == "mc01").value);
             Assert.Equal(3, form.chapter.Length);
+            // A KSH számjel darabjai: szakágazat és megye.
+            var adatok = XDocument.Load(f).Descendants().Where(e => e.Name.LocalName == "data").ToLookup(e => (string)e.Attribute("identifier"), e => e.Value);
+            Assert.Equal(("6920", "01"), (adatok["M0581"].Single(), adatok["M005"].Single()));
         }
     }
 }

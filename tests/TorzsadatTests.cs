@@ -161,7 +161,7 @@ namespace Ber.Tests
                 GridViewControl racs = Racs(form);
                 DataGridViewCell Ertek(string adat) => racs.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ADAT"].Value == adat).Cells["ERTEK"];
                 Assert.Equal("12345676-2-41", Ertek("Adószám").Value);
-                Ertek("KSH statisztikai számjel").Value = "12345676620111301";
+                Ertek("KSH statisztikai számjel").Value = "12345676-6201-113-01";
                 Ertek("Adózás módja").Value = "5";
                 Ertek("Alakulás dátuma").Value = "2020.13.01";
                 Ertek("Költséghely-felosztás másolása előző hónapról").Value = "igen";
