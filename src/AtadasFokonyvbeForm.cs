@@ -28,7 +28,7 @@ namespace Ber
             foreach (KontirElem elem in Adatbazis.DB.DbForintBer.KontirElem.ToList().OrderBy(k => k.Azonosito))
             {
                 KontirElemAdat adat = adatok.FirstOrDefault(a => a.KontirElemID == elem.ID);
-                int i = GridView.Rows.Add(elem.Azonosito, adat?.TartozikSzamla, adat?.TartozikKoltseghelyBontva == true, adat?.KovetelSzamla, adat?.KovetelKoltseghelyBontva == true, adat?.Szoveg);
+                int i = GridView.Rows.Add(elem.Megnevezes ?? elem.Azonosito, adat?.TartozikSzamla, adat?.TartozikKoltseghelyBontva == true, adat?.KovetelSzamla, adat?.KovetelKoltseghelyBontva == true, adat?.Szoveg);
                 GridView.Rows[i].Tag = elem;
             }
             CegTorzsForm.Keret(this, "Átadás a főkönyvbe: kontírozás", GridView, Ment, Close);

@@ -67,58 +67,8 @@ CREATE TABLE [EGBiztJarulekElozoEv] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [Ho
 CREATE TABLE [Atutalas] ([ID] INTEGER PRIMARY KEY AUTOINCREMENT, [NVAzon] nvarchar(100));
 -- Version row checked at connect (Adatbazis.AdatbazisVerzioEllenorzes): year * 100 + schema version 2.
 INSERT INTO [VERZIO] ([Verzio], [Ev], [UtolsoLekezeltUzenetSzama]) VALUES (202602, 2026, 0);
--- Summary (ledger) items of KonstansKontirElem.csv ("Összesítő def." compares them); the three
--- home-support items are added by the one-time step SpecialisUzenetek.OTTHONTAMOGATAS.
-INSERT INTO [KontirElem] ([Azonosito], [Megnevezes]) VALUES
-('g_egal293', 'g_egal293'),
-('g_egjarmm', 'g_egjarmm'),
-('g_egjarmp', 'g_egjarmp'),
-('g_egjarmt', 'g_egjarmt'),
-('g_ekhoegt', 'g_ekhoegt'),
-('g_ekhomag', 'g_ekhomag'),
-('g_ekhomag_tb_jarulek', 'g_ekhomag_tb_jarulek'),
-('g_ekhonyug', 'g_ekhonyug'),
-('g_euszj_uj', 'g_euszj_uj'),
-('g_kckedv', 'g_kckedv'),
-('g_kutat_tev_szocho_kedv', 'g_kutat_tev_szocho_kedv'),
-('g_nyualap', 'g_nyualap'),
-('g_nyujar', 'g_nyujar'),
-('g_nyujarg', 'g_nyujarg'),
-('g_nyujarm', 'g_nyujarm'),
-('g_osztelo', 'g_osztelo'),
-('g_szjakula', 'g_szjakula'),
-('g_szjavont', 'g_szjavont'),
-('g_szocho', 'g_szocho'),
-('g_szocho_egysz', 'g_szocho_egysz'),
-('g_szochokn', 'g_szochokn'),
-('g_tb_jarulek_kif_osszeg', 'g_tb_jarulek_kif_osszeg'),
-('g_tb_jarulek_osszeg', 'g_tb_jarulek_osszeg'),
-('k_egal293', 'k_egal293'),
-('k_eho_ossz_adozo', 'k_eho_ossz_adozo'),
-('k_ekhoegt', 'k_ekhoegt'),
-('k_ekhomag', 'k_ekhomag'),
-('k_ekhonyug', 'k_ekhonyug'),
-('k_euszj_uj', 'k_euszj_uj'),
-('k_femker', 'k_femker'),
-('k_kamatjovado', 'k_kamatjovado'),
-('k_kulfoszt', 'k_kulfoszt'),
-('k_maskift', 'k_maskift'),
-('k_nyualap', 'k_nyualap'),
-('k_repi', 'k_repi'),
-('k_szja_lakhatasi_bkiv', 'k_szja_lakhatasi_bkiv'),
-('k_szja_lakhatasi_egym', 'k_szja_lakhatasi_egym'),
-('k_szja_szepkartya_bkiv', 'k_szja_szepkartya_bkiv'),
-('k_szja_szepkartya_egym', 'k_szja_szepkartya_egym'),
-('k_szjamag', 'k_szjamag'),
-('k_szjamlev', 'k_szjamlev'),
-('k_szjanmg', 'k_szjanmg'),
-('k_szjaterm', 'k_szjaterm'),
-('k_szocho', 'k_szocho'),
-('k_tarshaz', 'k_tarshaz'),
-('k_tb_jarulek_kif_osszeg', 'k_tb_jarulek_kif_osszeg'),
-('k_tb_jarulek_osszeg', 'k_tb_jarulek_osszeg'),
-('k_term25', 'k_term25'),
-('k_vadongyujt', 'k_vadongyujt');
+-- Summary (ledger) items: the one-time step SpecialisUzenetek.KONTIRELEMEK adds them from KonstansKontirElem.csv
+-- with their names (the three home-support items come first from SpecialisUzenetek.OTTHONTAMOGATAS).
 -- Absence types by the codes the payroll and the reports test (FIZETETT: paid absence).
 INSERT INTO [TAVOK] ([TAVOKAZ], [NEV], [RNEV], [FIZETETT]) VALUES
 (1, 'Táppénz', 'TP', 0),

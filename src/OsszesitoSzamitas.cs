@@ -12,54 +12,55 @@ namespace Ber
     {
         /// <summary>
         /// Forint totals by code. A "k_" code is the thousands-rounded ("kerekítve") form: those listed here are
-        /// rounded as they are, and every "g_" code also gives its "k_" pair (Szamol).
+        /// rounded as they are, and every "g_" code also gives its "k_" pair (Szamol). The codes' names are in
+        /// the list of summary elements (KonstansKontirElem.csv, the KontirElem table).
         /// </summary>
-        static readonly Dictionary<string, (string Nev, Func<SZAMFEJT, decimal> Ertek)> Kodok = new Dictionary<string, (string, Func<SZAMFEJT, decimal>)>
+        static readonly Dictionary<string, Func<SZAMFEJT, decimal>> Kodok = new Dictionary<string, Func<SZAMFEJT, decimal>>
         {
-            ["brutto"] = ("Bruttó bér", s => s.OsszesBer + s.NemRendszeresJovedelemDija + s.EgyebJuttatasokDijaAdoAlap),
-            ["kifizetendo"] = ("Kifizetendő", s => s.KifizetedoOsszeg ?? 0),
+            ["brutto"] = s => s.OsszesBer + s.NemRendszeresJovedelemDija + s.EgyebJuttatasokDijaAdoAlap,
+            ["kifizetendo"] = s => s.KifizetedoOsszeg ?? 0,
             // SZJA
-            ["g_szjavont"] = ("Összevont adóalap levont adóelőlege", s => s.SZJAMerteke),
-            ["g_szjakula"] = ("Különadózó jövedelmek adója", s => s.NemOsszevonandoSZJA_ + s.NemOsszevonandoOsztalekSZJA),
-            ["g_osztelo"] = ("Osztalékelőleg adója", s => s.NemOsszevonandoOsztalekElolegSZJA),
-            ["k_szjamag"] = ("Magánszemélytől levont SZJA összesen", s => s.SZJAMerteke + s.NemOsszevonandoSZJA_ + s.NemOsszevonandoOsztalekSZJA + s.NemOsszevonandoOsztalekElolegSZJA),
-            ["k_szjamlev"] = ("Levont SZJA", s => s.SZJAMerteke + s.NemOsszevonandoSZJA_ + s.NemOsszevonandoOsztalekSZJA + s.NemOsszevonandoOsztalekElolegSZJA),
-            ["k_szjanmg"] = ("Magánszemélyhez nem köthető SZJA", s => s.SZJAMunkaltatoBerenKivuli + s.SZJAMunkaltatoNemBerenKivuli),
-            ["k_szjaterm"] = ("Egyes meghatározott juttatások SZJA", s => s.SZJAMunkaltatoNemBerenKivuli),
-            ["k_term25"] = ("Béren kívüli juttatások SZJA", s => s.SZJAMunkaltatoBerenKivuli),
+            ["g_szjavont"] = s => s.SZJAMerteke,
+            ["g_szjakula"] = s => s.NemOsszevonandoSZJA_ + s.NemOsszevonandoOsztalekSZJA,
+            ["g_osztelo"] = s => s.NemOsszevonandoOsztalekElolegSZJA,
+            ["k_szjamag"] = s => s.SZJAMerteke + s.NemOsszevonandoSZJA_ + s.NemOsszevonandoOsztalekSZJA + s.NemOsszevonandoOsztalekElolegSZJA,
+            ["k_szjamlev"] = s => s.SZJAMerteke + s.NemOsszevonandoSZJA_ + s.NemOsszevonandoOsztalekSZJA + s.NemOsszevonandoOsztalekElolegSZJA,
+            ["k_szjanmg"] = s => s.SZJAMunkaltatoBerenKivuli + s.SZJAMunkaltatoNemBerenKivuli,
+            ["k_szjaterm"] = s => s.SZJAMunkaltatoNemBerenKivuli,
+            ["k_term25"] = s => s.SZJAMunkaltatoBerenKivuli,
             // Járulékok
-            ["g_tb_jarulek_osszeg"] = ("Biztosítottat terhelő TB járulék", s => s.TbJarulekOsszeg - s.CegetTerheloTbJarulekOsszeg),
-            ["g_tb_jarulek_kif_osszeg"] = ("Kifizetőt terhelő TB járulék", s => s.CegetTerheloTbJarulekOsszeg),
-            ["g_nyujar"] = ("Nyugdíjjárulék", s => s.NyugdijjJarulekOsszeg),
-            ["g_nyujarg"] = ("Nyugdíjjárulék GYES, GYED után", s => s.TBEllatas_GYEDNyugdijjarulekOsszeg),
-            ["g_nyualap"] = ("Nyugdíjjárulék adónem összesen", s => s.NyugdijjJarulekOsszeg + s.TBEllatas_GYEDNyugdijjarulekOsszeg),
-            ["g_egjarmt"] = ("Természetbeni egészségbiztosítási járulék", s => s.TermEgeszsegBiztJarulekOsszeg),
-            ["g_egjarmp"] = ("Pénzbeli egészségbiztosítási járulék", s => s.PenzbeliEgeszsegBiztJarulekOsszeg),
-            ["g_egjarmm"] = ("Munkaerő-piaci járulék", s => s.MunkaeroPiaciJarulekOsszeg),
-            ["g_egal293"] = ("Egészségbiztosítási és munkaerő-piaci járulék", s => s.TermEgeszsegBiztJarulekOsszeg + s.PenzbeliEgeszsegBiztJarulekOsszeg + s.MunkaeroPiaciJarulekOsszeg),
-            ["g_euszj_uj"] = ("EU szolgáltatási járulék", s => s.EUSzolgaltatasiJarulekOsszeg ?? 0),
+            ["g_tb_jarulek_osszeg"] = s => s.TbJarulekOsszeg - s.CegetTerheloTbJarulekOsszeg,
+            ["g_tb_jarulek_kif_osszeg"] = s => s.CegetTerheloTbJarulekOsszeg,
+            ["g_nyujar"] = s => s.NyugdijjJarulekOsszeg,
+            ["g_nyujarg"] = s => s.TBEllatas_GYEDNyugdijjarulekOsszeg,
+            ["g_nyualap"] = s => s.NyugdijjJarulekOsszeg + s.TBEllatas_GYEDNyugdijjarulekOsszeg,
+            ["g_egjarmt"] = s => s.TermEgeszsegBiztJarulekOsszeg,
+            ["g_egjarmp"] = s => s.PenzbeliEgeszsegBiztJarulekOsszeg,
+            ["g_egjarmm"] = s => s.MunkaeroPiaciJarulekOsszeg,
+            ["g_egal293"] = s => s.TermEgeszsegBiztJarulekOsszeg + s.PenzbeliEgeszsegBiztJarulekOsszeg + s.MunkaeroPiaciJarulekOsszeg,
+            ["g_euszj_uj"] = s => s.EUSzolgaltatasiJarulekOsszeg ?? 0,
             // EKHO (a jogviszony egyéb juttatásaiéval)
-            ["g_ekhoegt"] = ("EKHO EGT", s => s.EKHOEGTOsszeg + s.SZEJUT.Sum(e => e.EKHOEGTOsszeg)),
-            ["g_ekhonyug"] = ("EKHO nyugdíjas", s => s.EKHONyugdijasOssszeg + s.SZEJUT.Sum(e => e.EKHONyugdijasOssszeg)),
-            ["g_ekhomag"] = ("EKHO magánszemély", s => s.EKHOSZJAMaganszemelyOszeg + s.EKHOTbJarulekMaganszemelyOsszeg + s.SZEJUT.Sum(e => e.EKHOSZJAMaganszemelyOszeg + e.EKHOTbJarulekMaganszemelyOsszeg)),
-            ["g_ekhomag_tb_jarulek"] = ("EKHO magánszemély TB járulék", s => s.EKHOTbJarulekMaganszemelyOsszeg + s.SZEJUT.Sum(e => e.EKHOTbJarulekMaganszemelyOsszeg)),
+            ["g_ekhoegt"] = s => s.EKHOEGTOsszeg + s.SZEJUT.Sum(e => e.EKHOEGTOsszeg),
+            ["g_ekhonyug"] = s => s.EKHONyugdijasOssszeg + s.SZEJUT.Sum(e => e.EKHONyugdijasOssszeg),
+            ["g_ekhomag"] = s => s.EKHOSZJAMaganszemelyOszeg + s.EKHOTbJarulekMaganszemelyOsszeg + s.SZEJUT.Sum(e => e.EKHOSZJAMaganszemelyOszeg + e.EKHOTbJarulekMaganszemelyOsszeg),
+            ["g_ekhomag_tb_jarulek"] = s => s.EKHOTbJarulekMaganszemelyOsszeg + s.SZEJUT.Sum(e => e.EKHOTbJarulekMaganszemelyOsszeg),
             // Szociális hozzájárulási adó és kedvezményei
-            ["g_szocho"] = ("Szociális hozzájárulási adó", s => s.SzocHoOsszeg + s.SzochjMunkaltatoOsszevonandoOsszeg + s.SzochjMunkaltatoSzakmunkasTanuloOsszeg + s.SzochjMaganszemelyOsszeg),
-            ["g_szochokn"] = ("Szociális hozzájárulási adó kedvezmény nélkül", s => Szamfejtes.VaneIgenybevettSzochoKedv(s) ? 0 : s.SzocHoOsszeg + s.SzochjMunkaltatoOsszevonandoOsszeg + s.SzochjMunkaltatoSzakmunkasTanuloOsszeg + s.SzochjMaganszemelyOsszeg),
-            ["k_eho_ossz_adozo"] = ("Magánszemélyhez nem köthető szociális hozzájárulási adó", s => s.SzochjMunkaltatoBerenKivuliOsszeg + s.SzochjMunkaltatoNEMBerenKivuliOsszeg),
-            ["g_szocho_egysz"] = ("Egyszerűsített foglalkoztatás közterhe", s => s.EgyszerusitettKozteher),
-            ["g_kutat_tev_szocho_kedv"] = ("Kutatók utáni szociális hozzájárulási adó kedvezmény", s => (s.KutatokUtaniKedvOsszeg ?? 0) + (s.DoktorjeloltUtaniKedvOsszeg ?? 0)),
-            ["szoch_kedv_FEOR"] = ("Szakképzettséget nem igénylő munkakör kedvezménye", s => s.SzakkepzNemIgenyloMunkKedvOsszeg ?? 0),
-            ["szoch_kedv_Mgmunk"] = ("Megváltozott munkaképességűek kedvezménye", s => s.MegvaltozottMunkakepessegKedvOsszeg ?? 0),
-            ["szoch_kedv_piacralepo"] = ("Munkaerőpiacra lépők kedvezménye", s => s.MunkaeroPiacraKedvOsszeg ?? 0),
-            ["szoch_kedv_piacralepo3gyer"] = ("Munkaerőpiacra lépő 3 gyermekes anyák kedvezménye", s => s.MunkaeroPiacra3GyerKedvOsszeg ?? 0),
-            ["szocho_okt_szakirany"] = ("Szakirányú oktatás kedvezménye", s => s.SzakOktKedvOsszeg ?? 0),
-            ["szocho_okt_szakirany_fo"] = ("Szakirányú oktatás kedvezménye (fő)", s => (s.SzakOktKedvOsszeg ?? 0) != 0 ? 1 : 0),
-            ["szocho_okt_dualis"] = ("Duális képzés kedvezménye", s => s.SzakOktDualKedvOsszeg ?? 0),
-            ["szocho_okt_dualis_fo"] = ("Duális képzés kedvezménye (fő)", s => (s.SzakOktDualKedvOsszeg ?? 0) != 0 ? 1 : 0),
-            ["szocho_okt_vizsga"] = ("Vizsga kedvezménye", s => s.SzakOktVizsgaKedvOsszeg ?? 0),
-            ["szocho_okt_vizsga_fo"] = ("Vizsga kedvezménye (fő)", s => (s.SzakOktVizsgaKedvOsszeg ?? 0) != 0 ? 1 : 0),
-            ["szocho_okt_osszesen"] = ("Szakképzési kedvezmények összesen", s => (s.SzakOktKedvOsszeg ?? 0) + (s.SzakOktDualKedvOsszeg ?? 0) + (s.SzakOktVizsgaKedvOsszeg ?? 0)),
+            ["g_szocho"] = s => s.SzocHoOsszeg + s.SzochjMunkaltatoOsszevonandoOsszeg + s.SzochjMunkaltatoSzakmunkasTanuloOsszeg + s.SzochjMaganszemelyOsszeg,
+            ["g_szochokn"] = s => Szamfejtes.VaneIgenybevettSzochoKedv(s) ? 0 : s.SzocHoOsszeg + s.SzochjMunkaltatoOsszevonandoOsszeg + s.SzochjMunkaltatoSzakmunkasTanuloOsszeg + s.SzochjMaganszemelyOsszeg,
+            ["k_eho_ossz_adozo"] = s => s.SzochjMunkaltatoBerenKivuliOsszeg + s.SzochjMunkaltatoNEMBerenKivuliOsszeg,
+            ["g_szocho_egysz"] = s => s.EgyszerusitettKozteher,
+            ["g_kutat_tev_szocho_kedv"] = s => (s.KutatokUtaniKedvOsszeg ?? 0) + (s.DoktorjeloltUtaniKedvOsszeg ?? 0),
+            ["szoch_kedv_FEOR"] = s => s.SzakkepzNemIgenyloMunkKedvOsszeg ?? 0,
+            ["szoch_kedv_Mgmunk"] = s => s.MegvaltozottMunkakepessegKedvOsszeg ?? 0,
+            ["szoch_kedv_piacralepo"] = s => s.MunkaeroPiacraKedvOsszeg ?? 0,
+            ["szoch_kedv_piacralepo3gyer"] = s => s.MunkaeroPiacra3GyerKedvOsszeg ?? 0,
+            ["szocho_okt_szakirany"] = s => s.SzakOktKedvOsszeg ?? 0,
+            ["szocho_okt_szakirany_fo"] = s => (s.SzakOktKedvOsszeg ?? 0) != 0 ? 1 : 0,
+            ["szocho_okt_dualis"] = s => s.SzakOktDualKedvOsszeg ?? 0,
+            ["szocho_okt_dualis_fo"] = s => (s.SzakOktDualKedvOsszeg ?? 0) != 0 ? 1 : 0,
+            ["szocho_okt_vizsga"] = s => s.SzakOktVizsgaKedvOsszeg ?? 0,
+            ["szocho_okt_vizsga_fo"] = s => (s.SzakOktVizsgaKedvOsszeg ?? 0) != 0 ? 1 : 0,
+            ["szocho_okt_osszesen"] = s => (s.SzakOktKedvOsszeg ?? 0) + (s.SzakOktDualKedvOsszeg ?? 0) + (s.SzakOktVizsgaKedvOsszeg ?? 0),
         };
 
         static decimal Ezerre(decimal d) => Math.Round(d / 1000, 0, MidpointRounding.AwayFromZero) * 1000;
@@ -82,7 +83,7 @@ namespace Ber
                 lista = lista.Where(s => azonok.Contains(s.JOGVISZONY.SZEMELY) || azonok.Contains(s.JOGVISZONY.SZEMELYAZ));
             }
             var l = lista.ToList();
-            var alap = Kodok.ToDictionary(k => k.Key, k => l.Sum(k.Value.Ertek));
+            var alap = Kodok.ToDictionary(k => k.Key, k => l.Sum(k.Value));
             osszegek = alap.ToDictionary(k => k.Key, k => k.Key.StartsWith("k_") ? Ezerre(k.Value) : k.Value);
             foreach (var g in alap.Where(k => k.Key.StartsWith("g_"))) osszegek["k_" + g.Key.Substring(2)] = Ezerre(g.Value);
             osszegek["szocho_okt_osszesen_ker"] = osszegek["szocho_okt_csok_osszes_ker"] = Ezerre(alap["szocho_okt_osszesen"]);
@@ -96,11 +97,6 @@ namespace Ber
             return kod != null && osszegek.TryGetValue(kod, out decimal d) ? d : (decimal?)null;
         }
 
-        public string MegnevezesLekerdez(KontirElemAdat kontir)
-        {
-            string kod = kontir.KontirElem?.Azonosito ?? "";
-            if (Kodok.TryGetValue(kod, out var k)) return k.Nev;
-            return kod.StartsWith("k_") && Kodok.TryGetValue("g_" + kod.Substring(2), out k) ? k.Nev + " kerekítve" : kod;
-        }
+        public string MegnevezesLekerdez(KontirElemAdat kontir) => kontir.KontirElem?.Megnevezes ?? kontir.KontirElem?.Azonosito ?? "";
     }
 }

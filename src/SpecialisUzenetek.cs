@@ -1,4 +1,5 @@
 using static Ber.Adatbazis;
+using Ber.Konstans;
 using ClassExtensions;
 using log4net;
 using Newtonsoft.Json;
@@ -18,12 +19,52 @@ namespace Ber
     {
         public static void CegfuggetlenUzenetek()
         {
-            // The order matters: the steps expect the counter at 0, 1 and 2 in turn. Running
+            // The order matters: the steps expect the counter at 0, 1, 2 and 3 in turn. Running
             // PARAMRIPORT_SZAKOKT first would set 3 and skip the other two.
             KILEPO();
             OTTHONTAMOGATAS();
             PARAMRIPORT_SZAKOKT();
+            KONTIRELEMEK();
             
+        }
+
+        /// <summary>
+        /// The summary elements (KontirElem) of the list KonstansKontirElem.csv under the list's names: a
+        /// missing element is added, an existing one (a database seeded with bare codes) takes its name.
+        /// </summary>
+        private static void KONTIRELEMEK()
+        {
+            VERZIO ver = DB.DbForintBer.VERZIO.FirstOrDefault();
+            if (ver.UtolsoLekezeltUzenetSzama > 3)
+            {
+                return;
+            }
+            ver.UtolsoLekezeltUzenetSzama = 4;
+
+            //CÉGFÜGGETLEN TRANZAKCIÓ 
+            using (DbTransaction transaction = DB.DbForintBer.Connection.BeginTransaction())
+            {
+                try
+                {
+                    using (new HourGlass())
+                    {
+                        var meglevok = DB.DbForintBer.KontirElem.ToList();
+                        foreach (KonstansKontirElem k in CSVReader.KonstansKontirElem)
+                        {
+                            KontirElem elem = meglevok.FirstOrDefault(e => e.Azonosito == k.Azonosito);
+                            if (elem == null) DB.DbForintBer.KontirElem.AddObject(elem = new KontirElem { Azonosito = k.Azonosito });
+                            elem.Megnevezes = k.Megnevezes;
+                        }
+                        DB.SaveDB(true, true, false);
+                        transaction.Commit();
+                    }
+                }
+                catch (Exception e)
+                {
+                    transaction.Rollback();
+                    throw e;
+                }
+            }
         }
 
         private static void PARAMRIPORT_SZAKOKT()

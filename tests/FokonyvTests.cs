@@ -11,7 +11,7 @@ namespace Ber.Tests
 {
     /// <summary>
     /// T2, T3 Főkönyvi feladás a hónap számfejtéséből: Fontis kötött hosszúságú IBM852 .TXT és
-    /// NetAccounting .xlsx, egy ismert kifizetendő összeggel (471 / 384).
+    /// NetAccounting .xlsx, ismert bruttó bérrel (541 / 471) és kifizetendő összeggel (471 / 384).
     /// </summary>
     public class FokonyvTests
     {
@@ -27,10 +27,14 @@ namespace Ber.Tests
             return sz;
         }
 
-        static void KifizetendoKontirozasa(string vazon)
+        /// <summary>A számfejtés bruttó bére és a bér kontírozása az összesítő elemek listájából (a program indulásakor kerülnek az adatbázisba).</summary>
+        static void BerKontirozasa(string vazon, SZAMFEJT sz)
         {
-            Adatbazis.DB.DbForintBer.KontirElemAdat.AddObject(new KontirElemAdat { VAzon = vazon, TartozikSzamla = "471", KovetelSzamla = "384", Szoveg = "",
-                TartozikKoltseghelyBontva = false, KovetelKoltseghelyBontva = false, KontirElem = new KontirElem { Azonosito = "kifizetendo" } });
+            sz.OsszesBer = 180000m;
+            SpecialisUzenetek.CegfuggetlenUzenetek();
+            foreach (var (kod, tartozik, kovetel) in new[] { ("brutto", "541", "471"), ("kifizetendo", "471", "384") })
+                Adatbazis.DB.DbForintBer.KontirElemAdat.AddObject(new KontirElemAdat { VAzon = vazon, TartozikSzamla = tartozik, KovetelSzamla = kovetel, Szoveg = "",
+                    TartozikKoltseghelyBontva = false, KovetelKoltseghelyBontva = false, KontirElem = Adatbazis.DB.DbForintBer.KontirElem.Single(k => k.Azonosito == kod) });
             Assert.True(Adatbazis.DB.SaveDB(false));
         }
 
@@ -49,8 +53,7 @@ namespace Ber.Tests
         public void Fontis_kotott_hosszu_sorok_az_osszeggel()
         {
             string mappa = AtutalasTests.UjCeg("3001");
-            HaviSzamfejtes("3001", "Kiss", "Anna", 123456m, Allando.BerfizetesModja.Atutalas2);
-            KifizetendoKontirozasa("3001");
+            BerKontirozasa("3001", HaviSzamfejtes("3001", "Kiss", "Anna", 123456m, Allando.BerfizetesModja.Atutalas2));
             Properties.Settings.Default.FokonyvAtadFontisMentesiUtvonal = mappa;
             using (var form = new AtadasFokonyvbeFontisForm())
                 Futtat(form, "Atad");
@@ -59,6 +62,8 @@ namespace Ber.Tests
             string[] sorok = File.ReadAllLines(fajl, Encoding.GetEncoding("IBM852"));
             Assert.Equal(new[]
             {
+                "ABERNAP".PadRight(13) + "260131" + "541".PadRight(15) + "180 000".PadLeft(22) + "Bruttó bér".PadRight(25),
+                "ABERNAP".PadRight(13) + "260131" + "471".PadRight(15) + "-180 000".PadLeft(22) + "Bruttó bér".PadRight(25),
                 "ABERNAP".PadRight(13) + "260131" + "471".PadRight(15) + "123 456".PadLeft(22) + "Kifizetendő".PadRight(25),
                 "ABERNAP".PadRight(13) + "260131" + "384".PadRight(15) + "-123 456".PadLeft(22) + "Kifizetendő".PadRight(25),
             }, sorok);
@@ -69,8 +74,7 @@ namespace Ber.Tests
         public void NetAccounting_munkafuzet_a_tetelekkel()
         {
             AtutalasTests.UjCeg("3002");
-            HaviSzamfejtes("3002", "Kiss", "Anna", 123456m, Allando.BerfizetesModja.Atutalas2);
-            KifizetendoKontirozasa("3002");
+            BerKontirozasa("3002", HaviSzamfejtes("3002", "Kiss", "Anna", 123456m, Allando.BerfizetesModja.Atutalas2));
             string fajl = Path.Combine(Path.GetTempPath(), Segedeszkoz.CegDatumosString("NetAccounting") + ".xlsx");
             File.Delete(fajl);
             using (var form = new AtadasFokonyvbeNetAccountingForm())
@@ -79,9 +83,10 @@ namespace Ber.Tests
             using (var wb = new XLWorkbook(fajl))
             {
                 var ws = wb.Worksheet(1);
-                Assert.Equal(2, ws.LastRowUsed().RowNumber());
+                Assert.Equal(3, ws.LastRowUsed().RowNumber());
                 Assert.Equal(new[] { "Tartozik", "Követel", "Összeg", "Dátum" }, Enumerable.Range(1, 4).Select(i => ws.Cell(1, i).GetString()));
-                Assert.Equal(new[] { "471", "384", "123 456", "2026.01.31", "", "", "Kifizetendő" }, Enumerable.Range(1, 7).Select(i => ws.Cell(2, i).GetString()));
+                Assert.Equal(new[] { "541", "471", "180 000", "2026.01.31", "", "", "Bruttó bér" }, Enumerable.Range(1, 7).Select(i => ws.Cell(2, i).GetString()));
+                Assert.Equal(new[] { "471", "384", "123 456", "2026.01.31", "", "", "Kifizetendő" }, Enumerable.Range(1, 7).Select(i => ws.Cell(3, i).GetString()));
             }
         }
     }

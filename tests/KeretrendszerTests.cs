@@ -184,8 +184,13 @@ namespace Ber.Tests
         public void S6_Osszesito_def_uj_adatbazison_rendben_hianyzo_kontir_elemet_jelez()
         {
             AdatbazisTests.UjAdatbazis();
-            SpecialisUzenetek.CegfuggetlenUzenetek(); // a FoForm_Shown egyszeri lépései (otthontámogatás kontír elemei)
+            // Korábbi adatbázis: egy elem a kódjával mint névvel.
+            Adatbazis.DB.DbForintBer.KontirElem.AddObject(new KontirElem { Azonosito = "g_szjavont", Megnevezes = "g_szjavont" });
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            SpecialisUzenetek.CegfuggetlenUzenetek(); // a FoForm_Shown egyszeri lépései (a lista kontír elemei a nevükkel)
             Assert.Equal(new[] { "OK :)" }, Uzenetek(() => Program.foForm.MenuKivalasztas("Összesítő def.", 0, true)));
+            Assert.Equal("Összevont adóalap levont adóelőlege", Adatbazis.DB.DbForintBer.KontirElem.Single(k => k.Azonosito == "g_szjavont").Megnevezes);
+            Assert.Equal("Bruttó bér", Adatbazis.DB.DbForintBer.KontirElem.Single(k => k.Azonosito == "brutto").Megnevezes);
 
             KontirElem elem = Adatbazis.DB.DbForintBer.KontirElem.OrderBy(k => k.Azonosito).First();
             string azonosito = elem.Azonosito;

@@ -396,10 +396,11 @@ namespace Ber.Tests
             SZAMFEJT sz = FokonyvTests.HaviSzamfejtes("5304", "Kiss", "Anna", 123456m, Allando.BerfizetesModja.Atutalas2);
             sz.SzocHoOsszeg = 86064m;
             Assert.True(Adatbazis.DB.SaveDB(false));
+            SpecialisUzenetek.CegfuggetlenUzenetek(); // az összesítő elemek a listából, nevükkel
             using (var form = new AtadasFokonyvbeForm())
             {
                 form.Show();
-                DataGridViewRow sor = Racs(form).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ELEM"].Value == "g_szocho");
+                DataGridViewRow sor = Racs(form).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ELEM"].Value == "Szociális hozzájárulási adó");
                 sor.Cells["TARTOZIK"].Value = "561";
                 sor.Cells["KOVETEL"].Value = "4633";
                 Assert.Empty(Gomb(form, "Mentés"));
