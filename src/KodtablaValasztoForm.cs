@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Data.EntityClient;
 using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Linq;
@@ -183,14 +184,25 @@ namespace Ber
             if (sor.Tag is EntityObject entitas)
             {
                 if (MsgBox.Kerdes("Törli a(z) " + sor.Cells[0].Value + " kódú sort?", "Kérdés") != MsgBoxDialogResult.Yes) return;
-                Adatbazis.DB.DbForintBer.DeleteObject(entitas);
-                if (!Adatbazis.DB.SaveDB())
+                // Külön context töröl (ugyanazon a kapcsolaton, a szokásos mentéssel): a közös context betöltött, rá
+                // hivatkozó sorait így az EF nem írja át (nem nullázza), a használt kódot az adatbázis védi.
+                DBForintBerEntities kozos = Adatbazis.DB.DbForintBer;
+                bool torolve;
+                using (var torlo = new DBForintBerEntities((EntityConnection)kozos.Connection))
                 {
-                    // A sikertelen mentés változásai (a törölt sor, a hozzá kötött sorok) az adatbázis szerintire állnak vissza.
-                    foreach (ObjectStateEntry valtozott in Adatbazis.DB.DbForintBer.ObjectStateManager.GetObjectStateEntries(EntityState.Modified | EntityState.Deleted).Where(v => !v.IsRelationship).ToList())
-                        Adatbazis.DB.DbForintBer.Refresh(RefreshMode.StoreWins, valtozott.Entity);
-                    return;
+                    Adatbazis.DB.DbForintBer = torlo;
+                    try
+                    {
+                        torlo.DeleteObject(torlo.GetObjectByKey(entitas.EntityKey));
+                        torolve = Adatbazis.DB.SaveDB();
+                    }
+                    finally
+                    {
+                        Adatbazis.DB.DbForintBer = kozos;
+                    }
                 }
+                if (!torolve) return;
+                kozos.Detach(entitas);
             }
             GridView.Rows.Remove(sor);
         }

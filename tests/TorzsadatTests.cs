@@ -251,7 +251,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void Koltseghelyek_felvett_koltseghelyet_a_csv_atvetel_kodja_veszi()
+        public void Koltseghelyek_felvett_koltseghelyet_a_csv_atvetel_kodja_veszi_a_hasznalt_nem_torolheto()
         {
             AdatbazisTests.UjCeg("5308");
             using (var form = new KoltseghelyekForm())
@@ -270,8 +270,18 @@ namespace Ber.Tests
             Assert.True(import.Megnyit());
             Assert.Equal(1, import.Atvesz(new List<string> { "8390054329" }));
             Assert.True(Adatbazis.DB.SaveDB(false));
+            // A használt költséghely nem törölhető (a betöltött jogviszony sem veszti el), a másik igen.
+            using (var form = new KoltseghelyekForm())
+            {
+                form.Show();
+                GridViewControl racs = Racs(form);
+                racs.CurrentCell = racs.Rows[1].Cells[1];
+                Assert.Contains("Adatbázis hiba!", Gomb(form, "Törlés", "Igen").Last());
+                racs.CurrentCell = racs.Rows[0].Cells[1];
+                Assert.Single(Gomb(form, "Törlés", "Igen"));
+            }
             Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false);
-            Assert.Equal(new[] { "5308 K1 Iroda 13578", "5308 K2 Üzem " }, Adatbazis.DB.DbForintBer.KTGHELY.OrderBy(k => k.Kod).ToList().Select(k => $"{k.VAzon} {k.Kod} {k.KTGNEV} {k.KSHTelepulesAzon}"));
+            Assert.Equal(new[] { "5308 K2 Üzem " }, Adatbazis.DB.DbForintBer.KTGHELY.ToList().Select(k => $"{k.VAzon} {k.Kod} {k.KTGNEV} {k.KSHTelepulesAzon}"));
             int? ktghely = Adatbazis.DB.DbForintBer.JOGVISZONY.Single().KTGHELY;
             Assert.Equal("K2", Adatbazis.DB.DbForintBer.KTGHELY.Single(k => k.KTGHELYAZON == ktghely).Kod);
         }
@@ -284,7 +294,6 @@ namespace Ber.Tests
             Adatbazis.DB.DbForintBer.POTLEK.AddObject(new POTLEK { POTAZON = 1, POTNEV = "Éjszakai pótlék", POTLJELL = "E", SzamitasiMod = "SZ" });
             j.JOGPOTLEK.Add(new JOGPOTLEK { POTLEK = new POTLEK { POTAZON = 2, POTNEV = "Műszakpótlék", POTLJELL = "S", SzamitasiMod = "SZ" }, POTMERT = 15 });
             Assert.True(Adatbazis.DB.SaveDB(false));
-            Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false);
             using (var form = new BerpotlekokForm(false))
             {
                 form.Show();
