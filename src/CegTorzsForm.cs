@@ -140,6 +140,7 @@ namespace Ber
                 {
                     GridView.CurrentCell = GridView.Rows[i].Cells["ERTEK"];
                     MsgBox.Hiba("Hibás érték: " + mezok[i].Felirat, "Hiba!");
+                    GridView.Focus();
                     return;
                 }
             }
@@ -147,6 +148,7 @@ namespace Ber
             {
                 GridView.CurrentCell = GridView.Rows[0].Cells["ERTEK"];
                 MsgBox.Hiba(mezok[0].Felirat + " nem lehet üres!", "Hiba!");
+                GridView.Focus();
                 return;
             }
             for (int i = 0; i < mezok.Length; i++)

@@ -23,7 +23,7 @@ namespace Ber
             ("LKOZTNEV", "Levelezési közterület neve", null), ("LKOZTER", "Levelezési közterület jellege", null), ("LHAZSZAM", "Levelezési házszám", null),
             ("LEPULET", "Levelezési épület", null), ("LLEPCSO", "Levelezési lépcsőház", null), ("LEMELET", "Levelezési emelet", null), ("LAJTO", "Levelezési ajtó", null),
             ("TELEFON", "Telefon", null), ("EMAIL", "E-mail", null),
-            ("SzamlavezetoBankNeve", "Számlavezető bank neve", null), ("BANKSZ", "Bankszámlaszám", null), ("KulfoldiBankszFormatum", "Külföldi bankszámlaszám", null),
+            ("SzamlavezetoBankNeve", "Számlavezető bank neve", null), ("BANKSZ", "Bankszámlaszám", null), ("KulfoldiBankszFormatum", "Külföldi formátumú bankszámlaszám", null),
             ("Diak", "Diák", null), ("ISKVEGZ", "Iskolai végzettség", new Allando.IskolaiVegzettseg()),
             ("NYUGDKOD", "Nyugdíjas kód ('08)", new Allando.NyugdijKod08()), ("NYUGTSZ", "Nyugdíjas törzsszám", null),
             ("NyugdijasIdoszakKezdet", "Nyugdíjas időszak kezdete", null), ("NyugdijasIdoszakVeg", "Nyugdíjas időszak vége", null),

@@ -1,22 +1,26 @@
+using System.Drawing;
+using System.Windows.Forms;
+
 namespace Ber
 {
     /// <summary>
     /// A FoForm menüjéből nyíló személytörzs: a jogviszonyok listája, a kiválasztott törzskartonja és
-    /// személyi adatai (SzemelyTorzsForm, M betű).
+    /// személyi adatai (SzemelyTorzsForm, F2).
     /// </summary>
     public partial class SzemelyekListaForm : RiportValasztoForm
     {
         private readonly CustomControls.JogviszonyGrid GridView = new CustomControls.JogviszonyGrid(new System.ComponentModel.Container());
-        private readonly System.Windows.Forms.Button szemelyiAdatokButton = new System.Windows.Forms.Button { Text = "Személyi adatok (M)", Size = new System.Drawing.Size(180, 27),
-            Location = new System.Drawing.Point(620, 6), Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Right };
+        private readonly Button szemelyiAdatokButton = new Button { Text = "Személyi adatok (F2)",
+            Anchor = AnchorStyles.Top | AnchorStyles.Right };
 
         public delegate void BezarasEventHandler();
         public event BezarasEventHandler BezarasEvent;
         public SzemelyekListaForm() : base("Személytörzs")
         {
             megjelenitButton.Text = "Törzskarton (Ctrl-Ent)";
+            // A gombsor a betűmérethez igazodott: a gomb a Törzskarton gomb mellé kerül, akkorára.
+            szemelyiAdatokButton.Bounds = new Rectangle(megjelenitButton.Left - megjelenitButton.Width - 10, megjelenitButton.Top, megjelenitButton.Width, megjelenitButton.Height);
             gombPanel.Controls.Add(szemelyiAdatokButton);
-            ModositGomb = szemelyiAdatokButton;
             szemelyiAdatokButton.Click += (s, e) => SzemelyiAdatok();
             Tartalom(GridView);
             GridView.GridBetoltese();
@@ -46,7 +50,14 @@ namespace Ber
             PopupFormBeallitas(form, MegjelenitesiMod.Nincs, false, true);
         }
 
-        protected override void OnFormClosed(System.Windows.Forms.FormClosedEventArgs e)
+        protected override bool ProcessCmdKey(ref Message msg, Keys keyData)
+        {
+            if (keyData != Keys.F2) return base.ProcessCmdKey(ref msg, keyData);
+            szemelyiAdatokButton.PerformClick();
+            return true;
+        }
+
+        protected override void OnFormClosed(FormClosedEventArgs e)
         {
             base.OnFormClosed(e);
             BezarasEvent?.Invoke();
