@@ -14,8 +14,8 @@ namespace Ber.Tests
     /// </summary>
     public class KeretrendszerTests
     {
-        /// <summary>A közben nyíló üzenetablakok szövegei; az ablakokat a tesztidőzítő zárja be.</summary>
-        internal static List<string> Uzenetek(Action muvelet)
+        /// <summary>A közben nyíló üzenetablakok szövegei; az ablakokat a tesztidőzítő zárja be (a valasz feliratú gombbal, ha van ilyen).</summary>
+        internal static List<string> Uzenetek(Action muvelet, string valasz = null)
         {
             var uzenetek = new List<string>();
             using (var idozito = new Timer { Interval = 200 })
@@ -25,7 +25,8 @@ namespace Ber.Tests
                     foreach (Form ablak in Application.OpenForms.Cast<Form>().Where(a => a.Modal).ToList())
                     {
                         uzenetek.Add(string.Join(" ", Vezerlok(ablak).OfType<Label>().Select(l => l.Text)));
-                        ablak.Close();
+                        Button gomb = Vezerlok(ablak).OfType<Button>().FirstOrDefault(b => b.Text == valasz);
+                        if (gomb != null) gomb.PerformClick(); else ablak.Close();
                     }
                 };
                 idozito.Start();
@@ -183,8 +184,13 @@ namespace Ber.Tests
         public void S6_Osszesito_def_uj_adatbazison_rendben_hianyzo_kontir_elemet_jelez()
         {
             AdatbazisTests.UjAdatbazis();
-            SpecialisUzenetek.CegfuggetlenUzenetek(); // a FoForm_Shown egyszeri lépései (otthontámogatás kontír elemei)
+            // Korábbi adatbázis: egy elem a kódjával mint névvel.
+            Adatbazis.DB.DbForintBer.KontirElem.AddObject(new KontirElem { Azonosito = "g_szjavont", Megnevezes = "g_szjavont" });
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            SpecialisUzenetek.CegfuggetlenUzenetek(); // a FoForm_Shown egyszeri lépései (a lista kontír elemei a nevükkel)
             Assert.Equal(new[] { "OK :)" }, Uzenetek(() => Program.foForm.MenuKivalasztas("Összesítő def.", 0, true)));
+            Assert.Equal("Összevont adóalap levont adóelőlege", Adatbazis.DB.DbForintBer.KontirElem.Single(k => k.Azonosito == "g_szjavont").Megnevezes);
+            Assert.Equal("Bruttó bér", Adatbazis.DB.DbForintBer.KontirElem.Single(k => k.Azonosito == "brutto").Megnevezes);
 
             KontirElem elem = Adatbazis.DB.DbForintBer.KontirElem.OrderBy(k => k.Azonosito).First();
             string azonosito = elem.Azonosito;

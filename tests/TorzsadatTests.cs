@@ -211,8 +211,8 @@ namespace Ber.Tests
 
             static GridViewControl Racs(Form form) => KeretrendszerTests.Vezerlok(form).OfType<GridViewControl>().Single(g => !(g is SzemelyGrid));
 
-        static List<string> Gomb(Form form, string felirat) =>
-            KeretrendszerTests.Uzenetek(KeretrendszerTests.Vezerlok(form).OfType<Button>().Single(b => b.Text.StartsWith(felirat)).PerformClick);
+        static List<string> Gomb(Form form, string felirat, string valasz = null) =>
+            KeretrendszerTests.Uzenetek(KeretrendszerTests.Vezerlok(form).OfType<Button>().Single(b => b.Text.StartsWith(felirat)).PerformClick, valasz);
 
         [Fact]
         public void Cegadatok_a_cegbe_mentodnek_hibas_ertek_eseten_semmi()
@@ -224,7 +224,7 @@ namespace Ber.Tests
                 GridViewControl racs = Racs(form);
                 DataGridViewCell Ertek(string adat) => racs.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ADAT"].Value == adat).Cells["ERTEK"];
                 Assert.Equal("12345676-2-41", Ertek("Adószám").Value);
-                Ertek("KSH statisztikai számjel").Value = "12345676620111301";
+                Ertek("KSH statisztikai számjel").Value = "12345676-6201-113-01";
                 Ertek("Adózás módja").Value = "5";
                 Ertek("Alakulás dátuma").Value = "2020.13.01";
                 Ertek("Költséghely-felosztás másolása előző hónapról").Value = "igen";
@@ -243,6 +243,37 @@ namespace Ber.Tests
             Assert.True(ceg.KtghelyFelosztasMasolas);
             Assert.Equal(0.7m, ceg.BETSZABSZ);
             Assert.Equal("", ceg.TELEFON);
+        }
+
+        [Fact]
+        public void Szemelytorzs_a_kivalasztott_szemely_adatait_menti()
+        {
+            AdatbazisTests.UjCeg("5309");
+            int azon = Dolgozo("5309", "Kiss").SZEMELYAZ;
+            using (var lista = new SzemelyekListaForm())
+            {
+                lista.Show();
+                Assert.Empty(Gomb(lista, "Személyi adatok"));
+                Assert.False(lista.Enabled);
+                using (var form = Program.foForm.MdiChildren.OfType<SzemelyTorzsForm>().Single())
+                {
+                    // A felugró ablak a (tesztben rejtett) főablak MDI gyereke: gombja nem nyomható, a mentése közvetlenül fut.
+                    List<string> Ment() => KeretrendszerTests.Uzenetek(() => typeof(CegTorzsForm).GetMethod("Ment", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null));
+                    GridViewControl racs = Racs(form);
+                    DataGridViewCell Ertek(string adat) => racs.Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ADAT"].Value == adat).Cells["ERTEK"];
+                    Assert.Equal("1980.05.05", Ertek("Születési idő").Value);
+                    Ertek("E-mail").Value = "kiss.anna@pelda.hu";
+                    Ertek("Bankszámlaszám").Value = "11773016-11111018";
+                    Ertek("Helység").Value = "Szeged";
+                    Ertek("Vezetéknév").Value = "";
+                    Assert.Contains("Vezetéknév nem lehet üres!", Ment().Single());
+                    Ertek("Vezetéknév").Value = "Kissné";
+                    Assert.Empty(Ment());
+                }
+            }
+            Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false);
+            SZEMELY sz = Adatbazis.DB.DbForintBer.SZEMELY.Single(s => s.SZEMELYAZ == azon);
+            Assert.Equal(new[] { "Kissné", "kiss.anna@pelda.hu", "11773016-11111018", "Szeged" }, new[] { sz.VEZNEV, sz.EMAIL, sz.BANKSZ, sz.HELYSEG });
         }
 
         [Fact]
@@ -280,6 +311,68 @@ namespace Ber.Tests
                 Gomb(valaszto, "Választ");
                 Assert.Equal(8, valaszto.AktualisLevonasAzon);
             }
+        }
+
+        [Fact]
+        public void Koltseghelyek_felvett_koltseghelyet_a_csv_atvetel_kodja_veszi_a_hasznalt_nem_torolheto()
+        {
+            AdatbazisTests.UjCeg("5308");
+            using (var form = new KoltseghelyekForm())
+            {
+                form.Show();
+                GridViewControl racs = Racs(form);
+                foreach (var (kod, nev, ksh) in new[] { ("K1", "Iroda", "13578"), ("K2", "Üzem", "") })
+                {
+                    DataGridViewRow sor = racs.Rows[racs.Rows.Add()];
+                    (sor.Cells["Kod"].Value, sor.Cells["KTGNEV"].Value, sor.Cells["KSHTelepulesAzon"].Value) = (kod, nev, ksh);
+                }
+                Assert.Empty(Gomb(form, "Mentés"));
+            }
+            var import = new AdatImportCSV(ImportTests.Csv("Vezetéknév;Utónév;Adóazonosító;TAJ;Nem;SzületésiIdő;KözterületJellege;HázastársTípus;Belépés;FoglalkozásJellege;FoglalkozásMódja;FEOR08;AlkalmazásMinőségeKód;Havibér;KöltséghelyKód",
+                "Minta;Anna;8390054329;123456788;nő;1976.10.20;utca;0;2026.01.05;2;1;1321;1;500000;K2"));
+            Assert.True(import.Megnyit());
+            Assert.Equal(1, import.Atvesz(new List<string> { "8390054329" }));
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            // A használt költséghely nem törölhető (a betöltött jogviszony sem veszti el), a másik igen.
+            using (var form = new KoltseghelyekForm())
+            {
+                form.Show();
+                GridViewControl racs = Racs(form);
+                racs.CurrentCell = racs.Rows[1].Cells[1];
+                Assert.Contains("Adatbázis hiba!", Gomb(form, "Törlés", "Igen").Last());
+                racs.CurrentCell = racs.Rows[0].Cells[1];
+                Assert.Single(Gomb(form, "Törlés", "Igen"));
+            }
+            Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false);
+            Assert.Equal(new[] { "5308 K2 Üzem " }, Adatbazis.DB.DbForintBer.KTGHELY.ToList().Select(k => $"{k.VAzon} {k.Kod} {k.KTGNEV} {k.KSHTelepulesAzon}"));
+            int? ktghely = Adatbazis.DB.DbForintBer.JOGVISZONY.Single().KTGHELY;
+            Assert.Equal("K2", Adatbazis.DB.DbForintBer.KTGHELY.Single(k => k.KTGHELYAZON == ktghely).Kod);
+        }
+
+        [Fact]
+        public void Kodtabla_nem_hasznalt_sora_torolheto_a_hasznaltat_az_adatbazis_nem_engedi()
+        {
+            AdatbazisTests.UjCeg("5307");
+            JOGVISZONY j = Dolgozo("5307", "Kiss");
+            Adatbazis.DB.DbForintBer.POTLEK.AddObject(new POTLEK { POTAZON = 1, POTNEV = "Éjszakai pótlék", POTLJELL = "E", SzamitasiMod = "SZ" });
+            j.JOGPOTLEK.Add(new JOGPOTLEK { POTLEK = new POTLEK { POTAZON = 2, POTNEV = "Műszakpótlék", POTLJELL = "S", SzamitasiMod = "SZ" }, POTMERT = 15 });
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            using (var form = new BerpotlekokForm(false))
+            {
+                form.Show();
+                GridViewControl racs = Racs(form);
+                racs.CurrentCell = racs.Rows[1].Cells[1];
+                List<string> uzenetek = Gomb(form, "Törlés", "Igen");
+                Assert.Equal(2, uzenetek.Count);
+                Assert.Contains("Adatbázis hiba!", uzenetek[1]);
+                Assert.Equal(2, racs.Rows.Count - 1);
+                racs.CurrentCell = racs.Rows[0].Cells[1];
+                Assert.Single(Gomb(form, "Törlés", "Igen"));
+                Assert.Equal(new[] { "2" }, racs.Rows.Cast<DataGridViewRow>().Where(r => !r.IsNewRow).Select(r => (string)r.Cells[0].Value));
+                Assert.Empty(Gomb(form, "Mentés"));
+            }
+            Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer, false);
+            Assert.Equal(new[] { 2 }, Adatbazis.DB.DbForintBer.POTLEK.Select(p => p.POTAZON));
         }
 
         [Fact]
@@ -375,10 +468,11 @@ namespace Ber.Tests
             SZAMFEJT sz = FokonyvTests.HaviSzamfejtes("5304", "Kiss", "Anna", 123456m, Allando.BerfizetesModja.Atutalas2);
             sz.SzocHoOsszeg = 86064m;
             Assert.True(Adatbazis.DB.SaveDB(false));
+            SpecialisUzenetek.CegfuggetlenUzenetek(); // az összesítő elemek a listából, nevükkel
             using (var form = new AtadasFokonyvbeForm())
             {
                 form.Show();
-                DataGridViewRow sor = Racs(form).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ELEM"].Value == "g_szocho");
+                DataGridViewRow sor = Racs(form).Rows.Cast<DataGridViewRow>().Single(r => (string)r.Cells["ELEM"].Value == "Szociális hozzájárulási adó");
                 sor.Cells["TARTOZIK"].Value = "561";
                 sor.Cells["KOVETEL"].Value = "4633";
                 Assert.Empty(Gomb(form, "Mentés"));
