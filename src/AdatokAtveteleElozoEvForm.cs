@@ -24,6 +24,8 @@ namespace Ber
         Ber.ElozoEviDB.DBForintBerElozoEvEntities elozoEviDB;
         /// <summary>Ugyanaz az előző évi fájl a program saját modelljével: cégek, személyek, jogviszonyok, felhasználók.</summary>
         DBForintBerEntities elozoEviAdatok;
+        /// <summary>Az előző évi fájl éve (VERZIO), megnyitáskor olvasva.</summary>
+        int elozoEv;
 
         public AdatokAtveteleElozoEvForm()
         {
@@ -64,6 +66,7 @@ namespace Ber
             try
             {
                 Adatbazis.AdatbazisContextFelepiteseEF(ref elozoEviAdatok, fajl);
+                elozoEv = elozoEviAdatok.VERZIO.First().Ev;
                 foreach (VALLAL v in elozoEviAdatok.VALLAL.Where(v => v.VAzon != "0000" && v.VAzon.Substring(0, 1) == "0").OrderBy(v => v.VAzon))
                     GridView.Rows.Add(false, v.VAzon, v.VNEV, Segedeszkoz.TeljesCim(v), v.ALAKUL.toStringSpecHu(), v.ADOSZAM);
                 foreach (DataGridViewColumn oszlop in new[] { KOD, NEV, ALAKULAS, ADOSZAM })
@@ -221,7 +224,7 @@ namespace Ber
             }
             // Aktív az a jogviszony, amely az előző évi fájl évének végén még tart.
             bool csakAktiv = AtveendoSzemelyekLista.KivalasztottAzon == (string)Allando.AtveendoSzemlyek.AktivJogviszonyesEgysz;
-            DateTime evVege = new DateTime(elozoEviAdatok.VERZIO.First().Ev, 12, 31);
+            DateTime evVege = new DateTime(elozoEv, 12, 31);
             int szemelyek = 0;
             foreach (SZEMELY regiSzemely in regiCeg.SZEMELY.ToList())
             {
@@ -341,14 +344,13 @@ namespace Ber
         /// </summary>
         void SzamfejtesiAdatokAtvetele(JOGVISZONY regi, JOGVISZONY jogviszony)
         {
-            int ev = elozoEviAdatok.VERZIO.First().Ev;
             foreach (var ho in regi.SZAMFEJT.Where(s => s.AKTUALIS).GroupBy(s => (int)s.IDOSZAK))
             {
                 if (!jogviszony.EGBiztJarulekElozoEv.Any(e => e.Ho == ho.Key))
                     jogviszony.EGBiztJarulekElozoEv.Add(new EGBiztJarulekElozoEv { Ho = ho.Key, RendszeresJarulekAlap = ho.Sum(s => s.TbJarulekAlap) });
                 foreach (SZTAVOL t in ho.SelectMany(s => s.SZTAVOL).Where(t => t.TOL != null && t.IG != null))
-                    Tavollet(jogviszony, new ElozoTavollet { TAVOKAZ = t.TAVOKAZ, TavolletOKAzonosito = t.TAVOKAZ, DatumTol = new DateTime(ev, ho.Key, t.TOL.Value),
-                        DatumIg = new DateTime(ev, ho.Key, t.IG.Value), Napok = t.KeziNapokSzama ?? t.NapokSzama });
+                    Tavollet(jogviszony, new ElozoTavollet { TAVOKAZ = t.TAVOKAZ, TavolletOKAzonosito = t.TAVOKAZ, DatumTol = new DateTime(elozoEv, ho.Key, t.TOL.Value),
+                        DatumIg = new DateTime(elozoEv, ho.Key, t.IG.Value), Napok = t.KeziNapokSzama ?? t.NapokSzama });
             }
             foreach (ElozoTavollet t in regi.ElozoTavollet)
                 Tavollet(jogviszony, Masolat(t));
