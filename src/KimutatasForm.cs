@@ -37,12 +37,12 @@ namespace Ber
         {
             switch (tipus)
             {
-                case KimutatasTipus.Berpotlek: return sz.SZBERPOT.Select(b => (b.POTLEK.POTNEV, (decimal?)b.ORA ?? 0, (decimal?)b.KeziOsszeg ?? 0));
+                case KimutatasTipus.Berpotlek: return sz.SZBERPOT.Select(b => (b.POTLEK.POTNEV, (decimal?)b.ORA ?? 0, b.KeziOsszeg ?? b.Osszeg ?? 0));
                 case KimutatasTipus.NemRendszJovedelem: return sz.SZNEMREND.Select(n => (new Allando.NemRendszJelleg().KeresSzoveg(n.NEMRJELL), n.NAPOK ?? 0, n.KeziOsszeg ?? n.OSSZEG));
                 case KimutatasTipus.EgyebJuttatas: return sz.SZEJUT.Select(e => (e.EGYEBJUT.EGYEBNEV, 0m, e.KeziOsszeg ?? e.OSSZEG));
                 case KimutatasTipus.Levonas: return sz.SZLEVON.Select(l => (l.Levonas?.LEVNEV, 0m, (decimal?)l.TENYLEV ?? 0));
                 case KimutatasTipus.TBEllatas: return sz.SZTBEL.Select(t => (t.TBELLATAS.ELLNEV, 0m, (decimal?)t.ELLATAS ?? 0));
-                default: return sz.SZTAVOL.Where(t => t.TAVOKAZ == 16).Select(t => (t.TAVOK.NEV, (decimal?)t.KeziNapokSzama ?? (decimal?)t.NapokSzama ?? 0, 0m));
+                default: return sz.SZTAVOL.Where(t => t.TAVOKAZ == 16).Select(t => (t.TAVOK.NEV, (decimal?)t.KeziNapokSzama ?? (decimal?)t.NapokSzama ?? 0, t.KeziOsszeg ?? t.Osszeg ?? 0));
             }
         }
 

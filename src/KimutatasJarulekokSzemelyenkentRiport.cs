@@ -34,7 +34,7 @@ namespace Ber
                 SZJA = g.Sum(sz => sz.SZJAMerteke),
                 // A KIVA szerint adózó hónapnak nincs szocho alapja (a számfejtés a KIVA alapot is ide írja).
                 SzochoAlap = g.Where(sz => !Szamfejtes.KIVASzerintAdozik(sz)).Sum(sz => sz.SzocHoAdoAlap),
-                Szocho = g.Sum(sz => sz.SzocHoOsszeg),
+                Szocho = g.Sum(OsszesitoSzamitas.Szocho),
                 EgyszerusitettKozteher = g.Sum(sz => sz.EgyszerusitettKozteher)
             });
             return AdatForras(sorok.ToList());

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -33,6 +34,9 @@ namespace Ber
                 "Számított adatok módosítása" },
             new[] { "Igazolások", "Járulékigazolás", "Szabadság részletes", "Gyermek utáni pótszabadság", "Kilépők igazolásai", "Igazolások nyomtatása",
                 "Jövedelemigazolás táppénzhez", "Jövedelemigazolás", "Hozott kilépő adatlap", "Bejelentés a biztosítottakról", "Bejelentés egysz. foglalkozt.", "Nyilatkozatok" },
+            new[] { "Vállalkozók", "Nyilvántartó lap", "Járulékigazolás", "Kilépők igazolásai", "Jövedelemigazolás táppénzhez" },
+            new[] { "Egyéb jövedelem", "Nyilvántartó lap", "Járulékigazolás", "Kilépők igazolásai", "Jövedelemigazolás táppénzhez" },
+            new[] { "Egyszerűsített foglalkoztatás", "Nyilvántartó lap", "Kilépők igazolásai" },
             new[] { "Automatizálás", "Előzmény adatok", "Csoportos béremelés", "Hónap lezárása", "Adatok átvétele másik cégtől" },
             new[] { "Bevallások", "Havi járulékbevallás '08\\'58", "'01, NY bevallás", "Bejelentés iskolaszöv.", "NAV M2M nyomtatványok állapota",
                 "Biztosítási jogviszonyok lekérdezése", "Adozó infó", "TB kifizetőhelyi XML", "KIVA", "Tarifa adatszolgáltatás", "OLM dolgozói import készítése",
@@ -47,15 +51,21 @@ namespace Ber
                 "Fontis", "NetAccounting", "RLB", "Novitax", "Kulcs-Soft", "C Relax", "ComboSoft", "rEvolution", "SAP", "Átutalási megbízás" },
         };
 
+        /// <summary>Ezek a csoportok a menüpontjaikat (nyilvántartó lap, igazolások) a saját számfejtési típusukkal indítják.</summary>
+        private static readonly Dictionary<string, Szamfejtes.Tipus> csoportTipusok = new Dictionary<string, Szamfejtes.Tipus>
+        {
+            ["Vállalkozók"] = Szamfejtes.Tipus.Vallalkozo, ["Egyéb jövedelem"] = Szamfejtes.Tipus.Egyeb, ["Egyszerűsített foglalkoztatás"] = Szamfejtes.Tipus.Egyszerusitett
+        };
+
         public MenuForm(MenuTipus tipus)
         {
             InitializeComponent();
             menuTipus = tipus;
             Text = tipus == MenuTipus.FoMenu ? "Főmenü" : "Céges menü";
-            // A menüpont kódját a FoForm a számfejtés típusaként adja tovább (nyilvántartó lap, igazolások): az alkalmazottaké.
-            int kod = (int)Szamfejtes.Tipus.Alkalmazott;
+            // A menüpont kódját a FoForm a számfejtés típusaként adja tovább (nyilvántartó lap, igazolások): a csoporté, különben az alkalmazottaké.
             foreach (string[] csoport in tipus == MenuTipus.FoMenu ? foMenu : cegesMenu)
             {
+                int kod = (int)(csoportTipusok.TryGetValue(csoport[0], out Szamfejtes.Tipus t) ? t : Szamfejtes.Tipus.Alkalmazott);
                 TreeNode szulo = menuTreeView.Nodes.Add(csoport[0]);
                 szulo.Tag = kod;
                 szulo.ForeColor = SystemColors.GrayText;
@@ -68,7 +78,7 @@ namespace Ber
             string utolso = tipus == MenuTipus.FoMenu ? Program.foForm?.UtolsoMenupontFomenu : Ber.Properties.Settings.Default.UtolsoMenupontCeges;
             foreach (TreeNode n in menuTreeView.Nodes)
                 foreach (TreeNode m in n.Nodes)
-                    if (m.Text == utolso) menuTreeView.SelectedNode = m;
+                    if (m.Text == utolso && menuTreeView.SelectedNode == null) menuTreeView.SelectedNode = m;
             if (menuTreeView.SelectedNode == null && menuTreeView.Nodes.Count > 0) menuTreeView.SelectedNode = menuTreeView.Nodes[0].Nodes[0];
         }
 

@@ -45,8 +45,8 @@ namespace Ber
             ["g_ekhomag"] = s => s.EKHOSZJAMaganszemelyOszeg + s.EKHOTbJarulekMaganszemelyOsszeg + s.SZEJUT.Sum(e => e.EKHOSZJAMaganszemelyOszeg + e.EKHOTbJarulekMaganszemelyOsszeg),
             ["g_ekhomag_tb_jarulek"] = s => s.EKHOTbJarulekMaganszemelyOsszeg + s.SZEJUT.Sum(e => e.EKHOTbJarulekMaganszemelyOsszeg),
             // Szociális hozzájárulási adó és kedvezményei
-            ["g_szocho"] = s => s.SzocHoOsszeg + s.SzochjMunkaltatoOsszevonandoOsszeg + s.SzochjMunkaltatoSzakmunkasTanuloOsszeg + s.SzochjMaganszemelyOsszeg,
-            ["g_szochokn"] = s => Szamfejtes.VaneIgenybevettSzochoKedv(s) ? 0 : s.SzocHoOsszeg + s.SzochjMunkaltatoOsszevonandoOsszeg + s.SzochjMunkaltatoSzakmunkasTanuloOsszeg + s.SzochjMaganszemelyOsszeg,
+            ["g_szocho"] = Szocho,
+            ["g_szochokn"] = s => Szamfejtes.VaneIgenybevettSzochoKedv(s) ? 0 : Szocho(s),
             ["k_eho_ossz_adozo"] = s => s.SzochjMunkaltatoBerenKivuliOsszeg + s.SzochjMunkaltatoNEMBerenKivuliOsszeg,
             ["g_szocho_egysz"] = s => s.EgyszerusitettKozteher,
             ["g_kutat_tev_szocho_kedv"] = s => (s.KutatokUtaniKedvOsszeg ?? 0) + (s.DoktorjeloltUtaniKedvOsszeg ?? 0),
@@ -62,6 +62,9 @@ namespace Ber
             ["szocho_okt_vizsga_fo"] = s => (s.SzakOktVizsgaKedvOsszeg ?? 0) != 0 ? 1 : 0,
             ["szocho_okt_osszesen"] = s => (s.SzakOktKedvOsszeg ?? 0) + (s.SzakOktDualKedvOsszeg ?? 0) + (s.SzakOktVizsgaKedvOsszeg ?? 0),
         };
+
+        /// <summary>A számfejtés szociális hozzájárulási adója: a munkáltatói, az összevonandó jövedelem, a szakmunkástanuló és a magánszemély utáni együtt.</summary>
+        public static decimal Szocho(SZAMFEJT s) => s.SzocHoOsszeg + s.SzochjMunkaltatoOsszevonandoOsszeg + s.SzochjMunkaltatoSzakmunkasTanuloOsszeg + s.SzochjMaganszemelyOsszeg;
 
         static decimal Ezerre(decimal d) => Math.Round(d / 1000, 0, MidpointRounding.AwayFromZero) * 1000;
 

@@ -57,7 +57,7 @@ namespace Ber
                     GridView.Columns.Add(n, c);
             foreach (SZAMFEJT s in lista)
                 GridView.Rows[GridView.Rows.Add(Segedeszkoz.TeljesNev(s), s.Adoazonosito, (s.OsszesBer + s.NemRendszeresJovedelemDija + s.EgyebJuttatasokDijaAdoAlap).toStringHu(),
-                    s.SZJAMerteke.toStringHu(), s.TbJarulekOsszeg.toStringHu(), s.SzocHoOsszeg.toStringHu(), (s.LevonasokDijaAdoAlap + s.LevonasokDijaNemAdoAlap).toStringHu(),
+                    s.SZJAMerteke.toStringHu(), s.TbJarulekOsszeg.toStringHu(), OsszesitoSzamitas.Szocho(s).toStringHu(), (s.LevonasokDijaAdoAlap + s.LevonasokDijaNemAdoAlap).toStringHu(),
                     (s.KifizetedoOsszeg ?? 0).toStringHu())].Tag = s;
             var szamfejtett = lista.Select(s => s.JOGAZON).ToList();
             JogviszonyComboBox.DataSource = Adatbazis.DB.Jogviszonyok(tipus, true, honap, honap).ToList().Where(j => !szamfejtett.Contains(j.JOGAZON))

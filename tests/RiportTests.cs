@@ -144,13 +144,13 @@ namespace Ber.Tests
         }
 
         /// <summary>Egy lista sorai a riport táblázataként: oszlopnév szerint kereshető szöveges cellák.</summary>
-        static List<Dictionary<string, string>> Sorok(RiportAlap riport)
+        internal static List<Dictionary<string, string>> Sorok(RiportAlap riport)
         {
             var sorok = LocalReport.Tablazat(riport.AdatForras().Single().Value, out string[] oszlopok);
             return sorok.Select(s => oszlopok.Select((o, i) => (o, s[i])).ToDictionary(x => x.o, x => x.Item2)).ToList();
         }
 
-        static string Hu(decimal d) => d.ToString("#,0.##", System.Globalization.CultureInfo.GetCultureInfo("hu-HU"));
+        internal static string Hu(decimal d) => d.ToString("#,0.##", System.Globalization.CultureInfo.GetCultureInfo("hu-HU"));
 
         /// <summary>
         /// Cég csv-ből átvett három dolgozóval (havibéres, órabéres 2 hónapos munkaidőkerettel, egyszerűsített

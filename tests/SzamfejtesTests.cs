@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -95,6 +96,28 @@ namespace Ber.Tests
         }
 
         static Button Gomb(Form form, string felirat) => form.Controls.OfType<Button>().Single(b => b.Text == felirat);
+
+        /// <summary>A választó ablak Megjelenítése: a megnyíló riport adatforrásának sorai oszlopnév szerint (a riportot az időzítő zárja be).</summary>
+        static List<Dictionary<string, string>> Megjelenit(RiportValasztoForm form, string adatforras = "DataSet")
+        {
+            List<Dictionary<string, string>> sorok = null;
+            using (var idozito = new Timer { Interval = 200 })
+            {
+                idozito.Tick += (s, e) =>
+                {
+                    foreach (ReportForm riport in Application.OpenForms.OfType<ReportForm>().ToList())
+                    {
+                        var adat = KeretrendszerTests.Vezerlok(riport).OfType<Microsoft.Reporting.WinForms.ReportViewer>().Single().LocalReport.DataSources.Single(d => d.Name == adatforras);
+                        var tabla = Microsoft.Reporting.WinForms.LocalReport.Tablazat(adat.Value, out string[] oszlopok);
+                        sorok = tabla.Select(t => oszlopok.Select((o, i) => (o, t[i])).ToDictionary(x => x.o, x => x.Item2)).ToList();
+                        riport.Close();
+                    }
+                };
+                idozito.Start();
+                typeof(RiportValasztoForm).GetMethod("Megjelenit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, null);
+            }
+            return sorok;
+        }
 
         static SZAMFEJT Visszaolvas(int azon)
         {
@@ -223,6 +246,33 @@ namespace Ber.Tests
             var ny = new Nyomtatvany58(Segedeszkoz.HonapEleje(1), Segedeszkoz.HonapVege(3), NyomtatvanyAlap.BevallasTipus.eredeti);
             Assert.Equal(0, ny.Letrehoz());
             Assert.Equal("60000", NyomtatvanyTests.Ment(ny).Single()["vallakozoi_kivet_havi_adoeloleg_AT3"]);
+            // A céges menü vállalkozói "Nyilvántartó lap"-ja a FoForm-on át a vállalkozót listázza, lapján a hónap adóelőlegével.
+            using (var menu = new MenuForm(MenuForm.MenuTipus.CegesMenu))
+            {
+                TreeNode pont = menu.menuTreeView.Nodes.Cast<TreeNode>().Single(n => n.Text == "Vállalkozók").Nodes.Cast<TreeNode>().Single(n => n.Text == "Nyilvántartó lap");
+                Program.foForm.MenuKivalasztas(pont.Text, (int)pont.Tag, true);
+            }
+            using (var lap = Program.foForm.MdiChildren.OfType<NyilvantartoLapForm>().Single())
+            {
+                var racs = KeretrendszerTests.Vezerlok(lap).OfType<Ber.CustomControls.JogviszonyGrid>().Single();
+                racs.CurrentCell = racs.Rows.Cast<DataGridViewRow>().Single().Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+                Assert.Equal("60 000", Megjelenit(lap, "NyilvLapSor").Single(s => s["Megnevezes"] == "Vállalkozói SZJA-előleg")["Ho03"]);
+            }
+        }
+
+        [Fact]
+        public void Kimutatas_a_szamfejtett_potlek_es_betegszabadsag_osszegevel()
+        {
+            JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Alkalmazott2, 500000, new DateTime(1980, 5, 5));
+            Adatbazis.DB.DbForintBer.POTLEK.AddObject(new POTLEK { POTAZON = 1, POTNEV = "Műszakpótlék", POTLJELL = "S", SzamitasiMod = Allando.BerpotlekSzamitasModja.Szazalek2.Azon, VAzon = VAzon });
+            j.JOGPOTLEK.Add(new JOGPOTLEK { POTAZON = 1, POTMERT = 10 });
+            Ment();
+            SZAMFEJT sz = Szamfejt(j, x => new SzamfejtesAlkalmazott(x, Honap), s => s.szDB.SZTAVOL.Add(new SZTAVOL { TAVOKAZ = 16, FIZETETT = true, KeziNapokSzama = 1 }));
+            using (var form = new KimutatasForm(KimutatasForm.KimutatasTipus.Berpotlek))
+                Assert.Equal(RiportTests.Hu(sz.SZBERPOT.Single().Osszeg.Value), Megjelenit(form).Single()["Osszeg"]);
+            using (var form = new KimutatasForm(KimutatasForm.KimutatasTipus.Betegszabadsag))
+                Assert.Equal(RiportTests.Hu(sz.BetegSzabEllatasDija), Megjelenit(form).Single()["Osszeg"]);
+            Assert.NotEqual(0m, sz.BetegSzabEllatasDija);
         }
 
         [Fact]
@@ -317,6 +367,10 @@ namespace Ber.Tests
             Assert.Equal(139700m, sz.KifizetedoOsszeg);
             // A bruttó, ahogy a listák és a bevallások összeadják, egyszer tartalmazza a díjat.
             Assert.Equal(200000m, sz.OsszesBer + sz.NemRendszeresJovedelemDija + sz.EgyebJuttatasokDijaAdoAlap);
+            // A számfejtések listája és a járulékok személyenként a díj szochóját mutatja.
+            using (var lista = new SzamfejtettListaForm(Szamfejtes.Tipus.Egyeb, false))
+                Assert.Equal(ClassExtensions.MyExtensions.toStringHu(23400m), KeretrendszerTests.Vezerlok(lista).OfType<DataGridView>().Single().Rows[0].Cells["SZOCHO"].Value);
+            Assert.Equal(RiportTests.Hu(23400), RiportTests.Sorok(new KimutatasJarulekokSzemelyenkentRiport(false, Honap, Honap)).Single()["Szocho"]);
         }
 
         [Fact]
