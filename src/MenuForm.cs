@@ -78,7 +78,7 @@ namespace Ber
             string utolso = tipus == MenuTipus.FoMenu ? Program.foForm?.UtolsoMenupontFomenu : Ber.Properties.Settings.Default.UtolsoMenupontCeges;
             foreach (TreeNode n in menuTreeView.Nodes)
                 foreach (TreeNode m in n.Nodes)
-                    if (m.Text == utolso && menuTreeView.SelectedNode == null) menuTreeView.SelectedNode = m;
+                    if (m.FullPath == utolso) menuTreeView.SelectedNode = m;
             if (menuTreeView.SelectedNode == null && menuTreeView.Nodes.Count > 0) menuTreeView.SelectedNode = menuTreeView.Nodes[0].Nodes[0];
         }
 
@@ -104,8 +104,9 @@ namespace Ber
 
         private void Megjegyez(TreeNode node)
         {
-            if (menuTipus == MenuTipus.FoMenu) Program.foForm.UtolsoMenupontFomenu = node.Text;
-            else Ber.Properties.Settings.Default.UtolsoMenupontCeges = node.Text;
+            // A csoporttal együtt: ugyanaz a menüpont több típus csoportjában is áll.
+            if (menuTipus == MenuTipus.FoMenu) Program.foForm.UtolsoMenupontFomenu = node.FullPath;
+            else Ber.Properties.Settings.Default.UtolsoMenupontCeges = node.FullPath;
         }
 
         private void MenupontInditasa(TreeNode node)

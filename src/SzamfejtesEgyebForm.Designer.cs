@@ -38,11 +38,28 @@ namespace Ber
             KeyDown += SzamfejtesEgyebForm_KeyDown;
             kifnapTextBox.Validating += kifnapTextBox_Validating;
             TBEllatasokButton.Click += (s, e) => TBEllatasForm = Popup(szamfejtes.szDB.SZTBEL, "TB ellátások", TBEllatasBezarEvent);
+            EgyebJuttatasokButton.Click += (s, e) => JuttatasValasztas();
             EgyebJuttatasokListaControl.Validated += (s, e) => JuttatasAtvetele();
             BruttoJovedelemCalcBox.Validated += (s, e) => JuttatasAtvetele();
             AdoalapCalcBox.Validated += (s, e) => JuttatasAtvetele();
             KontrollokInitializalasa();
             if (UjSzamfejtes && !CsakMegtekintes && !UresLegyenaJogcim) Szamol(); else FormAdatokFrissitese();
+        }
+
+        /// <summary>"Egyéb juttatások" (F1 on the benefit type): the benefit code table opens as a chooser; the chosen code becomes the type.</summary>
+        private void JuttatasValasztas()
+        {
+            var valaszto = new EgyebJuttatasokForm(true);
+            if (int.TryParse(EgyebJuttatasokListaControl.KivalasztottAzon, out int azon)) valaszto.AktualisEgyebJutAzon = azon;
+            valaszto.EgyebJuttatasokBezarEvent += () =>
+            {
+                Enabled = true;
+                if (valaszto.AktualisEgyebJutAzon == -1) return;
+                EgyebJuttatasokListaControl.KivalasztottAzon = valaszto.AktualisEgyebJutAzon.ToString();
+                JuttatasAtvetele();
+            };
+            Enabled = false;
+            PopupFormBeallitas(valaszto, MegjelenitesiMod.Jobbrol, false, true);
         }
 
         /// <summary>Takes over the chosen benefit type and the amounts typed in, then recalculates.</summary>
