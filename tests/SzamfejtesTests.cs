@@ -387,6 +387,35 @@ namespace Ber.Tests
         }
 
         [Fact]
+        public void Egyeb_jovedelem_jogcime_az_Egyeb_juttatasok_gombbal_valasztva()
+        {
+            JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Egyeb5, 0, new DateTime(1980, 5, 5));
+            var jut = new EGYEBJUT { EGYEBAZ = 1, EGYEBNEV = "Megbízási díj", SzamitasiMod = Allando.EgyebjutSzamitasiMod.Osszevon1 };
+            Adatbazis.DB.DbForintBer.EGYEBJUT.AddObject(jut);
+            Ment();
+            var sz = new SZAMFEJT { IDOSZAK = Honap, AKTUALIS = true, HOKOZI = false, FOGJEL = j.FoglalkozasJellege };
+            j.SZAMFEJT.Add(sz);
+            using (var form = new SzamfejtesEgyebForm(new SzamfejtesEgyeb(sz, Honap), false, true))
+            {
+                form.Show();
+                // A főablak nem látszik a tesztben: MDI gyermekként a választó sem töltődne be.
+                Program.foForm.IsMdiContainer = false;
+                try
+                {
+                    Gomb(form, "Egyéb juttatások").PerformClick();
+                    var valaszto = Application.OpenForms.OfType<EgyebJuttatasokForm>().Single();
+                    var racs = KeretrendszerTests.Vezerlok(valaszto).OfType<DataGridView>().Single();
+                    racs.CurrentCell = racs.Rows.Cast<DataGridViewRow>().Single(r => (int?)r.Tag == 1).Cells[0];
+                    typeof(KodtablaValasztoForm).GetMethod("OKButton_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(valaszto, new object[] { null, EventArgs.Empty });
+                }
+                finally { Program.foForm.IsMdiContainer = true; }
+                Assert.True(form.Enabled);
+                Assert.Same(jut, sz.SZEJUT.Single().EGYEBJUT);
+                Gomb(form, "Bezár").PerformClick();
+            }
+        }
+
+        [Fact]
         public void Egyeb_jovedelem_urlapja_a_ceg_koltseghelyeivel_a_beirt_kifizetesi_nappal_is_bezarhato()
         {
             JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Egyeb5, 0, new DateTime(1980, 5, 5));
