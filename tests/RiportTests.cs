@@ -144,9 +144,12 @@ namespace Ber.Tests
         }
 
         /// <summary>Egy lista sorai a riport táblázataként: oszlopnév szerint kereshető szöveges cellák.</summary>
-        internal static List<Dictionary<string, string>> Sorok(RiportAlap riport)
+        internal static List<Dictionary<string, string>> Sorok(RiportAlap riport) => Sorok(riport.AdatForras().Single().Value);
+
+        /// <summary>Egy adatforrás sorai oszlopnév szerint kereshető szöveges cellákkal.</summary>
+        internal static List<Dictionary<string, string>> Sorok(object adat)
         {
-            var sorok = LocalReport.Tablazat(riport.AdatForras().Single().Value, out string[] oszlopok);
+            var sorok = LocalReport.Tablazat(adat, out string[] oszlopok);
             return sorok.Select(s => oszlopok.Select((o, i) => (o, s[i])).ToDictionary(x => x.o, x => x.Item2)).ToList();
         }
 

@@ -107,9 +107,7 @@ namespace Ber.Tests
                 {
                     foreach (ReportForm riport in Application.OpenForms.OfType<ReportForm>().ToList())
                     {
-                        var adat = KeretrendszerTests.Vezerlok(riport).OfType<Microsoft.Reporting.WinForms.ReportViewer>().Single().LocalReport.DataSources.Single(d => d.Name == adatforras);
-                        var tabla = Microsoft.Reporting.WinForms.LocalReport.Tablazat(adat.Value, out string[] oszlopok);
-                        sorok = tabla.Select(t => oszlopok.Select((o, i) => (o, t[i])).ToDictionary(x => x.o, x => x.Item2)).ToList();
+                        sorok = RiportTests.Sorok(KeretrendszerTests.Vezerlok(riport).OfType<Microsoft.Reporting.WinForms.ReportViewer>().Single().LocalReport.DataSources.Single(d => d.Name == adatforras).Value);
                         riport.Close();
                     }
                 };
