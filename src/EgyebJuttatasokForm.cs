@@ -27,7 +27,7 @@ namespace Ber
                 ("KifizetendoOsszegben", "Kifizetendő összegben"), ("EgyeniJarulekKoteles", "Egyéni járulékköteles"), ("SzocialisHozAdoKoteles", "Szocho köteles"),
                 ("SzochjMaganszemelyKoteles", "Magánszemély szochója"), ("OsztalekTipus", "Osztalék"), ("LevonasAlapja", "Levonás alapja"),
                 ("LevonhatoFT", "Adómentes Ft"), ("LevonhatoSzazalek", "Adómentes %"), ("BerenKivuliErthatFT", "Béren kívüli határ Ft"),
-                ("BerenKivuliErthatSzaz", "Béren kívüli határ %"), ("LevonhatoEUR", "Levonható EUR"), ("EUROradij", "Euró napidíj"), ("Biztosito", "Biztosító kódja"));
+                ("BerenKivuliErthatSzaz", "Béren kívüli határ %"), ("LevonhatoEUR", "Levonható EUR"), ("EUROradij", "Euró napidíj"), ("Biztosito", "Biztosító kódja"), ("ADLAPSOR", "Kilépő adatlap sor"));
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

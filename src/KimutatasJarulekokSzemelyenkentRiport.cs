@@ -33,7 +33,7 @@ namespace Ber
                 TBJarulek = g.Sum(sz => sz.TbJarulekOsszeg),
                 SZJA = g.Sum(sz => sz.SZJAMerteke),
                 // A KIVA szerint adózó hónapnak nincs szocho alapja (a számfejtés a KIVA alapot is ide írja).
-                SzochoAlap = g.Where(sz => !Szamfejtes.KIVASzerintAdozik(sz)).Sum(sz => sz.SzocHoAdoAlap),
+                SzochoAlap = g.Where(sz => !Szamfejtes.KIVASzerintAdozik(sz)).Sum(OsszesitoSzamitas.SzochoAlap),
                 Szocho = g.Sum(OsszesitoSzamitas.Szocho),
                 EgyszerusitettKozteher = g.Sum(sz => sz.EgyszerusitettKozteher)
             });

@@ -25,7 +25,7 @@ namespace Ber
             Szerkesztheto(Adatbazis.DB.DbForintBer.Levonas, l => l.VAzon == sajatVAzon, l => l.VAzon = sajatVAzon,
                 ("LEVAZON", "Kód"), ("LEVNEV", "Levonás megnevezése"), ("Vht63szerint", "Bírósági végzés (Vht. 63.)"), ("AdoalapotCsokkenti", "Adóalapot csökkenti"),
                 ("BerelolegLevonasa", "Bérelőleg"), ("BruttoNettoKifiz", "Miből (" + CegTorzsForm.KodLista(new Allando.LevonasBNK()) + ")"),
-                ("CsaladiKedvezmenyMentesseg", "Családi kedvezmény mentes"), ("NemKevesebbOregNyugdij", "Öregségi nyugdíjminimum marad"));
+                ("CsaladiKedvezmenyMentesseg", "Családi kedvezmény mentes"), ("NemKevesebbOregNyugdij", "Öregségi nyugdíjminimum marad"), ("ADLAPSOR", "Kilépő adatlap sor"));
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

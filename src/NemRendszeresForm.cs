@@ -17,7 +17,7 @@ namespace Ber
                       return Adatbazis.DB.DbForintBer.NemRend.Where(n => n.VAzon == vazon || n.VAzon == null).ToList().Select(n => new KeyValuePair<int, string>(n.NEMRAZ, n.NEMRNEV));
                   })
         {
-            Szerkesztheto(Adatbazis.DB.DbForintBer.NemRend, n => n.VAzon == null, n => { }, ("NEMRAZ", "Kód"), ("NEMRNEV", "Jogcím megnevezése"));
+            Szerkesztheto(Adatbazis.DB.DbForintBer.NemRend, n => n.VAzon == null, n => { }, ("NEMRAZ", "Kód"), ("NEMRNEV", "Jogcím megnevezése"), ("ADLAPSOR", "Kilépő adatlap sor"));
         }
 
         protected override void OnFormClosed(FormClosedEventArgs e)

@@ -66,6 +66,9 @@ namespace Ber
         /// <summary>A számfejtés szociális hozzájárulási adója: a munkáltatói, az összevonandó jövedelem, a szakmunkástanuló és a magánszemély utáni együtt.</summary>
         public static decimal Szocho(SZAMFEJT s) => s.SzocHoOsszeg + s.SzochjMunkaltatoOsszevonandoOsszeg + s.SzochjMunkaltatoSzakmunkasTanuloOsszeg + s.SzochjMaganszemelyOsszeg;
 
+        /// <summary>A szociális hozzájárulási adó alapja ugyanebből a négy részből.</summary>
+        public static decimal SzochoAlap(SZAMFEJT s) => s.SzocHoAdoAlap + s.SzochjMunkaltatoOsszevonandoAlap + s.SzochjMunkaltatoSzakmunkasTanuloAlap + s.SzochjMaganszemelyAlap;
+
         static decimal Ezerre(decimal d) => Math.Round(d / 1000, 0, MidpointRounding.AwayFromZero) * 1000;
 
         Dictionary<string, decimal> osszegek = new Dictionary<string, decimal>();

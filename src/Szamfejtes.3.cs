@@ -150,6 +150,8 @@ namespace Ber
             sz.BerenKivuliErthatFT = e.BerenKivuliErthatFT;
             sz.BerenKivuliErthatSzaz = e.BerenKivuliErthatSzaz;
             sz.LevonasAlapja = e.LevonasAlapja;
+            sz.TermeszetbeniTipus = e.TermeszetbeniTipus;
+            sz.AdatlapSor = e.ADLAPSOR;
         }
 
         /// <summary>Payment day: the day given on the employment in the next month (Mt. 157: by the 10th), at leaving the exit day.</summary>
@@ -537,6 +539,7 @@ namespace Ber
                 sz.CsaladiKedvezmenyMentesseg = l.CsaladiKedvezmenyMentesseg;
                 sz.Vht63szerint = l.Vht63szerint;
                 sz.BerelolegLevonasa = l.BerelolegLevonasa;
+                sz.AdatlapSor = l.ADLAPSOR;
             }
             if (string.IsNullOrEmpty(sz.BruttoNettoKifiz)) sz.BruttoNettoKifiz = Allando.LevonasBNK.NetoobolN;
         }

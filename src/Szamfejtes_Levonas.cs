@@ -218,7 +218,7 @@ namespace Ber
             return true;
         }
 
-        /// <summary>What the code decides for a new or recoded item (kind fields from the code table), and the new item's order and author.</summary>
+        /// <summary>What the code decides for a new or recoded item (kind fields and sheet row from the code table), and the new item's order and author.</summary>
         void Kiegeszit(object elem, bool uj, bool ujKod)
         {
             var db = Adatbazis.DB.DbForintBer;
@@ -231,6 +231,9 @@ namespace Ber
                     break;
                 case SZEJUT j:
                     if (ujKod) { j.EGYEBJUT = db.EGYEBJUT.FirstOrDefault(x => x.EGYEBAZ == j.EGYEBAZ); Szamfejtes.EgyebJuttatasTipusMasolasa(j); }
+                    break;
+                case SZNEMREND n:
+                    if (ujKod) n.AdatlapSor = db.NemRend.FirstOrDefault(x => x.NEMRAZ == n.NEMRAZ)?.ADLAPSOR;
                     break;
                 case SZBERPOT p:
                     if (ujKod) p.SzamitasoMod = db.POTLEK.FirstOrDefault(x => x.POTAZON == p.POTAZON)?.SzamitasiMod;

@@ -127,7 +127,7 @@ namespace Ber.Tests
         public void P1_szabadsag_betegszabadsag_jutalom_es_levonas_a_tetelszerkesztokbol()
         {
             JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Alkalmazott2, 500000, new DateTime(1980, 5, 5));
-            Adatbazis.DB.DbForintBer.NemRend.AddObject(new NemRend { NEMRAZ = 1, NEMRNEV = "Jutalom", VAzon = VAzon });
+            Adatbazis.DB.DbForintBer.NemRend.AddObject(new NemRend { NEMRAZ = 1, NEMRNEV = "Jutalom", VAzon = VAzon, ADLAPSOR = "1" });
             Adatbazis.DB.DbForintBer.Levonas.AddObject(new Levonas { LEVAZON = 1, LEVNEV = "Tartozás", VAzon = VAzon, BruttoNettoKifiz = Allando.LevonasBNK.NetoobolN });
             Ment();
             SZAMFEJT sz = Szamfejt(j, x => new SzamfejtesAlkalmazott(x, Honap), s =>
@@ -149,6 +149,10 @@ namespace Ber.Tests
             Assert.Equal(10000m, sz.SZLEVON.Single().TENYLEV);
             Assert.Equal(543887m - 81583m - 100619m - 10000m, sz.KifizetedoOsszeg);
             Assert.Equal(new decimal?[] { 2m, 1m }, sz.SZTAVOL.OrderBy(t => t.TOL).Select(t => t.NapokSzama));
+            // A jutalom a jogcíme "Kilépő adatlap sor"-ával a kilépő adatlap 1. sorában, a bérrel együtt.
+            var adatlap = new KilepoAdatlapRiport(new List<int> { j.JOGAZON });
+            adatlap.Szamol(true);
+            Assert.Equal(543887m, adatlap.MezoErtekek["1-D"]);
         }
 
         [Fact]
@@ -365,10 +369,30 @@ namespace Ber.Tests
             Assert.Equal(139700m, sz.KifizetedoOsszeg);
             // A bruttó, ahogy a listák és a bevallások összeadják, egyszer tartalmazza a díjat.
             Assert.Equal(200000m, sz.OsszesBer + sz.NemRendszeresJovedelemDija + sz.EgyebJuttatasokDijaAdoAlap);
-            // A számfejtések listája és a járulékok személyenként a díj szochóját mutatja.
+            // A számfejtések listája és a járulékok személyenként a díj szochóját (és annak alapját) mutatja.
             using (var lista = new SzamfejtettListaForm(Szamfejtes.Tipus.Egyeb, false))
                 Assert.Equal(ClassExtensions.MyExtensions.toStringHu(23400m), KeretrendszerTests.Vezerlok(lista).OfType<DataGridView>().Single().Rows[0].Cells["SZOCHO"].Value);
-            Assert.Equal(RiportTests.Hu(23400), RiportTests.Sorok(new KimutatasJarulekokSzemelyenkentRiport(false, Honap, Honap)).Single()["Szocho"]);
+            var jarulekok = RiportTests.Sorok(new KimutatasJarulekokSzemelyenkentRiport(false, Honap, Honap)).Single();
+            Assert.Equal((RiportTests.Hu(23400), RiportTests.Hu(180000)), (jarulekok["Szocho"], jarulekok["SzochoAlap"]));
+        }
+
+        [Fact]
+        public void Kilepo_adatlap_es_foglalkoztatoi_igazolas_a_jogcim_adatlap_soraval()
+        {
+            // A kódtábla "Kilépő adatlap sor"-a a tételbe kerül: a 4. sor és a 22. sor jövedelme, és az igazolás jövedelme.
+            JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Egyeb5, 0, new DateTime(1980, 5, 5), kilepes: new DateTime(2026, 3, 31));
+            var jut = new EGYEBJUT { EGYEBAZ = 1, EGYEBNEV = "Megbízási díj", VAzon = VAzon, SzamitasiMod = Allando.EgyebjutSzamitasiMod.Osszevon1,
+                EgyeniJarulekKoteles = true, SzocialisHozAdoKoteles = true, KifizetendoOsszegben = true, Rendszeres = true, ADLAPSOR = "4" };
+            Adatbazis.DB.DbForintBer.EGYEBJUT.AddObject(jut);
+            Ment();
+            Szamfejt(j, s => new SzamfejtesEgyeb(s, Honap), s => s.szDB.SZEJUT.Add(new SZEJUT { EGYEBJUT = jut, OSSZEG = 100000, OsszegSzamitasiMod = "F" }));
+            var jogviszonyok = new List<int> { j.JOGAZON };
+            var adatlap = new KilepoAdatlapRiport(jogviszonyok);
+            adatlap.Szamol(true);
+            Assert.Equal((100000m, 100000m), (adatlap.MezoErtekek["4-D"], adatlap.MezoErtekek["22-D"]));
+            var igazolas = new FoglalkoztatoiIgazolasRiport(j.JOGAZON, jogviszonyok, 0, 0, new List<BirosagiVegzesMILRiport.Hatarozat>());
+            igazolas.Letrehoz();
+            Assert.Equal("100000 Ft", ((string)igazolas.MezoErtekek.dict["JOVEDELEM"]).Trim());
         }
 
         [Fact]
