@@ -110,7 +110,7 @@ namespace Ber
 
             Program.foForm.progressBar.Value = 0;
             Program.foForm.progressBar.Visible = true;
-            Program.foForm.progressBar.Maximum = szemelyek.Count();
+            Program.foForm.progressBar.Maximum = Sorok.Skip(1).Count(s => { Sor = s; return szemelyek.Contains(ErtekS("Adóazonosító")); });
 
             for (int rowIdx = 1; rowIdx < Sorok.Count; rowIdx++)
             {
@@ -126,8 +126,8 @@ namespace Ber
                         atvett++;
                     }
                     // The progress bar advances once per selected row, whether or not the
-                    // employment record is accepted; rows sharing a tax ID stop at the maximum.
-                    if (Program.foForm.progressBar.Value < Program.foForm.progressBar.Maximum) Program.foForm.progressBar.Value++;
+                    // employment record is accepted.
+                    Program.foForm.progressBar.Value++;
                 }
 
             }
