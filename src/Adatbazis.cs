@@ -633,16 +633,16 @@ namespace Ber
                 // User-company links are moved directly to the new identifier instead of being
                 // unlinked.
                 foreach (FelhasznaloCege fc in DB.DbForintBer.FelhasznaloCege){if (fc.VAzon == RegiVAzon){ fc.VAzon = UjVazon;}}
-                DB.SaveDB(KellLog: true);
+                DB.SaveDB(KellUzenet: false, KellLog: true);
 
                 //2. lépés, kitörölt jelző "kicsempészése"
                 DB.DbForintBer.ExecuteStoreCommand("UPDATE [Atutalas] SET [NVAzon] = {0} WHERE [NVAzon] = {1}", UjVazon, RegiVAzon);
                 DB.DbForintBer.ExecuteStoreCommand("UPDATE [SZAMFEJT] SET [GyorsVAzon] = {0} WHERE [GyorsVAzon] = {1}", UjVazon, RegiVAzon);
-                DB.SaveDB(KellLog: true);
+                DB.SaveDB(KellUzenet: false, KellLog: true);
 
                 //3. lépés, vathó azonosító módosítása
                 DB.DbForintBer.ExecuteStoreCommand("UPDATE [VALLAL] SET [VAzon] = {0} WHERE [VAzon] = {1}", UjVazon, RegiVAzon);
-                DB.SaveDB(KellLog: true);
+                DB.SaveDB(KellUzenet: false, KellLog: true);
 
                 //4. lépés x visszaállítása
                 AdatbazisContextReset(ref DB.DbForintBer);
@@ -655,7 +655,7 @@ namespace Ber
                 foreach (int azon in BetoltottNemRendelkezesekAzonosok) { var sor = DB.DbForintBer.NemRend.FirstOrDefault(e => e.NEMRAZ == azon); sor.VAzon = UjVazon; };
                 foreach (int azon in BetoltottPotlekAzonosok) { var sor = DB.DbForintBer.POTLEK.FirstOrDefault(e => e.POTAZON == azon); sor.VAzon = UjVazon; };
 
-                DB.SaveDB(KellLog: true);
+                DB.SaveDB(KellUzenet: false, KellLog: true);
 
             }
             catch (Exception e)
@@ -684,7 +684,7 @@ namespace Ber
                         // Only this third-level copy is really deleted, with its payroll records
                         // and employments.
                         CegTorleseAlap(colpo);
-                        DB.SaveDB(KellLog: true);
+                        DB.SaveDB(KellUzenet: false, KellLog: true);
                     }
 
                     string ToroltVAzon = (int.Parse(VAzon) + ToroltVAzonEltolas).ToString();
@@ -699,11 +699,11 @@ namespace Ber
                     foreach (Levonas row in DB.DbForintBer.Levonas) { if (row.VAzon == VAzon){ row.VAzon = null; } }
                     foreach (NemRend row in DB.DbForintBer.NemRend) { if (row.VAzon == VAzon) { row.VAzon = null; } }
                     foreach (POTLEK row in DB.DbForintBer.POTLEK) { if (row.VAzon == VAzon) {row.VAzon = null; } }
-                    DB.SaveDB(KellLog: true);
+                    DB.SaveDB(KellUzenet: false, KellLog: true);
 
                     DB.DbForintBer.ExecuteStoreCommand("UPDATE [SZAMFEJT] SET [GyorsVAzon] = {0} WHERE [GyorsVAzon] = {1}", ToroltVAzon, VAzon);
                     DB.DbForintBer.ExecuteStoreCommand("UPDATE [VALLAL] SET [VAzon] = {0} WHERE [VAzon] = {1}", ToroltVAzon, VAzon);
-                    DB.SaveDB(KellLog: true);
+                    DB.SaveDB(KellUzenet: false, KellLog: true);
 
                     tran.Commit();
                     // The context is rebuilt after the commit because the store was changed behind
