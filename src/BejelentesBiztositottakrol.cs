@@ -231,8 +231,8 @@ namespace Ber
                     MezoHozzaad("FEOR_MEGNEV_U", Segedeszkoz.AktualisFEORMegnevezes(valtozas.jogviszony).Levag(20));
                     // Hours are left blank for this kind of relation.
                     MezoHozzaad("HETI_MUNKAIDO_U", "");
-                    // Effective date is the end of the payroll period, not its start.
-                    MezoHozzaad("VALTOZAS_HATALY", valtozas.egyebSzamfejtes.SzamfejtesVeg.toStringSpecHu(true));
+                    // Effective date is the start of the payroll period.
+                    MezoHozzaad("VALTOZAS_HATALY", valtozas.egyebSzamfejtes.SzamfejtesKezdet.toStringSpecHu(true));
                 }
                 else { log.Error("jarkot egyeb jogv szamfejtes nelkul!"); }
             }
