@@ -97,10 +97,9 @@ namespace Ber
             DateTime honap = HonapEleje(1);
             while (honap <= HonapEleje(12)) 
             {  
-                // A month counts only if its first day falls within Tol..Ig. A car starting on the
-                // 15th is not taxed for that month, unlike the overlap test used in
+                // A month counts if it overlaps Tol..Ig, using the same overlap test as
                 // CegautoAdoOsszesenHonapra.
-                if (honap >= auto.Tol && honap <= auto.Ig)
+                if (VanAtfedesazIdoszakokKozott(honap, HonapVege(honap.Month), auto.Tol, auto.Ig))
                 {
                     
                     ado += Szamitas(auto, honap.Month);
