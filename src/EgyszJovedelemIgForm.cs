@@ -79,9 +79,8 @@ namespace Ber
             int peldany = 0;
             string lastAdoAzon = "";
 
-            // In combined mode this list holds one entry per selected person, and that entry is
-            // null when the person has no simplified employment. The loop body dereferences
-            // jogviszony.SZEMELY before the null check further down.
+            // In combined mode this list holds one entry per selected person who has a simplified
+            // employment; other persons are left out.
             List<JOGVISZONY> jogvizsyonok = NyomtatandoJogviszonyok();
 
             foreach ( JOGVISZONY jogviszony in jogvizsyonok)
@@ -134,7 +133,7 @@ namespace Ber
                     // from it.
                     JOGVISZONY found = sze.JOGVISZONY.FirstOrDefault(j => j.FoglalkozasJellege == Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6);
 
-                    JogviszonyObjektumok.Add(found);
+                    if (found != null) JogviszonyObjektumok.Add(found);
                 }
                 else
                 {
