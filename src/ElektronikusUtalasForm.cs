@@ -282,7 +282,7 @@ namespace Ber
             else if (CIBBussinessOnlineCSVRadioButton.Checked == true)
             {
                 CIBBusinessOnlineCSVUtalas utalings = new CIBBusinessOnlineCSVUtalas(Atutalandok);
-                utalings.Elkeszit(this.programHelyeTextBox.Text);
+                allomanynevek.Add(utalings.Elkeszit(this.programHelyeTextBox.Text));
             }
             else if (MKBRadioButton.Checked == true)
             {
