@@ -88,12 +88,12 @@ namespace Ber
             {
               // NAPKEZD is read as HHMM: the first two and last two characters become "HH : MM";
               // shorter values print an empty time placeholder of fixed width.
-              if (s.JOGVISZONY.NAPKEZD.Count() >= 4)
+              if ((s.JOGVISZONY.NAPKEZD != null) && (s.JOGVISZONY.NAPKEZD.Count() >= 4))
                 ido = s.JOGVISZONY.NAPKEZD.Left(2) + " : " + s.JOGVISZONY.NAPKEZD.Right(2) + " - ";
               else
                 ido = "   :    - ";
 
-              if (s.JOGVISZONY.NAPVEG.Count() >= 4)
+              if ((s.JOGVISZONY.NAPVEG != null) && (s.JOGVISZONY.NAPVEG.Count() >= 4))
                 ido += s.JOGVISZONY.NAPVEG.Left(2) + " : " + s.JOGVISZONY.NAPVEG.Right(2);
               else
                 ido += "   :   ";
@@ -114,9 +114,9 @@ namespace Ber
               if (sz!=null)
               {
                 // A paid absence does not replace a rest day (P) or day off (S), so those days
-                // keep their label; unpaid absences always override. Unlike the check above,
-                // NAPTAR is indexed here without a length check.
-                if ((!sz.FIZETETT ?? true)|| (!(s.NAPTAR[napSzam-1].ToString()=="P")&&!(s.NAPTAR[napSzam-1].ToString() == "S")))
+                // keep their label; unpaid absences always override. A day beyond the length of
+                // NAPTAR has no label to keep.
+                if ((!sz.FIZETETT ?? true)|| (s.NAPTAR.Count() < napSzam) || (!(s.NAPTAR[napSzam-1].ToString()=="P")&&!(s.NAPTAR[napSzam-1].ToString() == "S")))
                 {
                   tavol = sz.ok;
                   ido = "";
