@@ -32,7 +32,7 @@ namespace Ber
             TolIgDatumEllenorzes(utolsoMnapTextBox, kilepDatumTextBox, false, errorProviderAll, null);
             // The range check runs only when the date itself parsed without error, so a format
             // error is not overwritten by this one.
-            if (foglJellListaControl.KivalasztottAzon == Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6 && errorProviderAll.GetError(kilepDatumTextBox) == "")
+            if (foglJellListaControl.KivalasztottAzon == Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6 && errorProviderAll.GetError(kilepDatumTextBox) == "" && Kilepes != DateTime.MinValue)
             {
                 // Simplified employment allows only the payroll year plus or minus one; for
                 // payroll year 2024, leaving years 2023 to 2025 pass.
