@@ -465,6 +465,9 @@ namespace Ber
         /// </summary>
         void ElozoMunkIdoDataGridView_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
+            // A stored row is removed by the reload, so the grid must not remove a row itself.
+            if (e.Row.Tag != null)
+                e.Cancel = true;
             ElozoMunkIdoTorlese(e.Row, false);
         }
 
