@@ -93,9 +93,9 @@ namespace Ber
 
         private void EgyebJutDataGridView_Validating(object sender, CancelEventArgs e)
         {
-            // An error already on the grid is kept as it is, so an earlier message is not
+            // An error set elsewhere on the grid is kept as it is, so an earlier message is not
             // overwritten or cleared here.
-            if (errorProviderAll.GetError(EgyebJutDataGridView) != "")
+            if (errorProviderAll.GetError(EgyebJutDataGridView) != "" && errorProviderAll.GetError(EgyebJutDataGridView) != "Egyéb jogviszony esetén csak 1 db egyéb juttatást rögzíthet!")
             {
                 return;
             }
