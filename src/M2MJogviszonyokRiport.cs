@@ -66,8 +66,8 @@ namespace Ber
                     JogviszonyKodja = JogviszonyKodja,
                     FEORKod = r.Feor?.OrderByDescending(f => f.FeorErvenyessegKezdete)?.FirstOrDefault()?.FeorKod,
                     HetiMunaora = r.HetiOra?.OrderByDescending(h => h.HetiMunkaoraKezdete)?.FirstOrDefault()?.HetiMunkaora,
-                    SzunetKezdet = r.Szuneteltetes?.OrderByDescending(sz => sz.SzuneteltetesVege)?.FirstOrDefault()?.SzuneteltetesKezdete?.DateTime.toStringSpecHu(),
-                    SzunetVege = r.Szuneteltetes?.OrderByDescending(sz => sz.SzuneteltetesVege)?.FirstOrDefault()?.SzuneteltetesVege?.DateTime.toStringSpecHu()
+                    SzunetKezdet = r.Szuneteltetes?.OrderByDescending(sz => sz.SzuneteltetesVege == null).ThenByDescending(sz => sz.SzuneteltetesVege)?.FirstOrDefault()?.SzuneteltetesKezdete?.DateTime.toStringSpecHu(),
+                    SzunetVege = r.Szuneteltetes?.OrderByDescending(sz => sz.SzuneteltetesVege == null).ThenByDescending(sz => sz.SzuneteltetesVege)?.FirstOrDefault()?.SzuneteltetesVege?.DateTime.toStringSpecHu()
                 };
                 rendezettelemek.Add(az);
             }
