@@ -712,7 +712,7 @@ namespace Ber
                     // For an apprentice, only the amount above the tax-exempt part is reported, as
                     // other income, and nothing goes to the wage rows.
                     decimal a_= (adoalap2 - sz.SzakmunkasTanuloAdomentesOsszegSZJA).Kerekit();
-                    if (a_ != 0.0M)
+                    if (a_ > 0.0M)
                     {
                         szem["egyeb_jovedlem_bevetel"].ValueD += a_;
                         szem["egyeb_jovedlem_koltseg"].ValueD += 0;
