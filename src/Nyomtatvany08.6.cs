@@ -99,7 +99,7 @@ namespace Ber
                 }
             }
 
-            if (szem["osztalek_brutto_osszeg"].ValueD != 0)
+            if (szem["osztalek_brutto_osszeg"].ValueD != 0 && csopEJ1.Where(e => e.AdatlapSor == "167").Count() != 0)
             {
                 // The previous-year advance that became a dividend is the total advance minus the
                 // current-year part. For example, 100000 - 40000 = 60000.
