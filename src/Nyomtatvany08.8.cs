@@ -284,7 +284,7 @@ namespace Ber
                     szem["ellatas_cskedv_osszes_alapja"].ValueD = AranytSzamol(csaladiKedvJarulekokbolHasznalhato, arany);
                     szem["ellatas_cskedv_osszes_osszege"].ValueD = AranytSzamol((csaladiKedvJarulekokbolHasznalhato * 0.15m).Kerekit(), arany);
                     szem["ellatas_cskedv_nyugjar_osszeg"].ValueD_Ures = AranytSzamol(sz.CsaladiKedvNyugdijjarOsszeg, arany);
-                    ceges["csaladi_jarkedv_nyugdij_osszeg_osszesen"].ValueD_Ures += szem["ellatas_cskedv_osszes_osszege"].ValueD;
+                    ceges["csaladi_jarkedv_nyugdij_osszeg_osszesen"].ValueD_Ures += szem["ellatas_cskedv_nyugjar_osszeg"].ValueD;
                 }
                 else
                 {
