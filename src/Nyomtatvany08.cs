@@ -92,13 +92,13 @@ namespace Ber
             
 
             var OsszefuzottUniq = Osszefuz08Munkaido(sz);
+            int idoszakIndex = 0;
 
             foreach (var osszefuztOssz in OsszefuzottUniq)
             {
-                // The last-period flag is true only for entries whose Arany is negative; position
-                // in the list plays no part. The entry count decides whether the single
-                // full-period branch applies.
-                Lap08M_9_Ismetlodo(sz, szem, ceges, jogviszonySzama, osszefuztOssz.Kezdet, osszefuztOssz.Veg, osszefuztOssz.Arany, osszefuztOssz.Arany < 0, OsszefuzottUniq.Count());
+                // The last-period flag is true only for the final entry in the list. The entry
+                // count decides whether the single full-period branch applies.
+                Lap08M_9_Ismetlodo(sz, szem, ceges, jogviszonySzama, osszefuztOssz.Kezdet, osszefuztOssz.Veg, osszefuztOssz.Arany, ++idoszakIndex == OsszefuzottUniq.Count(), OsszefuzottUniq.Count());
                 jogviszonySzama++;
             }
         }
