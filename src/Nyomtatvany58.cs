@@ -48,7 +48,7 @@ namespace Ber
         public Nyomtatvany58(DateTime tol, DateTime ig, BevallasTipus tipus, string hibasVonalkod = "")
         {
             this.vallalat = Adatbazis.DB.vallalat;
-            if (this.vallalat.ALAKUL.In(tol, ig))
+            if (this.vallalat != null && this.vallalat.ALAKUL.In(tol, ig))
             {
                 this.KezdoDatum = this.vallalat.ALAKUL.Value;
             }
@@ -56,7 +56,7 @@ namespace Ber
             {
                 this.KezdoDatum = tol;
             }
-            if (this.vallalat.CEGVEGE.In(tol, ig))
+            if (this.vallalat != null && this.vallalat.CEGVEGE.In(tol, ig))
             {
                 this.VegDatum = this.vallalat.CEGVEGE.Value;
             }
@@ -176,10 +176,10 @@ namespace Ber
             // is the later of the quarter start and the earliest entry date. A missing entry date
             // counts as DateTime.MinValue, so the quarter start wins.
             KezdoDatum = Segedeszkoz.Kesobbi(negyedev.Kezdet, jogvisznykOsszeg.First().BELEPES ?? DateTime.MinValue);
-            // The end is the earlier of the quarter end and the exit date of the last employment
-            // by entry order. A missing exit date counts as DateTime.MaxValue, so the quarter end
+            // The end is the earlier of the quarter end and the latest exit date among the
+            // employments. A missing exit date counts as DateTime.MaxValue, so the quarter end
             // wins.
-            VegDatum = Segedeszkoz.Korabbi(negyedev.Veg, jogvisznykOsszeg.Last().KILEPES ?? DateTime.MaxValue);
+            VegDatum = Segedeszkoz.Korabbi(negyedev.Veg, jogvisznykOsszeg.Max(j => j.KILEPES ?? DateTime.MaxValue));
 
             //Ha a negyedében 1 teljes tavolleten volt végig
             //akkor ne legyen benne a 58-ban
