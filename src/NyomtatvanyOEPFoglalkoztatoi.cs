@@ -330,8 +330,10 @@ namespace Ber
                     Adatbazis.DB.AdatbazisContextReset(ref Adatbazis.DB.DbForintBer,true);
 
                     }
-                    catch
+                    catch (Exception ex)
                     {
+                        log.Error("Szerződéses jövedelem számítása sikertelen", ex);
+                        HibaLista.Add("A szerződéses jövedelem kiszámítása sikertelen volt!");
                         // On failure the values stay 0, so contractual income is reported as 0
                         // instead of aborting the form.
                         transactionScope.Rollback();
