@@ -112,13 +112,6 @@ namespace Ber
                 ujJogviszony.KERETHO = KonvertalShort(regiJogviszony["KERETHO"].ToString(), "Munkaidőkeret hónapjai", 0) ?? 0;
                 ujJogviszony.MunkKeretKezdete = KonvertalKerteHoKezdet(regiJogviszony["KERETKEZD"].ToString().ToString());
             }
-            // These three assignments run regardless of the calendar type, so they overwrite what
-            // the general calendar branch just reset. ELTERO, the unscheduled-hours flag and
-            // KERETHO therefore always come from the old record. Only MunkKeretKezdete still
-            // depends on the branch.
-            ujJogviszony.ELTERO = regiJogviszony["ELTERO"].ToString() == "X" ? true : false;
-            ujJogviszony.BeosztasNelkOrakKezelese = !(regiJogviszony["NOLENDBER"].ToString() == "X");
-            ujJogviszony.KERETHO = KonvertalShort(regiJogviszony["KERETHO"].ToString(), "Munkaidőkeret hónapjai", 0) ?? 0;
 
             ujJogviszony.KTGHELY = KonvertalKoltseghelyKod(regiJogviszony["KTGHELY"].ToString(), ujSzemely.VALLAL);
             ujJogviszony.KIFNAP = regiJogviszony["KIFNAP"].ToString() ?? "";
