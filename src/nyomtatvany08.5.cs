@@ -89,9 +89,9 @@ namespace Ber
                 }
             }
 
-            // This stops only when the mother's allowance under 30 applies and nothing else gives
-            // a row: no dependant allowance value, no selected dependants, and no Anyak4 anywhere.
-            if (sz.EltartottKedvezmenyErteke == 0 && eltartottak.Count == 0 && !VanBarmelyJogviszonybanAnya4GyermekKedvOsszeg && sz.VanAnya30Kedvezmeny)//vagy valamelyikben anya4 vagy van anya30
+            // This stops only when nothing gives a row: no dependant allowance value, no selected
+            // dependants, no Anyak4 anywhere, and no mother's allowance under 30.
+            if (sz.EltartottKedvezmenyErteke == 0 && eltartottak.Count == 0 && !VanBarmelyJogviszonybanAnya4GyermekKedvOsszeg && !sz.VanAnya30Kedvezmeny)//vagy valamelyikben anya4 vagy van anya30
             {
                 return;//de ha anya4, anya30, de nincsenek kieldoendo rekordok akkor is be kell tenni lap06on levő infokat
             }
