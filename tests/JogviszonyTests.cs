@@ -58,6 +58,23 @@ namespace Ber.Tests
             Assert.Equal(new DateTime(2026, 7, 1), t.MunkKeretKezdete);
         }
 
+        [Fact]
+        public void Egyszerusitett_foglalkoztatas_kilepes_nelkul_mentheto()
+        {
+            JOGVISZONY j = NyomtatvanyTests.CegEgySzamfejtessel("6005", 1, Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6).JOGVISZONY;
+            using (var form = new JogviszonyTorzsForm(j, null))
+            {
+                form.Show();
+                Application.DoEvents();
+                Mezo<MaskedTextBox>(form, "kilepDatumTextBox").Text = "";
+                Hiv(form, "OKButton_Click", form, EventArgs.Empty);
+                Application.DoEvents();
+                OsForm.VaneHiba(form, form.errorProviderAll, out Control hibas);
+                Assert.Equal("", hibas == null ? "" : hibas.Name + ": " + form.errorProviderAll.GetError(hibas));
+                Assert.Equal(DialogResult.OK, form.DialogResult);
+            }
+        }
+
         /// <summary>Cellába írás, ahogy a felhasználó: szerkesztés, a lista elemének vagy a szövegnek a megadása, tárolás.</summary>
         static void Beir(DataGridView racs, int sor, string oszlop, string szoveg)
         {

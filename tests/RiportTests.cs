@@ -65,6 +65,10 @@ namespace Ber.Tests
             Assert.Equal("Pihenőnap", napok[2][munkaido]);
             Assert.Equal("Szabadság", napok[4][Array.IndexOf(oszlopok, "TavolletOk")]);
             Assert.Equal("08 : 00 - 16 : 00", napok[6][munkaido]);
+            // Napi kezdés és befejezés nélküli jogviszony: üres időrovat.
+            sz.JOGVISZONY.NAPKEZD = sz.JOGVISZONY.NAPVEG = null;
+            napok = LocalReport.Tablazat(jelenleti.AdatForras()[0].Value, out oszlopok);
+            Assert.Equal("   :    -    :   ", napok[6][munkaido]);
 
             // Nyilvántartó lap (C11): a januári oszlop alapbére, és a riport PDF-je a kerettel.
             var lap = new NyilvantartoLap(sz.JOGAZON, NyilvantartoLap.Tipus.Alkalmazott, true);

@@ -526,6 +526,9 @@ namespace Ber.Tests
             var auto = new CegAutoAdo { KornyVedelmiOsztaly = 6, KW = 100, TulajdoniHanyad = 50, Tol = new DateTime(2026, 1, 1), Ig = new DateTime(2026, 12, 31) };
             Assert.Equal(25500m, CegautoAdoSzamitas.Szamitas(auto, Honap));
             Assert.Equal(12 * 25500m, CegautoAdoSzamitas.OsszesAdo(auto));
+            // A hónap közepén kezdődő autó a kezdő hónapjára is adózik: március-december 10 hónap.
+            auto.Tol = new DateTime(2026, 3, 15);
+            Assert.Equal(10 * 25500m, CegautoAdoSzamitas.OsszesAdo(auto));
         }
     }
 }
