@@ -7,7 +7,7 @@ using Xunit;
 namespace Ber.Tests
 {
     /// <summary>
-    /// A program indulása (S1): a FoForm-mal felépülő adatbázis-kapcsolat az SQL Server Compact
+    /// A program indulása: a FoForm-mal felépülő adatbázis-kapcsolat az SQL Server Compact
     /// helyettesítőn át, verzióellenőrzéssel, és egy cég mentése, visszaolvasása.
     /// </summary>
     public class AdatbazisTests

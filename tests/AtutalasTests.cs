@@ -15,7 +15,7 @@ using static Ber.CustomControls.AtutalasiMegbizasControl;
 namespace Ber.Tests
 {
     /// <summary>
-    /// T1 Elektronikus utalás: a banki állományok a generátorokból (a banki modul ellenőrzése mögül,
+    /// Elektronikus utalás: a banki állományok a generátorokból (a banki modul ellenőrzése mögül,
     /// a felület nélkül), a hónap átutalandó tételei és a hibás terhelendő számla elutasítása.
     /// </summary>
     public class AtutalasTests

@@ -8,7 +8,7 @@ using Xunit;
 namespace Ber.Tests
 {
     /// <summary>
-    /// Átvétel a DOS-os programból (I3): az UgyfelekAtveteleDosbol2025Form a tests/Data/DOS UJTB .DBF tábláiból
+    /// Átvétel a DOS-os programból: az UgyfelekAtveteleDosbol2025Form a tests/Data/DOS UJTB .DBF tábláiból
     /// (make_dbf.py készíti) átveszi a céget, a kódtáblákat, a személyt az eltartottjával és a jogviszonyát.
     /// </summary>
     public class DosImportTests

@@ -10,7 +10,7 @@ using Xunit;
 namespace Ber.Tests
 {
     /// <summary>
-    /// T2, T3 Főkönyvi feladás a hónap számfejtéséből: Fontis kötött hosszúságú IBM852 .TXT és
+    /// Főkönyvi feladás a hónap számfejtéséből: Fontis kötött hosszúságú IBM852 .TXT és
     /// NetAccounting .xlsx, ismert bruttó bérrel (541 / 471) és kifizetendő összeggel (471 / 384).
     /// </summary>
     public class FokonyvTests

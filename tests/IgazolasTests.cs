@@ -10,9 +10,9 @@ using Xunit;
 namespace Ber.Tests
 {
     /// <summary>
-    /// Igazolások és több cég riportjai: az egyszerűsített foglalkoztatás jövedelemigazolása (C1),
-    /// a járulék- és az M30 igazolás e-mailje a gazdaablakukból az SMTP fogadóig (C3, C4), a
-    /// szabadság havi bontása (C12) és a több cég családi (C14) és egyéb (C15) kedvezményei.
+    /// Igazolások és több cég riportjai: az egyszerűsített foglalkoztatás jövedelemigazolása,
+    /// a járulék- és az M30 igazolás e-mailje a gazdaablakukból az SMTP fogadóig, a
+    /// szabadság havi bontása és a több cég családi és egyéb kedvezményei.
     /// </summary>
     public class IgazolasTests
     {
@@ -128,12 +128,12 @@ namespace Ber.Tests
             j.AnyaGyermek34ValtasDatum = new DateTime(2026, 5, 1);
             Assert.True(Adatbazis.DB.SaveDB(false));
 
-            // Családi (C14): márciusban két eltartott, a felváltva gondozott fél kedvezményezettnek számít.
+            // Családi: márciusban két eltartott, a felváltva gondozott fél kedvezményezettnek számít.
             Assert.True(TobbcegesCsaladiKedvEllRiport.KellaRiportba("5004"));
             var csaladi = ((List<TobbcegesCsaladiKedvEllRiport.CsaladiKedvezmenyEllSor>)new TobbcegesCsaladiKedvEllRiport(Adatbazis.DB.vallalat).AdatForras()[0].Value).Single();
             Assert.Equal(new object[] { 2m, 1.5m, "I", 0m, "N" }, new object[] { csaladi.EltartottFo03, csaladi.KEdvEltartottFo03, csaladi.JarulekKedvezmeny03, csaladi.EltartottFo04, csaladi.JarulekKedvezmeny04 });
 
-            // Egyéb (C15): a hármas kedvezmény előtt a váltás előtti hónapig a kettes.
+            // Egyéb: a hármas kedvezmény előtt a váltás előtti hónapig a kettes.
             var egyeb = ((List<TobbcegesEgyebKedvRiport.EgyebKedvezmenySor>)new TobbcegesEgyebKedvRiport(Adatbazis.DB.vallalat).AdatForras()[0].Value).Single();
             Assert.Equal("Két gyermeket nevelő anyák kedvezménye:  2026.01 -tól 2026.04 -ig\nHárom gyermeket nevelő anyák kedvezménye:  2026.05 -tól 2026.12 -ig", egyeb.Anyak3Gyermek);
             Assert.Null(egyeb.Anyak4Gyermek);

@@ -10,8 +10,8 @@ using Xunit;
 namespace Ber.Tests
 {
     /// <summary>
-    /// Átvételek: személyek és jogviszonyok csv-ből (I1, ahogy az AdatImportCSVForm használja),
-    /// alkalmi munka (EFO) adatok XLSX-ből (I4), TB kifizetőhelyi adatlap és XML (I5).
+    /// Átvételek: személyek és jogviszonyok csv-ből (ahogy az AdatImportCSVForm használja),
+    /// alkalmi munka (EFO) adatok XLSX-ből, TB kifizetőhelyi adatlap és XML.
     /// </summary>
     public class ImportTests
     {

@@ -8,7 +8,7 @@ using Xunit;
 namespace Ber.Tests
 {
     /// <summary>
-    /// M1 A jogviszony törzs szerkesztője: betöltés és mentés a form saját kódján át, és a több
+    /// A jogviszony törzs szerkesztője: betöltés és mentés a form saját kódján át, és a több
     /// jogviszony összefüggési szabálya.
     /// </summary>
     public class JogviszonyTests

@@ -8,9 +8,9 @@ using Xunit;
 namespace Ber.Tests
 {
     /// <summary>
-    /// A keret munkái: főmenü, ügyfélválasztó és céges menü, felhasználók és belépés (S1), az üres
-    /// ablak Esc-re zárul, a GridViewControl eszközei (S4) és a kontír elemek egyeztetése (S6).
-    /// A napló fájlok mentése (S2) csak mappaválasztó ablakkal fut, nincs tesztje.
+    /// A keret munkái: főmenü, ügyfélválasztó és céges menü, felhasználók és belépés, az üres
+    /// ablak Esc-re zárul, a GridViewControl eszközei és a kontír elemek egyeztetése.
+    /// A napló fájlok mentése csak mappaválasztó ablakkal fut, nincs tesztje.
     /// </summary>
     public class KeretrendszerTests
     {
@@ -58,7 +58,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void S1_csv_atvetel_a_ceges_menuben_a_valaszto_az_uj_cegeket_listazza_a_mintaceg_nelkul()
+        public void Csv_atvetel_a_ceges_menuben_a_valaszto_az_uj_cegeket_listazza_a_mintaceg_nelkul()
         {
             AdatbazisTests.UjAdatbazis();
             Assert.DoesNotContain("Átvétel csv állományból", MenuPontok(MenuForm.MenuTipus.FoMenu));
@@ -68,7 +68,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void S1_felhasznalokezelesben_felvett_felhasznalo_belepesi_nevvel_es_jelszoval_lep_be_a_cegeit_latja()
+        public void Felhasznalokezelesben_felvett_felhasznalo_belepesi_nevvel_es_jelszoval_lep_be_a_cegeit_latja()
         {
             AdatbazisTests.UjAdatbazis();
             UjCegValasztoban("Alfa Kft");
@@ -148,7 +148,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void S4_Ctrl_K_keres_a_Delete_torol_a_szamellenorzes_a_hibasat_jeloli()
+        public void Ctrl_K_keres_a_Delete_torol_a_szamellenorzes_a_hibasat_jeloli()
         {
             using (var form = new Form())
             {
@@ -181,7 +181,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void S6_Osszesito_def_uj_adatbazison_rendben_hianyzo_kontir_elemet_jelez()
+        public void Osszesito_def_uj_adatbazison_rendben_hianyzo_kontir_elemet_jelez()
         {
             AdatbazisTests.UjAdatbazis();
             // Korábbi adatbázis: egy elem a kódjával mint névvel.

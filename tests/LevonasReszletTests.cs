@@ -7,7 +7,7 @@ using Xunit;
 namespace Ber.Tests
 {
     /// <summary>
-    /// M1 A levonás részletezése (JogviszonyTorzsLevonForm): szétosztás és mentés a form saját kódján
+    /// A levonás részletezése (JogviszonyTorzsLevonForm): szétosztás és mentés a form saját kódján
     /// át; a számfejtés a hónap esedékes részletét vonja le.
     /// </summary>
     public class LevonasReszletTests

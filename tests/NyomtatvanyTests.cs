@@ -9,7 +9,7 @@ using Xunit;
 namespace Ber.Tests
 {
     /// <summary>
-    /// Bevallások (R1-R7): a nyomtatványosztályok a hónap számfejtéséből ÁNYK importállományt
+    /// Bevallások: a nyomtatványosztályok a hónap számfejtéséből ÁNYK importállományt
     /// (KSH Tarifa XML-t) írnak; néhány számított mező ellenőrzése.
     /// </summary>
     public class NyomtatvanyTests
@@ -51,7 +51,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void R1_08_havi_bevallas_a_szemely_jarulekaival()
+        public void Havi_08_bevallas_a_szemely_jarulekaival()
         {
             SZAMFEJT sz = CegEgySzamfejtessel("5001", 1);
             var szemelyek = Nyomtatvany08.JogviszonyokNyomtatvanyon(1).Select(j => j.SZEMELY).Distinct().ToList();
@@ -92,7 +92,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void R1_08_teljes_honap_egy_idoszak_munkaido_valtasnal_ketto()
+        public void Bevallas_08_teljes_honap_egy_idoszak_munkaido_valtasnal_ketto()
         {
             Assert.Equal(new[] { ("20260101", "92500") }, Idoszakok08("5008"));
             // Január 15-ig heti 20 óra: a 15 napos első időszak arányos járulékot kap, a második a maradékot.
@@ -101,7 +101,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void R2_58_negyedeves_bevallas_a_vallalkozo_jarulekaival()
+        public void Negyedeves_58_bevallas_a_vallalkozo_jarulekaival()
         {
             SZAMFEJT sz = CegEgySzamfejtessel("5002", 3, Allando.FoglalkoztatasJellege.Ostermelo_Vallakozo1);
             Adatbazis.DB.DbForintBer.SZAMFEJT.AddObject(new SZAMFEJT { JOGVISZONY = sz.JOGVISZONY, GyorsVAzon = "5002", AKTUALIS = true, HOKOZI = false, IDOSZAK = 1, FOGJEL = sz.FOGJEL,
@@ -123,7 +123,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void R3_53_szemelyre_es_R4_OEP_foglalkoztatoi_resz()
+        public void Bevallas_53_szemelyre_es_OEP_foglalkoztatoi_resz()
         {
             SZAMFEJT sz = CegEgySzamfejtessel("5003", 1);
             var ny53 = new Nyomtatvany53(sz.JOGVISZONY.SZEMELY);
@@ -142,7 +142,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void R5_KIVA_negyedev_a_Demo_mogul()
+        public void KIVA_negyedev_a_Demo_mogul()
         {
             SZAMFEJT sz = CegEgySzamfejtessel("5005", 1);
             sz.KIVAAlap = 500000m;
@@ -156,7 +156,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void R6_VHJOV_a_levonas_havi_osszegeivel()
+        public void VHJOV_a_levonas_havi_osszegeivel()
         {
             SZAMFEJT sz = CegEgySzamfejtessel("5006", 1);
             var kod = new Levonas { LEVAZON = 7, LEVNEV = "Végrehajtás", VAzon = "5006" };
@@ -172,7 +172,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void R7_Tarifa_1405_XML_az_oktoberi_szamfejtesbol()
+        public void Tarifa_1405_XML_az_oktoberi_szamfejtesbol()
         {
             CegEgySzamfejtessel("5007", 10);
             string f = UjFile();

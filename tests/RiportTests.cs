@@ -10,7 +10,7 @@ using Xunit;
 namespace Ber.Tests
 {
     /// <summary>
-    /// Riportok és igazolások (C5-C16) a saját osztályaikon át egy kis cég januári számfejtéséből:
+    /// Riportok és igazolások a saját osztályaikon át egy kis cég januári számfejtéséből:
     /// egy-egy általuk számolt érték, a riport PDF-je és az RTF sablon kitöltött mezői.
     /// </summary>
     public class RiportTests
@@ -53,11 +53,11 @@ namespace Ber.Tests
             var szakOkt = (List<SzochoSzakOktKedvRiport.SzakOktElemek>)new SzochoSzakOktKedvRiport(1).AdatForras()[0].Value;
             Assert.Equal(0.34482759m, szakOkt.Single().Aranyszam);
 
-            // TB kifizetőhely létszám (C13): egy alkalmazott.
+            // TB kifizetőhely létszám: egy alkalmazott.
             var letszam = LocalReport.Tablazat(new TBKifLetszamRiport().AdatForras()[0].Value, out string[] oszlopok);
             Assert.Equal("1", letszam[0][Array.IndexOf(oszlopok, "AlkalmazottFo")]);
 
-            // Jelenléti ív (C10): a 3. nap pihenőnap, az 5. a távollét oka, a 7. a munkaidő.
+            // Jelenléti ív: a 3. nap pihenőnap, az 5. a távollét oka, a 7. a munkaidő.
             var jelenleti = new JelenletiIvRiport(false, true, null, true, 1) { jogviszonyok = new List<JOGVISZONY> { sz.JOGVISZONY } };
             var napok = LocalReport.Tablazat(jelenleti.AdatForras()[0].Value, out oszlopok);
             int munkaido = Array.IndexOf(oszlopok, "Munkaido");
@@ -70,7 +70,7 @@ namespace Ber.Tests
             napok = LocalReport.Tablazat(jelenleti.AdatForras()[0].Value, out oszlopok);
             Assert.Equal("   :    -    :   ", napok[6][munkaido]);
 
-            // Nyilvántartó lap (C11): a januári oszlop alapbére, és a riport PDF-je a kerettel.
+            // Nyilvántartó lap: a januári oszlop alapbére, és a riport PDF-je a kerettel.
             var lap = new NyilvantartoLap(sz.JOGAZON, NyilvantartoLap.Tipus.Alkalmazott, true);
             Assert.Equal("300 000", lap.ReszletesAdatokEloallitasa().Single(s => s.Megnevezes == "Havi alapbér").Ho01);
             using (var ny = new RiportNyomtatas(new RiportKeretVallalati("Nyilvántartó lap", 1, 12), lap, false))
@@ -87,7 +87,7 @@ namespace Ber.Tests
         {
             SZAMFEJT sz = Ceg("4002");
             JOGVISZONY j = sz.JOGVISZONY;
-            // Egyszerűsített foglalkoztatás bejelentése (C6): számfejtés nélkül a jogviszony napjai.
+            // Egyszerűsített foglalkoztatás bejelentése: számfejtés nélkül a jogviszony napjai.
             var egysz = new JOGVISZONY { VAzon = "4002", SZEMELY = j.SZEMELY, FoglalkozasJellege = Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6,
                 FOGMOD = Allando.FoglalkoztatasModja.Alkalmi6, BELEPES = new DateTime(2026, 1, 5), KILEPES = new DateTime(2026, 1, 7) };
             Assert.True(Adatbazis.DB.SaveDB(false));
@@ -99,7 +99,7 @@ namespace Ber.Tests
             using (var pdf = viewer.Print(1, NyomtatasBeallitasForm.KimenetTipus.PDF, null, true))
                 Assert.Equal((byte)'%', (byte)pdf.ReadByte());
 
-            // Biztosítotti bejelentés (C5): kilépésnél a heti munkaidő a régi oldalon.
+            // Biztosítotti bejelentés: kilépésnél a heti munkaidő a régi oldalon.
             j.KILEPES = new DateTime(2026, 1, 31);
             j.HETIMIDO = 40;
             var bejelentes = new BejelentesBiztositottakrol(new BejelentesBiztositottakrol.Valtozas { tipus = BejelentesBiztositottakrol.ValtozasTipus.Kilepes, jogviszony = j });
@@ -107,7 +107,7 @@ namespace Ber.Tests
             Assert.Equal("40,00", ((string)bejelentes.MezoErtekek.dict["HETI_MUNKAIDO_R"]).Trim());
             Assert.DoesNotContain("[!#", bejelentes.Kitolt(RTFRiportAlap.SablonBetolt(bejelentes.RiportFileNev)));
 
-            // Törzskarton (C16): a személy és a jogviszony adatai a sablonban.
+            // Törzskarton: a személy és a jogviszony adatai a sablonban.
             var karton = new TorzsKarton(j);
             karton.Letrehoz();
             string rtf = karton.Kitolt(RTFRiportAlap.SablonBetolt(karton.RiportFileNev));
@@ -129,19 +129,19 @@ namespace Ber.Tests
             Assert.True(Adatbazis.DB.SaveDB(false));
             var jogviszonyok = new List<int> { j.JOGAZON };
 
-            // Kilépő adatlap (C9): a levont SZJA a számfejtésből.
+            // Kilépő adatlap: a levont SZJA a számfejtésből.
             var adatlap = new KilepoAdatlapRiport(jogviszonyok);
             adatlap.Szamol(true);
             Assert.Equal(45000m, adatlap.MezoErtekek["65-B"]);
             // Családi kedvezménnyel, megosztás rögzítése nélkül: egyedül érvényesíti.
             Assert.Equal((string)Allando.CsaladVHazasMegosztasAdatlap.Egyedul1, adatlap.Mezok["n"]);
 
-            // Foglalkoztatói igazolás (C8): a levont járulékok összege.
+            // Foglalkoztatói igazolás: a levont járulékok összege.
             var igazolas = new FoglalkoztatoiIgazolasRiport(j.JOGAZON, jogviszonyok, 0, 0, new List<BirosagiVegzesMILRiport.Hatarozat>());
             igazolas.Letrehoz();
             Assert.Equal("85 500", ((string)igazolas.MezoErtekek.dict["JAR_OSSZEG"]).Trim());
 
-            // Tartozásigazolás / MIL adatlap (C7): a határozatok darabszáma.
+            // Tartozásigazolás / MIL adatlap: a határozatok darabszáma.
             var hatarozatok = new List<BirosagiVegzesMILRiport.Hatarozat> { new BirosagiVegzesMILRiport.Hatarozat { HatarozatSzam = "1/2026" }, new BirosagiVegzesMILRiport.Hatarozat { HatarozatSzam = "2/2026" } };
             var mil = LocalReport.Tablazat(new BirosagiVegzesMILRiport(j.JOGAZON, hatarozatok, true, 2, true).AdatForras()[0].Value, out string[] oszlopok);
             Assert.EndsWith("2 db", mil.Single()[Array.IndexOf(oszlopok, "TartozasokSzoveg")]);

@@ -14,9 +14,9 @@ using Xunit;
 namespace Ber.Tests
 {
     /// <summary>
-    /// A külső szolgáltatások a helyettesítőikkel: NAV M2M jogviszony-lekérdezés (R8) a stubs/NAVM2M
-    /// szerveren, az aktiválókód-igénylés elutasítása (R9) a stubs/ServiceFS szerveren, és a bérlapok
-    /// e-mailje (C2) egy tesztbeli SMTP fogadóig.
+    /// A külső szolgáltatások a helyettesítőikkel: NAV M2M jogviszony-lekérdezés a stubs/NAVM2M
+    /// szerveren, az aktiválókód-igénylés elutasítása a stubs/ServiceFS szerveren, és a bérlapok
+    /// e-mailje egy tesztbeli SMTP fogadóig.
     /// </summary>
     public class ServicesTests
     {

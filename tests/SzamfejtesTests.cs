@@ -10,7 +10,7 @@ using Xunit;
 namespace Ber.Tests
 {
     /// <summary>
-    /// A számfejtés munkái (P1-P6) és a szabályágak, amelyeken nyugszanak (2026-os kulcsok:
+    /// A számfejtés munkái és a szabályágak, amelyeken nyugszanak (2026-os kulcsok:
     /// SZJA 15%, TB-járulék 18,5%, szocho 13%).
     /// </summary>
     public class SzamfejtesTests
@@ -61,7 +61,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void P1_havi_ber_adoja_es_jarulekai()
+        public void Havi_ber_adoja_es_jarulekai()
         {
             SZAMFEJT sz = Alkalmazott(500000, new DateTime(1980, 5, 5));
             Assert.Equal(500000m, sz.OsszesBer);
@@ -124,7 +124,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void P1_szabadsag_betegszabadsag_jutalom_es_levonas_a_tetelszerkesztokbol()
+        public void Szabadsag_betegszabadsag_jutalom_es_levonas_a_tetelszerkesztokbol()
         {
             JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Alkalmazott2, 500000, new DateTime(1980, 5, 5));
             Adatbazis.DB.DbForintBer.NemRend.AddObject(new NemRend { NEMRAZ = 1, NEMRNEV = "Jutalom", VAzon = VAzon, ADLAPSOR = "1" });
@@ -337,7 +337,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void P2_egyszerusitett_foglalkoztatas_napi_kozterhe()
+        public void Egyszerusitett_foglalkoztatas_napi_kozterhe()
         {
             // Alkalmi munka három napig, 20 000 Ft napibérrel: 3 × 4 800 Ft közteher.
             JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.EgyszerusitettFoglalkoztats6, 20000, new DateTime(1980, 5, 5), new DateTime(2026, 3, 10), new DateTime(2026, 3, 12));
@@ -351,7 +351,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void P3_egyeb_jovedelem_koltseghanyaddal()
+        public void Egyeb_jovedelem_koltseghanyaddal()
         {
             // Megbízási díj 200 000 Ft, 10% költséghányad: 180 000 Ft alap, SZJA 27 000, TB-járulék 33 300, szocho 23 400.
             JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Egyeb5, 0, new DateTime(1980, 5, 5));
@@ -494,7 +494,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void P4_szazalekos_es_fix_levonas_vedett_minimummal()
+        public void Szazalekos_es_fix_levonas_vedett_minimummal()
         {
             AdatbazisTests.UjAdatbazis();
             var sz = new SZAMFEJT();
@@ -509,7 +509,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void P5_szakiranyu_oktatas_kedvezmenye_az_oraaranyban()
+        public void Szakiranyu_oktatas_kedvezmenye_az_oraaranyban()
         {
             var sz = new SZAMFEJT { SzakOktStatusz = Allando.SzakOktatasiStatusz.KepzesbenResztvevoSzemely2, SzakOktSzakmaSzorzo = 1.5m, SzakOktEvfolyamiSzorzo = 1.2m,
                 SzakOktErintettNapokSzama = 23, SzakOktTenylegesOrakSzama = 150, SzakOktMaxMunkaora = 184, SzakOktVizsgaKedvAlap = 100000 };
@@ -521,7 +521,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void P6_cegauto_ado_egy_autora()
+        public void Cegauto_ado_egy_autora()
         {
             var auto = new CegAutoAdo { KornyVedelmiOsztaly = 6, KW = 100, TulajdoniHanyad = 50, Tol = new DateTime(2026, 1, 1), Ig = new DateTime(2026, 12, 31) };
             Assert.Equal(25500m, CegautoAdoSzamitas.Szamitas(auto, Honap));

@@ -15,8 +15,8 @@ using Xunit;
 namespace Ber.Tests
 {
     /// <summary>
-    /// Törzsadatok: számított mezők kézi módosítása (M3), kilépő negyedéves járulékalapjai (M4),
-    /// személy- és jogviszonyválasztó rácsok (M5), előző évi kódtáblák átvétele (I2), és a jobok
+    /// Törzsadatok: számított mezők kézi módosítása, kilépő negyedéves járulékalapjai,
+    /// személy- és jogviszonyválasztó rácsok, előző évi kódtáblák átvétele, és a jobok
     /// által olvasott adatok képernyői: cégadatok, kódtáblák, SZJA adatlap, főkönyvi kontírozás, NAV M2M felhasználó.
     /// </summary>
     public class TorzsadatTests
@@ -32,7 +32,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void M3_szamitott_mezo_kezi_modositasa_a_szamfejtesbe_es_a_naploba_ir()
+        public void Szamitott_mezo_kezi_modositasa_a_szamfejtesbe_es_a_naploba_ir()
         {
             AdatbazisTests.UjCeg("5001");
             SZAMFEJT sz = FokonyvTests.HaviSzamfejtes("5001", "Kiss", "Anna", 300000m, Allando.BerfizetesModja.Atutalas2);
@@ -63,7 +63,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void M5_szemely_es_jogviszony_valaszto_a_ceg_sorait_listazza()
+        public void Szemely_es_jogviszony_valaszto_a_ceg_sorait_listazza()
         {
             AdatbazisTests.UjCeg("5102");
             Dolgozo("5102", "Másik");
@@ -86,7 +86,7 @@ namespace Ber.Tests
             }
         }
         [Fact]
-        public void M4_kilepo_negyedeves_jarulekalapjai_a_szamfejtesekbol()
+        public void Kilepo_negyedeves_jarulekalapjai_a_szamfejtesekbol()
         {
             AdatbazisTests.UjCeg("5201");
             JOGVISZONY j = Dolgozo("5201", "Kiss", new DateTime(2026, 5, 15));
@@ -113,7 +113,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void I2_elozo_evi_kodtablak_atvetele_utkozo_kod_uj_kodot_kap()
+        public void Elozo_evi_kodtablak_atvetele_utkozo_kod_uj_kodot_kap()
         {
             // Előző évi adatbázis a program sémájából, két bérpótlékkal; a mostaniban az 1-es kód már más pótléké.
             string gyoker = AppDomain.CurrentDomain.BaseDirectory;
@@ -161,7 +161,7 @@ namespace Ber.Tests
         }
 
         [Fact]
-        public void I2_elozo_evi_ceg_aktiv_dolgozoja_jogviszonyaval_szamfejtesi_adataival_es_a_felhasznalo_atvetele()
+        public void Elozo_evi_ceg_aktiv_dolgozoja_jogviszonyaval_szamfejtesi_adataival_es_a_felhasznalo_atvetele()
         {
             // Az előző év: a 900-as saját levonás, az 5-ös juttatás, a dolgozó márciusi számfejtése, egy kilépett dolgozó, egy felhasználó.
             AdatbazisTests.UjCeg("0003");
