@@ -79,7 +79,7 @@ namespace Ber
         private void UtalasButton_Click(object sender, EventArgs e)
         {
             ValidateChildren();
-            if (!VaneHiba(this, errorProviderAll, out Control control))
+            if (!NincsHiba(this, errorProviderAll, out Control control))
             {
                 HibasKontrolKezeles(control);
                 return;

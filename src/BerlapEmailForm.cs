@@ -145,7 +145,7 @@ namespace Ber
 				GridView.ValidateAllCell();
 				ValidateChildren();
 				Control firstInvalidChild;
-				if (!VaneHiba(this, errorProviderAll, out firstInvalidChild))
+				if (!NincsHiba(this, errorProviderAll, out firstInvalidChild))
 				{
 					HibasKontrolKezeles(firstInvalidChild);
 					return;

@@ -94,7 +94,7 @@ namespace Ber
                 if (GridView.Rows.Count == 0) return;
                 GridView.ValidateAllCell();
                 ValidateChildren();
-                if (!VaneHiba(this, errorProviderAll, out Control hibas))
+                if (!NincsHiba(this, errorProviderAll, out Control hibas))
                 {
                     HibasKontrolKezeles(hibas);
                     return;

@@ -121,9 +121,9 @@ namespace Ber
             ValidateChildren();
             Control control;
 
-            // A true result lets generation go ahead. Otherwise the control that VaneHiba returns
+            // A true result lets generation go ahead. Otherwise the control that NincsHiba returns
             // is passed on for error handling and nothing is written.
-            if (VaneHiba(this, this.errorProviderAll, out control))
+            if (NincsHiba(this, this.errorProviderAll, out control))
             {
                 AllomanyGeneral();
 
@@ -404,7 +404,7 @@ namespace Ber
         {
             ValidateChildren();
             Control control;
-            if (VaneHiba(this, this.errorProviderAll, out control))
+            if (NincsHiba(this, this.errorProviderAll, out control))
             {
                 // The CIB Excel and "none" options are sent as PDF-only mail. For CIB Excel,
                 // AllomanyGeneral returns no file names. The "none" option writes nothing. The

@@ -122,7 +122,7 @@ namespace Ber
                 GridView.ValidateAllCell();
                 ValidateChildren();
                 Control hiba;
-                if (!VaneHiba(this, errorProviderAll, out hiba))
+                if (!NincsHiba(this, errorProviderAll, out hiba))
                 {
                     HibasKontrolKezeles(hiba);
                     return;

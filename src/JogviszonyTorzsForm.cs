@@ -665,7 +665,7 @@ namespace Ber
             {
                 errorProviderAll.SetError(belepDatumTextBox, uzenet);
             }
-            if (!VaneHiba(this, errorProviderAll, out Control hibasControl))
+            if (!NincsHiba(this, errorProviderAll, out Control hibasControl))
             {
                 HibasKontrolKezeles(hibasControl);
                 return;

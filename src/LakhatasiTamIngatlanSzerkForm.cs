@@ -21,7 +21,7 @@ namespace Ber
         {
             InitializeComponent();
 
-            // Both address controls report into the form's shared error provider, so VaneHiba on
+            // Both address controls report into the form's shared error provider, so NincsHiba on
             // OK sees their errors too.
             IngatlanCimControl.Init(errorProviderAll);
             cimControl.Init(errorProviderAll);
@@ -110,7 +110,7 @@ namespace Ber
             ValidateChildren();
             // The check is negated: the branch runs when an error exists, focusing the faulty
             // control and skipping the save.
-            if (!VaneHiba(this, errorProviderAll, out Control hibasControl))
+            if (!NincsHiba(this, errorProviderAll, out Control hibasControl))
             {
                 HibasKontrolKezeles(hibasControl);
                 return;

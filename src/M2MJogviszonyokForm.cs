@@ -71,11 +71,11 @@ namespace Ber
         private void Letrehoz(bool excel)
         {
             // ValidateChildren runs the date Validating handlers. These fill errorProviderAll,
-            // which VaneHiba then checks.
+            // which NincsHiba then checks.
             ValidateChildren();
 
             Control error;
-            if (!VaneHiba(this, errorProviderAll, out error))
+            if (!NincsHiba(this, errorProviderAll, out error))
             {
                 HibasKontrolKezeles(error);
                 return;

@@ -422,15 +422,15 @@ namespace Ber
         /// Igaz, ha a szulo alatt egy vezérlőn sincs hibajelzés; különben hibasControl az első
         /// (tabulátor-sorrend szerinti) hibás vezérlő.
         /// </summary>
-        public static bool VaneHiba(Control szulo, ErrorProvider errorProvider, out Control hibasControl)
+        public static bool NincsHiba(Control szulo, ErrorProvider errorProvider, out Control hibasControl)
         {
             hibasControl = ElsoHibas(szulo, errorProvider);
             return hibasControl == null;
         }
 
-        public bool VaneHiba(ErrorProvider errorProvider, out Control hibasControl)
+        public bool NincsHiba(ErrorProvider errorProvider, out Control hibasControl)
         {
-            return VaneHiba(this, errorProvider, out hibasControl);
+            return NincsHiba(this, errorProvider, out hibasControl);
         }
 
         private static Control ElsoHibas(Control szulo, ErrorProvider errorProvider)

@@ -141,7 +141,7 @@ namespace Ber
                 this.ValidateChildren();
 
                 Control cHibasControl = null;
-                if (!VaneHiba(this, errorProviderAll, out cHibasControl))
+                if (!NincsHiba(this, errorProviderAll, out cHibasControl))
                 {
                     HibasKontrolKezeles(cHibasControl);
                     return;

@@ -266,9 +266,9 @@ namespace Ber
       GridView.ValidateAllCell();
       ValidateChildren();
 
-      // Saving continues only when VaneHiba returns true. Otherwise focus moves to the control it
+      // Saving continues only when NincsHiba returns true. Otherwise focus moves to the control it
       // reports.
-      if (!VaneHiba(this, errorProviderAll, out Control control))
+      if (!NincsHiba(this, errorProviderAll, out Control control))
       {
         HibasKontrolKezeles(control);
         return;

@@ -410,7 +410,7 @@ namespace Ber
             // providers reflect the final values. When a control has an error, focus goes to it
             // and nothing more is saved.
             ValidateChildren(tabControl);
-            if (!this.VaneHiba(errorProviderAll, out hibasControl))
+            if (!this.NincsHiba(errorProviderAll, out hibasControl))
             {
                 HibasKontrolKezeles(hibasControl);
                 return;

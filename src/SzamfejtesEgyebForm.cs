@@ -421,7 +421,7 @@ namespace Ber
 			// Validation runs after the recalculation and the question, so it sees the final
 			// values. The first faulty control gets focus and the save stops.
 			ValidateChildren(tabControl);
-			if (!VaneHiba(this, errorProviderAll, out control))
+			if (!NincsHiba(this, errorProviderAll, out control))
 			{
 				HibasKontrolKezeles(control);
 				return;

@@ -172,7 +172,7 @@ namespace Ber
             // import stops and focus goes to that control.
             ValidateChildren();
             Control HibaControl;
-            if (!VaneHiba(this, errorProviderAll, out HibaControl))
+            if (!NincsHiba(this, errorProviderAll, out HibaControl))
             {
                 HibasKontrolKezeles(HibaControl);
                 return;

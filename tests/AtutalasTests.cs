@@ -149,12 +149,12 @@ namespace Ber.Tests
                 form.Show();
                 form.FizetoSzamlaTextBox.Text = "12345678-12345678";
                 form.ValidateChildren();
-                Assert.False(OsForm.VaneHiba(form, form.errorProviderAll, out Control hibas));
+                Assert.False(OsForm.NincsHiba(form, form.errorProviderAll, out Control hibas));
                 Assert.Same(form.FizetoSzamlaTextBox, hibas);
 
                 form.FizetoSzamlaTextBox.Text = "1091800100000017";
                 form.ValidateChildren();
-                Assert.True(OsForm.VaneHiba(form, form.errorProviderAll, out hibas));
+                Assert.True(OsForm.NincsHiba(form, form.errorProviderAll, out hibas));
                 Assert.Equal("10918001-00000017", form.FizetoSzamlaTextBox.Text);
             }
         }

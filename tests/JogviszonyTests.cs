@@ -43,7 +43,7 @@ namespace Ber.Tests
                 Mezo<MaskedTextBox>(form, "MunkKeretKezdetTextBox").Text = "202607";
                 Hiv(form, "OKButton_Click", form, EventArgs.Empty);
                 Application.DoEvents();
-                OsForm.VaneHiba(form, form.errorProviderAll, out Control hibas);
+                OsForm.NincsHiba(form, form.errorProviderAll, out Control hibas);
                 Assert.Equal("", hibas == null ? "" : hibas.Name + ": " + form.errorProviderAll.GetError(hibas));
                 Assert.Equal(DialogResult.OK, form.DialogResult);
                 Assert.True(form.IsDisposed);
@@ -69,7 +69,7 @@ namespace Ber.Tests
                 Mezo<MaskedTextBox>(form, "kilepDatumTextBox").Text = "";
                 Hiv(form, "OKButton_Click", form, EventArgs.Empty);
                 Application.DoEvents();
-                OsForm.VaneHiba(form, form.errorProviderAll, out Control hibas);
+                OsForm.NincsHiba(form, form.errorProviderAll, out Control hibas);
                 Assert.Equal("", hibas == null ? "" : hibas.Name + ": " + form.errorProviderAll.GetError(hibas));
                 Assert.Equal(DialogResult.OK, form.DialogResult);
             }

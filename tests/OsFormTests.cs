@@ -21,25 +21,25 @@ namespace Ber.Tests
                 Control kezdet = form.Controls.Find("kezdetTextBox", true).Single(), veg = form.Controls.Find("vegTextBox", true).Single();
                 Control hibas;
                 form.ValidateChildren();
-                Assert.True(form.VaneHiba(form.errorProviderAll, out hibas));
+                Assert.True(form.NincsHiba(form.errorProviderAll, out hibas));
                 Assert.Null(hibas);
 
                 kezdet.Text = "2026.02.30";
                 form.ValidateChildren();
-                Assert.False(form.VaneHiba(form.errorProviderAll, out hibas));
+                Assert.False(form.NincsHiba(form.errorProviderAll, out hibas));
                 Assert.Same(kezdet, hibas);
                 Assert.StartsWith("Hibás dátum!", form.errorProviderAll.GetError(kezdet));
 
                 kezdet.Text = "2026.05.01";
                 veg.Text = "2026.04.30";
                 form.ValidateChildren();
-                Assert.False(form.VaneHiba(form.errorProviderAll, out hibas));
+                Assert.False(form.NincsHiba(form.errorProviderAll, out hibas));
                 Assert.Contains(hibas, new[] { kezdet, veg });
                 Assert.Equal(OsForm.TolIgHiba, form.errorProviderAll.GetError(hibas));
 
                 veg.Text = "2026.05.01";
                 form.ValidateChildren();
-                Assert.True(form.VaneHiba(form.errorProviderAll, out hibas));
+                Assert.True(form.NincsHiba(form.errorProviderAll, out hibas));
             }
         }
 
