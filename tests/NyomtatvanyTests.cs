@@ -72,6 +72,18 @@ namespace Ber.Tests
             Assert.Equal("92500", m["tbjarulek_osszege_0902"]);
         }
 
+        [Fact]
+        public void Havi_08_bevallas_30_ev_alatti_anya_kedvezmenyevel_06_lap_eltartott_nelkul_is()
+        {
+            SZAMFEJT sz = CegEgySzamfejtessel("5011", 1);
+            sz.JOGVISZONY.SZEMELY.SZULIDO = new DateTime(2000, 3, 1);
+            sz.Anya30KedvezmenyEnged = true;
+            Assert.True(Adatbazis.DB.SaveDB(false));
+            var ny = new Nyomtatvany08(new List<SZEMELY> { sz.JOGVISZONY.SZEMELY }, Segedeszkoz.HonapEleje(1), Segedeszkoz.HonapVege(1), NyomtatvanyAlap.BevallasTipus.eredeti);
+            ny.Letrehoz();
+            Assert.Equal("1", Ment(ny)[1]["oldalszam_06"]);
+        }
+
         /// <summary>A '08 egy személyének biztosítási időszakai (kezdet, TB-járulék) a hónap kiszámolt számfejtéséből.</summary>
         static List<(string tol, string jarulek)> Idoszakok08(string vazon, Action<JOGVISZONY> beallit = null)
         {
