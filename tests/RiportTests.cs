@@ -106,6 +106,10 @@ namespace Ber.Tests
             bejelentes.Letrehoz();
             Assert.Equal("40,00", ((string)bejelentes.MezoErtekek.dict["HETI_MUNKAIDO_R"]).Trim());
             Assert.DoesNotContain("[!#", bejelentes.Kitolt(RTFRiportAlap.SablonBetolt(bejelentes.RiportFileNev)));
+            // Egyéb járulékköteles jogviszony bejelentése: a változás hatálya a számfejtés kezdete.
+            var egyeb = new BejelentesBiztositottakrol(new BejelentesBiztositottakrol.Valtozas { tipus = BejelentesBiztositottakrol.ValtozasTipus.EgyebJarKotJogv, jogviszony = j, egyebSzamfejtes = sz });
+            egyeb.Letrehoz();
+            Assert.Equal("2026.01.01.", ((string)egyeb.MezoErtekek.dict["VALTOZAS_HATALY"]).Trim());
 
             // Törzskarton: a személy és a jogviszony adatai a sablonban.
             var karton = new TorzsKarton(j);
