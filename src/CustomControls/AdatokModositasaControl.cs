@@ -187,11 +187,9 @@ namespace Ber.CustomControls
                             // The entered value, or null when cleared, is also written back into
                             // the SZAMFEJT property named by MezoNev, so the calculation carries
                             // the override.
-                            Type tipus = typeof(SZAMFEJT).GetProperty(mezo.MezoNev).PropertyType;
-                            if (tipus == typeof(int) || tipus == typeof(int?))
-                                typeof(SZAMFEJT).GetProperty(mezo.MezoNev).SetValue(szamfejtes, uj.HasValue ? (object)(int)uj.Value : null, null);
-                            else
-                                typeof(SZAMFEJT).GetProperty(mezo.MezoNev).SetValue(szamfejtes, uj, null);
+                            var tulajdonsag = typeof(SZAMFEJT).GetProperty(mezo.MezoNev);
+                            bool egesz = tulajdonsag.PropertyType == typeof(int) || tulajdonsag.PropertyType == typeof(int?);
+                            tulajdonsag.SetValue(szamfejtes, egesz && uj.HasValue ? (object)(int)uj.Value : uj, null);
 
                             adat.MODDATE = DateTime.Now;
                             adat.MODNEV = Globalis.Felhasznalo.Nev;
