@@ -292,63 +292,69 @@ namespace Ber
             MegseButton.Enabled = MegseButton.Visible = false;
             folyamatbanLabel.Visible = true;
 
-            JOGVISZONY jv = Segedeszkoz.EgyeniCegFoJogviszony(DB.vallalat, 0, false);
-
-            // For an individual company with a main employment relationship, the person's tax ID
-            // is sent. Otherwise the first eight characters of the company tax number are sent,
-            // e.g. "12345678-2-41" becomes "12345678".
-            string adoazon = jv != null ? jv.SZEMELY.ADOAZON.Trim() : DB.vallalat.ADOSZAM.Trim().Left(8);
-
-            NAVM2MManagerAdozo m2m = new NAVM2MManagerAdozo();
-    
-            // Selecting Teljes2 in TipusLista maps to JogviszonyTipus 1; anything else maps to 0.
-            // The report's TIPUS parameter uses the same test, so the two must stay in step.
-            eredmeny = m2m.GetBiztositottiJogviszonyFoglalkoztatoAdat(NAVM2MCredentials.FelhasznaloNev, NAVM2MCredentials.FelhasznaloJelszo, NAVM2MCredentials.AlairoKulcs, Segedeszkoz.DatumStringbol(kezdetTextBox.Text), Segedeszkoz.DatumStringbol(vegTextBox.Text), null, TipusLista.KivalasztottAzon == (string)Allando.M2MJogviszonyTipusLista.Teljes2 ? (NAVM2MManagerAdozo.JogviszonyTipus)1 : (NAVM2MManagerAdozo.JogviszonyTipus)0, adoazon, ref adatok);
-
-            // The first call may only start the query on the service side. While the status says
-            // it is still in progress, the loop polls with the returned requestId and pageNumber
-            // until the flag is no longer true. A null eredmeny after the loop means the user
-            // cancelled, and Letrehoz relies on that.
-            if (eredmeny.JogviszonyAdatokLekerdezesFolyamatban == true)
+            try
             {
-                MegseButton.Enabled = MegseButton.Visible = true;
+                JOGVISZONY jv = Segedeszkoz.EgyeniCegFoJogviszony(DB.vallalat, 0, false);
 
-                // Results from the starting call are thrown away here. The status calls refill
-                // this list through the ref parameter.
-                adatok = new List<BiztositottiJogviszonyFoglalkoztatoAdatai>();
+                // For an individual company with a main employment relationship, the person's tax ID
+                // is sent. Otherwise the first eight characters of the company tax number are sent,
+                // e.g. "12345678-2-41" becomes "12345678".
+                string adoazon = jv != null ? jv.SZEMELY.ADOAZON.Trim() : DB.vallalat.ADOSZAM.Trim().Left(8);
 
-                string requestId = eredmeny.requestId;
-                int pageNumber = eredmeny.pageNumber;
-                do
+                NAVM2MManagerAdozo m2m = new NAVM2MManagerAdozo();
+    
+                // Selecting Teljes2 in TipusLista maps to JogviszonyTipus 1; anything else maps to 0.
+                // The report's TIPUS parameter uses the same test, so the two must stay in step.
+                eredmeny = m2m.GetBiztositottiJogviszonyFoglalkoztatoAdat(NAVM2MCredentials.FelhasznaloNev, NAVM2MCredentials.FelhasznaloJelszo, NAVM2MCredentials.AlairoKulcs, Segedeszkoz.DatumStringbol(kezdetTextBox.Text), Segedeszkoz.DatumStringbol(vegTextBox.Text), null, TipusLista.KivalasztottAzon == (string)Allando.M2MJogviszonyTipusLista.Teljes2 ? (NAVM2MManagerAdozo.JogviszonyTipus)1 : (NAVM2MManagerAdozo.JogviszonyTipus)0, adoazon, ref adatok);
+
+                // The first call may only start the query on the service side. While the status says
+                // it is still in progress, the loop polls with the returned requestId and pageNumber
+                // until the flag is no longer true. A null eredmeny after the loop means the user
+                // cancelled, and Letrehoz relies on that.
+                if (eredmeny.JogviszonyAdatokLekerdezesFolyamatban == true)
                 {
-                    folyamatbanLabel.ForeColor = Color.Red;
-                    Application.DoEvents();
-                    // megszakit is only set by MegseButton_Click. It can run here only because the
-                    // DoEvents call just above pumps the pending click.
-                    if (megszakit)
+                    MegseButton.Enabled = MegseButton.Visible = true;
+
+                    // Results from the starting call are thrown away here. The status calls refill
+                    // this list through the ref parameter.
+                    adatok = new List<BiztositottiJogviszonyFoglalkoztatoAdatai>();
+
+                    string requestId = eredmeny.requestId;
+                    int pageNumber = eredmeny.pageNumber;
+                    do
                     {
-                        // Cancelling returns a null status on purpose. Letrehoz turns null into
-                        // the "cancelled" message, not an error.
-                        eredmeny = null;
-                        break;
-                    }
+                        folyamatbanLabel.ForeColor = Color.Red;
+                        Application.DoEvents();
+                        // megszakit is only set by MegseButton_Click. It can run here only because the
+                        // DoEvents call just above pumps the pending click.
+                        if (megszakit)
+                        {
+                            // Cancelling returns a null status on purpose. Letrehoz turns null into
+                            // the "cancelled" message, not an error.
+                            eredmeny = null;
+                            break;
+                        }
 
-                    // Each round waits five seconds between status requests. The label flashes red
-                    // before the wait and black after it, so the user sees the form is alive.
-                    Thread.Sleep(5000);
-                    folyamatbanLabel.ForeColor = Color.Black;
-                    Application.DoEvents();
-                    Cursor.Current = Cursors.WaitCursor;
+                        // Each round waits five seconds between status requests. The label flashes red
+                        // before the wait and black after it, so the user sees the form is alive.
+                        Thread.Sleep(5000);
+                        folyamatbanLabel.ForeColor = Color.Black;
+                        Application.DoEvents();
+                        Cursor.Current = Cursors.WaitCursor;
 
-                    eredmeny = m2m.GetBiztositottiJogviszonyFoglalkoztatoAdatStatusz(NAVM2MCredentials.FelhasznaloNev, NAVM2MCredentials.FelhasznaloJelszo, NAVM2MCredentials.AlairoKulcs, pageNumber, requestId, ref adatok);
-                } while (eredmeny.JogviszonyAdatokLekerdezesFolyamatban == true);
+                        eredmeny = m2m.GetBiztositottiJogviszonyFoglalkoztatoAdatStatusz(NAVM2MCredentials.FelhasznaloNev, NAVM2MCredentials.FelhasznaloJelszo, NAVM2MCredentials.AlairoKulcs, pageNumber, requestId, ref adatok);
+                    } while (eredmeny.JogviszonyAdatokLekerdezesFolyamatban == true);
+                }
             }
-
-            // These lines restore the controls after both a normal finish and a cancel. They are
-            // skipped if a service call throws.
-            folyamatbanLabel.Visible = false;
-            MegseButton.Text = "Mégse(Esc)";
-            OKbutton.Enabled = true;
+            finally
+            {
+                // These lines restore the controls after a normal finish, a cancel and a failed
+                // service call, so the open form can be used again.
+                folyamatbanLabel.Visible = false;
+                MegseButton.Text = "Mégse(Esc)";
+                MegseButton.Enabled = MegseButton.Visible = true;
+                OKbutton.Enabled = true;
+            }
 
             return adatok;
         }

@@ -201,7 +201,7 @@ namespace Ber
         // multiplier survives revalidating the same code.
         if (szamfejtes.SzakOktSzakmaKod != cell.Value?.ToString())
         {
-          szamfejtes.SzakOktSzakmaKod = cell.Value.ToString();
+          szamfejtes.SzakOktSzakmaKod = cell.Value?.ToString();
           // A code missing from the list leaves the multiplier null.
           szamfejtes.SzakOktSzakmaSzorzo = CSVReader.SzakOktatasiSzakmaKod.Where(szk => szk.Kod == szamfejtes.SzakOktSzakmaKod)?.FirstOrDefault()?.Szorzo;
           GridView.Rows[e.RowIndex].Cells[SZAKMASZORZO.Index].Value = szamfejtes.SzakOktSzakmaSzorzo.toStringHu(0, 2);
@@ -293,10 +293,15 @@ namespace Ber
 
     private void GridView_SizeChanged(object sender, EventArgs e)
     {
-      // The layout inside InitializeComponent resizes the grid before the baseline is set.
-      if (GridViewElozoWidth != 0)
+      // The layout inside InitializeComponent resizes the grid before the baseline is set. The
+      // unrounded minimum width is kept in the column's Tag, so repeated resizing does not wear it
+      // down; a zero width (minimized) is skipped, and no minimum goes below the allowed 2.
+      if (GridViewElozoWidth != 0 && GridView.Width != 0)
         foreach (DataGridViewColumn col in GridView.Columns)
-          col.MinimumWidth = (int)(col.MinimumWidth * GridView.Width / GridViewElozoWidth);
+        {
+          col.Tag = (double)(col.Tag ?? (double)col.MinimumWidth) * GridView.Width / GridViewElozoWidth;
+          col.MinimumWidth = Math.Max(2, (int)Math.Round((double)col.Tag));
+        }
       GridViewElozoWidth = GridView.Width;
     }
 

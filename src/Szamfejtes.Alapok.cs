@@ -245,7 +245,7 @@ namespace Ber
             }
         }
 
-        int NapokSzama(DateTime tol, DateTime ig, Func<char, bool> feltetel)
+        protected int NapokSzama(DateTime tol, DateTime ig, Func<char, bool> feltetel)
         {
             int db = 0;
             for (DateTime d = tol; d <= ig; d = d.AddDays(1))

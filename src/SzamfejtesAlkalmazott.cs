@@ -11,7 +11,9 @@ namespace Ber
 {
     public class SzamfejtesAlkalmazott : Szamfejtes
     {
-        protected decimal FelmentesiIdoreEsoUnnepnapokOrai { get; }
+        /// <summary>Daily hours of the personal calendar's holidays inside the exemption (notice) period items.</summary>
+        protected decimal FelmentesiIdoreEsoUnnepnapokOrai => szDB.SZTAVOL.Where(t => t.TAVOKAZ == (int)Szolgalatiidotavolsagok.FelmentesiIdo)
+            .Sum(t => NapokSzama(Segedeszkoz.Kesobbi(Nap(t.TOL), SzamfejtesKezdet), Segedeszkoz.Korabbi(Nap(t.IG ?? t.TOL), SzamfejtesVeg), c => c == SzamfejtesNaptar.Unnepnap)) * NapiOraszam;
         public override bool Szamol()
         {
             NapokOrakReszletek.Clear();

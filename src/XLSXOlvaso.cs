@@ -99,6 +99,9 @@ namespace Ber
                         if (!string.IsNullOrEmpty(formatCode))
                         {
                             // Ha tartalmaz h (óra), m (hónap/perc), d (nap), y (év) vagy s (másodperc), akkor valószínűleg dátum
+                            // Quoted text, escaped characters and bracketed colours or currencies ([Red], [$€-1]) are
+                            // left out first; the elapsed-time brackets [h], [mm], [ss] stay.
+                            formatCode = System.Text.RegularExpressions.Regex.Replace(formatCode, @"""[^""]*""|\\.|\[(?![hms]+\])[^\]]*\]", "");
                             if (formatCode.Contains('h') || formatCode.Contains('m') || formatCode.Contains('d') || formatCode.Contains('y') || formatCode.Contains('s'))
                             {
                                 int id;
@@ -281,7 +284,8 @@ namespace Ber
                                                         if (_dateFmtIds.Contains(numFmtId))
                                                         {
                                                             // Dátum észlelve!
-                                                            rawVal = ExcelSerialToDateString(strVal, "yyyy.MM.dd");
+                                                            // The built-in time formats (45-47) keep the time, the date-time format 22 both.
+                                                            rawVal = ExcelSerialToDateString(strVal, numFmtId >= 45 && numFmtId <= 47 ? "HH:mm:ss" : numFmtId == 22 ? "yyyy.MM.dd HH:mm" : "yyyy.MM.dd");
                                                         }
                                                         else
                                                         {
@@ -305,7 +309,9 @@ namespace Ber
 
                                 
                                 }
-                                // Cells without <v>, such as formulas with no cached value or
+                                else if (type == "inlineStr") // Inline string: the text is in <is><t> (rich text in <is><r><t>), with no <v>
+                                    rawVal = string.Concat(cell.Descendants(nsSmmSheet + "t").Select(t => t.Value));
+                                // Other cells without <v>, such as formulas with no cached value or
                                 // styled blanks, are stored as "".
                                 items[colIdx] = rawVal;
                             }

@@ -98,8 +98,20 @@ namespace Ber.Tests
                 for (int s = 0; s < sorok.Length; s++)
                     for (int o = 0; o < sorok[s].Length; o++)
                         ws.Cell(s + 2, o + 1).Value = XLCellValue.FromObject(sorok[s][o]);
+                // A név a cellában tárolt szöveg (inlineStr), a napok száma piros negatívú egyedi formátumú szám,
+                // a 12-13. oszlop (az olvasó nem használja) dátum-idő (22) és eltelt idő (46).
+                ws.Cell(2, 2).ShareString = false;
+                ws.Cell(2, 8).Style.NumberFormat.Format = "0\" nap\";[Red]-0\" nap\"";
+                ws.Cell(2, 12).Value = new DateTime(2026, 5, 4, 8, 30, 0);
+                ws.Cell(2, 12).Style.NumberFormat.NumberFormatId = 22;
+                ws.Cell(2, 13).Value = 0.5;
+                ws.Cell(2, 13).Style.NumberFormat.NumberFormatId = 46;
                 wb.SaveAs(f);
             }
+
+            var xlsx = new XLSXOlvaso();
+            Assert.True(xlsx.OlvasXLSX(f));
+            Assert.Equal(("2026.05.04 08:30", "12:00:00"), (xlsx.CellaErtek(2, 12), xlsx.CellaErtek(2, 13)));
 
             var olvaso = new EFOOlvaso(f, EFOOlvaso.ForrasTipus.XLSX);
             var eredmeny = olvaso.Beolvas(f, true);

@@ -78,6 +78,38 @@ namespace Ber.Tests
         }
 
         [Fact]
+        public void Jogviszony_lekerdezes_hibaja_utan_az_ablak_ujra_hasznalhato()
+        {
+            AdatbazisTests.UjCeg("2002");
+            // Jelszó beírva, de aktiválás (aláírókulcs) nélkül: a szolgáltatás hívása nem ad állapotot.
+            NAVM2MCmd.NAVM2MCredentials.FelhasznaloJelszo = "Jelszo123";
+            NAVM2MCmd.NAVM2MCredentials.AlairoKulcs = null;
+            var uzenetek = new List<string>();
+            var valaszolo = new System.Windows.Forms.Timer { Interval = 200 };
+            valaszolo.Tick += (s, e) =>
+            {
+                foreach (Form ablak in Application.OpenForms.Cast<Form>().Where(a => a.Modal).ToList())
+                {
+                    uzenetek.Add(string.Join(" ", Vezerlok(ablak).OfType<Label>().Select(l => l.Text)));
+                    ablak.Close();
+                }
+            };
+            valaszolo.Start();
+            var form = new M2MJogviszonyokForm();
+            try
+            {
+                form.Show();
+                typeof(M2MJogviszonyokForm).GetMethod("Letrehoz", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { false });
+                Assert.Contains(uzenetek, u => u.Contains("Hiba az adatok lekérdezés közben!"));
+                var gombok = Vezerlok(form).OfType<Button>().ToList();
+                Assert.True(gombok.Single(b => b.Name == "OKbutton").Enabled);
+                Button megse = gombok.Single(b => b.Name == "MegseButton");
+                Assert.True(megse.Visible && megse.Enabled);
+            }
+            finally { valaszolo.Stop(); form.Close(); NAVM2MCmd.NAVM2MCredentials.FelhasznaloJelszo = null; }
+        }
+
+        [Fact]
         public void Aktivalo_kod_igenylest_a_licencszolgaltatas_elutasitja()
         {
             int port = SzabadPort();

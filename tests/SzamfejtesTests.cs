@@ -124,6 +124,19 @@ namespace Ber.Tests
         }
 
         [Fact]
+        public void Oraberes_felmentesi_idejere_eso_unnepnap_orai()
+        {
+            JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Alkalmazott2, 0, new DateTime(1980, 5, 5));
+            j.ORABER = 2000;
+            Adatbazis.DB.DbForintBer.TAVOK.AddObject(new TAVOK { TAVOKAZ = 42, NEV = "Felmentési idő", FIZETETT = true });
+            Ment();
+            // Március 15. munkaszüneti nap, a 9-20. közötti felmentési időbe esik: egy napi 8 óra.
+            SZAMFEJT sz = Szamfejt(j, x => new SzamfejtesAlkalmazott(x, Honap), s => Assert.True(Szerkeszt(new Szamfejtes_Levonas(s, false, s.szDB.SZTAVOL, "Fizetett távollétek"), null,
+                new[] { ("TAVOKAZ", (object)"Felmentési idő"), ("TOL", "2026.03.09"), ("IG", "20") })));
+            Assert.Equal(8m, sz.FelmentesiIdoreEsoUnnepnapOrakOraberesnek);
+        }
+
+        [Fact]
         public void Szabadsag_betegszabadsag_jutalom_es_levonas_a_tetelszerkesztokbol()
         {
             JOGVISZONY j = UjJogviszony(Allando.FoglalkoztatasJellege.Alkalmazott2, 500000, new DateTime(1980, 5, 5));
