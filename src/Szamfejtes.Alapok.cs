@@ -245,7 +245,7 @@ namespace Ber
             }
         }
 
-        protected int NapokSzama(DateTime tol, DateTime ig, Func<char, bool> feltetel)
+        int NapokSzama(DateTime tol, DateTime ig, Func<char, bool> feltetel)
         {
             int db = 0;
             for (DateTime d = tol; d <= ig; d = d.AddDays(1))
@@ -295,8 +295,11 @@ namespace Ber
             NaptarFrissit(SzamfejtesNaptar.FizetettTavollet, -1);
         }
 
+        /// <summary>Days of an absence item from its dates, within the payroll period, whose day type meets the condition.</summary>
+        protected int TavolletNapjai(SZTAVOL t, Func<char, bool> feltetel) => NapokSzama(Segedeszkoz.Kesobbi(Nap(t.TOL), SzamfejtesKezdet), Segedeszkoz.Korabbi(Nap(t.IG ?? t.TOL), SzamfejtesVeg), feltetel);
+
         /// <summary>Work days of an absence item from its dates, within the payroll period.</summary>
-        int TavolletMunkanapjai(SZTAVOL t) => MunkanapokSzama(Segedeszkoz.Kesobbi(Nap(t.TOL), SzamfejtesKezdet), Segedeszkoz.Korabbi(Nap(t.IG ?? t.TOL), SzamfejtesVeg));
+        int TavolletMunkanapjai(SZTAVOL t) => TavolletNapjai(t, c => c == SzamfejtesNaptar.Munkanap);
 
         /// <summary>After the absences were edited: their work days and hours from their dates, and both absence calendars refilled.</summary>
         public void TavolletekFrissitese()

@@ -13,7 +13,7 @@ namespace Ber
     {
         /// <summary>Daily hours of the personal calendar's holidays inside the exemption (notice) period items.</summary>
         protected decimal FelmentesiIdoreEsoUnnepnapokOrai => szDB.SZTAVOL.Where(t => t.TAVOKAZ == (int)Szolgalatiidotavolsagok.FelmentesiIdo)
-            .Sum(t => NapokSzama(Segedeszkoz.Kesobbi(Nap(t.TOL), SzamfejtesKezdet), Segedeszkoz.Korabbi(Nap(t.IG ?? t.TOL), SzamfejtesVeg), c => c == SzamfejtesNaptar.Unnepnap)) * NapiOraszam;
+            .Sum(t => TavolletNapjai(t, c => c == SzamfejtesNaptar.Unnepnap)) * NapiOraszam;
         public override bool Szamol()
         {
             NapokOrakReszletek.Clear();

@@ -98,7 +98,7 @@ namespace Ber.Tests
                 for (int s = 0; s < sorok.Length; s++)
                     for (int o = 0; o < sorok[s].Length; o++)
                         ws.Cell(s + 2, o + 1).Value = XLCellValue.FromObject(sorok[s][o]);
-                // A név a cellában tárolt szöveg (inlineStr), a napok száma piros negatívú egyedi formátumú szám,
+                // A név a cellában tárolt szöveg (inlineStr), a napok száma piros negatívval megadott egyedi formátumú szám,
                 // a 12-13. oszlop (az olvasó nem használja) dátum-idő (22) és eltelt idő (46).
                 ws.Cell(2, 2).ShareString = false;
                 ws.Cell(2, 8).Style.NumberFormat.Format = "0\" nap\";[Red]-0\" nap\"";
